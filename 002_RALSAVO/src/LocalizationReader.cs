@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class LocalizationReader : Singleton<LocalizationReader> {
+    /// <summary>
+    /// The instance is built with removeUnused set, the same as the other localization readers. The
+    /// table writers look their text keys up through this singleton.
+    /// </summary>
+    private LocalizationImpl m_pImpl = new LocalizationImpl(true);
+   
+    public LocalizationReader() {
+
+    }
+
+    public string GetItem(string key) {
+        return m_pImpl.GetItem(key);
+    }
+    //当目标Localization 修改后，需要重新加载信息
+    public void RePreCache(string fileName) {
+        m_pImpl.RePreCache(fileName);
+    }
+    //预处理缓存（用完必须调用）
+    public bool PostCache() {
+        return m_pImpl.PostCache();
+    }
+
+    public static void WriteBinary(string strRoot, string strFile) {
+    }
+}

@@ -1,0 +1,62 @@
+namespace RALSAVO
+{
+  using System;
+  using System.ComponentModel;
+  using System.Xml.Serialization;
+  using ProtoBuf;
+
+  /// <summary>
+  /// Water request for one pot. The pot ID is written only once it has been set.
+  /// </summary>
+  [Serializable]
+  [ProtoContract(Name = "RLSGardenWaterReq")]
+  public class RLSGardenWaterReq : IExtensible, IReq
+  {
+    private uint? _nPotID;
+    private IExtension extensionObject;
+
+    public RLSGardenWaterReq()
+    {
+    }
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    {
+      return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+    [ProtoMember(1, IsRequired = false, Name = "nPotID", DataFormat = DataFormat.TwosComplement)]
+    public uint nPotID
+    {
+      // Unset reads as 0. Use nPotIDSpecified to tell it from pot 0.
+      get { return _nPotID ?? 0u; }
+      set { _nPotID = value; }
+    }
+
+    [XmlIgnore]
+    [Browsable(false)]
+    public bool nPotIDSpecified
+    {
+      get { return _nPotID.HasValue; }
+      set
+      {
+        if (value == !_nPotID.HasValue)
+        {
+          _nPotID = value ? (uint?)nPotID : null;
+        }
+      }
+    }
+
+    /// <summary>
+    /// protobuf-net calls this by convention. Renaming it changes what gets serialized.
+    /// </summary>
+    private bool ShouldSerializenPotID()
+    {
+      return nPotIDSpecified;
+    }
+
+    private void ResetnPotID()
+    {
+      nPotIDSpecified = false;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+using RALSAVO;
+using UnityEngine;
+
+/// <summary>
+/// Empty class with no members.
+/// </summary>
+public class AvatarData
+{
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class BottleFriendVO : RelationVO
+{
+    /// <summary>
+    /// Starts unread.
+    /// </summary>
+    public bool HasRead = false;
+    public ulong BottleId;
+    public uint relativeTime;
+}

@@ -1,0 +1,11 @@
+namespace COS
+{
+    /// <summary>
+    /// Marks a transfer as a load or an upload.
+    /// </summary>
+    public enum OPType
+    {
+        load,
+        upload
+    }
+}

@@ -1,0 +1,13 @@
+using DG.Tweening;
+using UnityEngine;
+
+/// <summary>
+/// StepNull=0 through SpeakBtn=3.
+/// </summary>
+public enum ChatWordStep
+{
+    StepNull,
+    ChatBtn,
+    ChatBtnWaiting,
+    SpeakBtn
+}

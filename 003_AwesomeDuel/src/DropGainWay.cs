@@ -1,0 +1,11 @@
+/// <summary>
+/// Null is 0, CompositionWay is 4.
+/// </summary>
+public enum DropGainWay
+{
+    Null,
+    ShopWay,
+    MissionWay,
+    LotteryWay,
+    CompositionWay
+}

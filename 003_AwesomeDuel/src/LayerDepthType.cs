@@ -1,0 +1,8 @@
+public enum LayerDepthType
+{
+	/// <summary>
+	/// Auto or fixed layer depth.
+	/// </summary>
+	Auto,
+	Fix
+}

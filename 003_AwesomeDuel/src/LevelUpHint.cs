@@ -1,0 +1,26 @@
+using RALSAVO;
+using System;
+using Common.Utils;
+using UnityEngine;
+
+public class LevelUpHint : HintBase
+{
+    public Action<string, int> m_ShowCallbackxxx = null;
+
+    public LevelUpHint()
+    {
+    }
+    public override void Show()
+    {
+        ShowLevelPanel(vo, m_eHintType);
+    }
+    /// <summary>
+    /// The callback is empty, so the level-up panel opens with no data of its own.
+    /// </summary>
+    public void ShowLevelPanel(GameUIStack notic, NoticType TYPE)
+    {       
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.LevelUp_prefabName, go => {
+            
+		});
+    }
+}

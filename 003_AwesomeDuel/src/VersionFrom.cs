@@ -1,0 +1,8 @@
+/// <summary>
+/// Chooses whether version data is read locally or remotely.
+/// </summary>
+public enum VersionFrom
+{
+    Local,  //读取本地的
+    Remote  //读取远程的
+}
