@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.IO;
 using UnityEngine;
-using DataContracts;
 
 internal class NetDebugger
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
-using RALSAVO.Node;
 
 public class VIPReader : Singleton<VIPReader>, TableInterface
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.IO;
 using System.Xml;
-using RALSAVO.Node;
 
 public class WebConfigReader : Singleton<WebConfigReader>, TableInterface
 {

@@ -1,6 +1,4 @@
-using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Sprites;
 
 /// <summary>
 /// Values run SingleLeft=3, SingleSpace1=4, DoubleKey=5, SingleSpace2=6, TripleKeyWithSpace=7.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Newbie;
 using RALSAVO;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using RALSAVO;
-using Common.Utils;
 
 public class AddFriendHint : HintBase
 {

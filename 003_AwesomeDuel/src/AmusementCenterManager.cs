@@ -5,7 +5,6 @@ using UnityEngine;
 
 using RALSAVO;
 
-using Blade;
 
 public class AmusementCenterManager : NetSingletonMonoBehaviour<AmusementCenterManager> 
 {

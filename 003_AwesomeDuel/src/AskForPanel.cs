@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DataStructs;
 using RALSAVO;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using DataStructs;
 using RALSAVO;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using RALSAVO;
-using RALSAVO.Utility;
 
 using UnityEngine;
 

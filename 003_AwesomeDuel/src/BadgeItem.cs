@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using GF.ProtobufCSharp;
 
 /// <summary>
 /// Tile for one couple badge. Shows preview, wear or take-off depending on the lover's keepsake

@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using JaldeLio.Table;
 using UnityEngine;
 using System.Linq;
-using GameCmd;
-using JaldeLio;
-using JaldeLio.WrapPanel;
 /// <summary>
 /// Inventory panel. A fixed pool of item tiles is reused by the wrap list; the logic lives in
 /// whoever handles the static events.

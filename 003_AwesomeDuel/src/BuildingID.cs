@@ -1,6 +1,4 @@
 using UnityEngine;
-using GameCmd;
-using JaldeLio;
 
 
 

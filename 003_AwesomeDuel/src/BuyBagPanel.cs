@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GameUI.UIPath;
-using JaldeLio.Table;
 using UnityEngine;
-using JaldeLio;
 
 /// <summary>
 /// Dialog to buy bag space. Options are greyed or tagged by index from outside, and the handlers

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JaldeLio;
 
 /// <summary>
 /// Confirm dialog for buying currency. Reads PhysicalBuyProxy.confirmVO at Start, so it must be set

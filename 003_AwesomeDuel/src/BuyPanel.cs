@@ -1,8 +1,5 @@
 using System;
-using GameUI.UIPath;
-using JaldeLio.Table;
 using UnityEngine;
-using JaldeLio;
 using System.Collections;
 
 /// <summary>

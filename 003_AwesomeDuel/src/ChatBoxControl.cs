@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using GuildSDK;
-using gcloud_voice;
-using SDK.Lib;
 
 /// <summary>
 /// Chat box widget: renders chat lines into a rich-text view, drives the horn banner skin and

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SDK.Lib;
 
 /// <summary>
 /// Text input with an emoticon picker. Send passes the raw input text to onMessage.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SDK.Lib;
 /// <summary>
 /// Emoticon picker, paged preCount icons per page.
 /// </summary>

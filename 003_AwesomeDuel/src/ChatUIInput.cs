@@ -1,5 +1,4 @@
 using UnityEngine;
-using SDK.Lib;
 
 /// <summary>
 /// Chat input with keyboard and voice modes, sliding one box out as the other slides in.

@@ -1,4 +1,3 @@
-using DuloGames.UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using RALSAVO.Protocols;
 /// <summary>
 /// Task panel with three tabs: 0 main tasks, 1 daily activity with score chests, 2 a third tab
 /// whose content area is never activated here.

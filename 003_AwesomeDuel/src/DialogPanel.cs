@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using LitJson;
-using Msg.ClientMessage;
 using RALSAVO;
 using System.Security.Cryptography;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Msg.ClientMessage;
 using UnityEngine;
 
 //⑦公会捐献界面

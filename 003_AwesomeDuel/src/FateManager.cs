@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 
 //姻缘管理器

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
-using COSDATACSDO;
-using RLSDATACSDO;
 using SLua;
 
 [CustomLuaClass]

@@ -1,11 +1,6 @@
 using UnityEngine;
-using StoryScoreData;
-using ScoreData;
-using Config;
 using System.Collections;
 using System.Collections.Generic;
-using SoundData;
-using PMessage;
 using RALSAVO;
 public class FriendProxy : BaseProxy<IFriendProxy>
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 
+#if DUPLICATE_DECLARATION_DISABLED // built from GameInterfaces.cs (duplicates.md)
 /// <summary>
 /// Callbacks the gameplay proxy uses to drive panel effects.
 /// </summary>
@@ -14,6 +15,7 @@ public interface IGamePlayProxy
 	void ShowTime(bool visable);
     void ReStart(int coutDown);
 }
+#endif
 /// <summary>
 /// Base gameplay panel; owns the proxy and turns control-box actions into proxy calls.
 /// </summary>

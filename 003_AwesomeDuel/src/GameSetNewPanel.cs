@@ -2,10 +2,6 @@ using System.Collections;
 using RALSAVO;
 using UnityEngine;
 using System;
-using Game;
-using HighlightingSystem;
-using UnityEngine.UI;
-using RALSAVO.EventBus;
 
 /// <summary>
 /// Settings dialog that mirrors GameSetting values onto NGUI toggles and sliders and writes changes

@@ -1,9 +1,5 @@
 using RALSAVO;
 using UnityEngine;
-using Game;
-using HighlightingSystem;
-using UnityEngine.UI;
-using RALSAVO.EventBus;
 
 /// <summary>
 /// Older settings dialog whose controls are found by child path in Awake, so renaming or moving any

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Object = UnityEngine.Object;
-using Config;
 using RALSAVO;
 
 public class GameSetProxy : Singleton<GameSetProxy>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Common.Manager;
-using Common.Utils;
 
 public class GradeChangeHint : HintBase
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using ExcelData;
 
 /// <summary>
 /// Dialog to buy, one at a time, an item with a daily purchase limit, and to use one owned copy.

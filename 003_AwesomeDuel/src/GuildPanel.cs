@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using RALSAVO;
-using RALSAVO.Utilities;
 
 /// <summary>
 /// Main guild dialog: switches the right-hand pages (info, manage, facility, member) and owns the

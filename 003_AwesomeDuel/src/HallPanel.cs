@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RALSAVO;
-using RalsavoUnity;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 
 public partial class HallPanel : BaseDialogPanel,IHallProxy,IAvatarShowProxy
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Common.Utils;
 using System;
 
 public class Happy7DayHint : HintBase

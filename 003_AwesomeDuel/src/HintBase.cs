@@ -1,4 +1,3 @@
-using Common.Manager;
 using UnityEngine;
 
 public class HintBase

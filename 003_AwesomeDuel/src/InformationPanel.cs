@@ -1,6 +1,5 @@
 using RALSAVO;
 using UnityEngine;
-using DG.Tweening;
 
 public class InformationPanel : BaseDialogPanel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RalsavoUnity;
 using UnityEngine;
 using RALSAVO;
 

@@ -4,7 +4,6 @@ using alvatro;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameNet;
 
 
 

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using RALSAVO;
 using System;
-using Role;
 using alvatro;
-using GameNet;
 
 /// <summary>
 /// Dialog shown while players answer an invitation. Answers are collected in CurPlayerListInfo, and

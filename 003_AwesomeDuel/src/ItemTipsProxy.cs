@@ -1,12 +1,10 @@
 using RALSAVO;
 using alvatro;
-using AppEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using AssetPipeline;
 
 public class ItemTipsProxy : Singleton<ItemTipsProxy>
 {

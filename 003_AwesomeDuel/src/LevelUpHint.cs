@@ -1,6 +1,5 @@
 using RALSAVO;
 using System;
-using Common.Utils;
 using UnityEngine;
 
 public class LevelUpHint : HintBase

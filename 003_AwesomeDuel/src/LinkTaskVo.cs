@@ -1,5 +1,4 @@
 using UnityEngine;
-using RALSAVO.Protocols;
 #pragma warning disable
 
 /// <summary>

@@ -1,9 +1,5 @@
-using PUnit.Assertions;
 using UnityEngine;
 using System.Collections;
-using com.zalmeza.sdohelper;
-using SDK.Utility;
-using com.zalmeza;
 
 
 /// <summary>

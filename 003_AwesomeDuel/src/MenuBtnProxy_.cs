@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
 using RALSAVO;
 using ProtoBuf;
 using WorldMapManager;
-using UI.Carnival7Day;
 
 public partial class MenuBtnProxy : BaseProxy<IMenuBtnProxy>
 {

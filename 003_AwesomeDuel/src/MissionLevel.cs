@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
-using PathologicalGames;
 
 /// <summary>
 /// One stage map: level buttons built from numbered anchors, connecting lines, stars, and a mascot

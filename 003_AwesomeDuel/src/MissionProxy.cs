@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
-using Utils;
 using System;
-using Mini;
 using alvatro;
 using LitJson;
 

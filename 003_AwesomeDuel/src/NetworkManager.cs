@@ -4,10 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using ProtoBuf;
-using Com.Proto;
 using ProtoBuf.Meta;
 using SLua;
-using UI;
 using alvatro;
 
 [CustomLuaClass]

@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 using PathologicalGames;
 using alvatro;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// View for the note-play screen: spawns pooled notes keyed by their frame, runs their per-frame

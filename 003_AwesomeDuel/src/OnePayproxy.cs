@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
-using RALSAVO.Utils;
 using RALSAVO;
-using GameParameter;
-using Message;
 
 /// <summary>
 /// Drives the single-purchase offer page of the recharge activities: registers its page, toggles

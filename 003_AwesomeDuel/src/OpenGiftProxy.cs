@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
-using RALSAVO.Utils;
 using RALSAVO;
-using GameParameter;
-using Message;
 /// <summary>
 /// Drives the opening-gift page, which shows two activity lists (type 3 and type 4) chosen by
 /// CurInfoTable, and their red dots.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Tweening;
 using RALSAVO;
 
 /// <summary>

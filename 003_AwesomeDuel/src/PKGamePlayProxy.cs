@@ -1,5 +1,3 @@
-using DataTable;
-using GameParameter;
 
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using RALSAVO.Utils;
-using DataTable;
 
 /// <summary>
 /// Handles buying stamina, energy and game coins: opens the panels, maps asset types and keeps

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
-using RALSAVO.Utils;
 using RALSAVO;
 using ProtoBuf;
-using GameParameter;
 
 /// <summary>
 /// Holds the last level results and passes them to the results panel if it is open.

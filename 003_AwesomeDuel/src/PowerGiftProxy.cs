@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
-using DataTable;
-using RALSAVO.Utils;
 using RALSAVO;
-using GameParameter;
-using Message;
 
 /// <summary>
 /// Handles timed stamina claims: registers the page, claims from the listed time segments and keeps

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using RALSAVO;
-using cmd;
 /// <summary>
 /// Paid lucky wheel of ten slots named "0" to "9" under panel/zuan; Awake needs all ten or the
 /// lookup fails.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RALSAVO;
-using DG.Tweening;
 
 /// <summary>
 /// Helpers for claiming and buying recharge gift tiers, indexed by sub type into actsubinfo.

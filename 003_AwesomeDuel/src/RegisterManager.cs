@@ -2,14 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Pathfinding.Ionic.Zip;
-using Pathfinding.Serialization.JsonFx;
-using PlayerPackage;
 using RALSAVO;
 using UnityEngine;
-using CalveBex.Item;
-using CalveBex.Libs;
-using CalveBex.Libs.Json;
 
 
 public class RegisterManager : NetSingletonMonoBehaviour<RegisterManager>

@@ -1,13 +1,7 @@
-using PUnit;
-using PUnit.UI;
-using PUnit.Assertions;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using SDK.Common;
-using SDK;
-using com.zalmeza;
 
 /// <summary>
 /// Entry panel with one button per slip type, each showing a cooldown countdown until the server

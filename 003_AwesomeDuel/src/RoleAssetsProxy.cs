@@ -1,5 +1,4 @@
 using RALSAVO;
-using DG.Tweening;
 
 /// <summary>
 /// 负责角色资源显示的代理

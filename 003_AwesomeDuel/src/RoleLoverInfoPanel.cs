@@ -1,9 +1,6 @@
 using System;
 using RALSAVO;
 using UnityEngine;
-using JALRORA;
-using log4net;
-using Utils;
 
 public class RoleLoverInfoPanel : MonoBehaviour
 {

@@ -7,6 +7,7 @@ using alvatro;
 using RALSAVO;
 using ProtoBuf;
 
+#if DUPLICATE_DECLARATION_DISABLED // built from Enum.cs (duplicates.md)
 public enum LoadDataType {
     Task = 0,
     ResetTask = 1,
@@ -27,11 +28,14 @@ public enum LoadDataType {
     SpecialActInfo = 16,
     GenerateInviteCode = 17
 }
+#endif
 
+#if DUPLICATE_DECLARATION_DISABLED // built from GameStructs.cs (duplicates.md)
 public struct RoleKey {
     public RoleType type;
     public long roleId;
 }
+#endif
 
 public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
 

@@ -1,8 +1,4 @@
-using com.game.data;
-using com.game.Public.Message;
-using com.game.vo;
 using RALSAVO;
-using RALSAVO.Proto4Data;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using System.Runtime.InteropServices;
-using Newbie;
 using RALSAVO;
 
 

@@ -5,7 +5,6 @@ using System;
 using System.Text;
 using LitJson;
 using ProtoBuf;
-using SDK;
 
 public class SDKManager : SingletonMonoBehaviour<SDKManager> {
     public static readonly int TRY_COUNT = 5;

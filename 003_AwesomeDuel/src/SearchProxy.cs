@@ -1,7 +1,3 @@
-using com.game.data.reader;
-using com.game.data.refdata;
-using com.game.Public.Message;
-using com.game.vo;
 using System;
 using System.Security.Cryptography;
 

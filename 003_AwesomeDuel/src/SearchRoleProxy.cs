@@ -1,14 +1,7 @@
-using com.game.data.reader;
-using com.game.data.refdata;
-using com.game.Public.Message;
-using com.game.vo;
-using com.game.module.test;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using UnityEngine;
-using Net;
 using RALSAVO;
-using RALSAVO.Proto4Data;
 
 /// <summary>
 /// 首页查找角色

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DataModel;
 
 /// <summary>
 /// 选择物品，主要用于赠送好友物品

@@ -1,12 +1,7 @@
-using com.game.data.reader;
-using com.game.data.refdata;
-using com.game.vo;
 using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
-using com.beltenor;
 using alvatro;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// 角色信息设置面板

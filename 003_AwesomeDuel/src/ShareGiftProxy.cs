@@ -1,11 +1,7 @@
-using com.game.Public.Message;
 using System.Collections.Generic;
 using System;
 using RALSAVO;
-using com.game.data.reader;
-using com.game.vo;
 using alvatro;
-using com.game;
 
 
 public class ShareGiftProxy : Singleton<ShareGiftProxy>

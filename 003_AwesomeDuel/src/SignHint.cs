@@ -1,5 +1,4 @@
 using UnityEngine;
-using Common.Utils;
 
 public class SignHint : HintBase
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using RALSAVO;
-using DataModel;
 
 /// <summary>
 /// Holds no behaviour; both Unity callbacks are empty.

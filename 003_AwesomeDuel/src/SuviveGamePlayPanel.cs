@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Tweening;
 using System.Collections.Generic;
 using RALSAVO;
 

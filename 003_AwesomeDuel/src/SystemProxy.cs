@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Proxy;
-using Table;
-using Vo;
 
 /// <summary>
 /// Screen helper for the user agreement and the rule-text panels; it keeps the current agreement

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Tweening;
 using RALSAVO;
 /// <summary>
 /// Team panel: red and blue row grids and team totals, with the special-power bars turned off.

@@ -5,7 +5,6 @@ using System.Collections;
 using alvatro;
 using System.Collections.Generic;
 using System.Text;
-using DataStructs;
 
 /// <summary>
 /// Dance-battle panel: shows the season or round countdown, the player's grade and stars, win

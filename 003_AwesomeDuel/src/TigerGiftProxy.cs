@@ -1,14 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Vo;
 using RALSAVO;
-using Table;
-using Engine;
-using Engine.Utility;
-using UIInfo;
-using Proxy;
-using MuGame;
 
 
 /// <summary>

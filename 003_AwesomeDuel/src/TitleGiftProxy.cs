@@ -1,13 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Vo;
 using RALSAVO;
-using Table;
-using Engine;
-using Engine.Utility;
-using UIInfo;
-using Proxy;
 
 /// <summary>
 /// Registers double-cash activity pages under the recharge, normal and open lists, and keeps their

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
+#if DUPLICATE_DECLARATION_DISABLED // built from Enum.cs (duplicates.md)
 public enum ToolTipType
 {
     /// <summary>
@@ -12,6 +13,7 @@ public enum ToolTipType
     T_Stamina,
     T_RoomPlayerList
 }
+#endif
 
 public class ToolTipPanel : BasePanel
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Utils;
 
 /**
  * Tips管理

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 
-using Pelvibex;
-using NetMsg.vo;
 using alvatro;
 using SLua;
 

@@ -1,7 +1,5 @@
 using RALSAVO;
 using System;
-using Common.Utils;
-using DataVo;
 
 public class UnLockHint : HintBase
 {

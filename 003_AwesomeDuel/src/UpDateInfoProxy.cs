@@ -1,12 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Vo;
 using RALSAVO;
-using Table;
-using Engine;
-using UIInfo;
-using Proxy;
     
 /// <summary>
 /// After the server-given delay, it refreshes activity, task and sign-in data and closes the

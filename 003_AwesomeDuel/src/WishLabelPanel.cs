@@ -1,9 +1,5 @@
-using PUnit.Assertions;
 using UnityEngine;
 using System.Collections;
-using com.zalmeza;
-using SDK.Utility;
-using com.zalmeza.sdohelper;
 
 
 /// <summary>

@@ -1,5 +1,3 @@
-using gprotogp_col;
-using Mobage;
 using UnityEngine;
 
 /// <summary>

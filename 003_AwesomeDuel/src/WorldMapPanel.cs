@@ -1,5 +1,4 @@
 using UnityEngine;
-using play_map_reach;
 
 /// <summary>
 /// Main map overlay: menu buttons, a welfare sub-menu, the latest chat line and the player's name,

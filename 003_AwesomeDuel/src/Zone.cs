@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Slate;
 using ProtoBuf;
-using Protocol;
-using Protocol.Code;
 
 public class IPPort
 {

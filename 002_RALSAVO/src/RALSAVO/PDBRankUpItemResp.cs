@@ -1,7 +1,6 @@
 namespace RALSAVO
 {
     using ProtoBuf;
-    using RALSAVO.Item;
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;

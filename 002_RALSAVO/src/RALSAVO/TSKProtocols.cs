@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using PLATFORM_Proto;
-using CLIENT_PROTO_COMMON;
 using ProtoBuf;
 
 namespace RALSAVO

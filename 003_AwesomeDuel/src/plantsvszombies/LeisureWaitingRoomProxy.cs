@@ -2,7 +2,6 @@ namespace plantsvszombies
 {
     using UnityEngine;
     using RALSAVO;
-    using LibRalsavo;
     using System;
     /// <summary>
     /// Keeps the waiting room's players and UI in step with room data: creates and removes player
