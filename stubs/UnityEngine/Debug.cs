@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: Debug writes to the console; isDebugBuild comes from the
-// UNITY_DEBUG_BUILD setting (1 or true; default off, as a release player).
+// UNITY_DEBUG_BUILD setting (1 or true; default off, as a release player). Each message also goes to
+// Application.logMessageReceived. DrawLine draws nothing.
 using System;
 
 namespace UnityEngine
@@ -15,10 +16,38 @@ namespace UnityEngine
             }
         }
 
-        public static void Log(object message) { Console.WriteLine(message); }
+        public static void Log(object message) { Console.WriteLine(message); Application.Log(Convert.ToString(message), "", LogType.Log); }
 
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
+        public static void Log(object message, Object context) { Log(message); }
 
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
+        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+
+        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); Application.Log(Convert.ToString(message), "", LogType.Warning); }
+
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+
+        public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
+
+        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); Application.Log(Convert.ToString(message), "", LogType.Error); }
+
+        public static void LogError(object message, Object context) { LogError(message); }
+
+        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
+
+        public static void LogException(Exception exception)
+        {
+            Console.Error.WriteLine("Exception: " + exception);
+            Application.Log(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
+        }
+
+        public static void LogException(Exception exception, Object context) { LogException(exception); }
+
+        public static void DrawLine(Vector3 start, Vector3 end) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+        public static void DrawRay(Vector3 start, Vector3 dir) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
+        public static void Break() { }
     }
 }

@@ -1,0 +1,82 @@
+// Stand-in for the Unity engine: audio. AudioClip keeps its samples; AudioSource keeps its settings and
+// plays on the game clock for its clip's length (forever when it loops) without making a sound; there
+// is no microphone here.
+using System;
+
+namespace UnityEngine
+{
+    public sealed class AudioClip : Object
+    {
+        float[] m_data = new float[0];
+
+        public int samples { get; private set; }
+        public int channels { get; private set; }
+        public int frequency { get; private set; }
+        public float length { get { return frequency == 0 ? 0f : (float)samples / frequency; } }
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, m_data = new float[lengthSamples * channels] };
+        }
+
+        public bool GetData(float[] data, int offsetSamples)
+        {
+            int from = offsetSamples * channels;
+            for (int i = 0; i < data.Length; i++) data[i] = m_data.Length == 0 ? 0f : m_data[(from + i) % m_data.Length];
+            return true;
+        }
+
+        public bool SetData(float[] data, int offsetSamples)
+        {
+            int from = offsetSamples * channels;
+            for (int i = 0; i < data.Length && m_data.Length > 0; i++) m_data[(from + i) % m_data.Length] = data[i];
+            return true;
+        }
+    }
+
+    public class AudioSource : Behaviour
+    {
+        float m_startedAt = -1f;
+
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool loop { get; set; }
+        public bool mute { get; set; }
+        public bool playOnAwake { get; set; } = true;
+
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_startedAt < 0f || clip == null) return false;
+                if (!loop && (Time.time - m_startedAt) * Math.Abs(pitch) >= clip.length) m_startedAt = -1f;
+                return m_startedAt >= 0f;
+            }
+        }
+
+        public float time
+        {
+            get { return isPlaying ? ((Time.time - m_startedAt) * Math.Abs(pitch)) % Math.Max(clip.length, 1e-6f) : 0f; }
+            set { if (isPlaying) m_startedAt = Time.time - value / Math.Max(Math.Abs(pitch), 1e-6f); }
+        }
+
+        public void Play() { if (clip != null) m_startedAt = Time.time; }
+        public void Play(ulong delay) { Play(); }
+        public void Stop() { m_startedAt = -1f; }
+        public void Pause() { m_startedAt = -1f; }
+        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+    }
+
+    public static class Microphone
+    {
+        public static string[] devices { get { return new string[0]; } }
+
+        // No recording device: nothing starts, as in the engine when there is none.
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
+        public static void End(string deviceName) { }
+        public static bool IsRecording(string deviceName) { return false; }
+        public static int GetPosition(string deviceName) { return 0; }
+    }
+}

@@ -1,0 +1,148 @@
+// Stand-in for the Unity engine: Physics and colliders. There is no physics world here: colliders and
+// rigidbodies keep their settings, and casts hit nothing.
+namespace UnityEngine
+{
+    public struct Ray
+    {
+        Vector3 m_origin, m_direction;
+
+        public Ray(Vector3 origin, Vector3 direction) { m_origin = origin; m_direction = direction.normalized; }
+
+        public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
+        public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
+        public Vector3 GetPoint(float distance) { return m_origin + m_direction * distance; }
+        public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_origin, m_direction); }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider { get; internal set; }
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Transform transform { get { return collider == null ? null : collider.transform; } }
+        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+    }
+
+    public static class Physics
+    {
+        public const int DefaultRaycastLayers = -5;
+        public const int IgnoreRaycastLayer = 4;
+        public const int AllLayers = -1;
+
+        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Ray ray, float maxDistance) { return false; }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return new RaycastHit[0]; }
+        public static bool Linecast(Vector3 start, Vector3 end) { return false; }
+        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { hitInfo = default(RaycastHit); return false; }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
+        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
+
+    public class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+    }
+
+    public class CapsuleCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+    }
+
+    public class MeshCollider : Collider
+    {
+        public Mesh sharedMesh { get; set; }
+        public bool convex { get; set; }
+    }
+
+    public class Rigidbody : Component
+    {
+        public float mass { get; set; } = 1f;
+        public bool isKinematic { get; set; }
+        public bool useGravity { get; set; } = true;
+        public Vector3 velocity { get; set; }
+    }
+
+    public class Rigidbody2D : Component
+    {
+        public float mass { get; set; } = 1f;
+        public Vector2 velocity { get; set; }
+
+        // No physics step here: the force changes the velocity as an impulse would.
+        public void AddForce(Vector2 force) { velocity += force / (mass == 0f ? 1f : mass) * Time.fixedDeltaTime; }
+        public void AddForce(Vector2 force, ForceMode2D mode) { velocity += mode == ForceMode2D.Impulse ? force / (mass == 0f ? 1f : mass) : force / (mass == 0f ? 1f : mass) * Time.fixedDeltaTime; }
+    }
+
+    public enum ForceMode2D { Force = 0, Impulse = 1 }
+
+    public struct LayerMask
+    {
+        static readonly string[] s_builtIn = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+        static readonly System.Collections.Generic.List<string> s_user = new System.Collections.Generic.List<string>();
+        int m_Mask;
+
+        public int value { get { return m_Mask; } set { m_Mask = value; } }
+
+        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+        public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
+
+        // The project's layer names live in its settings, which are not here: each name the game asks for
+        // gets the next user layer (8 to 31) the first time, and keeps it.
+        public static int NameToLayer(string layerName)
+        {
+            if (string.IsNullOrEmpty(layerName)) return -1;
+            int i = System.Array.IndexOf(s_builtIn, layerName);
+            if (i >= 0) return i;
+            lock (s_user)
+            {
+                i = s_user.IndexOf(layerName);
+                if (i < 0 && s_user.Count < 24) { s_user.Add(layerName); i = s_user.Count - 1; }
+                return i < 0 ? -1 : 8 + i;
+            }
+        }
+
+        public static string LayerToName(int layer)
+        {
+            if (layer >= 0 && layer < s_builtIn.Length) return s_builtIn[layer];
+            lock (s_user) return layer >= 8 && layer - 8 < s_user.Count ? s_user[layer - 8] : "";
+        }
+
+        public static int GetMask(params string[] layerNames)
+        {
+            int mask = 0;
+            foreach (string n in layerNames)
+            {
+                int l = NameToLayer(n);
+                if (l >= 0) mask |= 1 << l;
+            }
+            return mask;
+        }
+    }
+}
