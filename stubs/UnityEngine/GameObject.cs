@@ -12,6 +12,7 @@ namespace UnityEngine
         internal readonly List<Component> m_components = new List<Component>();
         internal bool m_active = true;
         internal bool m_keepOnLoad;
+        internal bool m_asset;
         Transform m_transform;
 
         public GameObject() : this("New Game Object") { }

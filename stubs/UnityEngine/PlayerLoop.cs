@@ -22,11 +22,14 @@ namespace UnityEngine
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
+        static readonly Dictionary<string, Func<GameObject>> s_prefabBuilders = new Dictionary<string, Func<GameObject>>();
+        static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
         static readonly Dictionary<string, MethodInfo> s_messages = new Dictionary<string, MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_started = new HashSet<MonoBehaviour>();
         static int s_layOutDepth;
+        static int s_assetDepth;
         static int s_levelToLoad = -1;
         static bool s_quit;
         static readonly Stopwatch s_clock = Stopwatch.StartNew();
@@ -47,6 +50,27 @@ namespace UnityEngine
         public static void RegisterScene(int index, string name, Action layOut)
         {
             s_scenes[index] = new KeyValuePair<string, Action>(name, layOut);
+        }
+
+        /// <summary>Registers the builder of the prefab that Resources.Load finds under <paramref name="resourcePath"/>
+        /// (the path below Assets/Resources, without extension): it creates the prefab's objects and components with
+        /// their values. The prefab is built once, on first load, as an asset: it is not in the scene and gets no
+        /// messages; Instantiate makes live copies of it.</summary>
+        public static void RegisterPrefab(string resourcePath, Func<GameObject> build)
+        {
+            s_prefabBuilders[resourcePath] = build;
+            s_prefabs.Remove(resourcePath);
+        }
+
+        internal static GameObject LoadPrefab(string resourcePath)
+        {
+            if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;
+            if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<GameObject> build)) return null;
+            s_assetDepth++;
+            try { prefab = build(); }
+            finally { s_assetDepth--; }
+            s_prefabs[resourcePath] = prefab;
+            return prefab;
         }
 
         /// <summary>Runs <paramref name="build"/> with Awake and OnEnable held back until every object and
@@ -148,6 +172,8 @@ namespace UnityEngine
 
         internal static void Register(GameObject go)
         {
+            go.m_asset = s_assetDepth > 0;
+            if (go.m_asset) return;
             s_all.Add(go);
             s_roots.Add(go);
         }
@@ -160,6 +186,7 @@ namespace UnityEngine
 
         internal static void RootChanged(GameObject go, bool isRoot)
         {
+            if (go.m_asset) return;
             if (isRoot) { if (!go.m_destroyed && !s_roots.Contains(go)) s_roots.Add(go); }
             else s_roots.Remove(go);
         }
@@ -181,7 +208,7 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
-            if (!(c is MonoBehaviour mb)) return;
+            if (!(c is MonoBehaviour mb) || c.gameObject.m_asset) return;
             s_scripts.Add(mb);
             if (s_layOutDepth > 0) s_pending.Add(mb);
             else Wake(mb);
@@ -201,6 +228,7 @@ namespace UnityEngine
 
         internal static void ActiveChanged(GameObject go, bool nowActive)
         {
+            if (go.m_asset) return;
             var scripts = new List<MonoBehaviour>();
             foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour>(true))
                 if (mb.gameObject.activeInHierarchy == nowActive && !s_pending.Contains(mb)) scripts.Add(mb);
@@ -217,7 +245,7 @@ namespace UnityEngine
 
         internal static void EnabledChanged(Behaviour b)
         {
-            if (!(b is MonoBehaviour mb) || !mb.gameObject.activeInHierarchy || s_pending.Contains(mb)) return;
+            if (!(b is MonoBehaviour mb) || mb.gameObject.m_asset || !mb.gameObject.activeInHierarchy || s_pending.Contains(mb)) return;
             if (mb.enabled) Wake(mb); else Sleep(mb);
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: Resources.Load of text assets from <dataPath>/Resources (a file
-// <path>.txt, .bytes, .xml, .json, .csv ... under it becomes a TextAsset); anything else is not there
-// and loads as null. TextAsset holds the file's bytes and text.
+// <path>.txt, .bytes, .xml, .json, .csv ... under it becomes a TextAsset) and of the prefabs that the
+// player program registered with PlayerLoop.RegisterPrefab; anything else is not there and loads as
+// null. TextAsset holds the file's bytes and text.
 using System;
 using System.IO;
 using System.Text;
@@ -17,7 +18,13 @@ namespace UnityEngine
 
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (string.IsNullOrEmpty(path) || !systemTypeInstance.IsAssignableFrom(typeof(TextAsset))) return null;
+            if (string.IsNullOrEmpty(path)) return null;
+            if (systemTypeInstance.IsAssignableFrom(typeof(GameObject)))
+            {
+                GameObject prefab = PlayerLoop.LoadPrefab(path);
+                if (prefab != null) return prefab;
+            }
+            if (!systemTypeInstance.IsAssignableFrom(typeof(TextAsset))) return null;
             string root = Path.Combine(Application.dataPath, "Resources");
             foreach (string ext in s_textExtensions)
             {
