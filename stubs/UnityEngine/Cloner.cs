@@ -47,12 +47,13 @@ namespace UnityEngine
 
         static void CopyFields(object from, object to, Dictionary<Object, Object> map, int depth = 0)
         {
+#pragma warning disable SYSLIB0050
             for (Type t = from.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
             {
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!engine && (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)))) continue;
+                    if (!engine && (f.IsInitOnly || (f.Attributes & FieldAttributes.NotSerialized) != 0 || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)))) continue;
                     object v = CopyValue(f.GetValue(from), map, engine, depth);
                     if (v != Skip) f.SetValue(to, v);
                 }

@@ -49,7 +49,7 @@ namespace UnityEngine
         {
             if (m_destroyed) return;
             if (this is Transform) { m_gameObject.DestroyNow(); return; }
-            PlayerLoop.Teardown(this, m_gameObject.activeInHierarchy);
+            PlayerLoop.Teardown(this);
         }
     }
 

@@ -296,9 +296,9 @@ namespace UnityEngine
         {
             if (m_destroyed) return;
             foreach (Transform child in m_transform.m_children.ToArray()) child.gameObject.DestroyNow();
-            bool wasActive = activeInHierarchy;
-            foreach (Component c in m_components.ToArray()) PlayerLoop.Teardown(c, wasActive);
-            m_transform.SetParent(null, true);
+            foreach (Component c in m_components.ToArray()) PlayerLoop.Teardown(c);
+            if (m_transform.m_parent != null) m_transform.m_parent.m_children.Remove(m_transform);
+            m_transform.m_parent = null;
             m_destroyed = true;
             PlayerLoop.Unregister(this);
         }

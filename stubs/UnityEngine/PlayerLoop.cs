@@ -249,7 +249,7 @@ namespace UnityEngine
             if (mb.enabled) Wake(mb); else Sleep(mb);
         }
 
-        internal static void Teardown(Component c, bool wasActive)
+        internal static void Teardown(Component c)
         {
             if (c is MonoBehaviour mb)
             {
