@@ -24,7 +24,7 @@ namespace UnityEngine
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
         static readonly Dictionary<string, Func<GameObject>> s_prefabBuilders = new Dictionary<string, Func<GameObject>>();
         static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
-        static readonly Dictionary<string, MethodInfo> s_messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_started = new HashSet<MonoBehaviour>();
@@ -315,7 +315,7 @@ namespace UnityEngine
 
         static MethodInfo Message(Type type, string name)
         {
-            string key = type.FullName + ":" + name;
+            var key = (type, name);
             if (!s_messages.TryGetValue(key, out MethodInfo m))
             {
                 m = MonoBehaviour.FindMethod(type, name);

@@ -54,6 +54,7 @@ namespace UnityEngine
         public Transform rootBone { get; set; }
         public Mesh sharedMesh { get; set; }
         public bool updateWhenOffscreen { get; set; }
+        public Bounds localBounds { get; set; }
     }
 
     public class MeshFilter : Component
