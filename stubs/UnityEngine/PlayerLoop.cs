@@ -66,11 +66,19 @@ namespace UnityEngine
         {
             if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;
             if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<GameObject> build)) return null;
-            s_assetDepth++;
-            try { prefab = build(); }
-            finally { s_assetDepth--; }
+            prefab = BuildPrefab(build);
             s_prefabs[resourcePath] = prefab;
             return prefab;
+        }
+
+        /// <summary>Builds a prefab, as for an inspector field that refers to one: the objects that
+        /// <paramref name="build"/> creates are an asset, not in the scene and getting no messages; Instantiate
+        /// makes live copies of it.</summary>
+        public static GameObject BuildPrefab(Func<GameObject> build)
+        {
+            s_assetDepth++;
+            try { return build(); }
+            finally { s_assetDepth--; }
         }
 
         /// <summary>Runs <paramref name="build"/> with Awake and OnEnable held back until every object and
