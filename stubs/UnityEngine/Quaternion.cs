@@ -16,21 +16,22 @@ namespace UnityEngine
         {
             get
             {
-                float sx = 2f * (w * x - y * z);
-                float ex, ey, ez;
-                if (Math.Abs(sx) < 0.99999f)
+                double qx = x, qy = y, qz = z, qw = w;
+                double sx = 2 * (qw * qx - qy * qz);
+                double m10 = 2 * (qx * qy + qw * qz), m11 = 1 - 2 * (qx * qx + qz * qz);
+                double cx = Math.Sqrt(m10 * m10 + m11 * m11);
+                double ex = Math.Atan2(sx, cx), ey, ez;
+                if (cx > 1e-4)
                 {
-                    ex = (float)Math.Asin(sx);
-                    ey = (float)Math.Atan2(2f * (w * y + x * z), 1f - 2f * (x * x + y * y));
-                    ez = (float)Math.Atan2(2f * (w * z + x * y), 1f - 2f * (x * x + z * z));
+                    ey = Math.Atan2(2 * (qx * qz + qw * qy), 1 - 2 * (qx * qx + qy * qy));
+                    ez = Math.Atan2(m10, m11);
                 }
                 else
                 {
-                    ex = (float)(Math.PI / 2 * Math.Sign(sx));
-                    ey = (float)Math.Atan2(-2f * (x * z - w * y), 1f - 2f * (y * y + z * z));
-                    ez = 0f;
+                    ey = Math.Atan2(-2 * (qx * qz - qw * qy), 1 - 2 * (qy * qy + qz * qz));
+                    ez = 0;
                 }
-                return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
+                return new Vector3(Wrap((float)(ex * Mathf.Rad2Deg)), Wrap((float)(ey * Mathf.Rad2Deg)), Wrap((float)(ez * Mathf.Rad2Deg)));
             }
             set { this = Euler(value); }
         }
