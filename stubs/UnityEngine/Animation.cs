@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     public class Animation : Behaviour, IEnumerable
     {
-        readonly List<AnimationState> m_states = new List<AnimationState>();
+        List<AnimationState> m_states = new List<AnimationState>();
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
@@ -22,6 +22,12 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
 
         public int GetClipCount() { return m_states.Count; }
+
+        // A copy gets states of its own, with the template's settings and nothing playing.
+        internal override void AfterCopy()
+        {
+            m_states = m_states.ConvertAll(s => new AnimationState(this, s.clip, s.name) { speed = s.speed, weight = s.weight, layer = s.layer, wrapMode = s.wrapMode });
+        }
 
         public void AddClip(AnimationClip clip, string newName)
         {

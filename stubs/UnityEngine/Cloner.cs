@@ -14,7 +14,11 @@ namespace UnityEngine
         {
             var pairs = new List<KeyValuePair<Component, Component>>();
             GameObject copy = CopyTree(template, null, map, pairs);
-            foreach (KeyValuePair<Component, Component> p in pairs) CopyFields(p.Key, p.Value, map);
+            foreach (KeyValuePair<Component, Component> p in pairs)
+            {
+                CopyFields(p.Key, p.Value, map);
+                p.Value.AfterCopy();
+            }
             foreach (KeyValuePair<Component, Component> p in pairs) PlayerLoop.ComponentAdded(p.Value);
             return copy;
         }

@@ -45,6 +45,9 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, options); }
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, parameter, options); }
 
+        // Called on an Instantiate copy after its fields were copied from the template.
+        internal virtual void AfterCopy() { }
+
         internal override void DestroyNow()
         {
             if (m_destroyed) return;
