@@ -11,7 +11,6 @@ namespace UnityEngine
         List<AnimationState> m_states = new List<AnimationState>();
 
         public AnimationClip clip { get; set; }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public AnimationCullingType cullingType { get; set; }
 
@@ -20,8 +19,6 @@ namespace UnityEngine
         public bool isPlaying { get { return m_states.Exists(s => s.playing); } }
 
         public IEnumerator GetEnumerator() { return m_states.ToArray().GetEnumerator(); }
-
-        public int GetClipCount() { return m_states.Count; }
 
         // A copy gets states of its own, with the template's settings and nothing playing.
         internal override void AfterCopy()
@@ -122,8 +119,6 @@ namespace UnityEngine
             set { m_time = value; m_startedAt = Time.time; }
         }
 
-        public float normalizedTime { get { return length == 0f ? 0f : time / length; } set { time = value * length; } }
-
         internal bool playing
         {
             get
@@ -153,15 +148,12 @@ namespace UnityEngine
     public sealed class AnimationClip : Object
     {
         public float length { get; set; }
-        public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; } = true;
     }
 
     public class AnimationCurve
     {
-        public WrapMode preWrapMode { get; set; }
-        public WrapMode postWrapMode { get; set; }
     }
 
     public class Animator : Behaviour
@@ -173,5 +165,5 @@ namespace UnityEngine
 
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
+    public enum AnimationCullingType { AlwaysAnimate = 0 }
 }

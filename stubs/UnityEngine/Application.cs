@@ -9,8 +9,6 @@ namespace UnityEngine
 {
     public static class Application
     {
-        internal static int s_loadedLevel;
-        internal static string s_loadedLevelName = "";
 
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
@@ -67,16 +65,9 @@ namespace UnityEngine
 
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static string version { get { return "1.0"; } }
-        public static string unityVersion { get { return "5.3.0f1"; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-
-        public static int loadedLevel { get { return s_loadedLevel; } }
-        public static string loadedLevelName { get { return s_loadedLevelName; } }
 
         public static void LoadLevel(int index) { PlayerLoop.LoadLevel(index); }
 
@@ -100,12 +91,11 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, OSXDashboardPlayer = 4,
-        WindowsWebPlayer = 5, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13,
-        LinuxEditor = 16, WebGLPlayer = 17
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsWebPlayer = 5, WindowsEditor = 7,
+        IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
     }
 
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
 
     [Flags]
     public enum UserAuthorization { WebCam = 1, Microphone = 2 }

@@ -15,10 +15,6 @@ namespace UnityEngine
             return System.IO.File.Exists(path) ? new AssetBundle(path) : null;
         }
 
-        public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
-
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return binary == null ? null : new AssetBundle("memory"); }
-
         public string[] GetAllAssetNames() { return new string[0]; }
 
         public bool Contains(string name) { return false; }
@@ -56,6 +52,5 @@ namespace UnityEngine
         public static bool CleanCache() { return true; }
         public static bool enabled { get { return true; } set { } }
         public static bool ready { get { return true; } }
-        public static bool IsVersionCached(string url, int version) { return false; }
     }
 }

@@ -43,7 +43,6 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
 
         public bool isPlaying
         {
@@ -65,8 +64,6 @@ namespace UnityEngine
         public void Play(ulong delay) { Play(); }
         public void Stop() { m_startedAt = -1f; }
         public void Pause() { m_startedAt = -1f; }
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 
     public static class Microphone

@@ -8,27 +8,24 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public bool orthographic { get; set; }
+        internal float nearClipPlane { get; set; } = 0.3f;
+        internal bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
-        public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public DepthTextureMode depthTextureMode { get; set; }
         public bool hdr { get; set; }
         public RenderTexture targetTexture { get; set; }
-        public float pixelWidth { get { return rect.width * Screen.width; } }
-        public float pixelHeight { get { return rect.height * Screen.height; } }
+        internal float pixelWidth { get { return rect.width * Screen.width; } }
+        internal float pixelHeight { get { return rect.height * Screen.height; } }
         public float aspect { get { return pixelHeight == 0f ? 1f : pixelWidth / pixelHeight; } }
 
         public static Camera main
         {
             get
             {
-                foreach (Camera c in allCameras) if (c.CompareTag("MainCamera")) return c;
+                foreach (Camera c in allCameras) if (c.tag == "MainCamera") return c;
                 return null;
             }
         }
@@ -46,11 +43,9 @@ namespace UnityEngine
             }
         }
 
-        public static int allCamerasCount { get { return allCameras.Length; } }
-
         public void Render() { }
 
-        public Vector3 WorldToViewportPoint(Vector3 position)
+        internal Vector3 WorldToViewportPoint(Vector3 position)
         {
             Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             float h = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * v.z;
@@ -65,12 +60,12 @@ namespace UnityEngine
             return transform.position + transform.rotation * local;
         }
 
-        public Vector3 ViewportToScreenPoint(Vector3 position)
+        internal Vector3 ViewportToScreenPoint(Vector3 position)
         {
             return new Vector3(rect.x * Screen.width + position.x * pixelWidth, rect.y * Screen.height + position.y * pixelHeight, position.z);
         }
 
-        public Vector3 ScreenToViewportPoint(Vector3 position)
+        internal Vector3 ScreenToViewportPoint(Vector3 position)
         {
             return new Vector3(pixelWidth == 0f ? 0f : (position.x - rect.x * Screen.width) / pixelWidth,
                 pixelHeight == 0f ? 0f : (position.y - rect.y * Screen.height) / pixelHeight, position.z);
@@ -80,7 +75,7 @@ namespace UnityEngine
 
         public Vector3 ScreenToWorldPoint(Vector3 position) { return ViewportToWorldPoint(ScreenToViewportPoint(position)); }
 
-        public Ray ViewportPointToRay(Vector3 position)
+        internal Ray ViewportPointToRay(Vector3 position)
         {
             Vector3 near = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
             Vector3 far = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
@@ -90,8 +85,6 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
     }
 
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-
     [Flags]
-    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
+    public enum DepthTextureMode { None = 0, Depth = 1 }
 }

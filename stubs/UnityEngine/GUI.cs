@@ -24,8 +24,6 @@ namespace UnityEngine
         public static void EndArea() { }
         public static void BeginHorizontal(params GUILayoutOption[] options) { }
         public static void EndHorizontal() { }
-        public static void BeginVertical(params GUILayoutOption[] options) { }
-        public static void EndVertical() { }
         public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
         public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
@@ -37,15 +35,8 @@ namespace UnityEngine
     public class GUIStyle
     {
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; richText = other.richText; wordWrap = other.wordWrap; normal = other.normal; }
+        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; richText = other.richText; }
         public int fontSize { get; set; }
         public bool richText { get; set; }
-        public bool wordWrap { get; set; }
-        public GUIStyleState normal { get; set; } = new GUIStyleState();
-    }
-
-    public class GUIStyleState
-    {
-        public Color textColor { get; set; } = Color.white;
     }
 }

@@ -5,10 +5,6 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static Vector3 acceleration { get { return Vector3.zero; } }
-        public static bool anyKey { get { return false; } }
-        public static bool anyKeyDown { get { return false; } }
-        public static bool multiTouchEnabled { get; set; } = true;
         public static int touchCount { get { return 0; } }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static LocationService location { get; } = new LocationService();
@@ -23,18 +19,12 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) { return false; }
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
-        public static float GetAxis(string axisName) { return 0f; }
-        public static bool GetButton(string buttonName) { return false; }
-        public static bool GetButtonDown(string buttonName) { return false; }
     }
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -54,21 +44,15 @@ namespace UnityEngine
     {
         public float latitude { get; set; }
         public float longitude { get; set; }
-        public float altitude { get; set; }
         public double timestamp { get; set; }
     }
 
-    public enum LocationServiceStatus { Stopped = 0, Initializing = 1, Running = 2, Failed = 3 }
+    public enum LocationServiceStatus { Stopped = 0, Running = 2, Failed = 3 }
 
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Clear = 12, Return = 13, Pause = 19, Escape = 27, Space = 32,
-        Alpha0 = 48, Alpha1 = 49, Alpha2 = 50, Alpha3 = 51, Alpha4 = 52, Alpha5 = 53, Alpha6 = 54, Alpha7 = 55, Alpha8 = 56, Alpha9 = 57,
-        A = 97, B = 98, C = 99, D = 100, E = 101, F = 102, G = 103, H = 104, I = 105, J = 106, K = 107, L = 108, M = 109,
-        N = 110, O = 111, P = 112, Q = 113, R = 114, S = 115, T = 116, U = 117, V = 118, W = 119, X = 120, Y = 121, Z = 122,
-        Delete = 127, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Insert = 277, Home = 278, End = 279,
-        PageUp = 280, PageDown = 281, F1 = 282, F2 = 283, F3 = 284, F4 = 285, F5 = 286, F6 = 287, F7 = 288, F8 = 289,
-        F9 = 290, F10 = 291, F11 = 292, F12 = 293, RightShift = 303, LeftShift = 304, RightControl = 305, LeftControl = 306,
-        RightAlt = 307, LeftAlt = 308, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325, Menu = 319
+        None = 0, Escape = 27, D = 100, H = 104, K = 107, L = 108, U = 117,
+        RightArrow = 275, LeftArrow = 276, F3 = 284, F5 = 286, F6 = 287, F7 = 288, F8 = 289,
+        F9 = 290, F10 = 291, LeftControl = 306
     }
 }

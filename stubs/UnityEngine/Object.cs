@@ -16,8 +16,6 @@ namespace UnityEngine
         public virtual string name { get { return m_name; } set { m_name = value; } }
         public HideFlags hideFlags { get; set; }
 
-        public int GetInstanceID() { return m_id; }
-
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && !this; }
         public override int GetHashCode() { return m_id; }
@@ -127,22 +125,11 @@ namespace UnityEngine
             return PlayerLoop.FindObjects(typeof(T)).ConvertAll(o => (T)o).ToArray();
         }
 
-        public static Object FindObjectOfType(Type type)
-        {
-            List<Object> all = PlayerLoop.FindObjects(type);
-            return all.Count > 0 ? all[0] : null;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return (T)FindObjectOfType(typeof(T));
-        }
     }
 
     [Flags]
     public enum HideFlags
     {
-        None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8,
-        DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61
+        None = 0, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61
     }
 }

@@ -9,8 +9,6 @@ namespace UnityEngine
         public bool loop { get; set; } = true;
         public float startDelay { get; set; }
         public float duration { get; set; } = 5f;
-        public bool playOnAwake { get; set; } = true;
-        public int particleCount { get { return 0; } }
 
         public bool isPlaying
         {
@@ -21,8 +19,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isStopped { get { return !isPlaying; } }
-
         public void Play() { Play(true); }
         public void Play(bool withChildren) { ForEach(withChildren, p => { if (!p.isPlaying) p.m_startedAt = Time.time; }); }
         public void Stop() { Stop(true); }
@@ -30,7 +26,6 @@ namespace UnityEngine
         public void Pause() { Stop(true); }
         public void Clear() { }
         public void Clear(bool withChildren) { }
-        public void Simulate(float t) { }
 
         void ForEach(bool withChildren, System.Action<ParticleSystem> act)
         {

@@ -10,7 +10,6 @@ namespace UnityEngine
 
         public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
         public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
-        public Vector3 GetPoint(float distance) { return m_origin + m_direction * distance; }
         public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_origin, m_direction); }
     }
 
@@ -21,16 +20,10 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
     }
 
     public static class Physics
     {
-        public const int DefaultRaycastLayers = -5;
-        public const int IgnoreRaycastLayer = 4;
-        public const int AllLayers = -1;
-
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
@@ -42,7 +35,6 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return new RaycastHit[0]; }
         public static bool Linecast(Vector3 start, Vector3 end) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
@@ -52,8 +44,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
 
@@ -63,44 +53,19 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-    }
-
-    public class CapsuleCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-    }
-
     public class MeshCollider : Collider
     {
         public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
-    }
-
-    public class Rigidbody : Component
-    {
-        public float mass { get; set; } = 1f;
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
     }
 
     public class Rigidbody2D : Component
     {
         public float mass { get; set; } = 1f;
-        public Vector2 velocity { get; set; }
+        internal Vector2 velocity { get; set; }
 
         // No physics step here: the force changes the velocity as an impulse would.
         public void AddForce(Vector2 force) { velocity += force / (mass == 0f ? 1f : mass) * Time.fixedDeltaTime; }
-        public void AddForce(Vector2 force, ForceMode2D mode) { velocity += mode == ForceMode2D.Impulse ? force / (mass == 0f ? 1f : mass) : force / (mass == 0f ? 1f : mass) * Time.fixedDeltaTime; }
     }
-
-    public enum ForceMode2D { Force = 0, Impulse = 1 }
 
     public struct LayerMask
     {
@@ -126,12 +91,6 @@ namespace UnityEngine
                 if (i < 0 && s_user.Count < 24) { s_user.Add(layerName); i = s_user.Count - 1; }
                 return i < 0 ? -1 : 8 + i;
             }
-        }
-
-        public static string LayerToName(int layer)
-        {
-            if (layer >= 0 && layer < s_builtIn.Length) return s_builtIn[layer];
-            lock (s_user) return layer >= 8 && layer - 8 < s_user.Count ? s_user[layer - 8] : "";
         }
 
         public static int GetMask(params string[] layerNames)

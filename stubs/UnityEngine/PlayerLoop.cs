@@ -301,8 +301,6 @@ namespace UnityEngine
             s_levelToLoad = -1;
             foreach (GameObject root in Roots())
                 if (!root.m_keepOnLoad && !root.m_destroyed) root.DestroyNow();
-            Application.s_loadedLevel = index;
-            Application.s_loadedLevelName = s_scenes[index].Key;
             LayOut(s_scenes[index].Value);
             SendToAll("OnLevelWasLoaded", index);
         }
@@ -430,11 +428,6 @@ namespace UnityEngine
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
             s_invokes.RemoveAll(i => i.Owner == (object)owner && (method == null || i.Method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_invokes.Exists(i => i.Owner == (object)owner && (method == null || i.Method == method));
         }
     }
 }

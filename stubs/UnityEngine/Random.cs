@@ -14,23 +14,5 @@ namespace UnityEngine
 
         public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
 
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                double a = s_random.NextDouble() * 2 * System.Math.PI, r = System.Math.Sqrt(s_random.NextDouble());
-                return new Vector2((float)(r * System.Math.Cos(a)), (float)(r * System.Math.Sin(a)));
-            }
-        }
-
-        public static Vector3 insideUnitSphere
-        {
-            get
-            {
-                Vector3 v;
-                do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f);
-                return v;
-            }
-        }
     }
 }

@@ -14,10 +14,10 @@ namespace UnityEngine
         public float y { get { return m_y; } set { m_y = value; } }
         public float width { get { return m_w; } set { m_w = value; } }
         public float height { get { return m_h; } set { m_h = value; } }
-        public float xMin { get { return m_x; } set { float xm = xMax; m_x = value; m_w = xm - m_x; } }
-        public float yMin { get { return m_y; } set { float ym = yMax; m_y = value; m_h = ym - m_y; } }
-        public float xMax { get { return m_x + m_w; } set { m_w = value - m_x; } }
-        public float yMax { get { return m_y + m_h; } set { m_h = value - m_y; } }
+        internal float xMin { get { return m_x; } set { float xm = xMax; m_x = value; m_w = xm - m_x; } }
+        internal float yMin { get { return m_y; } set { float ym = yMax; m_y = value; m_h = ym - m_y; } }
+        internal float xMax { get { return m_x + m_w; } set { m_w = value - m_x; } }
+        internal float yMax { get { return m_y + m_h; } set { m_h = value - m_y; } }
         public Vector2 position { get { return new Vector2(m_x, m_y); } set { m_x = value.x; m_y = value.y; } }
         public Vector2 size { get { return new Vector2(m_w, m_h); } set { m_w = value.x; m_h = value.y; } }
         public Vector2 center { get { return new Vector2(m_x + m_w / 2f, m_y + m_h / 2f); } set { m_x = value.x - m_w / 2f; m_y = value.y - m_h / 2f; } }
@@ -26,7 +26,6 @@ namespace UnityEngine
 
         public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
         public bool Contains(Vector3 point) { return Contains((Vector2)point); }
-        public bool Overlaps(Rect other) { return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax; }
 
         public static bool operator ==(Rect a, Rect b) { return a.m_x == b.m_x && a.m_y == b.m_y && a.m_w == b.m_w && a.m_h == b.m_h; }
         public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -49,20 +48,12 @@ namespace UnityEngine
         public Vector3 min { get { return m_center - m_extents; } set { SetMinMax(value, max); } }
         public Vector3 max { get { return m_center + m_extents; } set { SetMinMax(min, value); } }
 
-        public void SetMinMax(Vector3 min, Vector3 max) { m_extents = (max - min) * 0.5f; m_center = min + m_extents; }
-        public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
-        public void Encapsulate(Bounds bounds) { Encapsulate(bounds.min); Encapsulate(bounds.max); }
-        public void Expand(float amount) { m_extents += new Vector3(amount, amount, amount) * 0.5f; }
+        internal void SetMinMax(Vector3 min, Vector3 max) { m_extents = (max - min) * 0.5f; m_center = min + m_extents; }
 
         public bool Contains(Vector3 point)
         {
             Vector3 lo = min, hi = max;
             return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
-        }
-
-        public bool Intersects(Bounds b)
-        {
-            return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
         }
 
         public override string ToString() { return string.Format("Center: {0}, Extents: {1}", m_center, m_extents); }

@@ -11,13 +11,9 @@ namespace UnityEngine
         bool m_instanced;
 
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return false; } }
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
         public bool useLightProbes { get; set; }
-        public bool castShadows { get; set; }
-        public bool receiveShadows { get; set; }
-        public int sortingOrder { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial
@@ -26,7 +22,7 @@ namespace UnityEngine
             set { if (m_materials.Length == 0) m_materials = new Material[1]; m_materials[0] = value; }
         }
 
-        public Material[] sharedMaterials { get { return (Material[])m_materials.Clone(); } set { m_materials = (Material[])value.Clone(); } }
+        internal Material[] sharedMaterials { get { return (Material[])m_materials.Clone(); } set { m_materials = (Material[])value.Clone(); } }
 
         // The first use of material(s) gives this renderer its own copies, as the engine does.
         public Material material
@@ -57,16 +53,8 @@ namespace UnityEngine
         public Bounds localBounds { get; set; }
     }
 
-    public class MeshFilter : Component
-    {
-        public Mesh sharedMesh { get; set; }
-        public Mesh mesh { get; set; }
-    }
-
     public class Mesh : Object
     {
-        public Vector3[] vertices { get; set; } = new Vector3[0];
-        public int vertexCount { get { return vertices.Length; } }
         public Bounds bounds { get; set; }
     }
 
@@ -90,7 +78,6 @@ namespace UnityEngine
             }
         }
 
-        public static int PropertyToID(string name) { return name.GetHashCode(); }
     }
 
     public class Material : Object
@@ -113,7 +100,6 @@ namespace UnityEngine
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
         T Get<T>(string key, T fallback) { return m_props.TryGetValue(key, out object v) && v is T t ? t : fallback; }
 
@@ -125,15 +111,11 @@ namespace UnityEngine
         public void SetInt(string propertyName, int value) { m_props[propertyName] = (float)value; }
         public int GetInt(string propertyName) { return (int)Get(propertyName, 0f); }
         public void SetVector(string propertyName, Vector4 vector) { m_props[propertyName] = vector; }
-        public Vector4 GetVector(string propertyName) { return Get(propertyName, Vector4.zero); }
         public void SetTexture(string propertyName, Texture texture) { m_props[propertyName] = texture; }
         public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }
         public void SetTextureOffset(string propertyName, Vector2 offset) { m_props[propertyName + "#offset"] = offset; }
-        public Vector2 GetTextureOffset(string propertyName) { return Get(propertyName + "#offset", Vector2.zero); }
+        internal Vector2 GetTextureOffset(string propertyName) { return Get(propertyName + "#offset", Vector2.zero); }
         public void SetTextureScale(string propertyName, Vector2 scale) { m_props[propertyName + "#scale"] = scale; }
-        public Vector2 GetTextureScale(string propertyName) { return Get(propertyName + "#scale", Vector2.one); }
-        public bool SetPass(int pass) { return true; }
-        public void CopyPropertiesFromMaterial(Material mat) { foreach (KeyValuePair<string, object> p in mat.m_props) m_props[p.Key] = p.Value; }
     }
 
     public class Light : Behaviour
@@ -147,8 +129,6 @@ namespace UnityEngine
     public static class RenderSettings
     {
         public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
-        public static bool fog { get; set; }
-        public static Color fogColor { get; set; } = Color.gray;
     }
 
     public sealed class LightmapData
@@ -164,13 +144,13 @@ namespace UnityEngine
         public static LightProbes lightProbes { get; set; }
     }
 
-    public enum LightmapsMode { NonDirectional = 0, CombinedDirectional = 1, SeparateDirectional = 2, Single = 0, Dual = 1, Directional = 2 }
+    public enum LightmapsMode { NonDirectional = 0 }
 
     public sealed class LightProbes : Object { }
 
     public static class Graphics
     {
-        // No GPU: a blit copies the source's size and format to the destination, pixels included when both are Texture2D-backed.
+        // No GPU and no shaders: a blit from a render texture copies its pixels, scaled, to the destination.
         public static void Blit(Texture source, RenderTexture dest) { Copy(source, dest); }
         public static void Blit(Texture source, RenderTexture dest, Material mat) { Copy(source, dest); }
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { Copy(source, dest); }

@@ -34,21 +34,7 @@ namespace UnityEngine
             return null;
         }
 
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-
-        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
-
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-
-        public static void UnloadAsset(Object assetToUnload) { }
-
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-    }
-
-    public class ResourceRequest : AsyncOperation
-    {
-        internal ResourceRequest(Object asset) { this.asset = asset; }
-        public Object asset { get; }
     }
 
     public class TextAsset : Object

@@ -9,8 +9,6 @@ namespace UnityEngine
         public virtual int width { get; set; }
         public virtual int height { get; set; }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
     }
 
     public class Texture2D : Texture
@@ -29,10 +27,7 @@ namespace UnityEngine
 
         public TextureFormat format { get; private set; }
 
-        public Color GetPixel(int x, int y) { return m_pixels[Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)]; }
-        public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) m_pixels[y * width + x] = color; }
-        public Color32[] GetPixels32() { return (Color32[])m_pixels.Clone(); }
-        public void SetPixels32(Color32[] colors) { Array.Copy(colors, m_pixels, Math.Min(colors.Length, m_pixels.Length)); }
+        internal void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) m_pixels[y * width + x] = color; }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
@@ -60,16 +55,8 @@ namespace UnityEngine
 
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { ReadPixels(source, destX, destY); }
 
-        // The image's bytes are kept; the stand-in has no image decoder, so the size stays as it was.
-        public bool LoadImage(byte[] data)
-        {
-            encoded = data;
-            return data != null && data.Length > 0;
-        }
-
-        internal byte[] encoded;
-
-        public byte[] EncodeToPNG() { return ImageEncoder.Png(width, height, m_pixels); }
+        // The stand-in has no image decoder: the texture keeps its size and pixels.
+        public bool LoadImage(byte[] data) { return data != null && data.Length > 0; }
 
         public byte[] EncodeToJPG() { return EncodeToJPG(75); }
 
@@ -97,7 +84,6 @@ namespace UnityEngine
 
         public bool Create() { return true; }
         public void Release() { }
-        public bool IsCreated() { return true; }
 
         internal Color32 Pixel(int x, int y)
         {
@@ -136,14 +122,12 @@ namespace UnityEngine
     public struct WebCamDevice
     {
         public string name { get; internal set; }
-        public bool isFrontFacing { get; internal set; }
     }
 
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, ETC_RGB4 = 34 }
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
 
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, ARGB4444 = 5, Default = 7 }
+    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, Default = 7 }
 
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
+    public enum FilterMode { Point = 0, Bilinear = 1 }
 
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
 }

@@ -10,14 +10,11 @@ namespace UnityEngine
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float smoothDeltaTime { get; private set; }
-        public static float timeSinceLevelLoad { get { return time; } }
-        public static float fixedTime { get { return time; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
-        public static int frameCount { get; private set; }
+        internal static float maximumDeltaTime { get; set; } = 0.3333333f;
+        internal static int frameCount { get; private set; }
         public static float realtimeSinceStartup { get { return (float)s_clock.Elapsed.TotalSeconds; } }
         public static float timeScale { get { return s_timeScale; } set { s_timeScale = value < 0f ? 0f : value; } }
 
@@ -25,7 +22,6 @@ namespace UnityEngine
         {
             frameCount++;
             unscaledDeltaTime = unscaled;
-            unscaledTime += unscaled;
             deltaTime = unscaled * s_timeScale;
             time += deltaTime;
             smoothDeltaTime = frameCount == 1 ? deltaTime : smoothDeltaTime + (deltaTime - smoothDeltaTime) * 0.2f;

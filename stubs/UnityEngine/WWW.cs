@@ -29,7 +29,6 @@ namespace UnityEngine
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
-            responseHeaders = new Dictionary<string, string>();
             m_task = Task.Run(() => Fetch(url, postData, headers));
         }
 
@@ -55,8 +54,6 @@ namespace UnityEngine
                             request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
                 using (HttpResponseMessage response = s_http.SendAsync(request).Result)
                 {
-                    foreach (var h in response.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
-                    foreach (var h in response.Content.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
                     m_bytes = response.Content.ReadAsByteArrayAsync().Result;
                     if (!response.IsSuccessStatusCode) m_error = (int)response.StatusCode + " " + response.ReasonPhrase;
                 }
@@ -71,8 +68,6 @@ namespace UnityEngine
         public string url { get; }
         public bool isDone { get { return m_task.IsCompleted; } }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-        public Dictionary<string, string> responseHeaders { get; }
         public string error { get { Wait(); return m_error; } }
         public byte[] bytes { get { Wait(); return m_bytes; } }
         public int bytesDownloaded { get { return isDone ? m_bytes.Length : 0; } }
@@ -119,7 +114,6 @@ namespace UnityEngine
 
         public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
         public static string EscapeURL(string s, Encoding e) { return WebUtility.UrlEncode(s); }
-        public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
     }
 
     public sealed class WWWForm
