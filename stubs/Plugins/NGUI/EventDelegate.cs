@@ -1,0 +1,86 @@
+// Stand-in for NGUI 3.x: EventDelegate, the callback lists that widgets fire (onClick, onChange,
+// onFinished...). A delegate holds a C# callback or a target behaviour and the name of one of its
+// methods; one-shot delegates leave the list after they ran.
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+public class EventDelegate
+{
+	public delegate void Callback();
+
+	public bool oneShot = false;
+
+	MonoBehaviour mTarget;
+	string mMethodName;
+	Callback mCachedCallback;
+
+	public EventDelegate() { }
+
+	public EventDelegate(Callback call) { mCachedCallback = call; }
+
+	public EventDelegate(MonoBehaviour target, string methodName)
+	{
+		mTarget = target;
+		mMethodName = methodName;
+	}
+
+	/// <summary>Runs the callback, or the named method of the target (public or not). False when there is nothing to run.</summary>
+	public bool Execute()
+	{
+		if (mCachedCallback != null)
+		{
+			mCachedCallback();
+			return true;
+		}
+		if (mTarget == null || string.IsNullOrEmpty(mMethodName)) return false;
+		MethodInfo mi = mTarget.GetType().GetMethod(mMethodName,
+			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
+		if (mi == null) return false;
+		mi.Invoke(mTarget, null);
+		return true;
+	}
+
+	bool Same(EventDelegate other)
+	{
+		if (other == null) return false;
+		if (mCachedCallback != null) return mCachedCallback.Equals(other.mCachedCallback);
+		return other.mCachedCallback == null && mTarget == other.mTarget && mMethodName == other.mMethodName;
+	}
+
+	/// <summary>Runs every delegate of the list in order; one-shot ones are removed after they ran.</summary>
+	public static void Execute(List<EventDelegate> list)
+	{
+		if (list == null) return;
+		// A callback may change the list (Set, Add); those changes apply from the next run.
+		foreach (EventDelegate del in list.ToArray())
+		{
+			if (del == null) continue;
+			del.Execute();
+			if (del.oneShot) list.Remove(del);
+		}
+	}
+
+	public static EventDelegate Set(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null) return null;
+		EventDelegate del = new EventDelegate(callback);
+		list.Clear();
+		list.Add(del);
+		return del;
+	}
+
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
+
+	/// <summary>Adds the callback unless the list already holds it; then the one already there is returned.</summary>
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+	{
+		if (list == null) return null;
+		EventDelegate del = new EventDelegate(callback);
+		del.oneShot = oneShot;
+		foreach (EventDelegate d in list)
+			if (d != null && d.Same(del)) return d;
+		list.Add(del);
+		return del;
+	}
+}
