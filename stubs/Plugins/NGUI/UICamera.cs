@@ -1,26 +1,21 @@
-// Stand-in for NGUI 3.x: UICamera, turns the left mouse button into UI events on the collider
-// under the pointer (OnPress, OnClick, OnDragStart/OnDrag/OnDragOut/OnDragEnd, OnSelect, and after
-// tooltipDelay seconds of holding OnLongPress, plus OnTooltip when longPressTooltip is on), sent by
-// SendMessage. The pointer's object comes from a physics ray through each UI camera. HasTips is the
-// game's own addition: whether one of its tooltips is showing.
+// Stand-in for NGUI 3.x: UICamera, the UI's pointer state: the selected object (changing it sends
+// OnSelect), the pointers, and the ray through each UI camera that finds the collider under a
+// screen point. The engine stand-in has no pointer input, so the UI events themselves (OnClick,
+// OnPress, OnDrag...) reach widgets by SendMessage. HasTips is the game's own addition: whether one
+// of its tooltips is showing.
 using System.Collections.Generic;
 using UnityEngine;
 
 [RequireComponent(typeof(Camera))]
 public class UICamera : MonoBehaviour
 {
-	/// <summary>One pointer: where it is, what it is over, pressed and dragging.</summary>
+	/// <summary>One pointer: its last movement, what it is over and what it drags.</summary>
 	public class MouseOrTouch
 	{
-		public Vector2 pos;
 		public Vector2 delta;
-		public Vector2 totalDelta;
 		public GameObject current;
-		public GameObject pressed;
 		public GameObject dragged;
-		public float pressTime;
 		public bool dragStarted;
-		public bool longPressed;
 
 		/// <summary>True when the pointer is over an object of an NGUI UI (under a UIRoot).</summary>
 		public bool isOverUI
@@ -35,15 +30,13 @@ public class UICamera : MonoBehaviour
 	public static GameObject fallThrough;
 	public static RaycastHit lastHit;
 	public static Vector2 lastEventPosition = Vector2.zero;
+	/// <summary>The pointer whose event is being handled (UIScrollView.Drag follows its delta).</summary>
 	public static MouseOrTouch currentTouch;
 	public static GameObject tooltipObject;
 	public static bool HasTips = false;
 
 	public bool longPressTooltip = false;
 	public float tooltipDelay = 1f;
-
-	/// <summary>Pointer movement in pixels before a press becomes a drag.</summary>
-	const float dragThreshold = 5f;
 
 	static Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
 	static GameObject mSelected;
@@ -100,90 +93,12 @@ public class UICamera : MonoBehaviour
 		return false;
 	}
 
-	static GameObject ObjectAt(Vector2 pos)
-	{
-		return Raycast(pos) && lastHit.collider != null ? lastHit.collider.gameObject : fallThrough;
-	}
-
 	static void Notify(GameObject go, string funcName, object obj)
 	{
 		if (go != null && go.activeInHierarchy) go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
 	}
 
-	static void Notify(GameObject go, string funcName)
-	{
-		if (go != null && go.activeInHierarchy) go.SendMessage(funcName, SendMessageOptions.DontRequireReceiver);
-	}
-
 	void Awake() { list.Add(this); }
 
 	void OnDestroy() { list.Remove(this); }
-
-	void Update()
-	{
-		if (list.Count == 0 || list[0] != this) return;
-		MouseOrTouch t = GetTouch(-1);
-		currentTouch = t;
-		Vector2 pos = Input.mousePosition;
-		t.delta = pos - t.pos;
-		t.pos = pos;
-		GameObject over = ObjectAt(pos);
-		if (t.dragStarted && t.current != over) Notify(t.current, "OnDragOut", t.dragged);
-		t.current = over;
-
-		if (Input.GetMouseButtonDown(0))
-		{
-			lastEventPosition = pos;
-			t.pressed = over;
-			t.dragged = null;
-			t.dragStarted = false;
-			t.longPressed = false;
-			t.totalDelta = Vector2.zero;
-			t.pressTime = RealTime.time;
-			Notify(t.pressed, "OnPress", true);
-			selectedObject = t.pressed;
-		}
-		else if (Input.GetMouseButton(0) && t.pressed != null)
-		{
-			if (t.delta != Vector2.zero)
-			{
-				lastEventPosition = pos;
-				t.totalDelta += t.delta;
-				if (!t.dragStarted && t.totalDelta.magnitude > dragThreshold)
-				{
-					t.dragStarted = true;
-					t.dragged = t.pressed;
-					Notify(t.dragged, "OnDragStart");
-				}
-				if (t.dragStarted) Notify(t.dragged, "OnDrag", t.delta);
-			}
-			if (!t.dragStarted && !t.longPressed && RealTime.time - t.pressTime >= tooltipDelay)
-			{
-				t.longPressed = true;
-				Notify(t.pressed, "OnLongPress");
-				if (longPressTooltip)
-				{
-					tooltipObject = t.pressed;
-					Notify(tooltipObject, "OnTooltip", true);
-				}
-			}
-		}
-
-		if (Input.GetMouseButtonUp(0) && t.pressed != null)
-		{
-			lastEventPosition = pos;
-			GameObject pressed = t.pressed;
-			t.pressed = null;
-			Notify(pressed, "OnPress", false);
-			if (tooltipObject != null)
-			{
-				Notify(tooltipObject, "OnTooltip", false);
-				tooltipObject = null;
-			}
-			if (t.dragStarted) Notify(t.dragged, "OnDragEnd");
-			else if (!t.longPressed && over == pressed) Notify(pressed, "OnClick");
-			t.dragStarted = false;
-			t.dragged = null;
-		}
-	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for NGUI 3.x: UIEventListener, a component that turns the UI event messages an object
-// receives (from UICamera or SendMessage) into delegate calls, with a free parameter slot. The
+// receives (by SendMessage: OnClick, OnPress, OnLongPress...) into delegate calls, with a free parameter slot. The
 // game's additions are here too: onLongPress, and DefaultClickSound/DefaultClickSoundVolume, the
 // click sound played for listeners on objects without their own UIPlaySound.
 using UnityEngine;
