@@ -36,11 +36,10 @@ public class UIToggle : MonoBehaviour
 
 	public void Set(bool state)
 	{
+		if (value == state) return;
 		if (validator != null && !validator(state)) return;
-		bool was = value;
 		mIsSet = true;
 		mIsActive = state;
-		if (was == state) return;
 
 		if (state && group != 0)
 		{
