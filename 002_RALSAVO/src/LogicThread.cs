@@ -19,7 +19,7 @@ public class LogicThread
         set { _pause = value; }
     }
 
-    public void Start(bool pause)
+    public void Start(bool pause = false)
     {
         _loop = true;
         _pause = pause;

@@ -39,7 +39,7 @@ public class NetThread
     int nSeq;
     long mRoleId;
 
-    public void Start(bool pause)
+    public void Start(bool pause = false)
     {
         sendhead = 0;
         sendtail = 0;
@@ -453,10 +453,8 @@ public class NetThread
 
     public void closeThread()
     {
-        if (thread != null && thread.IsAlive)
-        {
-            thread.Abort();
-        }
+        // The loop sees the cleared flag, leaves and closes the socket itself.
+        _loop = false;
     }
 
     public int GetSeq()
