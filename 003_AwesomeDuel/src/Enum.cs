@@ -736,6 +736,7 @@ public enum RespErrorType
 public enum RoleType
 {
     Role,
+    enmRoleType_Normal = Role,
     DanceRole,
     Pet,
     Npc,
@@ -846,5 +847,6 @@ public enum ZoneState
     Normal,
     New,
     Full,
-    Repair
+    Repair,
+    enmZoneState_Normal = Normal
 }

@@ -428,7 +428,13 @@ namespace RALSAVO
         /// also matches Unisex, so compare with equality where the difference matters.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"enmGender_Unisex", Value=3)]
-        enmGender_Unisex = 3
+        enmGender_Unisex = 3,
+        GenderNone = enmGender_Unknown,
+        GENDER_MALE = enmGender_Male,
+        Man = enmGender_Male,
+        GENDER_FEMALE = enmGender_Female,
+        Female = enmGender_Female,
+        Gender_Girl = enmGender_Female
     }
   
     [global::ProtoBuf.ProtoContract(Name=@"GetGuildInfoType")]
@@ -442,7 +448,8 @@ namespace RALSAVO
         enmGetGuildInfo_ByIndex = 0,
             
         [global::ProtoBuf.ProtoEnum(Name=@"enmGetGuildInfo_ByID", Value=1)]
-        enmGetGuildInfo_ByID = 1
+        enmGetGuildInfo_ByID = 1,
+        GIT_ByGuildId = enmGetGuildInfo_ByID
     }
   
     [global::ProtoBuf.ProtoContract(Name=@"GiveType")]
@@ -459,7 +466,9 @@ namespace RALSAVO
         enmGiveType_Normal = 1,
             
         [global::ProtoBuf.ProtoEnum(Name=@"enmGiveType_Askfor", Value=2)]
-        enmGiveType_Askfor = 2
+        enmGiveType_Askfor = 2,
+        GIVE_TYPE_SEND = enmGiveType_Normal,
+        GIVE_TYPE_ASK = enmGiveType_Askfor
     }
   
     [global::ProtoBuf.ProtoContract(Name=@"GoodsBuyCategory")]

@@ -6,6 +6,7 @@ namespace COS
     public enum OPType
     {
         load,
-        upload
+        upload,
+        download = load
     }
 }

@@ -74,6 +74,7 @@ namespace MoveC
     public enum KeyValue
     {
         enmKeyValue_None = 0,
+        enmKeyValue_Empty = enmKeyValue_None,
         enmKeyValue_Normal = 1,
         enmKeyValue_Long = 16,
         enmKeyValue_MoveCamera = 2,

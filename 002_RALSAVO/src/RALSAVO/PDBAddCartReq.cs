@@ -1,0 +1,42 @@
+namespace RALSAVO
+{
+  /// <summary>
+  /// Puts an item in the shop cart.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PDBAddCartReq")]
+  public class PDBAddCartReq : global::ProtoBuf.IExtensible, global::ProtoBuf.IReq
+  {
+    public PDBAddCartReq() {}
+
+    private long _nRoleID = default(long);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nRoleID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long nRoleID
+    {
+      get { return _nRoleID; }
+      set { _nRoleID = value; }
+    }
+
+    private int _nItemID = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"nItemID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int nItemID
+    {
+      get { return _nItemID; }
+      set { _nItemID = value; }
+    }
+
+    private int _nQuantity = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"nQuantity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int nQuantity
+    {
+      get { return _nQuantity; }
+      set { _nQuantity = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,33 @@
+namespace RALSAVO
+{
+  /// <summary>
+  /// Asks for a mall's sale list.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PDBGetSaleListReq")]
+  public class PDBGetSaleListReq : global::ProtoBuf.IExtensible, global::ProtoBuf.IReq
+  {
+    public PDBGetSaleListReq() {}
+
+    private long _nRoleID = default(long);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nRoleID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long nRoleID
+    {
+      get { return _nRoleID; }
+      set { _nRoleID = value; }
+    }
+
+    private MallType _mallType = default(MallType);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"mallType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MallType))]
+    public MallType mallType
+    {
+      get { return _mallType; }
+      set { _mallType = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
