@@ -1,0 +1,1 @@
+-- Start script: LuaManager.CreateLuaMgr runs it once the game's classes are bound.
