@@ -9,6 +9,13 @@ namespace alvatro
 			None,
 			Notice,
 			Messsage,
+			// Routed by GameManager.ErrorActionHandler: Normal (the default level) is shown to the
+			// player, Warning in a box, Fatal only logged. LOW is a notice; Stack asks for the stack.
+			Warning,
+			Fatal,
+			Stack,
+			Normal = Messsage,
+			LOW = Notice,
 		}
 		public delegate void ErrorActionDelegate(string message,DebugerLog.ErrorLevel level);
 		/// <summary>

@@ -138,7 +138,7 @@ public class ActivityLimitTimeBuyPanel : BasePanel
         {
             return;
         }
-        long serverTime = Singleton<TimeManager>.instance.GetServerTick();
+        long serverTime = Singleton<TimeManager>.instance.GetServerSeconds();
         DateTime end = DateTimeUtils.UnixTimestampToDateTime(curInfo.actFrameInfo.endTime);
         DateTime now = DateTimeUtils.UnixTimestampToDateTime(serverTime);
         TimeSpan dtvalue = end - now;

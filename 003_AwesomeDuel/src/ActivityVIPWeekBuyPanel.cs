@@ -192,8 +192,7 @@ public class ActivityVIPWeekBuyPanel : BasePanel
 
     /// <summary>
     /// Remaining seconds until actFrameInfo.option1, measured against the server clock rather than
-    /// the device clock. Both values go through the same timestamp conversion, so they are compared
-    /// in the same unit. The result is clamped to 0 once the offer has passed.
+    /// the device clock. Both values are Unix timestamps in seconds. The result is clamped to 0 once the offer has passed.
     /// </summary>
     void calculatorTime()
     {
@@ -201,7 +200,7 @@ public class ActivityVIPWeekBuyPanel : BasePanel
         {
             return;
         }
-        long curtimems = Singleton<TimeManager>.instance.GetServerTick();
+        long curtimems = Singleton<TimeManager>.instance.GetServerSeconds();
         DateTime endtimeDay = DateTimeUtils.UnixTimestampToDateTime(actInfo.actFrameInfo.option1);
         DateTime curDay = DateTimeUtils.UnixTimestampToDateTime(curtimems);
         TimeSpan timespan = endtimeDay - curDay;

@@ -168,6 +168,9 @@ public enum MissionChallengeStep
 public enum GuideType
 {
     TypeNull = 0,
+    // No guide running: the common state.
+    None = TypeNull,
+    common = TypeNull,
     BuyAvatar = 1,
     AvatarMatch = 2,
     MissionChallenge = 3,
@@ -582,7 +585,14 @@ public enum MultiExternalPackage
     UI = 1,
     Song = 2,
     Avatar = 3,
-    Total = 4
+    Total = 4,
+    // The packages by what they open: mission is the main package (0), play needs the songs, the
+    // shop the avatars, and the world (realm) the UI package.
+    Mission = Default,
+    Character = Song,
+    Shop = Avatar,
+    World = UI,
+    Realm = UI
 }
 
 public enum NewProcType
@@ -820,7 +830,17 @@ public enum TipsPanelState
     Button_1,
     Button_2,
     Button_3,
-    Other
+    Other,
+    // The states by their buttons; each is the state of its button count (see ItemTipsProxy).
+    use = Button_1,
+    buy = Button_1,
+    buyAndTakeoff = Button_2,
+    buyAndDelete = Button_2,
+    refineAndTakeoff = Button_2,
+    refineAndDelete = Button_2,
+    buyAndAskAndPay = Button_3,
+    buyAndRefineAndTakeoff = Button_3,
+    buyAndRefineAndDelete = Button_3
 }
 
 /// <summary>

@@ -528,7 +528,7 @@ public class FriendPanel : BaseDialogPanel , IFriendProxy
         {
 			if (playmateList.SelectedData is SystemNPC)
 			{
-				if (((SystemNPC)playmateList.SelectedData).npcType == NPCType.NPC_PLATER_123)
+				if (((SystemNPC)playmateList.SelectedData).npcType == SystemNPC.NPCType.NPC_PLATER_123)
 				{
 					MessageViewStackView.SetIndex(1);
 				}

@@ -92,7 +92,18 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
     {
         OK,
         Cancle,
-        Close
+        Close,
+        // Further spellings of the same three answers; Left and RIGHT name the OK button of the
+        // two-button styles (OKAndCancle puts it left, CancleAndOK right).
+        Ok = OK,
+        YES = OK,
+        Yes = OK,
+        YES_OK = OK,
+        Confirm = OK,
+        confirm = OK,
+        Left = OK,
+        RIGHT = OK,
+        Cancel = Cancle
     }
     public class MessageBoxData
     {

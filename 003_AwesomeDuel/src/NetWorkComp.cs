@@ -1,3 +1,4 @@
+using alvatro;
 using UnityEngine;
 using SLua;
 

@@ -290,14 +290,14 @@ public class RoleLoverInfoPanel : MonoBehaviour
 
             UILabel confressLabel = GameUtils.GetComponentInChildrenByName<UILabel>(gameObject, "ConfressDateLabel");
             // Times are cast to int before formatting, so values beyond Int32 range would wrap.
-            confressLabel.text = Common.DateTimeUtils.TimeFormat((int)lover.loverInfo.confressTime, "yyyy.MM.dd");
+            confressLabel.text = DateTimeUtils.TimeFormat((int)lover.loverInfo.confressTime, "yyyy.MM.dd");
             UILabel marryLabel = GameUtils.GetComponentInChildrenByName<UILabel>(gameObject, "MarryDateLabel");
             // A wedding time of 0 counts as not married, just like an unset field, and the date is
             // shown empty.
             if (lover.loverInfo.marryTimeSpecified && 
                 lover.loverInfo.marryTime != 0)//要加上结婚时间为0的处理 
             {
-                marryLabel.text = Common.DateTimeUtils.TimeFormat((int)lover.loverInfo.marryTime, "yyyy.MM.dd");
+                marryLabel.text = DateTimeUtils.TimeFormat((int)lover.loverInfo.marryTime, "yyyy.MM.dd");
             }
             else
             {

@@ -5,7 +5,8 @@ public class SystemNPC : RelationVO
     public enum NPCType
     {
         SystemMessage = 0,
-        KIKI = 1
+        KIKI = 1,
+        NPC_PLATER_123 = 2
     }
     public NPCType npcType;
     /// <summary>

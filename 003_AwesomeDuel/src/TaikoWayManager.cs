@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using alvatro;
 using UnityEngine;
 using RALSAVO;
 

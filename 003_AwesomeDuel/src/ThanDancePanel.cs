@@ -319,7 +319,7 @@ public class ThanDancePanel : BaseDialogPanel
             else
             {
                 int time = startTime - Singleton<TimeManager>.instance.GetServerSeconds();
-                string timeStr = alvatro.DateTimeUtils.TimeFormat3(time);
+                string timeStr = DateTimeUtils.TimeFormat3(time);
                 if (season)
                     GameInfoLabel.text = Singleton<StringTableReader>.instance.GetItem("ThanDanceNextSeason", timeStr);
                 else
@@ -355,7 +355,7 @@ public class ThanDancePanel : BaseDialogPanel
             else
             {
                 int time = endTime - Singleton<TimeManager>.instance.GetServerSeconds();
-                string timeStr = alvatro.DateTimeUtils.TimeFormat3(time);
+                string timeStr = DateTimeUtils.TimeFormat3(time);
                 GameInfoLabel.text = GameInfoLabel.text = Singleton<StringTableReader>.instance.GetItem("ThanDanceGameTime", timeStr);
             }
             yield return StartCoroutine(new WaitForRealSecends(1.0f));

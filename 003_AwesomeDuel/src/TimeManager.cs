@@ -41,7 +41,7 @@ public class TimeManager : Singleton<TimeManager> {
         if (Const.standAlone)
             return DateTime.Now;
 
-        return Utils.DateTimeUtils.UnixTimestampToDateTime(GetServerTick());
+        return DateTimeUtils.UnixTimestampToDateTime(GetServerSeconds());
     }
 
 	public static DateTime ServerTime {

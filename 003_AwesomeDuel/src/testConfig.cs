@@ -11,19 +11,19 @@ public class testConfig : MonoBehaviour
         [ContextMenu("低配")]
         void Low()
         {
-            GameSetting.SetGraphicsLevel((int)GameGraphicsLevel.Low, true);
+            GameSetting.SetGraphicsLevel((int)GameSetting.GraphicsLevel.Low, true);
         }
 
         [ContextMenu("中配")]
         void Middle()
         {
-            GameSetting.SetGraphicsLevel((int)GameGraphicsLevel.Middle, true);
+            GameSetting.SetGraphicsLevel((int)GameSetting.GraphicsLevel.Middle, true);
         }
 
         [ContextMenu("高配")]
         void High()
         {
-            GameSetting.SetGraphicsLevel((int)GameGraphicsLevel.High, true);
+            GameSetting.SetGraphicsLevel((int)GameSetting.GraphicsLevel.High, true);
         }
 
         void Update()
