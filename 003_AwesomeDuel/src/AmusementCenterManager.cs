@@ -275,7 +275,7 @@ public class AmusementCenterManager : NetSingletonMonoBehaviour<AmusementCenterM
     public IEnumerator getMyTheDanceRankInfo(System.Action<RALSAVO.FetePlayerInfo> backHandler)
     {
         RALSAVO.SGSGetMyFeteRankReq req = new RALSAVO.SGSGetMyFeteRankReq();
-        var net = new Blade.WaitForResp<RALSAVO.SGSGetMyFeteRankReq, RALSAVO.SGSGetMyFeteRankResp>(req);
+        var net = new WaitForResp<RALSAVO.SGSGetMyFeteRankReq, RALSAVO.SGSGetMyFeteRankResp>(req);
         yield return StartCoroutine(net);
 
         // The handler is called only on success; on a network error it is never invoked, so
@@ -296,7 +296,7 @@ public class AmusementCenterManager : NetSingletonMonoBehaviour<AmusementCenterM
 
     private IEnumerator sendTheDanceRankHandler(uint startIndex, uint endIndex, System.Action<RALSAVO.SGSGetRankListResp> backHandler)
     {
-        var net = new Blade.WaitForResp<RALSAVO.SGSGetRankListReq, RALSAVO.SGSGetRankListResp>(new RALSAVO.SGSGetRankListReq()
+        var net = new WaitForResp<RALSAVO.SGSGetRankListReq, RALSAVO.SGSGetRankListResp>(new RALSAVO.SGSGetRankListReq()
         {
             fromRank = startIndex,
             toRank = endIndex,

@@ -843,7 +843,7 @@ public class NormalModeControl : BaseModeControl{
         }
     }
 
-	protected virtual void ParseCombo(RoundResult result){
+	protected virtual void ParseCombo(RALSAVO.RoundResult result){
 		// The local player's combo effect is driven by ComboChangeHandler, so server round results
 		// for it are ignored here to avoid a double play.
 		if (result.nRoleID == RoleManager.instance.RoleId) {
@@ -969,8 +969,8 @@ public class NormalModeControl : BaseModeControl{
 
 	}
 
-	protected virtual void ParseRoundResult(List<RoundResult> results) {
-		foreach(RoundResult result in results) {
+	protected virtual void ParseRoundResult(List<RALSAVO.RoundResult> results) {
+		foreach(RALSAVO.RoundResult result in results) {
 			GamePlayModeScore score = GetScore(result.nRoleID);
 
             if (score != null) {
@@ -987,7 +987,7 @@ public class NormalModeControl : BaseModeControl{
 		}
 	}
 
-	protected virtual void PlayPlayerMissAction(RoundResult result) {
+	protected virtual void PlayPlayerMissAction(RALSAVO.RoundResult result) {
 		Player player = GetPlayer(result.nRoleID);
 		if (player != null) {
 			switch(result.operationResult) {

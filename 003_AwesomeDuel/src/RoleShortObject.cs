@@ -61,7 +61,7 @@ public class RoleShortObject : MonoBehaviour
         skills.Add(skill);
     }
 
-    public void SetSkills(RoleSkillInfo skillInfo)
+    public void SetSkills(RALSAVO.RoleSkillInfo skillInfo)
     {
 		if (null == skillInfo)
 		{

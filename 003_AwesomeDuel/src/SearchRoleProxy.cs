@@ -42,7 +42,7 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
         // Asks the server for at most ten recommended players.
         req.needCount = 10;
 
-        var net = new Net.WaitForResp<RLSGetSystemRecommendPlayerReq, RLSGetSystemRecommendPlayerResp>(req);
+        var net = new WaitForResp<RLSGetSystemRecommendPlayerReq, RLSGetSystemRecommendPlayerResp>(req);
         
         yield return StartCoroutine(net);
 

@@ -46,7 +46,7 @@ public class SetRoleInfoProxy : BaseProxy<ISetRoleInfoProxy>
 
     System.Collections.IEnumerator SetAddressEnum(int cityId)
     {
-        var net = new Net.WaitForResp<RALSAVO.PDBUpdateRolePersonReq, RALSAVO.PDBUpdateRolePersonResp>(new RALSAVO.PDBUpdateRolePersonReq()
+        var net = new WaitForResp<RALSAVO.PDBUpdateRolePersonReq, RALSAVO.PDBUpdateRolePersonResp>(new RALSAVO.PDBUpdateRolePersonReq()
         {
             nCity = cityId,
             nRoleID = RoleManager.instance.RoleId,

@@ -27,7 +27,7 @@ public class ShareGiftProxy : Singleton<ShareGiftProxy>
 
         ActivityAllInfokey key = new ActivityAllInfokey();
         key.type = (int)ActivityNetType.NET_EACTIVITY_SHARE;
-        key.bigtype = RALSAVO.ActBigtype.EActivityRechangeAct;
+        key.bigtype = ActBigtype.EActivityRechangeAct;
         ActPageInfo actinfo = new ActPageInfo();
         actinfo.eType = key;
         actinfo.path = UIPath.ShareGift_prefabName;

@@ -17,10 +17,10 @@ namespace RALSAVO
       set { _nRoleID = value; }
     }
 
-    private AssetType _assetType = default(AssetType);
+    private int _assetType = default(int);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"assetType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(AssetType))]
-    public AssetType assetType
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int assetType
     {
       get { return _assetType; }
       set { _assetType = value; }
