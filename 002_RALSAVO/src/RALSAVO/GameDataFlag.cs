@@ -10,27 +10,27 @@ namespace RALSAVO
         RDF_PHOTO = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"EGDF_GUIDE_TOUCH_FATE", Value=2)]
         EGDF_GUIDE_TOUCH_FATE = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"EGDF_GUIDE_TOUCH_SETTING", Value=3)]
-        EGDF_GUIDE_TOUCH_SETTING = 3,
-        [global::ProtoBuf.ProtoEnum(Name=@"FirstTimeUI_GameSet", Value=4)]
-        FirstTimeUI_GameSet = 4,
-        [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_3", Value=5)]
-        GDF_StageOpen0_3 = 5,
-        [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_4", Value=6)]
-        GDF_StageOpen0_4 = 6,
-        [global::ProtoBuf.ProtoEnum(Name=@"GDF_InNewerArea", Value=7)]
-        GDF_InNewerArea = 7,
-        [global::ProtoBuf.ProtoEnum(Name=@"GDF_InOlderArea", Value=8)]
-        GDF_InOlderArea = 8,
-        [global::ProtoBuf.ProtoEnum(Name=@"flagIsNewRole", Value=9)]
-        flagIsNewRole = 9,
-        [global::ProtoBuf.ProtoEnum(Name=@"GDF_HasHintDressing", Value=10)]
-        GDF_HasHintDressing = 10,
-        [global::ProtoBuf.ProtoEnum(Name=@"enmDataFlag_None", Value=11)]
-        enmDataFlag_None = 11,
-        [global::ProtoBuf.ProtoEnum(Name=@"GameDataFlag_AudioExist", Value=12)]
-        GameDataFlag_AudioExist = 12,
-        [global::ProtoBuf.ProtoEnum(Name=@"GameDataFlag_TaikoPlayed", Value=13)]
-        GameDataFlag_TaikoPlayed = 13
+        [global::ProtoBuf.ProtoEnum(Name=@"EGDF_GUIDE_TOUCH_SETTING", Value=4)]
+        EGDF_GUIDE_TOUCH_SETTING = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"FirstTimeUI_GameSet", Value=8)]
+        FirstTimeUI_GameSet = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_3", Value=16)]
+        GDF_StageOpen0_3 = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_4", Value=32)]
+        GDF_StageOpen0_4 = 32,
+        [global::ProtoBuf.ProtoEnum(Name=@"GDF_InNewerArea", Value=64)]
+        GDF_InNewerArea = 64,
+        [global::ProtoBuf.ProtoEnum(Name=@"GDF_InOlderArea", Value=128)]
+        GDF_InOlderArea = 128,
+        [global::ProtoBuf.ProtoEnum(Name=@"flagIsNewRole", Value=256)]
+        flagIsNewRole = 256,
+        [global::ProtoBuf.ProtoEnum(Name=@"GDF_HasHintDressing", Value=512)]
+        GDF_HasHintDressing = 512,
+        [global::ProtoBuf.ProtoEnum(Name=@"enmDataFlag_None", Value=1024)]
+        enmDataFlag_None = 1024,
+        [global::ProtoBuf.ProtoEnum(Name=@"GameDataFlag_AudioExist", Value=2048)]
+        GameDataFlag_AudioExist = 2048,
+        [global::ProtoBuf.ProtoEnum(Name=@"GameDataFlag_TaikoPlayed", Value=4096)]
+        GameDataFlag_TaikoPlayed = 4096
     }
 }

@@ -53,10 +53,10 @@ namespace RALSAVO
       set { _nExperience = value; }
     }
 
-    private long _nDataFlag = default(long);
+    private int _nDataFlag = default(int);
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"nDataFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(long))]
-    public long nDataFlag
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int nDataFlag
     {
       get { return _nDataFlag; }
       set { _nDataFlag = value; }
@@ -80,37 +80,37 @@ namespace RALSAVO
       set { _nBestRank = value; }
     }
 
-    private int _nTodayStoneCnt = default(int);
+    private uint _nTodayStoneCnt = default(uint);
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"nTodayStoneCnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int nTodayStoneCnt
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint nTodayStoneCnt
     {
       get { return _nTodayStoneCnt; }
       set { _nTodayStoneCnt = value; }
     }
 
-    private int _nTodayFruitCnt = default(int);
+    private uint _nTodayFruitCnt = default(uint);
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"nTodayFruitCnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int nTodayFruitCnt
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint nTodayFruitCnt
     {
       get { return _nTodayFruitCnt; }
       set { _nTodayFruitCnt = value; }
     }
 
-    private int _nTodayStaminaCnt = default(int);
+    private uint _nTodayStaminaCnt = default(uint);
     [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"nTodayStaminaCnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int nTodayStaminaCnt
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint nTodayStaminaCnt
     {
       get { return _nTodayStaminaCnt; }
       set { _nTodayStaminaCnt = value; }
     }
 
-    private int _nTodayGCoinCnt = default(int);
+    private uint _nTodayGCoinCnt = default(uint);
     [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"nTodayGCoinCnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int nTodayGCoinCnt
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint nTodayGCoinCnt
     {
       get { return _nTodayGCoinCnt; }
       set { _nTodayGCoinCnt = value; }
