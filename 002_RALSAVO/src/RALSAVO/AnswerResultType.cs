@@ -10,17 +10,12 @@ namespace RALSAVO
         enmAnswerResultType_None = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"ART_ACCEPT", Value=1)]
         ART_ACCEPT = 1,
+        AnswerResultType_Agree = ART_ACCEPT,
+        ANSWER_AGREE = ART_ACCEPT,
+        ANSWER_RESULT_TYPE_YES = ART_ACCEPT,
         [global::ProtoBuf.ProtoEnum(Name=@"ART_REFUSE", Value=2)]
         ART_REFUSE = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"AnswerResultType_Agree", Value=3)]
-        AnswerResultType_Agree = 3,
-        [global::ProtoBuf.ProtoEnum(Name=@"ANSWER_AGREE", Value=4)]
-        ANSWER_AGREE = 4,
-        [global::ProtoBuf.ProtoEnum(Name=@"ANSWER_REJECT", Value=5)]
-        ANSWER_REJECT = 5,
-        [global::ProtoBuf.ProtoEnum(Name=@"ANSWER_RESULT_TYPE_YES", Value=6)]
-        ANSWER_RESULT_TYPE_YES = 6,
-        [global::ProtoBuf.ProtoEnum(Name=@"ANSWER_RESULT_TYPE_NO", Value=7)]
-        ANSWER_RESULT_TYPE_NO = 7
+        ANSWER_REJECT = ART_REFUSE,
+        ANSWER_RESULT_TYPE_NO = ART_REFUSE
     }
 }

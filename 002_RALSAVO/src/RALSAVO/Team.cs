@@ -11,13 +11,12 @@ namespace RALSAVO
         Team_Red = enmTeam_Red,
         TeamRed = enmTeam_Red,
         Red = enmTeam_Red,
+        T_TEAM_RED = enmTeam_Red,
         [global::ProtoBuf.ProtoEnum(Name=@"Blue", Value=2)]
         Blue = 2,
         TeamBlue = Blue,
         Team_Blue = Blue,
         [global::ProtoBuf.ProtoEnum(Name=@"Team_A", Value=3)]
-        Team_A = 3,
-        [global::ProtoBuf.ProtoEnum(Name=@"T_TEAM_RED", Value=4)]
-        T_TEAM_RED = 4
+        Team_A = 3
     }
 }
