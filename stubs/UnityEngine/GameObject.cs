@@ -12,6 +12,7 @@ namespace UnityEngine
         internal readonly List<Component> m_components = new List<Component>();
         internal bool m_active = true;
         internal bool m_keepOnLoad;
+        internal bool m_asset;
         Transform m_transform;
 
         public GameObject() : this("New Game Object") { }
@@ -295,9 +296,9 @@ namespace UnityEngine
         {
             if (m_destroyed) return;
             foreach (Transform child in m_transform.m_children.ToArray()) child.gameObject.DestroyNow();
-            bool wasActive = activeInHierarchy;
-            foreach (Component c in m_components.ToArray()) PlayerLoop.Teardown(c, wasActive);
-            m_transform.SetParent(null, true);
+            foreach (Component c in m_components.ToArray()) PlayerLoop.Teardown(c);
+            if (m_transform.m_parent != null) m_transform.m_parent.m_children.Remove(m_transform);
+            m_transform.m_parent = null;
             m_destroyed = true;
             PlayerLoop.Unregister(this);
         }
