@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using libSpeex;
+using UnityEngine;
 using Xunit;
 
 public class PluginsTests
@@ -44,5 +46,41 @@ public class PluginsTests
 
         Assert.Throws<IOException>(() => ZipCompress.UnCompressFileZip(ms.ToArray(), dst, false));
         Assert.False(File.Exists(Path.Combine(dst, "../escape.txt")));
+    }
+
+    [Fact]
+    public void AudioCompressRoundTripsARecordingThroughTheCodecAndZip()
+    {
+        const int frequency = 8000;
+        float[] samples = new float[frequency];
+        for (int i = 0; i < samples.Length; i++)
+        {
+            samples[i] = 0.5f * Mathf.Sin(2 * Mathf.PI * 440 * i / frequency) + 0.2f * Mathf.Sin(2 * Mathf.PI * 1300 * i / frequency);
+        }
+        AudioClip clip = AudioClip.Create("rec", samples.Length, 1, frequency, false);
+        clip.SetData(samples, 0);
+        AudioCompress.compress = new ZipCompress();
+        SpeexCodec.Quality = 4;
+        try
+        {
+            byte[] sent = AudioCompress.CompressAudioClip(clip, 1);
+            AudioClip heard = AudioCompress.DecompressAudioClip(sent, 1, false, frequency);
+
+            Assert.True(sent.Length < samples.Length * 2 / 3, "coded size " + sent.Length);
+            Assert.Equal(samples.Length, heard.samples);
+            float[] back = new float[samples.Length];
+            heard.GetData(back, 0);
+            double signal = 0, error = 0;
+            for (int i = 0; i < samples.Length; i++)
+            {
+                signal += samples[i] * samples[i];
+                error += (samples[i] - back[i]) * (samples[i] - back[i]);
+            }
+            Assert.True(error < signal / 100, "error energy " + error + " of " + signal);
+        }
+        finally
+        {
+            AudioCompress.compress = null;
+        }
     }
 }
