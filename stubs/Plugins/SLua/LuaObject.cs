@@ -1,12 +1,14 @@
 // Stand-in for SLua's LuaObject: the helpers the generated Lua_* wrappers call to read arguments from the
 // Lua stack, push results, and register a class (getTypeTable, addMember..., createTypeMetatable) or an
 // enum (getEnumTable, addMember(l,int,string)). Numbers reach C# as double (as from Lua 5.1), tables as
-// LuaTable, functions as LuaFunction, C# objects as userdata that map back to the same object.
+// LuaTable, functions as LuaFunction, C# objects as userdata that map back to the same object, Unity's
+// vectors and colours as tables of their fields.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using KeraLua;
 using LuaInterface;
+using UnityEngine;
 
 namespace SLua
 {
@@ -217,6 +219,68 @@ namespace SLua
             return true;
         }
 
+        // Unity's value types go to Lua as tables with their field names: {x=,y=,z=}, {r=,g=,b=,a=}.
+        static float[] checkFields(IntPtr l, int p, string names, string expected)
+        {
+            Lua L = lua(l);
+            if (L.Type(p) != LuaType.Table)
+                throw argError(l, p, expected);
+            float[] f = new float[names.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                L.GetField(p, names.Substring(i, 1));
+                f[i] = (float)L.ToNumber(-1);
+                L.Pop(1);
+            }
+            return f;
+        }
+
+        static void pushFields(IntPtr l, string names, params float[] f)
+        {
+            Lua L = lua(l);
+            L.CreateTable(0, names.Length);
+            for (int i = 0; i < names.Length; i++)
+            {
+                L.PushNumber(f[i]);
+                L.SetField(-2, names.Substring(i, 1));
+            }
+        }
+
+        public static bool checkType(IntPtr l, int p, out Vector2 v)
+        {
+            float[] f = checkFields(l, p, "xy", "Vector2");
+            v = new Vector2(f[0], f[1]);
+            return true;
+        }
+
+        public static bool checkType(IntPtr l, int p, out Vector3 v)
+        {
+            float[] f = checkFields(l, p, "xyz", "Vector3");
+            v = new Vector3(f[0], f[1], f[2]);
+            return true;
+        }
+
+        public static bool checkType(IntPtr l, int p, out Vector4 v)
+        {
+            float[] f = checkFields(l, p, "xyzw", "Vector4");
+            v = new Vector4(f[0], f[1], f[2], f[3]);
+            return true;
+        }
+
+        public static bool checkType(IntPtr l, int p, out Quaternion v)
+        {
+            float[] f = checkFields(l, p, "xyzw", "Quaternion");
+            v = new Quaternion(f[0], f[1], f[2], f[3]);
+            return true;
+        }
+
+        public static bool checkType(IntPtr l, int p, out Color v)
+        {
+            float[] f = checkFields(l, p, "rgba", "Color");
+            v = new Color(f[0], f[1], f[2], f[3]);
+            return true;
+        }
+
         public static bool checkType<T>(IntPtr l, int p, out T v)
         {
             v = (T)convert(l, p, checkVar(l, p), typeof(T));
@@ -333,6 +397,21 @@ namespace SLua
         public static void pushValue(IntPtr l, float v) { lua(l).PushNumber(v); }
         public static void pushValue(IntPtr l, double v) { lua(l).PushNumber(v); }
 
+        public static void pushValue(IntPtr l, Vector2 v) { pushFields(l, "xy", v.x, v.y); }
+        public static void pushValue(IntPtr l, Vector3 v) { pushFields(l, "xyz", v.x, v.y, v.z); }
+        public static void pushValue(IntPtr l, Vector4 v) { pushFields(l, "xyzw", v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Quaternion v) { pushFields(l, "xyzw", v.x, v.y, v.z, v.w); }
+        public static void pushValue(IntPtr l, Color v) { pushFields(l, "rgba", v.r, v.g, v.b, v.a); }
+
+        /// <summary>A destroyed object goes to Lua as nil.</summary>
+        public static void pushValue(IntPtr l, UnityEngine.Object o)
+        {
+            if (o == null)
+                lua(l).PushNil();
+            else
+                LuaState.get(l).pushObject(l, o);
+        }
+
         public static void pushValue(IntPtr l, string v)
         {
             if (v == null)
@@ -391,6 +470,18 @@ namespace SLua
                 ((LuaVar)o).push(l);
             else if (o is Array)
                 pushValue(l, (Array)o);
+            else if (o is UnityEngine.Object)
+                pushValue(l, (UnityEngine.Object)o);
+            else if (o is Vector2)
+                pushValue(l, (Vector2)o);
+            else if (o is Vector3)
+                pushValue(l, (Vector3)o);
+            else if (o is Vector4)
+                pushValue(l, (Vector4)o);
+            else if (o is Quaternion)
+                pushValue(l, (Quaternion)o);
+            else if (o is Color)
+                pushValue(l, (Color)o);
             else if (o is LuaCSFunction)
                 LuaState.get(l).pushFunction(l, (LuaCSFunction)o);
             else

@@ -401,7 +401,7 @@ return slua
 
         public static void logError(string message)
         {
-            Console.Error.WriteLine(message);
+            UnityEngine.Debug.LogError(message);
         }
     }
 }
