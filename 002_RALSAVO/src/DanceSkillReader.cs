@@ -74,6 +74,11 @@ public class DanceSkillReader : Singleton<DanceSkillReader>, TableInterface
 		return result;
 	}
 
+	public string GetDesc(DanceSkillLevel danceLevel)
+	{
+		return this.GetDesc((int)danceLevel);
+	}
+
 	/// <summary>
 	/// Returns an empty string rather than null when the level has no row.
 	/// </summary>

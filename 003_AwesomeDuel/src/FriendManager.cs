@@ -131,7 +131,7 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
             if ( lover.loverInfo.curKeepsakeID != 0 || lover.loverInfo.nKeepsakeLevel != 0)
                 return true;
 
-            if (AlvaTro.VIPReader.GetVipValue(VIPConfigType.VIPConfigType_LoverTokenLevel, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel) != 0)
+            if (VIPReader.GetVipValue(VIPConfigType.VIPConfigType_LoverTokenLevel, SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel) != 0)
                 return true;
 
             return false;
@@ -593,7 +593,7 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
         if(!SingletonMonoBehaviour<PreLoadManager>.instance.CheckAndLoadPackage(MultiExternalPackage.UI)) return;
 
         // Picks one of two voice clips with equal chance.
-        SingletonBehaviour<AudioManager>.instance.PlayCommonSoundEffect(string.Format("voice/{0}",AlvaTro.Util.Random(0,100) % 2 == 0 ?"jiaofu_01":"jiaofu_02"), true, null);
+        SingletonBehaviour<AudioManager>.instance.PlayCommonSoundEffect(string.Format("voice/{0}",Util.Random(0,100) % 2 == 0 ?"jiaofu_01":"jiaofu_02"), true, null);
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.WeddingHallPanel);
     }
 

@@ -34,7 +34,7 @@ public class GuildTaskPanel : BaseDialogPanel
         base.Awake();
         // The lowest VIP level that grants instant completion is written into the complete
         // button's label for players who do not have it yet.
-        VIPReader.TInfo vipinfo = RALSAVO.VIPReader.GetVipLowestTable(RALSAVO.VIPConfigType.VIPConfigType_GuildTask);
+        VIPReader.TInfo vipinfo = VIPReader.GetVipLowestTable(RALSAVO.VIPConfigType.VIPConfigType_GuildTask);
         if (vipinfo != null)
             transform.Find("complete/Label").GetComponent<UILabel>().text = string.Format(Singleton<StringTableReader>.instance.GetItem("vip_open"), vipinfo.key.level);
 

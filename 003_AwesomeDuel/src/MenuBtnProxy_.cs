@@ -234,7 +234,7 @@ public partial class MenuBtnProxy : BaseProxy<IMenuBtnProxy>
 
     public void OpenPrestStore()
     {
-        Singleton<StoreLobbyProxy>.instance.SelectStore(DataTable.StoreType.Prest);
+        Singleton<StoreLobbyProxy>.instance.SelectStore(StoreType.Prest);
     }
 
     public void OpenGuild()
