@@ -746,6 +746,7 @@ public enum RespErrorType
 public enum RoleType
 {
     Role,
+    enmRoleType_Normal = Role,
     DanceRole,
     Pet,
     Npc,
@@ -866,5 +867,6 @@ public enum ZoneState
     Normal,
     New,
     Full,
-    Repair
+    Repair,
+    enmZoneState_Normal = Normal
 }
