@@ -12,7 +12,7 @@ public class DanceHeadTextPanel : HeadTextPanel
     /// <summary>
     /// Last round result per role, used to compare ranks between rounds.
     /// </summary>
-    private Dictionary<long, RoundResult> lastResults = new Dictionary<long, RoundResult>();
+    private Dictionary<long, RALSAVO.RoundResult> lastResults = new Dictionary<long, RALSAVO.RoundResult>();
 
     protected override void Start()
     {
@@ -102,7 +102,7 @@ public class DanceHeadTextPanel : HeadTextPanel
         }
     }
 
-    private void PlayExpress(GameObject headText, RoundResult roundResult)
+    private void PlayExpress(GameObject headText, RALSAVO.RoundResult roundResult)
     {
         UISprite expressBG = GameUtils.GetComponentInChildrenByName<UISprite>(headText, "expressbg");
         UISprite resultSpr = GameUtils.GetComponentInChildrenByName<UISprite>(headText, "expresspic");
