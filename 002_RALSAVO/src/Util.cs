@@ -96,11 +96,14 @@ public static class Util
     }
 
     /// <summary>
-    /// Sets the value under the key, adding the key when it is new.
+    /// Adds the value when the key is new; a key already there keeps its value and gives false.
     /// </summary>
-    public static void TryAddValue<TKey, TValue>(Dictionary<TKey, TValue> dict, TKey key, TValue value)
+    public static bool TryAddValue<TKey, TValue>(Dictionary<TKey, TValue> dict, TKey key, TValue value)
     {
-        dict[key] = value;
+        if (dict.ContainsKey(key))
+            return false;
+        dict.Add(key, value);
+        return true;
     }
 
     /// <summary>
