@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using RALSAVO;
 using ProtoBuf;
-using WorldMapManager;
+using static WorldMapManager;
 
 public partial class MenuBtnProxy : BaseProxy<IMenuBtnProxy>
 {

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of ChatHornProxy (the horn panel).
+/// </summary>
+public interface IChatHornProxy
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of CreateRoomProxy (the create-room and create-wedding-room panels).
+/// </summary>
+public interface ICreateRoomProxy
+{
+}

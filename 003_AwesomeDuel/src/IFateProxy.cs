@@ -1,0 +1,6 @@
+/// <summary>
+/// View of FateProxy.
+/// </summary>
+public interface IFateProxy
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of LoverProxy (the role info panels).
+/// </summary>
+public interface ILoverProxy
+{
+}

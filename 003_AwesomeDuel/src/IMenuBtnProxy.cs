@@ -1,0 +1,6 @@
+/// <summary>
+/// View of MenuBtnProxy (the world map panel).
+/// </summary>
+public interface IMenuBtnProxy
+{
+}
