@@ -94,6 +94,7 @@ public class AudioManager : SingletonBehaviour<AudioManager>
         source.loop = false;
         source.mute = !IsOn("soundTog");
         source.volume = volume > 0f ? volume : GameSetting.GetSEVolume();
+        source.pitch = pitch;
         source.Play();
         return effectSources.IndexOf(source);
     }
@@ -127,7 +128,7 @@ public class AudioManager : SingletonBehaviour<AudioManager>
         }
         if (onLoaded != null)
         {
-            onLoaded(clip != null && clip.frequency > 0 ? (float)clip.samples / clip.frequency : 0f);
+            onLoaded(clip != null ? clip.length : 0f);
         }
     }
 
