@@ -6,8 +6,9 @@ using SLua;
 
 /// <summary>
 /// Owns the Lua state: CreateLuaMgr starts it, binds every generated Lua_* wrapper and runs the start
-/// script. Scripts are named like "game/dance" and read from Application.dataPath/Lua/&lt;name&gt;.lua.
-/// A script error is logged and its call gives null.
+/// script. Scripts are named like "game/dance"; the file is Util.LuaPath(name) (the downloaded and
+/// copied content) or, while that is missing, lua/&lt;name&gt;.lua of the shipped content. A script error is
+/// logged and its call gives null.
 /// </summary>
 public class LuaManager : SingletonMonoBehaviour<LuaManager>
 {
@@ -17,7 +18,10 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager>
 
     public static string ScriptPath(string name)
     {
-        return Application.dataPath + "/Lua/" + name + ".lua";
+        string path = Util.LuaPath(name);
+        if (File.Exists(path))
+            return path;
+        return Util.AppContentPath() + "lua/" + name + ".lua";
     }
 
     public void CreateLuaMgr()
