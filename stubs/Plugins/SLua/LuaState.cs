@@ -116,6 +116,7 @@ return slua
         public LuaState()
         {
             L = new Lua(true);
+            L.Encoding = System.Text.Encoding.UTF8;
             states[L.Handle] = this;
             main = this;
             if (L.LoadString(Boot, "slua") != LuaStatus.OK || L.PCall(0, 1, 0) != LuaStatus.OK)
