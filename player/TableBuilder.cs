@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Xml;
 using UnityEngine;
 
 public static class TableBuilder
@@ -32,6 +33,23 @@ public static class TableBuilder
                 continue;
             Directory.CreateDirectory(Path.GetDirectoryName(Util.DataPath + bin));
             write.Invoke(null, new object[] { Util.DataPath, xml });
+        }
+
+        // The song charts, Table/Musics/xml/DJ<song id>.bin, are made by the reader of their kind:
+        // an OSU chart's root is <keys>, a Taiko chart's <musics>.
+        string charts = Application.dataPath + "/ResXML/" + Language + "/Musics/xml";
+        if (!Directory.Exists(charts))
+            return;
+        Directory.CreateDirectory(Util.DataPath + "Table/Musics/xml");
+        foreach (string file in Directory.GetFiles(charts, "DJ*.xml"))
+        {
+            string xml = "/ResXML/" + Language + "/Musics/xml/" + Path.GetFileNameWithoutExtension(file);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            if (doc.DocumentElement.Name == "keys")
+                OSUMusicReader.WriteBinary(Util.DataPath, xml);
+            else
+                TaikoMusicReader.WriteBinary(Util.DataPath, xml);
         }
     }
 }

@@ -31,8 +31,17 @@ public class LocalizationImpl {
  
     }
 
+    /// <summary>
+    /// The text of the key in the cached sheet; a key the sheet lacks (or with no sheet cached)
+    /// is its own text.
+    /// </summary>
     public string GetItem(string key) {
-        return "error";
+        TInfo tInfo;
+        if (m_Datas.TryGetValue(key, out tInfo)) {
+            tInfo.usedCount++;
+            return tInfo.value;
+        }
+        return key;
     }
 
     private void PreCache(string fileName) {
