@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -5,14 +6,17 @@ using UnityEngine;
 /// Copies of one template object, reused: New hands out a stored copy or makes one beside the
 /// template; Store takes back a copy this pool made (other objects are left alone, so an object can
 /// be offered to several pools). How a stored copy is put away is the storeType: Enable deactivates
-/// it, LayerHide keeps it active and moves it to the "Hide" layer, which no camera draws.
+/// it, LayerHide keeps it active and moves it to the "Hide" layer, which no camera draws, and Scale
+/// keeps it active at scale 0. New(parent) puts the copy under parent; New(lifeTime) stores it back
+/// by itself after lifeTime seconds.
 /// </summary>
 public class GameObjectPool
 {
     public enum StoreType
     {
         Enable,
-        LayerHide
+        LayerHide,
+        Scale
     }
 
     public StoreType storeType = StoreType.Enable;
@@ -25,6 +29,32 @@ public class GameObjectPool
     public GameObjectPool(GameObject template)
     {
         this.template = template;
+    }
+
+    public GameObject New(Transform parent)
+    {
+        GameObject go = New();
+        if (go != null && parent != null)
+        {
+            go.transform.parent = parent;
+            go.transform.localPosition = template.transform.localPosition;
+            go.transform.localRotation = template.transform.localRotation;
+            go.transform.localScale = template.transform.localScale;
+        }
+        return go;
+    }
+
+    public GameObject New(float lifeTime)
+    {
+        GameObject go = New();
+        if (go != null) CoroutineProvider.instance.StartCoroutine(StoreLater(go, lifeTime));
+        return go;
+    }
+
+    IEnumerator StoreLater(GameObject go, float lifeTime)
+    {
+        yield return new WaitForSeconds(lifeTime);
+        Store(go);
     }
 
     public GameObject New()
@@ -42,6 +72,7 @@ public class GameObjectPool
                 CSTransform.SetLayer(go, layers[go], true);
                 layers.Remove(go);
             }
+            if (storeType == StoreType.Scale) go.transform.localScale = template.transform.localScale;
             go.SetActive(true);
             return go;
         }
@@ -63,6 +94,10 @@ public class GameObjectPool
         {
             layers[go] = go.layer;
             CSTransform.SetLayer(go, LayerMask.NameToLayer("Hide"), true);
+        }
+        else if (storeType == StoreType.Scale)
+        {
+            go.transform.localScale = Vector3.zero;
         }
         else
         {

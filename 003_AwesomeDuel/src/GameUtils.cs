@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 
@@ -47,6 +48,14 @@ public static class GameUtils
             if (found != null) return found;
         }
         return null;
+    }
+
+    /// <summary>
+    /// Util.TryAddValue called on the dictionary (dict.TryAddValue(key, value)).
+    /// </summary>
+    public static void TryAddValue<TKey, TValue>(this Dictionary<TKey, TValue> dict, TKey key, TValue value)
+    {
+        Util.TryAddValue(dict, key, value);
     }
 
     /// <summary>
