@@ -35,10 +35,10 @@ namespace RALSAVO
       set { _broadType = value; }
     }
 
-    private bool _isUseCard = default(bool);
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isUseCard", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue(default(bool))]
-    public bool isUseCard
+    private int _isUseCard = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isUseCard", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int isUseCard
     {
       get { return _isUseCard; }
       set { _isUseCard = value; }

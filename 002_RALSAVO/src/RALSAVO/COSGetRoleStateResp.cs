@@ -24,9 +24,9 @@ namespace RALSAVO
       get { return _arrRoleID; }
     }
 
-    private readonly global::System.Collections.Generic.List<int> _arrState = new global::System.Collections.Generic.List<int>();
+    private readonly global::System.Collections.Generic.List<OnlineState> _arrState = new global::System.Collections.Generic.List<OnlineState>();
     [global::ProtoBuf.ProtoMember(3, Name=@"arrState", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<int> arrState
+    public global::System.Collections.Generic.List<OnlineState> arrState
     {
       get { return _arrState; }
     }

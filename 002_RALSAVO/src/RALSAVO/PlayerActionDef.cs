@@ -43,6 +43,12 @@ namespace RALSAVO
         [global::ProtoBuf.ProtoEnum(Name=@"E_PIPIA", Value=18)]
         E_PIPIA = 18,
         [global::ProtoBuf.ProtoEnum(Name=@"E_BEAT", Value=19)]
-        E_BEAT = 19
+        E_BEAT = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"PlayerActionDef_AU", Value=20)]
+        PlayerActionDef_AU = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"PlayerActionDef_O2", Value=21)]
+        PlayerActionDef_O2 = 21,
+        [global::ProtoBuf.ProtoEnum(Name=@"PlayerActionDef_Taiko", Value=22)]
+        PlayerActionDef_Taiko = 22
     }
 }

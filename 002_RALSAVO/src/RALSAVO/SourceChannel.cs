@@ -86,6 +86,8 @@ namespace RALSAVO
         [global::ProtoBuf.ProtoEnum(Name=@"SOURCE_CHANNEL_5F0003", Value=38)]
         SOURCE_CHANNEL_5F0003 = 38,
         [global::ProtoBuf.ProtoEnum(Name=@"SplitChatHistory", Value=39)]
-        SplitChatHistory = 39
+        SplitChatHistory = 39,
+        [global::ProtoBuf.ProtoEnum(Name=@"Friend", Value=40)]
+        Friend = 40
     }
 }

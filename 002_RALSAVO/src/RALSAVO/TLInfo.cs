@@ -17,10 +17,10 @@ namespace RALSAVO
       set { _id = value; }
     }
 
-    private TLType _type = default(TLType);
+    private uint _type = default(uint);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(TLType))]
-    public TLType type
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint type
     {
       get { return _type; }
       set { _type = value; }

@@ -8,10 +8,10 @@ namespace RALSAVO
   {
     public TLLotTime() {}
 
-    private TLType _type = default(TLType);
+    private uint _type = default(uint);
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(TLType))]
-    public TLType type
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint type
     {
       get { return _type; }
       set { _type = value; }
