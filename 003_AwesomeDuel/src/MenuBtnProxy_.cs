@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using RALSAVO;
 using ProtoBuf;
-using WorldMapManager;
+using static WorldMapManager;
 
 public partial class MenuBtnProxy : BaseProxy<IMenuBtnProxy>
 {
@@ -234,7 +234,7 @@ public partial class MenuBtnProxy : BaseProxy<IMenuBtnProxy>
 
     public void OpenPrestStore()
     {
-        Singleton<StoreLobbyProxy>.instance.SelectStore(DataTable.StoreType.Prest);
+        Singleton<StoreLobbyProxy>.instance.SelectStore(StoreType.Prest);
     }
 
     public void OpenGuild()
