@@ -1,9 +1,9 @@
 /// <summary>
-/// Gender of an equipment item as ItemData.Gender holds it (bits 28-29 of the type code): callers
-/// compare that uint with these values directly, so they are uint constants.
+/// Gender of an equipment item as ItemData.Gender holds it: the GenderPolicy values under the
+/// names the share and gift code uses.
 /// </summary>
-public static class EquipGender
+public class EquipGender
 {
-    public const uint BOY = 1;
-    public const uint GIRL = 2;
+    public static readonly uint BOY = GenderPolicy.MALE;
+    public static readonly uint GIRL = GenderPolicy.FEMALE;
 }

@@ -1,6 +1,6 @@
 /// <summary>
-/// Resources of a role in stand-alone play. Gender holds the values of the role's and the items'
-/// gender fields (1 male, 2 female, as RALSAVO.Gender).
+/// Resources of a role in stand-alone play. Gender names the values of the role's and the items'
+/// gender fields (GenderPolicy.MALE and FEMALE).
 /// </summary>
 public class RoleStandAloneResource
 {

@@ -22,7 +22,7 @@ public class MusicInfoManager : Singleton<MusicInfoManager>, InitDataLoaderInter
     {
         List<SongInfo> list = new List<SongInfo>();
 
-        List<KeyValuePair<MusicTableReader.TKey, MusicTableReader.TInfo>> songs = Singleton<MusicTableReader>.instance.datas;
+        List<KeyValuePair<MusicTableReader.TKey, MusicTableReader.TInfo>> songs = new List<KeyValuePair<MusicTableReader.TKey, MusicTableReader.TInfo>>(Singleton<MusicTableReader>.instance.datas);
 
         foreach (KeyValuePair<MusicTableReader.TKey, MusicTableReader.TInfo> kp in songs)
         {
