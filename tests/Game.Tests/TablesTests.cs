@@ -37,33 +37,32 @@ public class TablesTests
     [Fact]
     public void ReplacedTableIsWrittenFromItsXmlAndReadBackThroughTheManager()
     {
-        Assert.Equal("Stage Hall", Singleton<SceneReader>.instance.GetItem(new SceneReader.TKey(1)).name);
+        Assert.Equal("Not enough money", ErrorReader.GetErrorMessage(2));
 
+        // Codes are hex; a repeated code keeps its first text; a comment is no row.
         string assets = Path.Combine(Path.GetTempPath(), "game-tests-xml-" + Environment.ProcessId);
         Directory.CreateDirectory(Path.Combine(assets, "ResXML", "CHT"));
-        File.WriteAllText(Path.Combine(assets, "ResXML", "CHT", "scene.xml"),
-            "<root><RECORDS>" +
-            "<RECORD SceneID=\"7\" Type=\"2\" Order=\"3\" Path=\"scene7\" Icon=\"s7\" Name=\"Garden\"/>" +
-            "<RECORD SceneID=\"8\" Type=\"1\" Order=\"1\" Path=\"scene8\" Icon=\"s8\" Name=\"Roof\"/>" +
-            "</RECORDS></root>");
+        File.WriteAllText(Path.Combine(assets, "ResXML", "CHT", "error.xml"),
+            "<errors><error code=\"1A\" desc=\"Room closed\"/><!-- note -->" +
+            "<error code=\"1a\" desc=\"Second text\"/><error code=\"FF\" desc=\"Banned\"/></errors>");
         string shipped = Environment.GetEnvironmentVariable("UNITY_DATA_PATH");
         try
         {
             Environment.SetEnvironmentVariable("UNITY_DATA_PATH", assets);
-            SceneReader.WriteBinary(Util.DataPath, "/ResXML/CHT/scene");
-            Singleton<ReaderManger>.instance.BinFileChanged("Table/scene.bin");
+            ErrorReader.WriteBinary(Util.DataPath, "/ResXML/CHT/error");
+            Singleton<ReaderManger>.instance.BinFileChanged("Table/error.bin");
 
-            SceneReader.TInfo garden = Singleton<SceneReader>.instance.GetItem(new SceneReader.TKey(7));
-            Assert.Equal(new object[] { 2, 3, "scene7", "s7", "Garden" },
-                new object[] { garden.type, garden.order, garden.path, garden.icon, garden.name });
-            Assert.Equal(2, Singleton<SceneReader>.instance.datas.Count);
-            Assert.Null(Singleton<SceneReader>.instance.GetItem(new SceneReader.TKey(1)));
+            Assert.Equal("Room closed", ErrorReader.GetErrorMessage(26));
+            Assert.Equal("Banned", ErrorReader.GetErrorMessage(255));
+            Assert.Equal(2, Singleton<ErrorReader>.instance.datas.Count);
+            Assert.False(ErrorReader.HasErrorMessage(2));
+            Assert.Equal("Not found ErrorCode Desc in error.bin,errorCode:0x2", ErrorReader.GetErrorMessage(2));
         }
         finally
         {
             Environment.SetEnvironmentVariable("UNITY_DATA_PATH", shipped);
-            SceneReader.WriteBinary(Util.DataPath, "/ResXML/CHT/scene");
-            Singleton<ReaderManger>.instance.BinFileChanged("Table/scene.bin");
+            ErrorReader.WriteBinary(Util.DataPath, "/ResXML/CHT/error");
+            Singleton<ReaderManger>.instance.BinFileChanged("Table/error.bin");
         }
     }
 
