@@ -96,14 +96,15 @@ public static class Util
     }
 
     /// <summary>
-    /// Adds the value when the key is new; a key already there keeps its value and gives false.
+    /// Puts the value under the key without throwing as Add does: a key already there takes the
+    /// new value (EffectManager swaps its loading placeholder this way; callers that keep the
+    /// first check ContainsKey before). True when the key was new.
     /// </summary>
     public static bool TryAddValue<TKey, TValue>(Dictionary<TKey, TValue> dict, TKey key, TValue value)
     {
-        if (dict.ContainsKey(key))
-            return false;
-        dict.Add(key, value);
-        return true;
+        bool added = !dict.ContainsKey(key);
+        dict[key] = value;
+        return added;
     }
 
     /// <summary>
