@@ -213,8 +213,7 @@ public class DanceHeadTextPanel : HeadTextPanel
         base.SetHeatTextData(go, role);
         UISprite resultSpr = GameUtils.GetComponentInChildrenByName<UISprite>(go, "Result");
         Utility.Hide(resultSpr.gameObject);
-        // TryAddValue keeps the first tag recorded for a role ID, so RemoveHeadTextHandler must
-        // clear the entry before the role gets a new tag.
+        // A role ID that already has a tag gets this one in its place.
         Util.TryAddValue(headTextDic, role.RoleID, go);
     }
 };

@@ -2118,7 +2118,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 					m_CurPlayer.Wear(defaultId);
 					
 					// Default pieces are recorded with index -1, meaning they are not in the
-					// visible range. TryAddValue keeps an existing entry for the same id.
+					// visible range.
 					Util.TryAddValue(m_TryAvatars, iUnit.nItemInsID, -1);
 					inited = true;
 					break;

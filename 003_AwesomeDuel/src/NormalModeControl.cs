@@ -91,8 +91,7 @@ public class NormalModeControl : BaseModeControl{
 			return;
 		}
 
-		// TryAddValue keeps the first entry, so a repeated role id does not replace the stored
-		// info.
+		// A repeated role id replaces the stored info.
 		Util.TryAddValue(this.playerInfoDic, info.RoleID, info);
 
 		GamePlayModeScore gameInfo = CreatePlayerScore (info.roleKey);
