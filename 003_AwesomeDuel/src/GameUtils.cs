@@ -53,9 +53,9 @@ public static class GameUtils
     /// <summary>
     /// Util.TryAddValue called on the dictionary (dict.TryAddValue(key, value)).
     /// </summary>
-    public static void TryAddValue<TKey, TValue>(this Dictionary<TKey, TValue> dict, TKey key, TValue value)
+    public static bool TryAddValue<TKey, TValue>(this Dictionary<TKey, TValue> dict, TKey key, TValue value)
     {
-        Util.TryAddValue(dict, key, value);
+        return Util.TryAddValue(dict, key, value);
     }
 
     /// <summary>
