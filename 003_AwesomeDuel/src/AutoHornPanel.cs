@@ -17,7 +17,7 @@ public class AutoHornPanel : BasePanel{
   public UIButton BuyBtn;
 
   private uint currentSpeakerCardId;
-  private ChatType currentChatType = ChatType.ChatTypeBigSpeaker;
+  private RALSAVO.ChatType currentChatType = RALSAVO.ChatType.ChatTypeBigSpeaker;
 
   private void Start(){
     // Default to big-speaker cards to match currentChatType's initial value, so the buy button and
@@ -42,7 +42,7 @@ public class AutoHornPanel : BasePanel{
     EventDelegate.Add(CancleButton.onClick, CancleBtnClickHandler);
     EventDelegate.Add(chatTypeDropDownList.OnChanged, DropDownChangeHandler);
     EventDelegate.Add(BuyBtn.onClick, () => ItemTipsProxy.instance.ItemBuyItemPanel(currentSpeakerCardId));
-    if (ChatManager.instance.CurrentAutoHorn.chatType == ChatType.ChatTypeBigSpeaker){
+    if (ChatManager.instance.CurrentAutoHorn.chatType == RALSAVO.ChatType.ChatTypeBigSpeaker){
       chatTypeDropDownList.SelectedIndex = 0;
     }else{
       chatTypeDropDownList.SelectedIndex = 1;
@@ -72,11 +72,11 @@ public class AutoHornPanel : BasePanel{
   void DropDownChangeHandler(){
     switch (chatTypeDropDownList.SelectedIndex){
     case 0:
-      currentChatType = ChatType.ChatTypeBigSpeaker;
+      currentChatType = RALSAVO.ChatType.ChatTypeBigSpeaker;
       currentSpeakerCardId = ChatManager.instance.GetCurrentBigSpeakerCardId();
       break;
     case 1:
-      currentChatType = ChatType.ChatTypeUltimateSpeaker;
+      currentChatType = RALSAVO.ChatType.ChatTypeUltimateSpeaker;
       currentSpeakerCardId = ChatManager.instance.GetCurrentUltimateSpeakerCardId();
       break;
     }

@@ -89,17 +89,17 @@ public class ChatProxy : BaseProxy<IChatProxy>
     /// <summary>
     /// Any tab other than Guild maps to the screen channel.
     /// </summary>
-    private ChatType GetCurrentChatType()
+    private RALSAVO.ChatType GetCurrentChatType()
     {
         switch (_currentType)
         {
             case ChatTabType.All:
             case ChatTabType.Current:
-                return ChatType.CTPlayerScreen;
+                return RALSAVO.ChatType.CTPlayerScreen;
             case ChatTabType.Guild:
-                return ChatType.CTPlayerGuild;
+                return RALSAVO.ChatType.CTPlayerGuild;
         }
-        return ChatType.CTPlayerScreen;
+        return RALSAVO.ChatType.CTPlayerScreen;
     }
 
     //发送聊天记录
@@ -117,7 +117,7 @@ public class ChatProxy : BaseProxy<IChatProxy>
         else
         {
             var req = new CHSMultiCastChatReq();
-            req.multiType = ChatType.CTPlayerScreen;
+            req.multiType = RALSAVO.ChatType.CTPlayerScreen;
             req.chatSytle = 1;
         }
     }
@@ -165,7 +165,7 @@ public class ChatProxy : BaseProxy<IChatProxy>
 
     public void SendChatRecord()
     {
-        SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(SingletonBehaviour<MicroPhoneRecordManager>.instance.GetClipData(), SingletonBehaviour<MicroPhoneRecordManager>.instance.GetRecordTime(), ChatType.CTPlayerScreen);
+        SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(SingletonBehaviour<MicroPhoneRecordManager>.instance.GetClipData(), SingletonBehaviour<MicroPhoneRecordManager>.instance.GetRecordTime(), RALSAVO.ChatType.CTPlayerScreen);
     }
 
     public void SendChatRecord(byte[] datas, int time)

@@ -311,7 +311,7 @@ public class FriendProxy : BaseProxy<IFriendProxy>
             return;
 
         CHSCenterMultiCastChatReq sfs = new CHSCenterMultiCastChatReq();
-        sfs.multiType = ChatType.Private;
+        sfs.multiType = RALSAVO.ChatType.Private;
         sfs.destRoleIDList.Add(currentChatFriend.RoleId);
         sfs.content = message;
         sfs.roleID = this.MyRoleId;
@@ -329,7 +329,7 @@ public class FriendProxy : BaseProxy<IFriendProxy>
         if (currentChatFriend is FriendVO)
         {
             CHSCenterMultiCastChatReq sfs = new CHSCenterMultiCastChatReq();
-            sfs.multiType = ChatType.Private;
+            sfs.multiType = RALSAVO.ChatType.Private;
             sfs.destRoleIDList.Add(currentChatFriend.RoleId);
             sfs.roleID = this.MyRoleId;
 

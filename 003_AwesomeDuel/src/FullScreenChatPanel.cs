@@ -390,8 +390,8 @@ public class FullScreenChatPanel : BaseDialogPanel {
 			Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("ChatNotBlank"));
 			return;
 		}
-		ChatType chatType = GetCurrentChatType();
-		if(chatType == ChatType.Private) {
+		RALSAVO.ChatType chatType = GetCurrentChatType();
+		if(chatType == RALSAVO.ChatType.Private) {
 			if(currentPrivateChatVO != null) {
 				if(SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(message, currentPrivateChatVO.roleId)) {
 					chatInput.Clear();
@@ -402,7 +402,7 @@ public class FullScreenChatPanel : BaseDialogPanel {
 				Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("current_canot_send"));
 				return;
 			}
-			if(chatType == ChatType.Guild && Singleton<GuildProxy>.instance.myGuildInfo == null) {
+			if(chatType == RALSAVO.ChatType.Guild && Singleton<GuildProxy>.instance.myGuildInfo == null) {
 				Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("no_guild"));
 				return;
 			}
@@ -412,7 +412,7 @@ public class FullScreenChatPanel : BaseDialogPanel {
 			bool fromItem = false;
 			if(currentSelectId != 0) {
 				SendChatType type = GetSendTypeByItemId((uint)currentSelectId);
-				ChatType sendChatType = GetSendTypeChatType(type);
+				RALSAVO.ChatType sendChatType = GetSendTypeChatType(type);
 				if(sendChatType == chatType) {
 					fromItem = true;
 				}
@@ -442,13 +442,13 @@ public class FullScreenChatPanel : BaseDialogPanel {
 			Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("current_canot_send"));
 			return;
 		}
-		ChatType chatType = GetCurrentChatType();
-		if(chatType == ChatType.Private) {
+		RALSAVO.ChatType chatType = GetCurrentChatType();
+		if(chatType == RALSAVO.ChatType.Private) {
 			if(currentPrivateChatVO != null) {
 				SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(data, time, currentPrivateChatVO.roleId);
 			}
 		} else {
-			if(chatType == ChatType.Guild && Singleton<GuildProxy>.instance.myGuildInfo == null) {
+			if(chatType == RALSAVO.ChatType.Guild && Singleton<GuildProxy>.instance.myGuildInfo == null) {
 				Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("no_guild"));
 				return;
 			}
@@ -456,29 +456,29 @@ public class FullScreenChatPanel : BaseDialogPanel {
 		}
 	}
 
-	ChatType GetCurrentChatType() {
+	RALSAVO.ChatType GetCurrentChatType() {
 		if(currentType == ShowChatType.Private) {
-			return ChatType.Private;
+			return RALSAVO.ChatType.Private;
 		}
 		return GetSendTypeChatType(currentSendType);
 	}
 
-	ChatType GetSendTypeChatType(SendChatType sendType) {
+	RALSAVO.ChatType GetSendTypeChatType(SendChatType sendType) {
 		switch(sendType) {
 		case SendChatType.Current:
-			return ChatType.Common;
+			return RALSAVO.ChatType.Common;
 		case SendChatType.Guild:
-			return ChatType.Guild;
+			return RALSAVO.ChatType.Guild;
 		case SendChatType.Private:
-			return ChatType.Private;
+			return RALSAVO.ChatType.Private;
 		case SendChatType.SmallHorn:
-			return ChatType.CommonSpeakerS;
+			return RALSAVO.ChatType.CommonSpeakerS;
 		case SendChatType.BigHorn:
-			return ChatType.CommonSpeakerL;
+			return RALSAVO.ChatType.CommonSpeakerL;
 		case SendChatType.UltimateHorn:
-			return ChatType.UnlmtSpeaker;
+			return RALSAVO.ChatType.UnlmtSpeaker;
 		}
-		return ChatType.Common;
+		return RALSAVO.ChatType.Common;
 	}
 
 	/// <summary>

@@ -43,7 +43,7 @@ public class MessengerBottleProxy : Singleton<MessengerBottleProxy>//after relat
                         // local player; the sender name is left empty.
                         ChatVO chatVO = new ChatVO()
                         {
-                            chatType = ChatType.ChatPrivate,
+                            chatType = RALSAVO.ChatType.ChatPrivate,
                             readed = true,
                             DestId = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.RoleID,
                             DestRoleName = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Nick,
