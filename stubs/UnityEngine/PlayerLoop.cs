@@ -24,7 +24,7 @@ namespace UnityEngine
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
         static readonly Dictionary<string, Func<GameObject>> s_prefabBuilders = new Dictionary<string, Func<GameObject>>();
         static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
-        static readonly Dictionary<string, MethodInfo> s_messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_started = new HashSet<MonoBehaviour>();
@@ -66,11 +66,19 @@ namespace UnityEngine
         {
             if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;
             if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<GameObject> build)) return null;
-            s_assetDepth++;
-            try { prefab = build(); }
-            finally { s_assetDepth--; }
+            prefab = BuildPrefab(build);
             s_prefabs[resourcePath] = prefab;
             return prefab;
+        }
+
+        /// <summary>Builds a prefab, as for an inspector field that refers to one: the objects that
+        /// <paramref name="build"/> creates are an asset, not in the scene and getting no messages; Instantiate
+        /// makes live copies of it.</summary>
+        public static GameObject BuildPrefab(Func<GameObject> build)
+        {
+            s_assetDepth++;
+            try { return build(); }
+            finally { s_assetDepth--; }
         }
 
         /// <summary>Runs <paramref name="build"/> with Awake and OnEnable held back until every object and
@@ -249,7 +257,7 @@ namespace UnityEngine
             if (mb.enabled) Wake(mb); else Sleep(mb);
         }
 
-        internal static void Teardown(Component c, bool wasActive)
+        internal static void Teardown(Component c)
         {
             if (c is MonoBehaviour mb)
             {
@@ -293,8 +301,6 @@ namespace UnityEngine
             s_levelToLoad = -1;
             foreach (GameObject root in Roots())
                 if (!root.m_keepOnLoad && !root.m_destroyed) root.DestroyNow();
-            Application.s_loadedLevel = index;
-            Application.s_loadedLevelName = s_scenes[index].Key;
             LayOut(s_scenes[index].Value);
             SendToAll("OnLevelWasLoaded", index);
         }
@@ -315,7 +321,7 @@ namespace UnityEngine
 
         static MethodInfo Message(Type type, string name)
         {
-            string key = type.FullName + ":" + name;
+            var key = (type, name);
             if (!s_messages.TryGetValue(key, out MethodInfo m))
             {
                 m = MonoBehaviour.FindMethod(type, name);
@@ -422,11 +428,6 @@ namespace UnityEngine
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
             s_invokes.RemoveAll(i => i.Owner == (object)owner && (method == null || i.Method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_invokes.Exists(i => i.Owner == (object)owner && (method == null || i.Method == method));
         }
     }
 }
