@@ -83,4 +83,82 @@ public class PluginsTests
             AudioCompress.compress = null;
         }
     }
+
+    [Fact]
+    public void RichTextFormatLaysOutBBCodeWithStylesFromEveryEnclosingTag()
+    {
+        UILabel label = new GameObject("labelTemp").AddComponent<UILabel>();
+        label.fontSize = 20;
+        RichTextFormat.labelTemp = label;
+        RichTextFormat.TextRootInfo root = new RichTextFormat.TextRootInfo();
+        root.MaxWidth = 1000;
+        root.MaxHeight = 1000;
+
+        RichTextFormat.Format("[p][t=u,url:7][t=color:ff0000]Hi[/t] there[/t][/p][p]next [ok][/p]", root, RichTextFormat.FormatType.BBCode);
+
+        Assert.Equal(2, root.LineCount);
+        var first = (RichTextFormat.TextContentInfo)root.lines[0].symbols[0];
+        var labels = Array.ConvertAll(first.lines[0].symbols, sym => (RichTextFormat.LabelSymbolInfo)sym);
+        Assert.Equal(2, labels.Length);
+        Assert.Equal(("ff0000", true, "7"), (labels[0].color, labels[0].u, labels[0].url));
+        Assert.Equal(((string)null, true, "7"), (labels[1].color, labels[1].u, labels[1].url));
+        Assert.Contains("Hi", labels[0].info);
+        Assert.Contains(" there", labels[1].info);
+        var second = (RichTextFormat.TextContentInfo)root.lines[1].symbols[0];
+        Assert.Contains("next [ok]", ((RichTextFormat.LabelSymbolInfo)second.lines[0].symbols[0]).info);
+    }
+
+    [Fact]
+    public void PoolAdminPoolsReuseDespawnedInstancesAndMakeANewPoolAfterRemoval()
+    {
+        PoolAdmin admin = new GameObject("PoolAdmin").AddComponent<PoolAdmin>();
+        PathologicalGames.SpawnPool pool = admin.FetchSpawnPool("PluginsTestPool");
+        Assert.Same(pool, admin.FetchSpawnPool("PluginsTestPool"));
+        Assert.Same(admin.transform, pool.group.parent);
+
+        Transform prefab = new GameObject("Award").transform;
+        Transform first = pool.Spawn(prefab, Vector3.zero, Quaternion.identity);
+        pool.Despawn(first);
+        Assert.False(first.gameObject.activeSelf);
+        Assert.Same(first, pool.Spawn(prefab, Vector3.zero, Quaternion.identity));
+        Assert.NotSame(first, pool.Spawn(prefab, Vector3.zero, Quaternion.identity));
+
+        admin.RemoveSpawnPool("PluginsTestPool");
+        Assert.NotSame(pool, admin.FetchSpawnPool("PluginsTestPool"));
+    }
+
+    [Fact]
+    public void WaitForUnZipCompressUnpacksAnArchiveOnAWorkerThread()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "unzip-" + Guid.NewGuid().ToString("N"));
+        string src = Path.Combine(dir, "src") + "/";
+        string dst = Path.Combine(dir, "dst") + "/";
+        Directory.CreateDirectory(src + "ui");
+        try
+        {
+            File.WriteAllText(src + "ui/a.txt", "first");
+            File.WriteAllText(src + "b.txt", "second");
+            string archive = Path.Combine(dir, "pack.bin");
+            ZipCompress.CompressFileZip(new[] { src + "ui/a.txt", src + "b.txt" }, archive, src);
+
+            WaitForUnZipCompress wait = new WaitForUnZipCompress(archive, dst);
+            wait.singleFile = false;
+            wait.Start();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (wait.MoveNext() && DateTime.Now < until)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+
+            Assert.True(wait.IsDone);
+            Assert.Null(wait.error);
+            Assert.Equal(1f, wait.progress);
+            Assert.Equal("first", File.ReadAllText(dst + "ui/a.txt"));
+            Assert.Equal("second", File.ReadAllText(dst + "b.txt"));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
 }
