@@ -35,6 +35,7 @@ public class CameraManager : SingletonBehaviour<CameraManager>
     private Dictionary<CameraState, BaseCameraController> mControllers = new Dictionary<CameraState, BaseCameraController>();
     private Action<string> mOnPlayAnim;
     private Action<string> mOnStopAnim;
+    private bool mStateSet = false;
 
     protected override void Awake()
     {
@@ -64,6 +65,7 @@ public class CameraManager : SingletonBehaviour<CameraManager>
     public void InitAllController()
     {
         mControllers.Clear();
+        mStateSet = false;
         foreach (BaseCameraController controller in GetComponentsInChildren<BaseCameraController>(true))
         {
             string name = controller.GetType().Name.Replace("CameraController", string.Empty);
@@ -85,17 +87,18 @@ public class CameraManager : SingletonBehaviour<CameraManager>
     }
 
     /// <summary>
-    /// Switches controllers; the same state again only switches when force is set. onPlay and
+    /// Switches controllers; the state already set is only switched to again when force is set. onPlay and
     /// onStop hear of camera animations started and stopped in that state.
     /// </summary>
     public void SetCameraState(CameraState state, bool force = false, Action<string> onPlay = null, Action<string> onStop = null)
     {
         mOnPlayAnim = onPlay;
         mOnStopAnim = onStop;
-        if (state == mState && !force)
+        if (mStateSet && state == mState && !force)
         {
             return;
         }
+        mStateSet = true;
         BaseCameraController current = GetController(mState);
         if (current != null)
         {
