@@ -24,7 +24,7 @@ namespace UnityEngine
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
         static readonly Dictionary<string, Func<GameObject>> s_prefabBuilders = new Dictionary<string, Func<GameObject>>();
         static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
-        static readonly Dictionary<string, MethodInfo> s_messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_started = new HashSet<MonoBehaviour>();
@@ -66,11 +66,19 @@ namespace UnityEngine
         {
             if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;
             if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<GameObject> build)) return null;
-            s_assetDepth++;
-            try { prefab = build(); }
-            finally { s_assetDepth--; }
+            prefab = BuildPrefab(build);
             s_prefabs[resourcePath] = prefab;
             return prefab;
+        }
+
+        /// <summary>Builds a prefab, as for an inspector field that refers to one: the objects that
+        /// <paramref name="build"/> creates are an asset, not in the scene and getting no messages; Instantiate
+        /// makes live copies of it.</summary>
+        public static GameObject BuildPrefab(Func<GameObject> build)
+        {
+            s_assetDepth++;
+            try { return build(); }
+            finally { s_assetDepth--; }
         }
 
         /// <summary>Runs <paramref name="build"/> with Awake and OnEnable held back until every object and
@@ -315,7 +323,7 @@ namespace UnityEngine
 
         static MethodInfo Message(Type type, string name)
         {
-            string key = type.FullName + ":" + name;
+            var key = (type, name);
             if (!s_messages.TryGetValue(key, out MethodInfo m))
             {
                 m = MonoBehaviour.FindMethod(type, name);
