@@ -38,6 +38,7 @@ public class AvatarLoader : SingletonMonoBehaviour<AvatarLoader>, InitDataLoader
         {
             m_AssetCaches.Add(name, asset);
         }
+        Singleton<ResourceManager>.instance.RemoveAsset(name, true);
         m_PendingLoadList.Remove(name);
         if (m_InitLoads.Remove(name))
         {
