@@ -5,7 +5,7 @@ using UnityEngine;
 /// another, and null-safe component lookup. Show, Hide and IsVisible are extension methods as well,
 /// so they can be called on the object itself (go.Hide()). A null object is left alone.
 /// </summary>
-public static partial class Utility
+public static class Utility
 {
     public static void Show(this GameObject go, bool show = true)
     {
@@ -40,6 +40,18 @@ public static partial class Utility
     public static T GetSafeComponent<T>(GameObject go) where T : Component
     {
         return go != null ? go.GetComponent<T>() : null;
+    }
+
+    /// <summary>
+    /// Scales the renderer's local bounds about their centre, so a scaled-up avatar is not culled
+    /// too early.
+    /// </summary>
+    public static void SkinnedMeshRenderer_LocalBounds_Scale(SkinnedMeshRenderer renderer, float scale)
+    {
+        if (renderer == null) return;
+        Bounds bounds = renderer.localBounds;
+        bounds.size = bounds.size * scale;
+        renderer.localBounds = bounds;
     }
 
     /// <summary>
