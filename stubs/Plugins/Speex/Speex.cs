@@ -88,10 +88,6 @@ namespace libSpeex
             }
             int codeBits = data[0];
             int count = BitConverter.ToInt32(data, 1);
-            if (codeBits < 2 || codeBits > 8 || count < 0 || (long)count * codeBits > (long)(data.Length - HeaderSize) * 8)
-            {
-                throw new ArgumentException("not a stream of this codec");
-            }
 
             byte[] pcm = new byte[count * 2];
             int levels = 1 << (codeBits - 1);
