@@ -234,15 +234,7 @@ namespace PathologicalGames
                 Debug.LogWarning(poolName + ": " + (instance != null ? instance.name : "null") + " is not spawned from this pool");
                 return;
             }
-            Coroutine timer;
-            if (despawnTimers.TryGetValue(instance, out timer))
-            {
-                despawnTimers.Remove(instance);
-                if (timer != null)
-                {
-                    StopCoroutine(timer);
-                }
-            }
+            StopTimer(instance);
             pp.spawned.Remove(instance);
             pp.despawned.Add(instance);
             instance.gameObject.SetActive(false);
@@ -322,7 +314,7 @@ namespace PathologicalGames
         {
             foreach (Transform instance in pp.spawned)
             {
-                despawnTimers.Remove(instance);
+                StopTimer(instance);
                 if (instance != null)
                 {
                     Destroy(instance.gameObject);
@@ -337,6 +329,16 @@ namespace PathologicalGames
             }
             pp.spawned.Clear();
             pp.despawned.Clear();
+        }
+
+        private void StopTimer(Transform instance)
+        {
+            Coroutine timer;
+            if (despawnTimers.TryGetValue(instance, out timer))
+            {
+                despawnTimers.Remove(instance);
+                StopCoroutine(timer);
+            }
         }
 
         private PrefabPool GetPrefabPool(Transform prefab)
