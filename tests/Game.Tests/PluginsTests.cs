@@ -4,6 +4,8 @@ using libSpeex;
 using UnityEngine;
 using Xunit;
 
+// The stand-ins' objects live in the one player loop, so these run apart from other tests.
+[Collection("player loop")]
 public class PluginsTests
 {
     [Fact]
