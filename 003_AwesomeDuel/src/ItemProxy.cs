@@ -8,10 +8,9 @@ using RALSAVO;
 /// <summary>
 /// A view model for one worn-slot cell. instId 0 marks a placeholder with no item.
 /// </summary>
-public class WearInfoItemVo {
+public class WearInfoItemVo : WrapVo {
 	public WearAvatarSlot slot = WearAvatarSlot.None;
 	public ulong instId = 0;
-	public int index = -1;
 	public string bk = string.Empty;
 	public string rarity = string.Empty;
 	public string icon = string.Empty;
