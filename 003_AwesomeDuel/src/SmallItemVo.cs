@@ -1,4 +1,7 @@
-/// <summary>An item as a small icon shows it: id, whether it is a chip, rarity frame and icon path.</summary>
+/// <summary>
+/// What a small item tile shows: the item id, whether it is a chip, its rarity frame sprite and its
+/// icon path.
+/// </summary>
 public class SmallItemVo
 {
     public uint id;
