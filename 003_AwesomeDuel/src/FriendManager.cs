@@ -1563,7 +1563,7 @@ public class FriendManager : NetSingletonMonoBehaviour<FriendManager>
                 }
                 AddRelationVO(r);
                 roleIds.Add(friendInfo.friendID);
-                NewFriendPanel panelComp = SingletonBehaviour<UIManager>.instance.GetPanelComp<NewFriendPanel>(UIPath.FriendPanel, false);
+                FriendPanel panelComp = SingletonBehaviour<UIManager>.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false);
                 if (panelComp != null)
                 {
                     panelComp.AddFriend(r);

@@ -26,7 +26,7 @@ public class GetFriendGuide : IGuideImpl
                 });
                 break;
             case FriendGuide.s2:
-                var newfriendpanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<NewFriendPanel>(UIPath.FriendPanel);
+                var newfriendpanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel);
 
                 if (newfriendpanel.GetWidgetScreenPos("root/btn/AddFriend", ref pos, ref size))
                 {

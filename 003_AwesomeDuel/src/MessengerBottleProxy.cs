@@ -345,7 +345,7 @@ public class MessengerBottleProxy : Singleton<MessengerBottleProxy>//after relat
 
     public void GotoBottleFriendsPanel()
     {
-        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<NewFriendPanel>(UIPath.FriendPanel, xpanel =>
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<FriendPanel>(UIPath.FriendPanel, xpanel =>
         {
             if (xpanel != null)
             {
