@@ -6,6 +6,9 @@ using UnityEngine;
 
 public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 {
+	// The channel of a stage (mission) match, as the mission guide and the fix-up request send it.
+	public const SourceChannel StageChannel = SourceChannel.enmSourceChannel_Mission;
+
 	private Player m_CurPlayer;
 
 	private int m_TaskId;
