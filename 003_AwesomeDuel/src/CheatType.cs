@@ -5,5 +5,6 @@ public enum CheatType
 {
 	None,
 	Auto,
-	Server
+	Server,
+	Client = None
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using UnityEngine;
 using System.Xml;
 using MoveC;
+using PlayRound = LoveBeat.PlayRound;
 
 public class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
 {

@@ -41,7 +41,7 @@ public class StageGameControlBox : MonoBehaviour
 
     void Start()
     {
-        if (SingletonMonoBehaviour<GamePlayManager>.instance.mGameInfo.source != (int)GameSource.game_source_stage)
+        if (SingletonMonoBehaviour<GamePlayManager>.instance.mGameInfo.source != GameSource.game_source_stage)
         {
             Utility.Hide(this.gameObject);
             return;

@@ -1806,7 +1806,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         #region 创建GameInfo
         GameInfo gameInfo = new GameInfo();
         gameInfo.roomType = noti.stRoomDetailInfo.stRoomGeneralInfo.roomType;
-        gameInfo.source = noti.stRoomDetailInfo.stRoomGeneralInfo.source;
+        gameInfo.source = (GameSource)noti.stRoomDetailInfo.stRoomGeneralInfo.source;
         gameInfo.startInfo = noti.stMatchStartInfo;
         gameInfo.playType = SongInfo.GetPlayTypeBySongId(noti.nMusicID);
         gameInfo.round = noti.arrRoundGoal;

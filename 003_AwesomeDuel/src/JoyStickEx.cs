@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// A screen joystick: while pressed, each drag moves the stick by the drag and reports the
+/// direction on the ground plane (x from the stick's x, z from its y) through OnMoveAction; the
+/// release centres it and calls OnStopAction. MaxSpeed is the speed the mover uses.
+/// </summary>
+public class JoyStickEx : MonoBehaviour
+{
+    public float MaxSpeed = 3f;
+    public event Action<Vector3> OnMoveAction;
+    public event Action OnStopAction;
+
+    private Vector2 mOffset = Vector2.zero;
+
+    void OnPress(bool pressed)
+    {
+        if (!pressed)
+        {
+            mOffset = Vector2.zero;
+            if (OnStopAction != null)
+            {
+                OnStopAction();
+            }
+        }
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        mOffset += delta;
+        if (mOffset.sqrMagnitude <= 0f)
+        {
+            return;
+        }
+        Vector2 dir = mOffset.normalized;
+        if (OnMoveAction != null)
+        {
+            OnMoveAction(new Vector3(dir.x, 0f, dir.y));
+        }
+    }
+}
