@@ -2,6 +2,8 @@ using SLua;
 using UnityEngine;
 using Xunit;
 
+// The engine world and the singletons are process-wide.
+[Collection("player loop")]
 public class LuaTests
 {
     [Fact]

@@ -43,11 +43,6 @@ namespace LuaInterface
             return Lua.FromIntPtr(luaState).GetTop();
         }
 
-        public static void lua_settop(IntPtr luaState, int top)
-        {
-            Lua.FromIntPtr(luaState).SetTop(top);
-        }
-
         public static void lua_pop(IntPtr luaState, int amount)
         {
             Lua.FromIntPtr(luaState).Pop(amount);

@@ -492,10 +492,5 @@ namespace SLua
         {
             lua(l).PushInteger(e);
         }
-
-        public static void pushVar(IntPtr l, object o)
-        {
-            pushValue(l, o);
-        }
     }
 }
