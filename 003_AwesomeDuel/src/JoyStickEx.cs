@@ -29,14 +29,14 @@ public class JoyStickEx : MonoBehaviour
     void OnDrag(Vector2 delta)
     {
         mOffset += delta;
-        if (mOffset.sqrMagnitude <= 0f)
+        float length = Mathf.Sqrt(mOffset.x * mOffset.x + mOffset.y * mOffset.y);
+        if (length <= 0f)
         {
             return;
         }
-        Vector2 dir = mOffset.normalized;
         if (OnMoveAction != null)
         {
-            OnMoveAction(new Vector3(dir.x, 0f, dir.y));
+            OnMoveAction(new Vector3(mOffset.x / length, 0f, mOffset.y / length));
         }
     }
 }
