@@ -1,0 +1,254 @@
+// Stand-in for the game's server: TCP on 127.0.0.1, the game's own framing (CSHead through
+// CodeEngine), its own protocol classes and MsgRegist's ids. Plain: it answers each request with
+// its paired response (XReq -> XResp, the id MsgRegist gives XResp) carrying nErrorCode 0 and the
+// request's sequence, with the response's fields filled from the request where the names match
+// (nested messages too), the server time in nServerTime, and for the log-in pair the account's
+// role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
+// filled from that request. Pushes carry sequence -1. No game rules are rebuilt.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using ProtoBuf;
+using RALSAVO;
+
+public class GameServer
+{
+    // What the server knows of a role beyond the request that created it.
+    public class Role
+    {
+        public long nRoleID;
+        public int nLevel = 1;
+        public COSCreateRoleReq create;
+    }
+
+    Dictionary<ushort, Type> reqTypes = new Dictionary<ushort, Type>();
+    Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
+    Dictionary<string, Role> roles = new Dictionary<string, Role>();
+    TcpListener listener;
+    long nextRoleId = 10001;
+
+    public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+    public int RequestCount { get { return reqTypes.Count; } }
+
+    public GameServer()
+    {
+        MessageMap.Clear();
+        MsgRegist.init();
+        foreach (Type type in typeof(MessageMap).Assembly.GetTypes())
+        {
+            if (type.IsAbstract || !typeof(IReq).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+                continue;
+            int id = MessageMap.GetMsgIDByReq((IExtensible)Activator.CreateInstance(type));
+            if (id >= 0)
+                reqTypes[(ushort)id] = type;
+        }
+        // The replies MsgRegist registered: an empty body decodes to a new message of the id's class.
+        for (int id = 0; id <= ushort.MaxValue; id++)
+        {
+            IExtensible message = MessageMap.DecodeBuf((ushort)id, new byte[0]);
+            if (message != null && !respIds.ContainsKey(message.GetType()))
+                respIds[message.GetType()] = (ushort)id;
+        }
+    }
+
+    public void Start(int port)
+    {
+        listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        new Thread(Accept) { IsBackground = true }.Start();
+    }
+
+    public void Stop()
+    {
+        listener.Stop();
+    }
+
+    public List<Role> Roles()
+    {
+        lock (roles)
+            return new List<Role>(roles.Values);
+    }
+
+    void Accept()
+    {
+        while (true)
+        {
+            TcpClient client;
+            try { client = listener.AcceptTcpClient(); }
+            catch (Exception) { return; }
+            Console.WriteLine("client connected from " + client.Client.RemoteEndPoint);
+            new Thread(() => Serve(client)) { IsBackground = true }.Start();
+        }
+    }
+
+    static bool ReadExact(Stream s, byte[] buf, int offset, int count)
+    {
+        while (count > 0)
+        {
+            int n = s.Read(buf, offset, count);
+            if (n <= 0)
+                return false;
+            offset += n;
+            count -= n;
+        }
+        return true;
+    }
+
+    // One client packet: 0x00, then nPackageLen (counting from itself to the end of the body),
+    // the rest of CSHead and the protobuf body.
+    void Serve(TcpClient client)
+    {
+        try
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] start = new byte[5];
+                while (ReadExact(stream, start, 0, 5))
+                {
+                    int offset = 1, len = 0;
+                    CodeEngine.Decode(start, ref offset, ref len);
+                    byte[] pack = new byte[len];
+                    Array.Copy(start, 1, pack, 0, 4);
+                    if (len < 4 || !ReadExact(stream, pack, 4, len - 4))
+                        break;
+                    CSHead head = new CSHead();
+                    offset = 0;
+                    head.Decode(pack, ref offset);
+                    Handle(stream, head, new MemoryStream(pack, offset, pack.Length - offset));
+                }
+            }
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine("client error: " + e.Message);
+        }
+        Console.WriteLine("client disconnected");
+    }
+
+    void Handle(Stream stream, CSHead head, Stream body)
+    {
+        Type reqType;
+        if (!reqTypes.TryGetValue(head.nMsgID, out reqType))
+        {
+            Console.WriteLine("<- unknown id 0x" + head.nMsgID.ToString("X4") + " seq " + head.nSequence);
+            return;
+        }
+        object req = Serializer.NonGeneric.Deserialize(reqType, body);
+        Type respType = reqType.Assembly.GetType(reqType.FullName.Substring(0, reqType.FullName.Length - "Req".Length) + "Resp");
+        ushort respId;
+        if (!reqType.Name.EndsWith("Req") || respType == null || !respIds.TryGetValue(respType, out respId))
+        {
+            Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + " (no paired response)");
+            return;
+        }
+
+        List<object> sources = new List<object> { req };
+        Role role = RoleOf(req);
+        if (role != null)
+        {
+            sources.Add(role);
+            sources.Add(role.create);
+        }
+        object resp = Activator.CreateInstance(respType);
+        Fill(resp, sources, 0);
+        COSLoginResp login = resp as COSLoginResp;
+        if (login != null)
+            login.bHasRole = role != null;
+        Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
+        Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
+    }
+
+    // The account's role; COSCreateRoleReq makes it.
+    Role RoleOf(object req)
+    {
+        PropertyInfo account = req.GetType().GetProperty("szAccountID");
+        if (account == null || account.GetValue(req) == null)
+            return null;
+        string name = (string)account.GetValue(req);
+        lock (roles)
+        {
+            Role role;
+            COSCreateRoleReq create = req as COSCreateRoleReq;
+            if (create != null && !roles.ContainsKey(name))
+                roles[name] = new Role { nRoleID = nextRoleId++, create = create };
+            return roles.TryGetValue(name, out role) ? role : null;
+        }
+    }
+
+    // Sets each property of the message from the first source with a field or property of the same
+    // name and a fitting type; a message-typed property no source gives is a new message filled the
+    // same way; a list takes the source list's items.
+    static void Fill(object target, List<object> sources, int depth)
+    {
+        foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (p.Name.EndsWith("Specified") || p.GetIndexParameters().Length > 0)
+                continue;
+            if (p.Name == "nServerTime" && p.CanWrite && p.PropertyType == typeof(long))
+            {
+                p.SetValue(target, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+                continue;
+            }
+            object value = Find(sources, p.Name, p.PropertyType);
+            if (typeof(IList).IsAssignableFrom(p.PropertyType) && !p.CanWrite)
+            {
+                IList list = (IList)p.GetValue(target);
+                if (list != null && value != null && list != value)
+                    foreach (object item in (IList)value)
+                        list.Add(item);
+                continue;
+            }
+            if (!p.CanWrite)
+                continue;
+            if (value != null)
+                p.SetValue(target, value);
+            else if (typeof(IExtensible).IsAssignableFrom(p.PropertyType) && depth < 2 &&
+                     p.PropertyType.GetConstructor(Type.EmptyTypes) != null && p.GetValue(target) == null)
+            {
+                object inner = Activator.CreateInstance(p.PropertyType);
+                Fill(inner, sources, depth + 1);
+                p.SetValue(target, inner);
+            }
+        }
+    }
+
+    static object Find(List<object> sources, string name, Type type)
+    {
+        foreach (object source in sources)
+        {
+            PropertyInfo p = source.GetType().GetProperty(name);
+            FieldInfo f = p == null ? source.GetType().GetField(name) : null;
+            Type t = p != null ? p.PropertyType : f != null ? f.FieldType : null;
+            if (t == null || !type.IsAssignableFrom(t))
+                continue;
+            object value = p != null ? p.GetValue(source) : f.GetValue(source);
+            if (value != null)
+                return value;
+        }
+        return null;
+    }
+
+    // One server packet: nPackageLen (the whole packet, its own 4 bytes included) | CSHead | body.
+    public static void Send(Stream stream, ushort msgId, int sequence, long roleId, IExtensible message)
+    {
+        MemoryStream body = new MemoryStream();
+        Serializer.NonGeneric.Serialize(body, message);
+        CSHead head = new CSHead { nMsgID = msgId, nSequence = sequence, roleID = roleId, nVersion = 1234 };
+        byte[] buf = new byte[64 + body.Length];
+        int offset = 0;
+        head.Encode(ref buf, ref offset);
+        body.Position = 0;
+        body.Read(buf, offset, (int)body.Length);
+        head.nPackageLen = offset + (int)body.Length;
+        offset = 0;
+        CodeEngine.Encode(ref buf, ref offset, head.nPackageLen);
+        lock (stream)
+            stream.Write(buf, 0, head.nPackageLen);
+    }
+}

@@ -1,0 +1,91 @@
+// Stand-in for the publisher's HTTP service that SDKManager asks (host = AndroidAgent.GetSDKURL):
+//   GET /zoneinfo/<publisher>?pfid=&openid=&token=&uid=&vc=  the zone list: one zone, state normal,
+//       at the game server's 127.0.0.1:<port>, and the account's roles the game server holds
+//   GET /news/<publisher>?pfid=&vc=                         no news
+//   GET /cdn/<publisher>?pfid=&vc=                          the CDN address (this service's /cdn-files)
+//   GET /auth/<publisher>?uid=&token=&zoneid=&pfid=&openid= the account (the uid), a session key
+//       and the zone, for RoleManager.Login
+// Plain: every account is let in; nothing is stored but what the game server holds.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+
+public class Publisher
+{
+    GameServer server;
+    int zoneId;
+    int gamePort;
+    int port;
+    HttpListener listener = new HttpListener();
+
+    public Publisher(GameServer server, int zoneId, int gamePort)
+    {
+        this.server = server;
+        this.zoneId = zoneId;
+        this.gamePort = gamePort;
+    }
+
+    public void Start(int port)
+    {
+        this.port = port;
+        listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        listener.Start();
+        new Thread(Serve) { IsBackground = true }.Start();
+    }
+
+    public void Stop()
+    {
+        listener.Stop();
+    }
+
+    void Serve()
+    {
+        while (true)
+        {
+            HttpListenerContext context;
+            try { context = listener.GetContext(); }
+            catch (Exception) { return; }
+            string path = context.Request.Url.AbsolutePath;
+            string first = path.Trim('/').Split('/')[0];
+            object answer = Answer(first, context.Request);
+            Console.WriteLine("http " + path + (answer == null ? " (not found)" : ""));
+            byte[] body = Encoding.UTF8.GetBytes(answer == null ? "" : JsonSerializer.Serialize(answer));
+            context.Response.StatusCode = answer == null ? 404 : 200;
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
+        }
+    }
+
+    object Answer(string what, HttpListenerRequest request)
+    {
+        string uid = request.QueryString["uid"] ?? "";
+        string openid = request.QueryString["openid"] ?? uid;
+        switch (what)
+        {
+            case "zoneinfo":
+                object[] zone = { zoneId, "Zone " + zoneId, 0, new[] { "127.0.0.1:" + gamePort }, zoneId.ToString() };
+                List<object> roles = new List<object>();
+                foreach (GameServer.Role role in server.Roles())
+                    if (role.create.szAccountID == uid)
+                        roles.Add(new Dictionary<string, object> { { "nick", role.create.szRoleName }, { "zoneid", role.create.nZoneID },
+                            { "level", role.nLevel }, { "viplevel", 0 }, { "sex", (int)role.create.gender },
+                            { "head", "" } });
+                return new Dictionary<string, object> { { "ret", 0 }, { "accountid", uid }, { "openid", openid }, { "channelid", "0" },
+                    { "zonecnt", 1 }, { "lastlogzone", new object[0] }, { "adzone", new object[0] }, { "zone", new[] { zone } },
+                    { "roleinfo", roles } };
+            case "news":
+                return new Dictionary<string, object> { { "news", new object[0] } };
+            case "cdn":
+                return new Dictionary<string, object> { { "cdn", "http://127.0.0.1:" + port + "/cdn-files" } };
+            case "auth":
+                return new Dictionary<string, object> { { "ret", "0" }, { "accountid", uid }, { "openid", openid }, { "channelid", "0" },
+                    { "skey", Guid.NewGuid().ToString("N") }, { "zoneid", request.QueryString["zoneid"] ?? zoneId.ToString() },
+                    { "time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() } };
+        }
+        return null;
+    }
+}
