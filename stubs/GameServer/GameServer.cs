@@ -140,9 +140,9 @@ public class GameServer
             return;
         }
         object req = Serializer.NonGeneric.Deserialize(reqType, body);
-        Type respType = reqType.Assembly.GetType(reqType.FullName.Substring(0, reqType.FullName.Length - "Req".Length) + "Resp");
+        Type respType = PairOf(reqType);
         ushort respId;
-        if (!reqType.Name.EndsWith("Req") || respType == null || !respIds.TryGetValue(respType, out respId))
+        if (respType == null || !respIds.TryGetValue(respType, out respId))
         {
             Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + " (no paired response)");
             return;
@@ -162,6 +162,13 @@ public class GameServer
             login.bHasRole = role != null;
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
+    }
+
+    // XReq's response is XResp.
+    static Type PairOf(Type reqType)
+    {
+        string name = reqType.FullName;
+        return name.EndsWith("Req") ? reqType.Assembly.GetType(name.Substring(0, name.Length - "Req".Length) + "Resp") : null;
     }
 
     // The account's role; COSCreateRoleReq makes it.
