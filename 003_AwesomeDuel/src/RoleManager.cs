@@ -117,7 +117,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
     public string mPublisher = DEFAULT_PUBLISHER;
     public string mPlatFormId = DEDAULT_PLATFORM_ID;
     public string mOpenId = string.Empty;
-    public string mHeitaoID = string.Empty;
+    public string mGalvanexID = string.Empty;
     public string mAccount = string.Empty;
     public string mChannelId = "0";
     public int mZoneId = -1;
