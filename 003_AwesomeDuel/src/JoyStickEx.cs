@@ -29,7 +29,7 @@ public class JoyStickEx : MonoBehaviour
     void OnDrag(Vector2 delta)
     {
         mOffset += delta;
-        float length = Mathf.Sqrt(mOffset.x * mOffset.x + mOffset.y * mOffset.y);
+        float length = (float)System.Math.Sqrt(mOffset.x * mOffset.x + mOffset.y * mOffset.y);
         if (length <= 0f)
         {
             return;
