@@ -49,7 +49,7 @@ namespace UnityEngine
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
-    internal struct Color32
+    public struct Color32
     {
         public byte r, g, b, a;
 
