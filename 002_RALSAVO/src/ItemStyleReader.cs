@@ -60,7 +60,8 @@ public class ItemStyleReader : Singleton<ItemStyleReader>, TableInterface
         {
             ItemStyleReader.TInfo row = new ItemStyleReader.TInfo();
             ReadItem(br, ref row);
-            // A duplicate id is logged; the later row takes its place and loading goes on.
+            // A duplicate id is logged and skipped, so the first row with that id is kept and
+            // loading goes on.
             if (!Util.TryAddValue(mDatas, row.key, row))
             {
                 UnityEngine.Debug.LogError("重复的key" + row.key.ToString());

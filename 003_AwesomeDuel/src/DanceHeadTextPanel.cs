@@ -213,7 +213,8 @@ public class DanceHeadTextPanel : HeadTextPanel
         base.SetHeatTextData(go, role);
         UISprite resultSpr = GameUtils.GetComponentInChildrenByName<UISprite>(go, "Result");
         Utility.Hide(resultSpr.gameObject);
-        // A role ID that already has a tag gets this one in its place.
+        // TryAddValue keeps the first tag recorded for a role ID, so RemoveHeadTextHandler must
+        // clear the entry before the role gets a new tag.
         Util.TryAddValue(headTextDic, role.RoleID, go);
     }
 };

@@ -2117,7 +2117,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 					m_CurPlayer.Wear(defaultId);
 					
 					// Default pieces are recorded with index -1, meaning they are not in the
-					// visible range.
+					// visible range. TryAddValue keeps an existing entry for the same id.
 					Util.TryAddValue(m_TryAvatars, iUnit.nItemInsID, -1);
 					inited = true;
 					break;

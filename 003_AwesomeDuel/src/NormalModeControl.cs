@@ -91,7 +91,8 @@ public class NormalModeControl : BaseModeControl{
 			return;
 		}
 
-		// A repeated role id replaces the stored info.
+		// TryAddValue keeps the first entry, so a repeated role id does not replace the stored
+		// info.
 		Util.TryAddValue(this.playerInfoDic, info.RoleID, info);
 
 		GamePlayModeScore gameInfo = CreatePlayerScore (info.roleKey);

@@ -68,7 +68,8 @@ public class PKGameLoading2Panel : BasePanel
 
         roleObj.roleInfo = roleInfo;
 
-        // A duplicate roleKey keeps the last card, while the team list still gets both.
+        // TryAddValue keeps the first card for a duplicate roleKey, while the team list still gets
+        // both.
         Util.TryAddValue(m_Roles, roleInfo.roleKey, roleObj);
 
         if (team == Team.TeamBlue)

@@ -929,8 +929,8 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
     }
 
     /// <summary>
-    /// Merges the requested slots into the current assignment, then sends the complete set. A
-    /// requested slot that is already in use takes the requested skill.
+    /// Merges the requested slots into the current assignment, then sends the complete set. A slot
+    /// that is already in use keeps its old skill, because TryAddValue does not overwrite it.
     /// Throws if the two arrays differ in length.
     /// </summary>
     public IEnumerator SetSkillSlot(int[] skillIds, int[] indexs) {

@@ -477,7 +477,7 @@ public class SelectFriendPanel : BaseDialogPanel {
             for (int i = 0; i < net.resp.arrRoleID.Count; i++)
             {
                 // arrState is read at the same index, so both response arrays are assumed to be
-                // the same length. The last state seen for an id is kept.
+                // the same length. TryAddValue keeps the first state seen for an id.
                 roleStatesDic.TryAddValue(net.resp.arrRoleID[i], net.resp.arrState[i]);
             }
             UpdateRoles();
