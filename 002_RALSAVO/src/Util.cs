@@ -96,14 +96,13 @@ public static class Util
     }
 
     /// <summary>
-    /// Puts the value under the key without throwing as Add does: a key already there takes the
-    /// new value (EffectManager swaps its loading placeholder this way; callers that keep the
-    /// first check ContainsKey before). True when the key was new.
+    /// Adds the value when the key is new; a key already there keeps its value, unless that is null
+    /// (EffectManager's loading placeholder, which the live instance replaces). True when the key was new.
     /// </summary>
     public static bool TryAddValue<TKey, TValue>(Dictionary<TKey, TValue> dict, TKey key, TValue value)
     {
         bool added = !dict.ContainsKey(key);
-        dict[key] = value;
+        if (added || dict[key] == null) dict[key] = value;
         return added;
     }
 
