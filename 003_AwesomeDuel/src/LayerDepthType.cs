@@ -4,5 +4,6 @@ public enum LayerDepthType
 	/// Auto or fixed layer depth.
 	/// </summary>
 	Auto,
-	Fix
+	Fix,
+	Normal = Auto
 }

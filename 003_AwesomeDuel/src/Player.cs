@@ -331,6 +331,13 @@ public class Player : Actor
         Utility.Show(groundEffect, !bVisible);
     }
 
+    /// <summary>Puts the player back at its parent's origin, facing forward (GameManager does it on a new stage).</summary>
+    public void ResetTransform()
+    {
+        transform.localPosition = Vector3.zero;
+        transform.localRotation = Quaternion.identity;
+    }
+
     #region SpecialIdle
     public void SetSpecialIdleType(SpeicalIdle_Type type)
     {

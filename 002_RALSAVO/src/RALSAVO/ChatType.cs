@@ -8,12 +8,19 @@ namespace RALSAVO
     {
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Small_Speaker_Task", Value=1)]
         ChatType_Small_Speaker_Task = 1,
+        CommonSpeakerS = ChatType_Small_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_RoleChat", Value=2)]
         ChatType_RoleChat = 2,
+        Private = ChatType_RoleChat,
+        ChatPrivate = ChatType_RoleChat,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Ultimate_Speaker_Task", Value=3)]
         ChatType_Ultimate_Speaker_Task = 3,
+        ChatTypeUltimateSpeaker = ChatType_Ultimate_Speaker_Task,
+        UnlmtSpeaker = ChatType_Ultimate_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Big_Speaker_Task", Value=4)]
         ChatType_Big_Speaker_Task = 4,
+        ChatTypeBigSpeaker = ChatType_Big_Speaker_Task,
+        CommonSpeakerL = ChatType_Big_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"enmChatGroupType_Multi_Custom", Value=5)]
         enmChatGroupType_Multi_Custom = 5,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_BIG_SPEAKER", Value=6)]
@@ -24,10 +31,14 @@ namespace RALSAVO
         ChatType_Guild_Small_Speaker = 8,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_CURRENT_MAP", Value=9)]
         SDOCHAT_CURRENT_MAP = 9,
+        Common = SDOCHAT_CURRENT_MAP,
+        CTPlayerScreen = SDOCHAT_CURRENT_MAP,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_PERSONAL_CHAT", Value=10)]
         SDOCHAT_PERSONAL_CHAT = 10,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_GUILD", Value=11)]
         SDOCHAT_GUILD = 11,
+        Guild = SDOCHAT_GUILD,
+        CTPlayerGuild = SDOCHAT_GUILD,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_SMALL_SPEAKER", Value=12)]
         SDOCHAT_SMALL_SPEAKER = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_LOVER_BIG_SPEAKER", Value=13)]
