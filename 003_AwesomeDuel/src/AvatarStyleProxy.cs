@@ -52,24 +52,24 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 	{
 		// The other handlers are combined, so calling RegisterEvent twice would make each of them
 		// run twice per event.
-		AvatarStylePanel.Action_ClickedBagItem = (Action<Hashtable>)Delegate.Combine(AvatarStylePanel.Action_ClickedBagItem, new Action<Hashtable>(ClickedItem));
-		AvatarStylePanel.Action_HintDownLoadGoods = (Action<Hashtable>)Delegate.Combine(AvatarStylePanel.Action_HintDownLoadGoods, new Action<Hashtable>(HintDownLoadGoods));
-		AvatarStylePanel.Action_HintDownLoadItem = (Action<Hashtable>)Delegate.Combine(AvatarStylePanel.Action_HintDownLoadItem, new Action<Hashtable>(HintDownLoadItem));
-		AvatarStylePanel.Action_ShowItemItem = (Action<int, int>)Delegate.Combine(AvatarStylePanel.Action_ShowItemItem, new Action<int, int>(ShowAvatarStyleItem));
-		AvatarStylePanel.Action_GradeAvatar = (Action)Delegate.Combine(AvatarStylePanel.Action_GradeAvatar, new Action(TryGradeAvatar));
-		AvatarStylePanel.Action_Exit = (Action<bool>)Delegate.Combine(AvatarStylePanel.Action_Exit, new Action<bool>(StyleAvatarExit));
-		AvatarStylePanel.Action_BagGroupTypeChanged = (Action<BagGroupType>)Delegate.Combine(AvatarStylePanel.Action_BagGroupTypeChanged, new Action<BagGroupType>(BagGroupTypeChanged));
-		AvatarStylePanel.Action_StoreGroupTypeChanged = (Action<StoreGroupType>)Delegate.Combine(AvatarStylePanel.Action_StoreGroupTypeChanged, new Action<StoreGroupType>(StoreGroupTypeChanged));
-		AvatarStylePanel.Action_Restore = (Action)Delegate.Combine(AvatarStylePanel.Action_Restore, new Action(DoRestore));
-		AvatarStylePanel.Action_Search = (Action)Delegate.Combine(AvatarStylePanel.Action_Search, new Action(DoSearch));
-		AvatarStylePanel.Action_RefreshTimeQuantity = (Action<AvatarStylePanel>)Delegate.Combine(AvatarStylePanel.Action_RefreshTimeQuantity, new Action<AvatarStylePanel>(RefreshTimeQuantity));
-		AvatarStylePanel.Action_ShowBagItemInfo = (Action<ulong>)Delegate.Combine(AvatarStylePanel.Action_ShowBagItemInfo, new Action<ulong>(ShowItemInfo));
-		AvatarStylePanel.Action_Destroy = (Action)Delegate.Combine(AvatarStylePanel.Action_Destroy, new Action(DestroyAvatarStylePanel));
-		AvatarStylePanel.Action_BagFilter = (Action<ItemFilterType>)Delegate.Combine(AvatarStylePanel.Action_BagFilter, new Action<ItemFilterType>(DoBagAvatarFilter));
-		AvatarStylePanel.Action_StoreFilter = (Action<ItemFilterType>)Delegate.Combine(AvatarStylePanel.Action_StoreFilter, new Action<ItemFilterType>(DoStoreAvatarFilter));
-		AvatarStylePanel.Action_ClickedGoodsItem = (Action<Hashtable>)Delegate.Combine(AvatarStylePanel.Action_ClickedGoodsItem, new Action<Hashtable>(ClickedGoods));
-		AvatarStylePanel.Action_ShowGoodsItem = (Action<int, int>)Delegate.Combine(AvatarStylePanel.Action_ShowGoodsItem, new Action<int, int>(AvatarStyleShowGoodsItem));
-		AvatarStylePanel.Action_GoodsBuy = (Action<Hashtable>)Delegate.Combine(AvatarStylePanel.Action_GoodsBuy, new Action<Hashtable>(ClickBuyStoreGoods));
+		AvatarStylePanel.Action_ClickedBagItem += new Action<Hashtable>(ClickedItem);
+		AvatarStylePanel.Action_HintDownLoadGoods += new Action<Hashtable>(HintDownLoadGoods);
+		AvatarStylePanel.Action_HintDownLoadItem += new Action<Hashtable>(HintDownLoadItem);
+		AvatarStylePanel.Action_ShowItemItem += new Action<int, int>(ShowAvatarStyleItem);
+		AvatarStylePanel.Action_GradeAvatar += new Action(TryGradeAvatar);
+		AvatarStylePanel.Action_Exit += new Action<bool>(StyleAvatarExit);
+		AvatarStylePanel.Action_BagGroupTypeChanged += new Action<BagGroupType>(BagGroupTypeChanged);
+		AvatarStylePanel.Action_StoreGroupTypeChanged += new Action<StoreGroupType>(StoreGroupTypeChanged);
+		AvatarStylePanel.Action_Restore += new Action(DoRestore);
+		AvatarStylePanel.Action_Search += new Action(DoSearch);
+		AvatarStylePanel.Action_RefreshTimeQuantity += new Action<AvatarStylePanel>(RefreshTimeQuantity);
+		AvatarStylePanel.Action_ShowBagItemInfo += new Action<ulong>(ShowItemInfo);
+		AvatarStylePanel.Action_Destroy += new Action(DestroyAvatarStylePanel);
+		AvatarStylePanel.Action_BagFilter += new Action<ItemFilterType>(DoBagAvatarFilter);
+		AvatarStylePanel.Action_StoreFilter += new Action<ItemFilterType>(DoStoreAvatarFilter);
+		AvatarStylePanel.Action_ClickedGoodsItem += new Action<Hashtable>(ClickedGoods);
+		AvatarStylePanel.Action_ShowGoodsItem += new Action<int, int>(AvatarStyleShowGoodsItem);
+		AvatarStylePanel.Action_GoodsBuy += new Action<Hashtable>(ClickBuyStoreGoods);
 		AvatarFilterPanel.Action_Exit = (Action)Delegate.Combine(AvatarFilterPanel.Action_Exit, new Action(ExitAvatarFilterPanel));
 		AvatarFilterPanel.Action_LabelClicked = (Action<int>)Delegate.Combine(AvatarFilterPanel.Action_LabelClicked, new Action<int>(ClickAvatarLabel));
 		AvatarFilterPanel.Action_ShowLabelItem = (Action<int, int>)Delegate.Combine(AvatarFilterPanel.Action_ShowLabelItem, new Action<int, int>(ShowLabelItem));

@@ -26,7 +26,7 @@ public class ChanelMngProxy : Singleton<ChanelMngProxy>
             panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<ChanelList>(UIPath.ChanelList_prefabName);
             if (panel != null)
             {
-                Zone zone = Singleton<ZoneManager>.instance.GetLastZone();
+                Zone zone = Singleton<ZoneManager>.instance.GetLastZone(0);
                 // Without a previously used zone, the last-zone row is not filled in.
                 if (zone != null)
                     panel.SetLastInfo(zone.showName, zone.state);
