@@ -7,6 +7,9 @@ public class Award
 	public int va;
 	public int quantity;
 	public int awardType;
+
+	// awardType values: table awards are items (0), MissionProxy marks dropped parts
+	public enum RewardType { Item, Part }
 }
 
 /// <summary>

@@ -318,7 +318,7 @@ public static class NGUIUtil
     {
         RefData<PlayerPublicInfo> data = new RefData<PlayerPublicInfo>();
 
-        yield return CoroutineProvider.instance.StartCoroutine(RoleManager.instance.GetRolePublicInfo(roleKey, data, RALSAVO.RoleInfoType.STATIC));
+        yield return CoroutineProvider.instance.StartCoroutine(RoleManager.instance.GetRolePublicInfo(roleKey, data, new RALSAVO.RoleInfoType[] { RALSAVO.RoleInfoType.STATIC }));
         if (texture == null)
             yield break;
         RemoveLoading(texture.gameObject);
@@ -364,7 +364,7 @@ public static class NGUIUtil
             // is set.
             if (string.IsNullOrEmpty(style))
                 style = "scale64";
-            imgSetting.SetPic(picInfo.szFileID, picInfo.szFileUrl, style);
+            imgSetting.SetPic(picInfo.szFileID, picInfo.szFileUrl, style, false);
         }
         else
         {
