@@ -34,7 +34,7 @@ public static class GameUtils
         return go != null ? go.GetComponent<T>() : null;
     }
 
-    public static T GetComponentInChildrenByName<T>(Component root, string name) where T : Component
+    public static T GetComponentInChildrenByName<T>(this Component root, string name) where T : Component
     {
         return root != null ? GetComponentInChildrenByName<T>(root.gameObject, name) : null;
     }
