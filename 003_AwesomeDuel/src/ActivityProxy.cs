@@ -460,7 +460,7 @@ public class ActivityProxy : Singleton<ActivityProxy>
     public void Req_GetActInfo(int mode, List<RALSAVO.ActivityType> activitys)
     {
         RALSAVO.ACSGetActInfoReq urlReq = new RALSAVO.ACSGetActInfoReq();
-        urlReq.roleID = (ulong)RoleManager.instance.RoleId;
+        urlReq.roleID = RoleManager.instance.RoleId;
         // Mode 1 asks for the full role activity list, which Resp_GetActInfo passes on to
         // UpdateActivity.
         urlReq.mode = mode;        // 0:不返回活动基本信息ActRoleInfo; 1:返回活动基本信息表ActRoleInfoList
@@ -474,7 +474,7 @@ public class ActivityProxy : Singleton<ActivityProxy>
         WaitForResp<RALSAVO.ACSGetActInfoReq, RALSAVO.ACSGetActInfoResp> net = new WaitForResp<RALSAVO.ACSGetActInfoReq, RALSAVO.ACSGetActInfoResp>(
          new RALSAVO.ACSGetActInfoReq()
          {
-             roleID = (ulong)RoleManager.instance.RoleId,
+             roleID = RoleManager.instance.RoleId,
              mode = 0        // 0:不返回活动基本信息ActRoleInfo; 1:返回活动基本信息表ActRoleInfoList
          }
         );

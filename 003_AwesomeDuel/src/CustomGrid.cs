@@ -108,7 +108,15 @@ public class CustomGrid : MonoBehaviour
 
     public void OnItemSelected(CustomBaseItem cell)
     {
+        CustomData last = curClickData;
         curClickData = cell.customData;
+        if (last != null && last != curClickData)
+        {
+            last.isSelected = false;
+            foreach (CustomBaseItem c in m_Cells)
+                if (c != null && c.customData == last) c.upDateData(last, true);
+        }
+        if (curClickData != null) curClickData.isSelected = true;
         if (onClickItem != null) onClickItem(curClickData);
     }
 }

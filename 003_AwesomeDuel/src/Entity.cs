@@ -48,6 +48,18 @@ public class Entity : MonoBehaviour
         mBones.Clear();
     }
 
+    /// <summary>Shows the entity (activates its object).</summary>
+    public void Show()
+    {
+        gameObject.Show();
+    }
+
+    /// <summary>Hides the entity (deactivates its object).</summary>
+    public void Hide()
+    {
+        gameObject.Hide();
+    }
+
     /// <summary>The child transform of that name, at any depth (null when there is none).</summary>
     public Transform GetBone(string name)
     {

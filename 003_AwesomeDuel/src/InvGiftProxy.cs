@@ -7,7 +7,7 @@ public class InvGiftProxy : Singleton<InvGiftProxy>
 {
     private List<ActivityAllInfo> info = null;
     private RALSAVO.ActivityFrameInfo frameinfo = null;
-    private ActivityAllInfokey curKey = null;
+    private ActivityAllInfokey curKey;
     public string InvCdk = string.Empty;
 
     public string m_szDevideCode = "pc";

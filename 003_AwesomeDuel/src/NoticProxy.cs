@@ -153,7 +153,7 @@ public class NoticProxy : Singleton<NoticProxy>
 		return false;
 	}
 	//检测舞台解锁或者任务解锁(通用任务解锁特供)
-		public bool NoticUnLock_TaskAndLevel(int taskId,int level)
+		public bool NoticUnLock_TaskAndLevel(int taskId,int level = 0)
 		{
 			
 			List<UnLockListVo> unlock = Singleton<OpenModuleTable>.instance.GetTypeDatas("task|level");

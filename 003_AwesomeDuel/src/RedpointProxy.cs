@@ -9,6 +9,8 @@ using UnityEngine;
 /// </summary>
 public class RedpointProxy : Singleton<RedpointProxy>
 {
+    /// <summary>Badge of the share (wish-star exchange) page: its type plus EActivityRechangeAct * 100.</summary>
+    public enum RedpointType { SHAREACHIEVEMENT = (int)PointTypeKey.activity1 + (int)RALSAVO.ActivityNetType.NET_EACTIVITY_SHARE }
     /// <summary>
     ///key 红点类型   value 所有的红点物体
     /// </summary>

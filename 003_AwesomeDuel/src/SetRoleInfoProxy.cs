@@ -50,7 +50,7 @@ public class SetRoleInfoProxy : BaseProxy<ISetRoleInfoProxy>
         {
             nCity = cityId,
             nRoleID = RoleManager.instance.RoleId,
-            nRolePersonType = (uint)RALSAVO.RolePersonType.PARTIALRECORDTYPE_UPDATE_CITY,    //更新城市
+            nRolePersonType = (int)RALSAVO.RolePersonType.PARTIALRECORDTYPE_UPDATE_CITY,    //更新城市
         });
         yield return StartCoroutine(net);
         if (net.error == null)

@@ -3,8 +3,15 @@ using UnityEngine;
 /// <summary>Label looks set in the inspector (colour, outline or shadow, size); CopyStyleToLabel puts one on a label.</summary>
 public class UILabelStyles : MonoBehaviour
 {
+    /// <summary>Places in styles: the plain look, and the look of a button that invites a click.</summary>
+    public enum TextType
+    {
+        Normal = 0,
+        Recommend = 1,
+    }
+
     [System.Serializable]
-    public class TextType
+    public class Style
     {
         public Color color = Color.white;
         public UILabel.Effect effectStyle = UILabel.Effect.None;
@@ -13,9 +20,9 @@ public class UILabelStyles : MonoBehaviour
         public int fontSize = 0;
     }
 
-    public TextType[] styles = new TextType[0];
+    public Style[] styles = new Style[0];
 
-    public static void CopyStyleToLabel(UILabel label, TextType style)
+    public static void CopyStyleToLabel(UILabel label, Style style)
     {
         if (label == null || style == null) return;
         label.color = style.color;
