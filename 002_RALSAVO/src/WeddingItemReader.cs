@@ -257,6 +257,8 @@ public class WeddingItemReader : Singleton<WeddingItemReader>, TableInterface
     public enum WeddingKind
     {
         Island = 1,
+        // The only kind the table has (see GetItems): the ordinary wedding is held on the island.
+        WEDDING_KIND_NORMAL = Island,
     }
     #endregion
 }

@@ -1,7 +1,3 @@
-/// <summary>
-/// Why the server added items or assets to a role (the source of an asset update).
-/// </summary>
-public enum AddItemSource
-{
-    AddItemSource_WEDDINGDISPLAY = 1
-}
+// Why the server added items or assets to a role: the source of an asset update is a
+// SourceChannel (PDBUpdateRoleAssetNoti.source), so AddItemSource names that enum.
+global using AddItemSource = RALSAVO.SourceChannel;

@@ -7,4 +7,10 @@ public class BaseGameInfo
 {
     public PlayerPublicInfo[] playerInfos;
     public RoomType roomType;
+
+    /// <summary>The player with this role id, or null when none plays.</summary>
+    public PlayerPublicInfo FindPlayerInfo(long roleId)
+    {
+        return System.Array.Find(playerInfos, info => info.RoleID == roleId);
+    }
 }

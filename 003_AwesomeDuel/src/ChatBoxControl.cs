@@ -70,7 +70,7 @@ public class ChatBoxControl : MonoBehaviour, IChatProxy, IMicroPhoneProxy {
 		chatText.OnURLClickAction += ChatManager.RichTextClickHandler;
 		
 		//发送聊天
-		UIButton chatBtn = GameUtils.GetComponentInChildrenByName<UIButton>("ChatBtn",this.gameObject);
+		UIButton chatBtn = GameUtils.GetComponentInChildrenByName<UIButton>(this.gameObject,"ChatBtn");
 		if(chatBtn != null)
 		{
 			EventDelegate.Add(chatBtn.onClick, new EventDelegate.Callback(ChatBtnClick));

@@ -174,7 +174,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
         if (type == ChatType.U)
         {
             CHSCenterBroadCastChatReq req = new CHSCenterBroadCastChatReq();
-            req.broadType = type;
+            req.broadType = ChatManager.instance.GetItemChatType(itemvo.itemId);
             req.roleID = MyRoleId;
             req.isUseCard = 1;
             req.speakerCardID = (int)itemvo.itemId;
@@ -182,7 +182,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
         else
         {
             CHSBroadCastChatReq req = new CHSBroadCastChatReq();
-            req.broadType = type;
+            req.broadType = ChatManager.instance.GetItemChatType(itemvo.itemId);
             req.roleID = MyRoleId;
             req.isUseCard = 1;
             req.speakerCardID = (int)itemvo.itemId;
@@ -207,7 +207,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
         {
             new WaitForResp<CHSCenterBroadCastChatReq, CHSCenterBroadCastChatResp>(new CHSCenterBroadCastChatReq
             {
-                broadType = type,
+                broadType = ChatManager.instance.GetItemChatType(itemvo.itemId),
                 content = message,
                 roleID = MyRoleId,
                 isUseCard = 1,
@@ -218,7 +218,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
         {
             new WaitForResp<CHSBroadCastChatReq, CHSBroadCastChatResp>(new CHSBroadCastChatReq
             {
-                broadType = type,
+                broadType = ChatManager.instance.GetItemChatType(itemvo.itemId),
                 content = message,
                 roleID = MyRoleId,
                 isUseCard = 1,

@@ -328,6 +328,27 @@ public partial class ChatManager : NetSingletonMonoBehaviour<ChatManager>
         CalculateUnReadChatCount();
     }
 
+    /// <summary>
+    /// Appends a chat once to the file of its own day, in the form LoadChatFromLocal reads.
+    /// </summary>
+    void SaveChatToLocal(ChatVO chat)
+    {
+        if (chat.Serialized)
+        {
+            return;
+        }
+        string dir = Util.DataPath + "chat/" + RoleManager.instance.RoleId + "/";
+        Directory.CreateDirectory(dir);
+        FileStream fs = new FileStream(dir + chat.time.ToString("yyyy_MM_dd"), FileMode.Append, FileAccess.Write, FileShare.Read);
+        using (fs)
+        {
+            BinaryWriter bw = new BinaryWriter(fs);
+            bw.Write(chat.GetJson().ToJson());
+            bw.Close();
+        }
+        chat.Serialized = true;
+    }
+
     void LoadChatFromLocal(DateTime date)
     {
         string path = Util.DataPath + "chat/" + RoleManager.instance.RoleId + "/" + date.ToString("yyyy_MM_dd");
@@ -1664,7 +1685,7 @@ public partial class ChatManager : NetSingletonMonoBehaviour<ChatManager>
         }
     }
 
-    private RALSAVO.ChatType GetItemChatType(uint itemid)
+    public RALSAVO.ChatType GetItemChatType(uint itemid)
     {
         ItemData itemData = ItemReader.instance.GetItem(itemid);
         if (itemData == null)

@@ -32,7 +32,7 @@ public class EditGuildName : BaseDialogPanel
                 return;
 
 
-            uint num = Singleton<ItemProxy>.instance.GetItemCountByItemID(753);
+            int num = Singleton<ItemProxy>.instance.GetItemCountByItemID(753);
             if(num > 0)
             {
                 Action_Conform(m_Declaration.value);

@@ -452,7 +452,8 @@ public enum GamePlayMode
     PK = 4,
     Team = 2,
     Tour = 3,
-    Suvive = 5
+    Suvive = 5,
+    none = None
 }
 
 [SLua.CustomLuaClass]
@@ -660,7 +661,8 @@ public enum PlayType
     Taiko,
     OSUpiapia,
     AuNew,
-    LW
+    LW,
+    none = None
 }
 
 public enum PlayerPrefsKey

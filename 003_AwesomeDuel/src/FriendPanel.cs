@@ -76,7 +76,7 @@ public class FriendPanel : BaseDialogPanel , IFriendProxy
 			{
 				HasRead = false,
 				BottleId = tb.bottleID,
-				RoleId = tb.sourceRoleId,
+				RoleId = (long)tb.sourceRoleId,
 				friendShip = new FriendInfo(){accountID = "<<<<<<<<"}
 			};
 			AddFriend(bottleInfo);

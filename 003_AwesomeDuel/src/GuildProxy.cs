@@ -148,6 +148,28 @@ public class GuildProxy : Singleton<GuildProxy>
         }
     }
 
+    /// <summary>
+    /// Sets the guild's emblem; nothing is sent with no medal chosen. The guild info takes the
+    /// medal id from the answer.
+    /// </summary>
+    public void SetPhoto(GuildMedal medal)
+    {
+        if (medal != null)
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_SetGuildMedal(medal.nMedalID));
+        }
+    }
+
+    IEnumerator Req_SetGuildMedal(int medalId)
+    {
+        WaitForResp<RLSSetGuildMedalReq, RLSSetGuildMedalResp> net = new WaitForResp<RLSSetGuildMedalReq, RLSSetGuildMedalResp>(new RLSSetGuildMedalReq { nMedalID = medalId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0 && myGuildInfo != null)
+        {
+            myGuildInfo.guildMedal = net.resp.nNewMedalID;
+        }
+    }
+
     public void Clear()
     {
         myGuildInfo = null;

@@ -181,7 +181,7 @@ public class GuildTaskPanel : BaseDialogPanel
         }
 
         // Players with the privilege see the diamond price. Others see the VIP requirement text.
-        if (RALSAVO.VipPayProxy.CheckVip_Privilege(VIPConfigType.VIPConfigType_GuildTask, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel))
+        if (VipPayProxy.CheckVip_Privilege(VIPConfigType.VIPConfigType_GuildTask, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel))
         {
             transform.Find("complete/Texture").gameObject.SetActive(true);
             transform.Find("complete/Label").gameObject.SetActive(false);      
@@ -234,7 +234,7 @@ public class GuildTaskPanel : BaseDialogPanel
         else if (vo1.nState == (int)MemberTaskState.MemberTaskState_Taking)//显示放弃
         {
             lblgiveup.text = Singleton<StringTableReader>.instance.GetItem("GuildTaskPanel_4");
-            if (RALSAVO.VipPayProxy.CheckVip_Privilege(VIPConfigType.VIPConfigType_GuildTask, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel))
+            if (VipPayProxy.CheckVip_Privilege(VIPConfigType.VIPConfigType_GuildTask, SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.VipLevel))
             {
                 transform.Find("complete").GetComponent<UIGrayWidget>().Gray = false; 
             }

@@ -398,13 +398,13 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
 			}
 		}
 		string Message = string.Empty;
-		if (resp.source == SpeakerSourceType.SongSpeaker)
+		if ((SpeakerSourceType)resp.source == SpeakerSourceType.SongSpeaker)
 		{
 			//公会歌曲任务
 			string SongName = Singleton<MusicInfoManager>.instance.GetSongInfo(resp.nMusicID).songName;
 			Message = resp.stInvitorInfo.szRoleName + string.Format(Singleton<StringTableReader>.instance.GetItem("GuildTaskPanelProxy_1"), SongName);
 		}
-		else if (resp.source != SpeakerSourceType.GuildNoteChat)
+		else if ((SpeakerSourceType)resp.source != SpeakerSourceType.GuildNoteChat)
 		{
 			string mSongName = string.Empty;
 			string songType = string.Empty;
@@ -414,7 +414,7 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
 				// that array throws here.
 				songType = Singleton<StringTableReader>.instance.GetItem (SingletonMonoBehaviour<WaitingRoomManager>.instance.allPlayMode [(int)Singleton<MusicInfoManager>.instance.GetSongInfo (resp.nMusicID).playType]);
 			}
-			if (resp.source == SpeakerSourceType.GuildHelpChat)
+			if ((SpeakerSourceType)resp.source == SpeakerSourceType.GuildHelpChat)
 			{
 				//公会帮帮忙
 				if (Singleton<MusicInfoManager>.instance.GetSongInfo (resp.nMusicID) != null) {

@@ -79,7 +79,7 @@ public partial class HallPanel : BaseDialogPanel,IHallProxy,IAvatarShowProxy
         filterDropDownList.SelectedIndex = 0;
         EventDelegate.Add(filterDropDownList.OnChanged, FilterRooms);
         
-        wrap = GameUtils.GetComponentInChildrenByName<UIWrapContentEx>("RoomGrid",this);
+        wrap = GameUtils.GetComponentInChildrenByName<UIWrapContentEx>(this,"RoomGrid");
         wrap.onInitializeItem += ListItemChange;
         
         UIShow3D sd=transform.GetComponentInChildren<UIShow3D>();

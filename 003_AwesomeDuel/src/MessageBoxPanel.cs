@@ -212,8 +212,8 @@ public class MessageBoxPanel : BaseDialogPanel
     void MessageDataChange()
     {
         style = messageData.style;
-        GameUtils.GetComponentInChildrenByName<UILabel>("Title", gameObject).text = mMessageData.Title;
-        GameUtils.GetComponentInChildrenByName<UILabel>("Content", gameObject).text = mMessageData.Content;
+        GameUtils.GetComponentInChildrenByName<UILabel>(gameObject, "Title").text = mMessageData.Title;
+        GameUtils.GetComponentInChildrenByName<UILabel>(gameObject, "Content").text = mMessageData.Content;
 
         GameObject CancleBtn = GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject);
         GameObject OKBtn = GameUtils.FindGameObjectInChildrenByName("OKBtn", gameObject);

@@ -130,7 +130,7 @@ public class NetworkManager : SingletonBehaviour<NetworkManager>
 	{
 		sendOneMsg(req, null, ignoreRepeat);
 	}
-	public void sendOneMsg(IExtensible req, Action<object, RespErrorType?> respCallBack, bool ignoreRepeat)
+	public void sendOneMsg(IExtensible req, Action<object, RespErrorType?> respCallBack, bool ignoreRepeat = false)
 	{
 		StartCoroutine(SendOneMessageBallBack(req, respCallBack, ignoreRepeat));
 	}

@@ -58,7 +58,7 @@ public class NumberBoardProxy : Singleton<NumberBoardProxy>
         Debug.LogWarning(m_Number);
     }
 
-    public void BeginNumber(int maxLen, string defaultNumber, Vector3 triggerPos, Vector3 offset, Action<string> changed, Action<string> ok)
+    public void BeginNumber(int maxLen, string defaultNumber, Vector3 triggerPos, Vector3 offset, Action<string> changed, Action<string> ok = null)
     {
         NumberBoardPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp2<NumberBoardPanel>(true);
         if (panel == null)

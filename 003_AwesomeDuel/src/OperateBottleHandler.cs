@@ -196,7 +196,7 @@ public class ShowBottleQueue
 
         if (_curOperateType == OperateType.Reply && index >= 0)
         {
-            NewFriendPanel newFriend = SingletonBehaviour<UIManager>.instance.GetPanelComp<NewFriendPanel>(UIPath.FriendPanel, false);
+            FriendPanel newFriend = SingletonBehaviour<UIManager>.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false);
             if (newFriend != null)
             {
                 newFriend.ShowBottleFriend((long)_bottleFriendId);

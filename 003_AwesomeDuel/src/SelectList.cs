@@ -9,11 +9,9 @@ using UnityEngine;
 /// </summary>
 public class SelectList : MonoBehaviour
 {
-    public delegate void ItemRender(GameObject go, object data);
-
     public UIGrid grid;
     public GameObject itemPrefab;
-    public ItemRender OnItemRender;
+    public System.Action<GameObject, object> OnItemRender;
     public List<EventDelegate> OnItemClick = new List<EventDelegate>();
     public List<EventDelegate> OnSelectedChange = new List<EventDelegate>();
     public List<object> datas = new List<object>();
@@ -38,6 +36,7 @@ public class SelectList : MonoBehaviour
     public object SelectedData
     {
         get { return m_Selected >= 0 && m_Selected < datas.Count ? datas[m_Selected] : null; }
+        set { SelectedIndex = datas.IndexOf(value); }
     }
 
     GameObject MakeItem()
@@ -70,12 +69,14 @@ public class SelectList : MonoBehaviour
         if (grid != null) grid.Reposition();
     }
 
-    public void AddItem(object data)
+    public GameObject AddItem(object data)
     {
         datas.Add(data);
-        m_Items.Add(MakeItem());
+        GameObject go = MakeItem();
+        m_Items.Add(go);
         Render(datas.Count - 1);
         Reposition();
+        return go;
     }
 
     /// <summary>Draws every row again.</summary>

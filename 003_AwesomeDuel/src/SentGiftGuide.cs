@@ -26,7 +26,7 @@ public class SentGiftGuide : IGuideImpl
         }
         else if (tStep == FriendGuide.s2)
         {
-            NewFriendPanel friend = SingletonBehaviour<UIManager>.instance.GetPanelComp<NewFriendPanel>(UIPath.FriendPanel);
+            FriendPanel friend = SingletonBehaviour<UIManager>.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel);
 
             if (friend.GetWidgetScreenPos("root/tab/friendTab", ref pos, ref size))
                 Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, pos, new Vector3(), size);

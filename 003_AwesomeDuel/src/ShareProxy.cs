@@ -202,7 +202,7 @@ public class ShareProxy
         uint gender, 
         List<uint> avatars, 
         string content, 
-        float delay,
+        float delay = 1f,
         Action<int> shareResult = null)
     {
         

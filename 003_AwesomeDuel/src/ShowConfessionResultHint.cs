@@ -59,6 +59,7 @@ public class ShowConfessionResultHint : HintBase
         ConfessionSuccess,
         GoodManCard,
 		BreakLover,
-        Divorce
+        Divorce,
+        BreakMarray = Divorce
     }
 }

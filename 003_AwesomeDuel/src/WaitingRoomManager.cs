@@ -1177,8 +1177,8 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
 
     public static void SetRoomData(RoomInfo roominfo, RALSAVO.RoomGeneralInfo generalInfo)
     {
-        roominfo.mode = generalInfo.gameMode;
-        roominfo.playType = generalInfo.gamePlay;
+        roominfo.mode = (GamePlayMode)generalInfo.gameMode;
+        roominfo.playType = (PlayType)generalInfo.gamePlay;
         roominfo.nSceneID = generalInfo.nSceneID;
         roominfo.nSongId = generalInfo.nMusicID;
         roominfo.nRoomIndex = generalInfo.nRoomIndex;
@@ -1195,7 +1195,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         roominfo.nRoomName = generalInfo.szRoomName;
         roominfo.waitingRoomSceneId = generalInfo.nBackgroundID;
         roominfo.roomType = generalInfo.roomType;
-        roominfo.nDifficulty = generalInfo.musicLevel;
+        roominfo.nDifficulty = (SongDifficulty)generalInfo.musicLevel;
         roominfo.createTime = generalInfo.nCreateRoomTime;
         roominfo.timeLimit = (int)generalInfo.nTimeLimit;
 
@@ -1780,7 +1780,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
             tgameInfo.round = noti.arrRoundGoal;
             tgameInfo.nSceneID = (int)noti.nSceneID;
             tgameInfo.nSongID = noti.nMusicID;
-            tgameInfo.gameMode = noti.gameMode;
+            tgameInfo.gameMode = (GamePlayMode)noti.gameMode;
             StartGame(gameInfo);
         }
         else
@@ -1800,7 +1800,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         // A matched game gets a new room built only from the notice, with no host or room index.
         mRoomInfo = new RoomInfo();
         mRoomInfo.playType = SongInfo.GetPlayTypeBySongId(noti.nMusicID);
-        mRoomInfo.mode = noti.stRoomDetailInfo.stRoomGeneralInfo.gameMode;
+        mRoomInfo.mode = (GamePlayMode)noti.stRoomDetailInfo.stRoomGeneralInfo.gameMode;
         mRoomInfo.nSongId = noti.nMusicID;
 
         #region 创建GameInfo
@@ -1813,7 +1813,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         gameInfo.nSceneID = (int)noti.nSceneID;
         gameInfo.nSongID = noti.nMusicID;
         gameInfo.stageId = noti.stRoomDetailInfo.stRoomGeneralInfo.nStageID;
-        gameInfo.gameMode = noti.stRoomDetailInfo.stRoomGeneralInfo.gameMode;
+        gameInfo.gameMode = (GamePlayMode)noti.stRoomDetailInfo.stRoomGeneralInfo.gameMode;
 
         List<PlayerPublicInfo> playerInfos = new List<PlayerPublicInfo>();
         int count = noti.stRoomDetailInfo.arrPlayerPublicInfo.Count;

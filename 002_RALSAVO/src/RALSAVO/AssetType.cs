@@ -117,6 +117,7 @@ namespace RALSAVO
         assetTypeDance = 39,
         [global::ProtoBuf.ProtoEnum(Name=@"GoldCoin", Value=40)]
         GoldCoin = 40,
+        GoldID = GoldCoin,
         [global::ProtoBuf.ProtoEnum(Name=@"Troy", Value=41)]
         Troy = 41,
         [global::ProtoBuf.ProtoEnum(Name=@"Metalion", Value=42)]

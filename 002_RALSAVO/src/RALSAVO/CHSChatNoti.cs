@@ -44,10 +44,10 @@ namespace RALSAVO
       set { _chatSytle = value; }
     }
 
-    private long _timestamp = default(long);
+    private int _timestamp = default(int);
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"timestamp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(long))]
-    public long timestamp
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int timestamp
     {
       get { return _timestamp; }
       set { _timestamp = value; }

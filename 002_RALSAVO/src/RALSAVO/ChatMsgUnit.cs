@@ -8,10 +8,10 @@ namespace RALSAVO
   {
     public ChatMsgUnit() {}
 
-    private long _msgID = default(long);
+    private int _msgID = default(int);
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"msgID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(long))]
-    public long msgID
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int msgID
     {
       get { return _msgID; }
       set { _msgID = value; }

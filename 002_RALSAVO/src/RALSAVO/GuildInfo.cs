@@ -8,10 +8,10 @@ namespace RALSAVO
   {
     public GuildInfo() {}
 
-    private long _guildID = default(long);
+    private uint _guildID = default(uint);
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"guildID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(long))]
-    public long guildID
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint guildID
     {
       get { return _guildID; }
       set { _guildID = value; }
@@ -105,6 +105,24 @@ namespace RALSAVO
     {
       get { return _creatorID; }
       set { _creatorID = value; }
+    }
+
+    private uint _guildState = default(uint);
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"guildState", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint guildState
+    {
+      get { return _guildState; }
+      set { _guildState = value; }
+    }
+
+    private uint _nLastDisbandTime = default(uint);
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"nLastDisbandTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint nLastDisbandTime
+    {
+      get { return _nLastDisbandTime; }
+      set { _nLastDisbandTime = value; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;

@@ -8,10 +8,10 @@ namespace RALSAVO
   {
     public RLSTLModifyLotReq() {}
 
-    private uint _id = default(uint);
+    private long _id = default(long);
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(uint))]
-    public uint id
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long id
     {
       get { return _id; }
       set { _id = value; }

@@ -88,6 +88,9 @@ namespace RALSAVO
         [global::ProtoBuf.ProtoEnum(Name=@"SplitChatHistory", Value=39)]
         SplitChatHistory = 39,
         [global::ProtoBuf.ProtoEnum(Name=@"Friend", Value=40)]
-        Friend = 40
+        Friend = 40,
+        SC_FRIEND = Friend,
+        [global::ProtoBuf.ProtoEnum(Name=@"AddItemSource_WEDDINGDISPLAY", Value=41)]
+        AddItemSource_WEDDINGDISPLAY = 41
     }
 }

@@ -17,19 +17,19 @@ namespace RALSAVO
       set { _content = value; }
     }
 
-    private int _paper = default(int);
+    private uint _paper = default(uint);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"paper", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int paper
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint paper
     {
       get { return _paper; }
       set { _paper = value; }
     }
 
-    private int _type = default(int);
+    private uint _type = default(uint);
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(int))]
-    public int type
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint type
     {
       get { return _type; }
       set { _type = value; }
