@@ -190,7 +190,7 @@ public class AvatarFilterPanel : BaseDialogPanel
         UserData.Get(ai.root).obj = iIndex;
     }
 
-    public void ResetLabels(int iCount, bool rePos)
+    public void ResetLabels(int iCount, bool rePos = true)
     {
         m_LabelsList.ResetContent(iCount, rePos);
     }

@@ -19,7 +19,7 @@ public class AvatarViewTip : UIBaseTooltips
 
     public float offyy = 220;
 
-    public override void Show (string text)
+    public override void Show (string text = null)
 	{
 	    this.gameObject.SetActive(true);
         this.mTarget = 1;

@@ -155,7 +155,7 @@ public class DestroyItemExPanel : BaseDialogPanel
 		m_MaterialList.onInitializeItem = OnMaterialItem;
 	}
 
-	public void ResetMaterials(int iCount, bool bRePos)
+	public void ResetMaterials(int iCount, bool bRePos = true)
 	{
 		m_MaterialList.ResetContent (iCount, bRePos);
 	}

@@ -58,9 +58,9 @@ public  class GiftInfoPanel : BaseDialogPanel
                 if (item.useMeans == GoodsUseMeans.EnmUseMeans_Count || item.useMeans == GoodsUseMeans.EnmUseMeans_Trigger
                     || item.useMeans == GoodsUseMeans.EnmUseMeans_DayTimeProps || item.useMeans == GoodsUseMeans.EnmUseMeans_WeekTimeProps
                     || item.useMeans == GoodsUseMeans.EnmUseMeans_MouthTimeProps)
-                    cnt.text = "x" + ItemProxy.GetItemQuantityDesc(System.Convert.ToUInt32(itemInfo.nItemID), itemInfo.nQuantity);
+                    cnt.text = "x" + ItemProxy.GetItemQuantityDesc(System.Convert.ToUInt32(itemInfo.nItemID), (int)itemInfo.nQuantity);
                 else
-                    cnt.text = ItemProxy.GetItemQuantityDesc(System.Convert.ToUInt32(itemInfo.nItemID), itemInfo.nQuantity);
+                    cnt.text = ItemProxy.GetItemQuantityDesc(System.Convert.ToUInt32(itemInfo.nItemID), (int)itemInfo.nQuantity);
                 
 				NGUIUtil.SetUITexturePath (icon,StoreProxy.GetItemIconPath(item));
                 goodsObj.SetActive(true);

@@ -25,7 +25,7 @@ public class ItemListPanel : BaseDialogPanel
     public virtual void SetTryOnItem(int index, bool tryOn)
     { }
 
-    public virtual void SetSelectGoods(int index,bool selected,bool addAble)
+    public virtual void SetSelectGoods(int index,bool selected,bool addAble = false)
     { }
 
     public virtual void SetGoods(GoodsItemVO vo)

@@ -672,7 +672,8 @@ public class ItemProxy : Singleton<ItemProxy> {
 	}
 	
 	// 是否可以试穿
-	public ulong GetEquipmentSamePart(uint iItemId, ref uint targetItemId, bool checkTry = true) {
+	public ulong GetEquipmentSamePart(uint iItemId, out uint targetItemId, bool checkTry = true) {
+		targetItemId = 0;
 		ItemData item = Singleton<ItemReader>.instance.GetItem(iItemId);
 		
 		if (item == null) {
@@ -3219,7 +3220,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 
     #region list UI
     // Common list
-    public void T_UpdateList_Fast<T>(string panel, bool bRePos) where T : ItemListPanel {
+    public void T_UpdateList_Fast<T>(string panel, bool bRePos = false) where T : ItemListPanel {
 		T kPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(panel);
 		
 		if (kPanel == null || !Utility.IsVisible(kPanel.gameObject)) {
@@ -3317,7 +3318,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 	/// Then either the item filter (in item mode) or the type and group filters apply. It then
 	/// sorts, hands the list to the callback, and moves the guide item to the front.
 	/// </summary>
-	public void T_UpdateList<T>(string panel, bool bRePos, System.Action<List<ulong>> cb = null) where T : ItemListPanel {
+	public void T_UpdateList<T>(string panel, bool bRePos = true, System.Action<List<ulong>> cb = null) where T : ItemListPanel {
 		T kPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(panel);
 		
 		if (kPanel == null || !Utility.IsVisible(kPanel.gameObject)) {

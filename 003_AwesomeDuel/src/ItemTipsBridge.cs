@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Shows an item's tips while the object is pressed: the id is the UserData obj of m_RegardObject
-/// (the object itself when unset); a ulong is a bag item's instance id (Action_BagItemTips), any
-/// other number an item id (Action_ItemTips). ItemTipsProxy handles both.
+/// (the object itself when unset); a ulong, or any id while m_BagItem is set, is a bag item's
+/// instance id (Action_BagItemTips), any other number an item id (Action_ItemTips). ItemTipsProxy handles both.
 /// </summary>
 public class ItemTipsBridge : MonoBehaviour
 {
@@ -14,6 +14,7 @@ public class ItemTipsBridge : MonoBehaviour
     public GameObject m_RegardObject;
     public bool m_NormalView = true;
     public bool m_AvatarView = false;
+    public bool m_BagItem = false;
 
     public static ItemTipsBridge Get(GameObject go)
     {
@@ -38,9 +39,9 @@ public class ItemTipsBridge : MonoBehaviour
         GameObject regard = m_RegardObject != null ? m_RegardObject : gameObject;
         UserData data = regard.GetComponent<UserData>();
         if (data == null || data.obj == null) return;
-        if (data.obj is ulong)
+        if (m_BagItem || data.obj is ulong)
         {
-            if (Action_BagItemTips != null) Action_BagItemTips(transform, (ulong)data.obj, m_AvatarView, state);
+            if (Action_BagItemTips != null) Action_BagItemTips(transform, Convert.ToUInt64(data.obj), m_AvatarView, state);
             return;
         }
         TipsConfigView view = new TipsConfigView();

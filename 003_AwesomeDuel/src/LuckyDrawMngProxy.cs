@@ -107,7 +107,7 @@ public class LuckyDrawMngProxy :Singleton<LuckyDrawMngProxy>
 	/// Waits, polling every 0.2 s, until any open reward gift popup closes. Rewardgift is shared,
 	/// so a later call replaces the gift list a waiting call will show.
 	/// </summary>
-	public IEnumerator ShowRewardView( List<RALSAVO.ItemBase> gift, float waitsecond = 0 , Action close = null , List<RALSAVO.ItemBase> Exgift = null ,string title = "")
+	public IEnumerator ShowRewardView( List<RALSAVO.ItemBase> gift = null, float waitsecond = 0 , Action close = null , List<RALSAVO.ItemBase> Exgift = null ,string title = "")
 	{
 		Rewardgift = null;
 

@@ -153,7 +153,7 @@ public class MessagePanel : BasePanel
     /// Spawns one purchase effect into the table, restarts its particles from the start and
     /// despawns it after lifeTime seconds.
     /// </summary>
-    public void AddSuccessBuyMessage(float lifeTime)
+    public void AddSuccessBuyMessage(float lifeTime = 2f)
     {
         Transform obj = _pool.Spawn(SuccessBuyPrefab.transform, Vector3.zero, Quaternion.identity, table.gameObject.transform, 0);
         obj.transform.localScale = Vector3.one;

@@ -234,7 +234,7 @@ public class OpenGift : BaseDialogPanel
         // Resets sprite and label style first, since recycled rows keep the look of the entry they
         // last showed.
         go.transform.Find("receive").GetComponent<UISprite>().enabled = true;
-        go.transform.Find("receive/receive").GetComponent<UILabel>().CopyStyleToLabel(go.transform.Find("receive/receive").GetComponent<UILabelStyles>().styles[1]);
+        UILabelStyles.CopyStyleToLabel(go.transform.Find("receive/receive").GetComponent<UILabel>(), go.transform.Find("receive/receive").GetComponent<UILabelStyles>().styles[1]);
         if (_Curtinfo[System.Convert.ToInt32(go.name)].ActInfo.State == ActivityState.EnActivityState_get)
         {
             go.transform.Find("receive").GetComponent<UIButton>().isEnabled = false;
@@ -249,7 +249,7 @@ public class OpenGift : BaseDialogPanel
         else if (_Curtinfo[System.Convert.ToInt32(go.name)].ActInfo.State == ActivityState.EnActivityState_complete)
 
         {
-            go.transform.Find("receive/receive").GetComponent<UILabel>().CopyStyleToLabel(go.transform.Find("receive/receive").GetComponent<UILabelStyles>().styles[0]);
+            UILabelStyles.CopyStyleToLabel(go.transform.Find("receive/receive").GetComponent<UILabel>(), go.transform.Find("receive/receive").GetComponent<UILabelStyles>().styles[0]);
             go.transform.Find("receive").GetComponent<UIButton>().isEnabled = true;
             go.transform.Find("receive/receive").GetComponent<UILabel>().text = Singleton<StringTableReader>.instance.GetItem("GetPrize"); 
         }

@@ -246,7 +246,7 @@ public class SignInPanel : BaseDialogPanel
 		bar.value = val;
 	}
 
-	public void ResetItems(int iCount, bool rePos)
+	public void ResetItems(int iCount, bool rePos = false)
 	{
 		m_SignsList.ResetContent(iCount, rePos);
 	}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Moves the progress bar on its object towards Value at speed (of the whole bar per second);
-/// SetValue(v, false) puts it there at once.
+/// SetValue(v) puts it there at once.
 /// </summary>
 public class SmoothProgressBar : MonoBehaviour
 {
@@ -26,7 +26,7 @@ public class SmoothProgressBar : MonoBehaviour
         set { SetValue(value, true); }
     }
 
-    public void SetValue(float value, bool smooth)
+    public void SetValue(float value, bool smooth = false)
     {
         m_Target = Mathf.Clamp01(value);
         if (!smooth && bar != null) bar.value = m_Target;

@@ -254,7 +254,7 @@ public class StorePanel : ItemListPanel{
 	}
 
 	// UI三维 - 状态开关
-	public void SetAvatarViewRootActive( bool normal , bool action  ){
+	public void SetAvatarViewRootActive( bool normal , bool action = false ){
 		m_NormalViewRoot.SetActive( normal );
 
 		m_ActionViewRoot.SetActive( action );

@@ -1032,7 +1032,7 @@ public class StoreProxy : Singleton<StoreProxy>
     /// all levels below iLevel, and the other five are attribute sums over the first iRank rank
     /// rows.
     /// </summary>
-    public static int[] ItemAttributeValues(uint itemId, int iRank, int iLevel)
+    public static int[] ItemAttributeValues(uint itemId, int iRank, int iLevel = 0)
     {
         ItemAttributeReader.TInfo kItemAttribute = Singleton<ItemAttributeReader>.instance.GetItem(new ItemAttributeReader.TKey((int)itemId));
         if (kItemAttribute == null)
@@ -2772,7 +2772,7 @@ public class StoreProxy : Singleton<StoreProxy>
 
     // *********************************
     // 刷新时装显示面板
-    public void T_UpdateList<T>(string panel, bool bRePos, System.Action<List<uint>> cb = null) where T : ItemListPanel
+    public void T_UpdateList<T>(string panel, bool bRePos = true, System.Action<List<uint>> cb = null) where T : ItemListPanel
     {
         T kPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(panel);
         if (kPanel == null || !Utility.IsVisible(kPanel.gameObject))

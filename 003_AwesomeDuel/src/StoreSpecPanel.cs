@@ -223,7 +223,7 @@ public class StoreSpecPanel : ItemListPanel{
 		item.SetItem( vo );
 	}
 	
-	public override void ResetGoods( int iCount , bool rePos )
+	public override void ResetGoods( int iCount , bool rePos = true )
 	{
 		m_GoodsList.ResetContent( iCount , rePos );
 	}

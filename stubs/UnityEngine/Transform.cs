@@ -82,6 +82,9 @@ namespace UnityEngine
 
         public Transform GetChild(int index) { return m_children[index]; }
 
+        // The place among the parent's children; 0 for a root.
+        public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.m_children.IndexOf(this); }
+
         // A path of child names separated by '/'; each step looks only at direct children.
         public Transform Find(string name)
         {

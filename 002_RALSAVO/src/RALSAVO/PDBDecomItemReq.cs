@@ -17,10 +17,10 @@ namespace RALSAVO
       set { _nRoleID = value; }
     }
 
-    private ulong _nItemInsID = default(ulong);
+    private long _nItemInsID = default(long);
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"nItemInsID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(ulong))]
-    public ulong nItemInsID
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long nItemInsID
     {
       get { return _nItemInsID; }
       set { _nItemInsID = value; }
