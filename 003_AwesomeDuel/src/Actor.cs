@@ -2780,7 +2780,7 @@ public class Actor : Entity
 
 	private int FaceIdleID = 31;
 
-	public void SetFaceIdleAndPlay(int nID, float offset)
+	public void SetFaceIdleAndPlay(int nID, float offset = 0f)
 	{
 		this.SetFaceIdle(nID);
 		this.PlayFaceIdleAnimation(offset);

@@ -151,6 +151,22 @@ public class AudioManager : SingletonBehaviour<AudioManager>
         source.Play();
     }
 
+    /// <summary>
+    /// The key-sound volume the play modes set on their own sources: 0 while key sounds are off.
+    /// </summary>
+    public float BelroRaSEVolume
+    {
+        get { return IsOn("belroRaSoundTog") ? GameSetting.GetBelroRaSEVolume() : 0f; }
+    }
+
+    /// <summary>
+    /// Seconds into the song on the music source (0 while none plays); the play modes time keys by it.
+    /// </summary>
+    public float MusicTime
+    {
+        get { return bgSource.time; }
+    }
+
     public AudioClip LoadBG(string fileName)
     {
         return LoadClip(GetMusicFilePath(fileName));

@@ -472,7 +472,7 @@ public class OSUTool {
 	 * @param CirPoint Vector3 
 	 * @param MovePoint Vector3 
 	 */
-	public static float GetAngleOffset( Vector3 CirPoint, Vector3 MovePoint, float offeset)
+	public static float GetAngleOffset( Vector3 CirPoint, Vector3 MovePoint, float offeset = -180f)
 	{
 		float angle = atan2d(MovePoint.x - CirPoint.x, CirPoint.y - MovePoint.y);
 		

@@ -48,6 +48,22 @@ public class Entity : MonoBehaviour
         mBones.Clear();
     }
 
+    /// <summary>
+    /// Indexes the skeleton's bones by name (the first of a name wins), forgetting those of a body
+    /// that was replaced.
+    /// </summary>
+    public void CollectBones()
+    {
+        mBones.Clear();
+        foreach (Transform bone in BonesRoot.GetComponentsInChildren<Transform>(true))
+        {
+            if (!mBones.ContainsKey(bone.name))
+            {
+                mBones[bone.name] = bone;
+            }
+        }
+    }
+
     /// <summary>The child transform of that name, at any depth (null when there is none).</summary>
     public Transform GetBone(string name)
     {

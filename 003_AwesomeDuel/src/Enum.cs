@@ -228,7 +228,8 @@ public enum MaintaskStep
 public enum HasGuildStep
 {
     StepNull,
-    StepGuild
+    StepGuild,
+    Toggle1 = StepNull
 }
 /// <summary>
 /// Values are explicit from 0 to 6 in the order the steps run.
@@ -452,7 +453,8 @@ public enum GamePlayMode
     PK = 4,
     Team = 2,
     Tour = 3,
-    Suvive = 5
+    Suvive = 5,
+    none = None
 }
 
 [SLua.CustomLuaClass]
@@ -490,7 +492,8 @@ public enum GuideStep
     Step_5,
     Step_6,
     Step_7,
-    StepNull
+    StepNull,
+    CreateRoomCreateCreateBtn = Step_3
 }
 
 public enum KEYState
@@ -660,7 +663,8 @@ public enum PlayType
     Taiko,
     OSUpiapia,
     AuNew,
-    LW
+    LW,
+    none = None
 }
 
 public enum PlayerPrefsKey

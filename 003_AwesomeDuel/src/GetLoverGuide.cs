@@ -22,7 +22,7 @@ public class GetLoverGuide : IGuideImpl
                 Singleton<GuideProxy>.instance.gotoWorldMapAndCloseAll(() => {
                     
                     var wPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<WorldMapPanel>(UIPath.WorldMapPanel);
-                    if (wPanel.GetWidgetScreenPos("UI/Btns1/panel/MenuBtn", out kScreenPos, out size))
+                    if (wPanel.GetWidgetScreenPos("UI/Btns1/panel/MenuBtn", ref kScreenPos, ref size))
                     {
                         // Highlighting waits in the callback because the menu button only exists
                         // once the world map is open and other panels are closed.
@@ -34,7 +34,7 @@ public class GetLoverGuide : IGuideImpl
                 // The left menu component is looked up under the right menu panel's path, so both
                 // must resolve to the same prefab.
                 var leftPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<LeftMenuPanel>(UIPath.RightMenuPanel);
-                if (leftPanel.GetWidgetScreenPos("root/box1/List/Item/MyInfoBtn", out kScreenPos, out size))
+                if (leftPanel.GetWidgetScreenPos("root/box1/List/Item/MyInfoBtn", ref kScreenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, kScreenPos, new Vector3(0, 0, 0), size, true);
                 }
@@ -44,7 +44,7 @@ public class GetLoverGuide : IGuideImpl
                 break;
             case LoverGuide.s3:     //点击“个人信息”按钮；框住“情感中心”按钮
                 var roleInfoPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<MyRoleInfoPanel>(UIPath.MyRoleInfoPanel);
-                if (roleInfoPanel.GetWidgetScreenPos("InfoPanel/root/Menu/List/Lover", out kScreenPos, out size))
+                if (roleInfoPanel.GetWidgetScreenPos("InfoPanel/root/Menu/List/Lover", ref kScreenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, kScreenPos, new Vector3(0, 0, 0), size, true);
                 }
@@ -52,7 +52,7 @@ public class GetLoverGuide : IGuideImpl
                 break;
             case LoverGuide.s4:     //点击“情感中心”；引导表白
                 var beichengInfoPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<MyRoleInfoPanel>(UIPath.MyRoleInfoPanel);
-                if (beichengInfoPanel.GetWidgetScreenPos("InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/blank/btn (1)/ConfessionBtn", out kScreenPos, out size))
+                if (beichengInfoPanel.GetWidgetScreenPos("InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/blank/btn (1)/ConfessionBtn", ref kScreenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, kScreenPos, new Vector3(0, 0, 0), size, true);
                 }

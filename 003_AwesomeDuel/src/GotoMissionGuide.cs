@@ -40,7 +40,7 @@ public class GotoMissionGuide : IGuideImpl
                 panelComp = SingletonBehaviour<UIManager>.instance.GetPanelComp<BasePanel>(UIPath.MissionLobbyPanel);
                 // If the lobby panel is missing or the stage widget is not found, nothing is
                 // highlighted and the step silently shows no frame.
-                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/1", out screenPos, out size))
+                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/1", ref screenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size, true);
                 }
@@ -50,7 +50,7 @@ public class GotoMissionGuide : IGuideImpl
                 panelComp = SingletonBehaviour<UIManager>.instance.GetPanelComp<BasePanel>(UIPath.MissionLobbyPanel);
                 // Stages are addressed by child name, so the second mission must be named "2"
                 // under root/list/stages.
-                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/2", out screenPos, out size))
+                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/2", ref screenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size, true);
                 }
@@ -58,7 +58,7 @@ public class GotoMissionGuide : IGuideImpl
             //点击第二个任务；框住第三个任务
             case GotoMissionStep.StepNewAdvanture:
                 panelComp = SingletonBehaviour<UIManager>.instance.GetPanelComp<BasePanel>(UIPath.MissionLobbyPanel);
-                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/3", out screenPos, out size))
+                if (panelComp != null && panelComp.GetWidgetScreenPos("root/list/stages/3", ref screenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size, true);
                 }

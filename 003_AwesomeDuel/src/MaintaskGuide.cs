@@ -56,7 +56,7 @@ public class MaintaskGuide : IGuideImpl
                         SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint((RALSAVO.GuideStage)21413, true);
                         Singleton<GuideProxy>.instance.TriggerGuidePointScreen(-1, Vector3.zero, Vector3.zero, new Vector2(1, 1));
                         WorldMapPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<WorldMapPanel>(UIPath.WorldMapPanel, false);
-                        if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", out screenPos, out size))
+                        if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", ref screenPos, ref size))
                         {
                             Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
                         }
@@ -74,7 +74,7 @@ public class MaintaskGuide : IGuideImpl
                             {
                                 Singleton<GuideProxy>.instance.TriggerGuidePointScreen(-1, Vector3.zero, Vector3.zero, new Vector2(1, 1));
                                 WorldMapPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<WorldMapPanel>(UIPath.WorldMapPanel, false);
-                                if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", out screenPos, out size))
+                                if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", ref screenPos, ref size))
                                 {
                                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
                                 }
@@ -94,7 +94,7 @@ public class MaintaskGuide : IGuideImpl
             case MaintaskStep.back:
                 SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint((RALSAVO.GuideStage)21414, true);
                 DailyActivePanel dailypanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<DailyActivePanel>(UIPath.DailyActivePanel, false);
-                if (dailypanel.GetWidgetScreenPos("closebtn", out screenPos, out size))
+                if (dailypanel.GetWidgetScreenPos("closebtn", ref screenPos, ref size))
                 {
                     Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
                 }
@@ -163,7 +163,7 @@ public class MaintaskGuide : IGuideImpl
             }
 
             GameObject buyTiLi = go1.transform.FindChild("getBtn").gameObject;
-            if (BasePanel.GetWidgetScreenPos(buyTiLi.transform, out screenPos, out size))
+            if (BasePanel.GetWidgetScreenPos(buyTiLi.transform, ref screenPos, ref size))
             {
                 Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
             }

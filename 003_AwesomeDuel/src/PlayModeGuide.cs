@@ -33,7 +33,7 @@ public class PlayModeGuide : IGuideImpl
                     {
                         Singleton<GuideProxy>.instance.TriggerGuidePointScreen(-1, Vector3.zero, Vector3.zero, new Vector2(1, 1));
                         WorldMapPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<WorldMapPanel>(UIPath.WorldMapPanel, false);
-                        if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", out screenPos, out size))
+                        if (panel.GetWidgetScreenPos("UI/LeftMenuComp/LeftMenuComp/TaskBtn", ref screenPos, ref size))
                         {
                             Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
                         }
@@ -84,7 +84,7 @@ public class PlayModeGuide : IGuideImpl
                 return;
             }
             GameObject buyTiLi = go1.transform.FindChild("getBtn").gameObject;
-            if (BasePanel.GetWidgetScreenPos(buyTiLi.transform, out screenPos, out size))
+            if (BasePanel.GetWidgetScreenPos(buyTiLi.transform, ref screenPos, ref size))
             {
                 Singleton<GuideProxy>.instance.TriggerGuidePointScreen(0, screenPos, new Vector3(0, 0, 0), size);
             }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using RALSAVO;
 
 public class SignHint : HintBase
 {

@@ -1231,7 +1231,7 @@ public class UIManager : SingletonBehaviour<UIManager>{
         }
 		ResetDepth();
     }
-    public void DestroyAllPanel(string[] expectPanelNames)
+    public void DestroyAllPanel(params string[] expectPanelNames)
     {
         List<string> keys = new List<string>(panels.Keys);
         foreach (string key in keys)

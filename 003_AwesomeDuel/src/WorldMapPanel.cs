@@ -210,7 +210,7 @@ public class WorldMapPanel : BasePanel, IMenuBtnProxy
     void Update()
     {
         //引导中
-        if (Singleton<GuideProxy>.instance.curType != QuestType.MAIN) return;
+        if (Singleton<GuideProxy>.instance.curType != GuideType.TypeNull) return;
 
         if (welfareToggle.value)
         {
