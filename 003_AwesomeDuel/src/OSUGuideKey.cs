@@ -4,13 +4,13 @@ using UnityEngine;
 
 
 /// <summary>
-/// One key of the rhythm tutorials. It waits until it is stepped, then its ring closes in over
-/// m_ApproachTime; when the ring meets the key it reports its perfect point. A guided key
+/// One key of the rhythm tutorials. From Init its ring closes in over m_ApproachTime (Step closes
+/// it at once); when the ring meets the key it reports its perfect point. A guided key
 /// ("guide" in the load parameters) then shows the hand and waits for the finger; any other key
-/// gives the finger m_HitWindow seconds after the perfect point. The finger must touch the key
-/// (Normal), touch it within m_HitWindow again (Double), hold it m_HoldTime seconds (Hold) or drag it
-/// m_DragDistance pixels within 25 degrees of "dragdeg" (Drag). The key then reports 1 (hit) or
-/// 0 (miss) once.
+/// takes the finger within m_HitWindow seconds of the perfect point. The finger must touch the key
+/// (Normal), touch it twice (Double), hold it m_HoldTime seconds (Hold) or drag it m_DragDistance
+/// pixels within 25 degrees of "dragdeg", 0 being up (Drag). The key then reports 1 (hit) or 0
+/// (miss) once; the panel's sounds and combo hang on m_ActionComplete.
 /// </summary>
 public class OSUGuideKey : MonoBehaviour
 {
@@ -27,12 +27,12 @@ public class OSUGuideKey : MonoBehaviour
     public Action<int> m_ActionPerfectPoint;
     public Action<int, int> m_ActionComplete;
 
-    private OSUGuidePanel m_Panel;
+    // Set by Init; the key waits for it.
+    private bool m_Running;
     private bool m_Guide;
     private float m_DragDeg;
-    private bool m_Stepped;
     private bool m_Done;
-    // Seconds since Step; the perfect point is at m_ApproachTime.
+    // Seconds since Init; the perfect point is at m_ApproachTime.
     private float m_Time;
     private bool m_AtPerfectPoint;
     private int m_Touches;
@@ -42,7 +42,7 @@ public class OSUGuideKey : MonoBehaviour
 
     public void Init(OSUGuidePanel panel, Hashtable param)
     {
-        m_Panel = panel;
+        m_Running = true;
         m_Guide = param != null && param.ContainsKey("guide") && (bool)param["guide"];
         m_DragDeg = param != null && param.ContainsKey("dragdeg") ? (float)param["dragdeg"] : 0f;
         if (m_Hand != null)
@@ -56,12 +56,12 @@ public class OSUGuideKey : MonoBehaviour
 
     public void Step()
     {
-        m_Stepped = true;
+        m_Time = Mathf.Max(m_Time, m_ApproachTime);
     }
 
     void Update()
     {
-        if (!m_Stepped || m_Done)
+        if (!m_Running || m_Done)
         {
             return;
         }
@@ -99,7 +99,7 @@ public class OSUGuideKey : MonoBehaviour
 
     private bool CanTouch()
     {
-        return m_Stepped && !m_Done && (m_Guide ? m_AtPerfectPoint : Mathf.Abs(m_Time - m_ApproachTime) <= m_HitWindow);
+        return m_Running && !m_Done && (m_Guide ? m_AtPerfectPoint : Mathf.Abs(m_Time - m_ApproachTime) <= m_HitWindow);
     }
 
     private void OnPressKey(GameObject go, bool pressed)

@@ -5,8 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drum tutorial screen. Each key moves from m_StartPoint to m_JudgePoint in m_TravelTime seconds
-/// and is beaten on the left or right drum (TaikoKeyType: Left, Right, LeftAndRight needs both;
-/// the long kinds are held for keyLong milliseconds). A guided key stops at the judge point with
+/// and is beaten on the left or right drum (TaikoKeyType: Left, Right, LeftAndRight needs both,
+/// other kinds take either; the long kinds are held for keyLong milliseconds). A guided key stops at the judge point with
 /// the hand shown until it is beaten; any other key must be beaten within m_HitWindow seconds of
 /// it. Each key reports its index and 1 (hit) or 0 (miss) once, the front key first.
 /// </summary>
@@ -161,7 +161,7 @@ public class TaikoGuidePanel : BaseDialogPanel
         if (!pressed)
         {
             // A long key let go before its time is a miss.
-            if (key.holdStart >= 0f && (left ? NeedsLeft(key.keyType) && (key.left || !IsTwoSided(key.keyType)) : NeedsRight(key.keyType) && (key.right || !IsTwoSided(key.keyType))))
+            if (key.holdStart >= 0f && (left ? NeedsLeft(key.keyType) : NeedsRight(key.keyType)))
             {
                 Finish(key, 0);
             }
