@@ -228,7 +228,8 @@ public enum MaintaskStep
 public enum HasGuildStep
 {
     StepNull,
-    StepGuild
+    StepGuild,
+    Toggle1 = StepNull
 }
 /// <summary>
 /// Values are explicit from 0 to 6 in the order the steps run.
@@ -491,7 +492,8 @@ public enum GuideStep
     Step_5,
     Step_6,
     Step_7,
-    StepNull
+    StepNull,
+    CreateRoomCreateCreateBtn = Step_3
 }
 
 public enum KEYState
