@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The login screen's zone part: SetCurrentZone shows the chosen game zone; a click on the zone
-/// button raises Action_Zone2 (LoginProxy opens the zone list), and the panel going away raises
+/// The login screen: shown while LoginProxy.NeedLogin, it starts the SDK sign-in; SetCurrentZone
+/// shows the chosen game zone; a click on the zone button raises Action_Zone2 (LoginProxy opens the
+/// zone list), a click on the enter button enters the chosen zone, and the panel going away raises
 /// Action_HideZone2.
 /// </summary>
 public class LoginPanel : BasePanel
@@ -13,12 +14,28 @@ public class LoginPanel : BasePanel
 
     public GameObject m_ZoneBtn;
     public UILabel m_ZoneName;
+    public GameObject m_EnterBtn;
 
     protected override void Awake()
     {
         base.Awake();
         if (m_ZoneBtn != null)
             UIEventListener.Get(m_ZoneBtn).onClick = delegate(GameObject go) { DispatchEvent(Action_Zone2); };
+        if (m_EnterBtn != null)
+            UIEventListener.Get(m_EnterBtn).onClick = OnEnterClick;
+    }
+
+    void Start()
+    {
+        if (LoginProxy.NeedLogin)
+            SingletonMonoBehaviour<SDKManager>.instance.Login();
+    }
+
+    void OnEnterClick(GameObject go)
+    {
+        Zone zone = Singleton<ZoneManager>.instance.GetZone(Singleton<LoginProxy>.instance.selectZoneId);
+        if (zone != null)
+            SingletonMonoBehaviour<SDKManager>.instance.EnterZone(zone.name);
     }
 
     public override void OnDisable()
