@@ -7,22 +7,22 @@ using Xunit;
 public class LuaTests
 {
     [Fact]
-    public void ScriptCallsABoundMemberAndAWrongCallComesBackAsALuaError()
+    public void ScriptCallsAGameBindingAndAWrongCallComesBackAsALuaError()
     {
         LuaManager manager = SingletonMonoBehaviour<LuaManager>.instance;
         manager.CreateLuaMgr();
-        LuaObjectMap map = new GameObject("map").AddComponent<LuaObjectMap>();
-        map.objs = new Object[] { new GameObject("Ball") };
-        GameObject parent = new GameObject("parent");
+        GameObject player = new GameObject("player");
 
-        LuaFunction spawn = (LuaFunction)manager.DoString("return function(map, parent) return map:InstantiateGameObject('Ball', parent) end");
-        GameObject made = (GameObject)spawn.call(map, parent);
-        Assert.Same(parent.transform, made.transform.parent);
+        LuaFunction move = (LuaFunction)manager.DoString("return function(go) LuaOutputInterface.setPos(go, {x = 1, y = 2, z = 3}) return LuaOutputInterface.getPos(go).y end");
+        Assert.Equal(2.0, move.call(player));
+        Assert.Equal(new Vector3(1, 2, 3), player.transform.position);
 
         // The second wrong call is the one that hung when the error was raised by longjmp.
-        LuaFunction wrong = (LuaFunction)manager.DoString("return function(map) local ok, e = pcall(map.InstantiateGameObject, map, 'Ball', 'parent') return e end");
+        LuaFunction wrong = (LuaFunction)manager.DoString("return function(go) local ok, e = pcall(LuaOutputInterface.setPos, go, 'here') return e end");
         for (int i = 0; i < 2; i++)
-            Assert.Contains("arg 3 expects GameObject, got string", (string)wrong.call(map));
-        Assert.IsType<GameObject>(spawn.call(map, parent));
+            Assert.Contains("arg 2 expects Vector3, got string", (string)wrong.call(player));
+        // InGame has no setter: assigning it is an error, not a Lua-side copy that hides the C# value.
+        Assert.Contains("can not set InGame", (string)manager.DoString("local ok, e = pcall(function() LuaOutputInterface.InGame = false end) return e"));
+        Assert.Equal(true, manager.DoString("return LuaOutputInterface.InGame"));
     }
 }

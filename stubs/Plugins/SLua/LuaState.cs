@@ -81,7 +81,9 @@ function slua.finish(c)
         end,
         __newindex = function(t, k, v)
             local s = find(c, 'ssetters', k)
-            if s == nil then rawset(t, k, v) else s(t, v) end
+            if s ~= nil then s(t, v)
+            elseif find(c, 'sgetters', k) ~= nil then error('can not set ' .. tostring(k) .. ' of ' .. c.name, 2)
+            else rawset(t, k, v) end
         end,
         __call = function(t, ...)
             if not c.ctor then error('can not new ' .. c.name, 2) end
