@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine: AssetBundle and Caching. No bundle exists when its file is absent;
-// the stand-in cannot read a bundle's engine-built contents, so a bundle that is there holds no assets.
+// the stand-in cannot read a bundle's engine-built contents, so a bundle that is there holds the
+// prefabs registered as "<bundle file name>/<asset name>" (PlayerLoop.RegisterPrefab), and the
+// build's manifest bundle its "AssetBundleManifest" (with no bundles built it lists none).
 using System;
 
 namespace UnityEngine
@@ -15,13 +17,18 @@ namespace UnityEngine
             return System.IO.File.Exists(path) ? new AssetBundle(path) : null;
         }
 
-        public string[] GetAllAssetNames() { return new string[0]; }
+        string Prefix { get { return System.IO.Path.GetFileName(name) + "/"; } }
+
+        public string[] GetAllAssetNames() { return PlayerLoop.PrefabNames(Prefix); }
 
         public bool Contains(string name) { return false; }
 
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 
-        public Object LoadAsset(string name, Type type) { return null; }
+        public Object LoadAsset(string name, Type type)
+        {
+            return name == "AssetBundleManifest" ? new AssetBundleManifest() : PlayerLoop.LoadPrefab(Prefix + name);
+        }
 
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
 

@@ -62,6 +62,14 @@ namespace UnityEngine
             s_prefabs.Remove(resourcePath);
         }
 
+        internal static string[] PrefabNames(string prefix)
+        {
+            List<string> names = new List<string>();
+            foreach (string path in s_prefabBuilders.Keys)
+                if (path.StartsWith(prefix)) names.Add(path.Substring(prefix.Length));
+            return names.ToArray();
+        }
+
         internal static GameObject LoadPrefab(string resourcePath)
         {
             if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;

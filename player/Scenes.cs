@@ -1,0 +1,148 @@
+// The start's part of Unity's assets: the two scenes' root objects with their inspector values, and
+// the panels' prefabs (the art is not in the tree). The player program and the start test both use it.
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+
+public static class Scenes
+{
+    // Registers scene 0 and 1 and the panel prefabs, then lays out the launch scene.
+    public static void Start()
+    {
+        PlayerLoop.RegisterScene(0, "Launch", LayOutLaunchScene);
+        PlayerLoop.RegisterScene(1, "Main", LayOutMainScene);
+        RegisterPanels();
+        RegisterVersionList();
+        PlayerLoop.LayOut(LayOutLaunchScene);
+        Debug.Log("player: launch scene laid out");
+    }
+
+    // Scene 0: the NGUI root with the splash children, the UI manager and the language manager.
+    public static void LayOutLaunchScene()
+    {
+        GameObject root2d = new GameObject("UI Root");
+        root2d.AddComponent<UIRoot>();
+        new GameObject("InternalSplash").transform.SetParent(root2d.transform, false);
+        new GameObject("InternalSplash_tw").transform.SetParent(root2d.transform, false);
+
+        UIManager ui = new GameObject("UIManager").AddComponent<UIManager>();
+        ui.root2d = root2d;
+
+        new GameObject("LanguageManager").AddComponent<LanguageManager>();
+    }
+
+    // Scene 1: the game manager, with the managers' template and the Lua managers' template.
+    public static void LayOutMainScene()
+    {
+        GameManager game = new GameObject("GameManager").AddComponent<GameManager>();
+        game.ManagerPrefab = PlayerLoop.BuildPrefab(BuildManagers);
+        game.LuaManagerPrefab = PlayerLoop.BuildPrefab(() => new GameObject("LuaManager"));
+        game.ShowLogoMovie = false;
+        Debug.Log("player: scene 1 laid out");
+    }
+
+    // The managers nothing else creates; GameManager.Start instantiates them as "Managers".
+    // NetworkManager comes first: NetMessageManager.Awake reads its instance.
+    static GameObject BuildManagers()
+    {
+        GameObject managers = new GameObject("Managers");
+        managers.AddComponent<NetworkManager>();
+        managers.AddComponent<NetMessageManager>();
+        managers.AddComponent<AudioManager>();
+        managers.AddComponent<CameraManager>();
+        managers.AddComponent<EntityManager>();
+        managers.AddComponent<PoolAdmin>();
+        managers.AddComponent<UILockMngView>();
+
+        GameObject microphone = Child(managers, "MicroPhoneRecordManager");
+        microphone.AddComponent<AudioSource>();
+        microphone.AddComponent<libSpeex.SpeexRecord>();
+        microphone.AddComponent<MicroPhoneRecordManager>();
+        return managers;
+    }
+
+    // The version list that the build puts in StreamingAssets/version/version.ab: version 1.0.0.0,
+    // one whole package, whose one file is the asset bundles' manifest bundle, left in
+    // StreamingAssets (no asset bundles are built, so it lists none).
+    static void RegisterVersionList()
+    {
+        PlayerLoop.RegisterPrefab("version.ab/version", () =>
+        {
+            VersionData version = new GameObject("version").AddComponent<VersionData>();
+            version.versionInfo.FromString("1.0.0.0");
+            version.packageType = PackageType.Whole;
+            version.release = true;
+            version.allVersionFiles.Add(new VersionFileData { file = Util.PlatformName, fileLocalType = FileLocationType.StreamingAssets });
+            return version.gameObject;
+        });
+    }
+
+    // Each UIPath prefab whose name is a panel class is an object holding that panel, with a child
+    // for each of the panel's public widget fields, bound as in the inspector. ChanelList, which
+    // looks its widgets up by path, gets those children.
+    static void RegisterPanels()
+    {
+        foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            string path = field.GetValue(null) as string;
+            Type type = path == null ? null : typeof(BasePanel).Assembly.GetType(Path.GetFileName(path));
+            if (type != null && typeof(BasePanel).IsAssignableFrom(type))
+                PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
+        }
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
+        {
+            GameObject go = new GameObject("ChanelList");
+            foreach (string list in new[] { "serverlist", "rolelist", "gamelist" })
+            {
+                Child(go, "ChanelList/" + list + "/Scroll View").AddComponent<UIScrollView>();
+                Child(go, "ChanelList/" + list + "/Scroll View/Grid");
+                GameObject item = Child(go, "ChanelList/" + list + "/Scroll View/item");
+                foreach (string label in new[] { "Label", "btnlist/Label", "name", "lv", "vip", "chanel" })
+                    Child(item, label).AddComponent<UILabel>();
+                Child(item, "Sprite").AddComponent<UISprite>();
+                Child(item, "icon").AddComponent<UITexture>();
+                Child(item, "btn");
+                item.SetActive(false);
+            }
+            Child(go, "ChanelList/lastpanel/lastchanel").AddComponent<UILabel>();
+            Child(go, "ChanelList/lastpanel/btnlast");
+            Child(go, "ChanelList/lastpanel/Sprite").AddComponent<UISprite>();
+            Child(go, "ChanelList/btnrecommend");
+            go.AddComponent<ChanelList>();
+            return go;
+        });
+    }
+
+    static GameObject BuildPanel(Type type)
+    {
+        GameObject go = new GameObject(type.Name);
+        Component panel = go.AddComponent(type);
+        foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (field.FieldType == typeof(GameObject))
+                field.SetValue(panel, Child(go, field.Name));
+            else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                field.SetValue(panel, field.FieldType == typeof(Transform) ? Child(go, field.Name).transform
+                    : Child(go, field.Name).AddComponent(field.FieldType));
+        }
+        return go;
+    }
+
+    // The child at a slash-separated path under parent, made where it is missing.
+    public static GameObject Child(GameObject parent, string path)
+    {
+        Transform t = parent.transform;
+        foreach (string name in path.Split('/'))
+        {
+            Transform next = t.Find(name);
+            if (next == null)
+            {
+                next = new GameObject(name).transform;
+                next.SetParent(t, false);
+            }
+            t = next;
+        }
+        return t.gameObject;
+    }
+}
