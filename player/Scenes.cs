@@ -63,8 +63,9 @@ public static class Scenes
     }
 
     // The version list that the build puts in StreamingAssets/version/version.ab: version 1.0.0.0,
-    // one whole package, whose one file is the asset bundles' manifest bundle, left in
-    // StreamingAssets (no asset bundles are built, so it lists none).
+    // one whole package, whose files are the asset bundles' manifest bundle, left in
+    // StreamingAssets, and the custom assets' manifest bundle, copied to the data folder first (no
+    // asset bundles are built, so both list none).
     static void RegisterVersionList()
     {
         PlayerLoop.RegisterPrefab("version.ab/version", () =>
@@ -74,6 +75,7 @@ public static class Scenes
             version.packageType = PackageType.Whole;
             version.release = true;
             version.allVersionFiles.Add(new VersionFileData { file = Util.PlatformName, fileLocalType = FileLocationType.StreamingAssets });
+            version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
             return version.gameObject;
         });
     }

@@ -41,6 +41,8 @@ public class GuildProxy : Singleton<GuildProxy>
             {
                 SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildPanel);
             }
+            // 1 tells RoleManager's role-data load that this one is done.
+            yield return 1;
         }
     }
 

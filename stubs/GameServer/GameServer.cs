@@ -4,7 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request. Pushes carry sequence -1. No game rules are rebuilt.
+// filled from that request; the special activities' answer lists each one, closed. Pushes carry
+// sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -160,6 +161,12 @@ public class GameServer
         COSLoginResp login = resp as COSLoginResp;
         if (login != null)
             login.bHasRole = role != null;
+        // The special activities: each one the client knows, none of them open.
+        ACSGetSpecialActInfoResp special = resp as ACSGetSpecialActInfoResp;
+        if (special != null)
+            foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
+                if (type != 0)
+                    special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
     }

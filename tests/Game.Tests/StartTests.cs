@@ -1,0 +1,85 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// The start and the log-in job, against the stand-in game server and publisher service, driven as
+// a user would: clicks go to the panels' own widgets.
+[Collection("player loop")]
+public class StartTests
+{
+    static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
+    static T Panel<T>(string path) where T : Component
+    {
+        return SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(path, false);
+    }
+
+    static void Click(GameObject widget)
+    {
+        widget.SendMessage("OnClick");
+    }
+
+    // Frames at real time, as the player runs them, until done (or a minute has passed).
+    static void RunUntil(Func<bool> done, string what)
+    {
+        DateTime end = DateTime.UtcNow.AddMinutes(1);
+        while (!done())
+        {
+            Assert.True(DateTime.UtcNow < end, "timed out waiting for " + what);
+            PlayerLoop.RunFrame();
+            System.Threading.Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void GuestSignsInPicksTheZoneCreatesARoleAndReachesTheWorldMap()
+    {
+        TestTables.Build();
+        GameServer server = new GameServer();
+        server.Start(0);
+        int publisherPort = FreePort();
+        Publisher publisher = new Publisher(server, 1001, server.Port);
+        publisher.Start(publisherPort);
+        Environment.SetEnvironmentVariable("SDK_URL", "http://127.0.0.1:" + publisherPort);
+        try
+        {
+            Scenes.Start();
+            RunUntil(() => SingletonBehaviour<GameManager>.instance != null
+                && SingletonBehaviour<GameManager>.instance.state == GameState.Login
+                && SingletonMonoBehaviour<SDKManager>.instance.ZoneState == SDK_STATE.SDK_OK, "the Login state and the zone list");
+
+            LoginPanel login = Panel<LoginPanel>(UIPath.LoginPanel);
+            Click(login.m_ZoneBtn);
+            ChanelList zones = Panel<ChanelList>(UIPath.ChanelList_prefabName);
+            Click(zones.transform.Find("ChanelList/serverlist/Scroll View/Grid/0/btnlist").gameObject);
+            Click(zones.transform.Find("ChanelList/gamelist/Scroll View/Grid/1001/btnlist").gameObject);
+            Assert.Equal("Zone 1001", login.m_ZoneName.text);
+
+            Click(login.m_EnterBtn);
+            RunUntil(() => Panel<CreateRolePanel>(UIPath.CreateRolePanel) != null, "the create-role panel");
+            CreateRolePanel create = Panel<CreateRolePanel>(UIPath.CreateRolePanel);
+            create.m_NameInput.value = "Ada";
+            Click(create.m_CreateBtn);
+
+            RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap
+                && SingletonMonoBehaviour<RoleManager>.instance.LoadDataCount == 0, "the WorldMap state with the role data loaded");
+            Assert.Equal("Ada", SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Nick);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("SDK_URL", null);
+            publisher.Stop();
+            server.Stop();
+        }
+    }
+}
