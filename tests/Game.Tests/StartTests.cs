@@ -77,6 +77,7 @@ public class StartTests
         }
         finally
         {
+            if (NetMessageManager.Instance != null) NetMessageManager.Instance.CloseNet();
             Environment.SetEnvironmentVariable("SDK_URL", null);
             publisher.Stop();
             server.Stop();
