@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// The play modes as the game runs them: GamePlayManager.LoadGame picks the play type, the mode
+// control loads it (LoadGame) and starts it (StartGame), the viewer feeds the keys, and each judged
+// round comes back through GamePlayManager.RoundEnd, whose KeyResults CommitRoundResult sends
+// (nKeyInfo = combineKey, arrOption = combo).
+[Collection("player loop")]
+public class GamePlayTests
+{
+    const int TaikoSong = 41001, OsuSong = 51001, AuSong = 61001;
+    static readonly object s_lock = new object();
+
+    // The songs the charts below are played to: 120 bpm (a beat is 500 ms), first accent at 1 s.
+    static void Songs()
+    {
+        TestTables.Build();
+        lock (s_lock)
+        {
+            if (MusicInfoManager.instance.GetSongInfo(AuSong) != null) return;
+            foreach (int id in new[] { TaikoSong, OsuSong, AuSong })
+            {
+                MusicTableReader.instance.datas[new MusicTableReader.TKey(id)] = new MusicTableReader.TInfo
+                {
+                    key = new MusicTableReader.TKey(id), fileName = "song" + id, songName = "song", bpm = 120f,
+                    firstaccent = 1000, duration = 60, roundCount = 2, language = "1",
+                };
+            }
+            MusicInfoManager.instance.LoadMusicXML();
+        }
+    }
+
+    static KeyGoal Goal(int keyInfo, int pos = 0, BeatType beat = BeatType.enmBeatType_Normal)
+    {
+        return new KeyGoal { nKeyInfo = keyInfo, nPos = pos, beatType = beat };
+    }
+
+    static RoundGoal Round(params KeyGoal[] keys)
+    {
+        var round = new RoundGoal();
+        round.arrKeyList.AddRange(keys);
+        return round;
+    }
+
+    // GamePlayManager.LoadGame for a normal game of the song, then the play type's LoadGame as the
+    // mode control's LoadAssets calls it. The rounds judged from here on are collected.
+    static GamePlayManager Load(PlayType type, int song, List<RoundResult> rounds, params RoundGoal[] goals)
+    {
+        Songs();
+        GamePlayManager gpm = GamePlayManager.instance;
+        if (gpm == null)
+        {
+            new GameObject("GamePlayManager").AddComponent<GamePlayManager>();
+            gpm = GamePlayManager.instance;
+        }
+        gpm.clearLoadError();
+        var game = new GameInfo
+        {
+            nSongID = song, playType = type, gameMode = GamePlayMode.Normal,
+            playerInfos = new PlayerPublicInfo[0], round = new List<RoundGoal>(goals),
+        };
+        Assert.True(gpm.LoadGame(game), string.Join(";", gpm.GetLoadErrors()));
+        gpm.RoundEnd += rounds.Add;
+        gpm.gamePlayContrl.LoadGame(gpm.mGameInfo);
+        return gpm;
+    }
+
+    static void Unload(GamePlayManager gpm, List<RoundResult> rounds)
+    {
+        gpm.RoundEnd -= rounds.Add;
+        gpm.StopGame();
+    }
+
+    // ---- Au / AuNew ----
+
+    // Runs frames to the game time ms (since StartGame), driving the core on the fixed step as the
+    // Au panel's FixedUpdate does.
+    static void AuRunTo(AuNewMainCore core, float ms)
+    {
+        while (core.now < ms - 0.5f)
+        {
+            PlayerLoop.RunFrame(Mathf.Min(0.02f, (ms - core.now) / 1000f));
+            core.update();
+        }
+    }
+
+    [Fact]
+    public void AuNewRoundOfServerKeysEnteredInOrderWithTheBeatOnTimeCommitsEachKeyAsPerfect()
+    {
+        var rounds = new List<RoundResult>();
+        // Round 1: up (5), left (1), the beat (4); round 2: down (6). Round 1 starts at 1000 ms,
+        // its beat is due 4 beats later, at 3000 ms.
+        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
+            Round(Goal(5), Goal(1), Goal(4)), Round(Goal(6)));
+        try
+        {
+            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            manager.StartGame();
+            AuNewMainCore core = manager.core;
+
+            AuRunTo(core, 1100);
+            core.onHitKeyDown(AUKeyTypeEnum.UP);
+            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
+            AuRunTo(core, 3030);
+            core.onKeySpace2();
+
+            RoundResult round = Assert.Single(rounds);
+            Assert.Equal(1u, round.index);
+            Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) },
+                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
+            Assert.All(round.results, r => Assert.Equal(1, r.combo));
+        }
+        finally
+        {
+            Unload(gpm, rounds);
+        }
+    }
+}
