@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -71,6 +72,127 @@ public class GamePlayTests
     {
         gpm.RoundEnd -= rounds.Add;
         gpm.StopGame();
+    }
+
+    static T Manager<T>() where T : SingletonBehaviour<T>
+    {
+        if (SingletonBehaviour<T>.instance == null)
+        {
+            new GameObject(typeof(T).Name).AddComponent<T>();
+        }
+        return SingletonBehaviour<T>.instance;
+    }
+
+    // The play panel as its prefab lays it out: every widget and prefab field the inspector fills
+    // gets an object of its own under the panel (named as the field), and the given children are
+    // made along their paths. Awake runs once everything is in place.
+    static T Panel<T>(params string[] children) where T : MonoBehaviour
+    {
+        T panel = null;
+        PlayerLoop.LayOut(() =>
+        {
+            var go = new GameObject(typeof(T).Name);
+            panel = go.AddComponent<T>();
+            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (f.GetValue(panel) != null || f.FieldType.IsAbstract) continue;
+                if (f.FieldType == typeof(GameObject))
+                {
+                    f.SetValue(panel, Child(go, f.Name));
+                }
+                else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))
+                {
+                    f.SetValue(panel, Child(go, f.Name).AddComponent(f.FieldType));
+                }
+            }
+            foreach (string path in children) Child(go, path);
+        });
+        return panel;
+    }
+
+    // An object at path under root (made if missing), with a sprite and a tween as the panels'
+    // widgets have.
+    static GameObject Child(GameObject root, string path)
+    {
+        Transform t = root.transform;
+        foreach (string name in path.Split('/'))
+        {
+            Transform next = t.Find(name);
+            if (next == null)
+            {
+                var go = new GameObject(name);
+                go.AddComponent<UISprite>();
+                go.AddComponent<UIPlayTween>();
+                go.transform.parent = t;
+                next = go.transform;
+            }
+            t = next;
+        }
+        return t.gameObject;
+    }
+
+    // Plays the song's music from now on (the play types judge against the music clock).
+    static void PlayMusic()
+    {
+        Manager<AudioManager>().PlayBG(AudioClip.Create("song", 44100 * 60, 1, 44100, false), false);
+    }
+
+    static void RunTo(float startedAt, float ms)
+    {
+        while ((Time.time - startedAt) * 1000f < ms - 0.5f)
+        {
+            PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - (Time.time - startedAt)));
+        }
+    }
+
+    // ---- Taiko ----
+
+    static TaikoBelroRa TaikoPanel()
+    {
+        Manager<PoolAdmin>();
+        return Panel<TaikoBelroRa>("Box/Label", "Box/TimeLabel", "Box/bar/keyContainer", "Box/juddeUIContainer",
+            "CountDown", "Combo", "ComboNum", "ComboBox");
+    }
+
+    [Fact]
+    public void TaikoDrumsHitAtTheirBeatsAreJudgedByTimingCountComboAndCommitTheRound()
+    {
+        var rounds = new List<RoundResult>();
+        var combos = new List<int>();
+        // Round 0 of the server's chart: a left drum (1) at step 40 and a right drum (2) at step 48;
+        // the round ends at step 63. A step is 62.5 ms and the clock starts one step ahead, so the
+        // drums are due at 2562.5 and 3062.5 ms; the right one is hit 100 ms late.
+        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds, Round(Goal(1, 40), Goal(2, 48)));
+        gpm.ComboChange += combos.Add;
+        TaikoBelroRa panel = TaikoPanel();
+        try
+        {
+            PlayerLoop.RunFrame(0.02f);
+            float start = Time.time;
+            PlayMusic();
+            gpm.gamePlayContrl.StartGame();
+
+            RunTo(start, 2562.5f);
+            panel.onBtnPress(panel.LeftBtn, true);
+            panel.onBtnPress(panel.LeftBtn, false);
+            RunTo(start, 3162.5f);
+            panel.onBtnPress(panel.RightBtn, true);
+            panel.onBtnPress(panel.RightBtn, false);
+            RunTo(start, 4300);
+
+            Assert.Equal(new[] { 1, 2 }, combos);
+            RoundResult round = Assert.Single(rounds);
+            Assert.Equal(0u, round.index);
+            Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.GREAT) },
+                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
+            Assert.All(round.results, r => Assert.Equal(1, r.combo));
+        }
+        finally
+        {
+            gpm.ComboChange -= combos.Add;
+            Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
+        }
     }
 
     // ---- Au / AuNew ----
