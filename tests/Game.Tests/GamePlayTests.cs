@@ -68,6 +68,13 @@ public class GamePlayTests
         return gpm;
     }
 
+    // The mode control's StartGameAction for the local player: no cheat, then the play type starts.
+    static void Start(GamePlayManager gpm)
+    {
+        gpm.gamePlayContrl.SetCheatType(CheatType.None);
+        gpm.gamePlayContrl.StartGame();
+    }
+
     static void Unload(GamePlayManager gpm, List<RoundResult> rounds)
     {
         gpm.RoundEnd -= rounds.Add;
@@ -85,8 +92,8 @@ public class GamePlayTests
 
     // The play panel as its prefab lays it out: every widget and prefab field the inspector fills
     // gets an object of its own under the panel (named as the field), and the given children are
-    // made along their paths. Awake runs once everything is in place.
-    static T Panel<T>(params string[] children) where T : MonoBehaviour
+    // made along their paths (then lay adds the rest). Awake runs once everything is in place.
+    static T Panel<T>(System.Action<GameObject> lay, params string[] children) where T : MonoBehaviour
     {
         T panel = null;
         PlayerLoop.LayOut(() =>
@@ -102,10 +109,12 @@ public class GamePlayTests
                 }
                 else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))
                 {
-                    f.SetValue(panel, Child(go, f.Name).AddComponent(f.FieldType));
+                    GameObject child = Child(go, f.Name);
+                    f.SetValue(panel, child.GetComponent(f.FieldType) ?? child.AddComponent(f.FieldType));
                 }
             }
             foreach (string path in children) Child(go, path);
+            if (lay != null) lay(go);
         });
         return panel;
     }
@@ -150,7 +159,7 @@ public class GamePlayTests
     static TaikoBelroRa TaikoPanel()
     {
         Manager<PoolAdmin>();
-        return Panel<TaikoBelroRa>("Box/Label", "Box/TimeLabel", "Box/bar/keyContainer", "Box/juddeUIContainer",
+        return Panel<TaikoBelroRa>(null, "Box/Label", "Box/TimeLabel", "Box/bar/keyContainer", "Box/juddeUIContainer",
             "CountDown", "Combo", "ComboNum", "ComboBox");
     }
 
@@ -170,7 +179,7 @@ public class GamePlayTests
             PlayerLoop.RunFrame(0.02f);
             float start = Time.time;
             PlayMusic();
-            gpm.gamePlayContrl.StartGame();
+            Start(gpm);
 
             RunTo(start, 2562.5f);
             panel.onBtnPress(panel.LeftBtn, true);
@@ -192,6 +201,60 @@ public class GamePlayTests
             gpm.ComboChange -= combos.Add;
             Unload(gpm, rounds);
             Object.Destroy(panel.gameObject);
+        }
+    }
+
+    // ---- OSU ----
+
+    static KeyGoal OsuNote(int frame)
+    {
+        // A tap ring (key bits 0); options: frame, x, y, x1, y1, bpm_4x4, wayAngle, showFrame, offsetFrame.
+        KeyGoal goal = Goal(0);
+        goal.arrOption.AddRange(new[] { frame, 300, 220, 0, 0, 0, 0, 8, 0 });
+        return goal;
+    }
+
+    static OSUViewer OsuViewer()
+    {
+        Manager<PoolAdmin>();
+        return Panel<OSUViewer>(go => Child(go, "key/keyui").AddComponent<TweenScale>(), "key/zoom", "key/handArrow");
+    }
+
+    [Fact]
+    public void OsuRingTappedOnItsFrameIsPerfectAndARingLeftAloneMissesResettingTheCombo()
+    {
+        var rounds = new List<RoundResult>();
+        var combos = new List<int>();
+        // Two rings of the server's chart, at frames 16 and 24: a frame is a quarter beat
+        // (125 ms), so they are due at 2 s and 3 s of the music.
+        GamePlayManager gpm = Load(PlayType.OSUpiapia, OsuSong, rounds, Round(OsuNote(16), OsuNote(24)));
+        gpm.ComboChange += combos.Add;
+        OSUViewer viewer = null;
+        try
+        {
+            float start = Time.time;
+            PlayMusic();
+            Start(gpm);
+            viewer = OsuViewer();
+
+            RunTo(start, 2000);
+            var ring = (RingNormalKey)viewer.keyHash[16];
+            ring.OnClickKeyHandler(null, true);
+            Assert.Equal(1, combos[combos.Count - 1]);
+            RunTo(start, 4000);
+
+            Assert.Equal(0, combos[combos.Count - 1]);
+            RoundResult round = Assert.Single(rounds);
+            Assert.Equal(0u, round.index);
+            Assert.Equal(new[] { (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.PERFECT), (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.MISS) },
+                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
+            Assert.All(round.results, r => Assert.Equal(1, r.combo));
+        }
+        finally
+        {
+            gpm.ComboChange -= combos.Add;
+            Unload(gpm, rounds);
+            if (viewer != null) Object.Destroy(viewer.gameObject);
         }
     }
 
@@ -219,7 +282,7 @@ public class GamePlayTests
         try
         {
             var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
-            manager.StartGame();
+            Start(gpm);
             AuNewMainCore core = manager.core;
 
             AuRunTo(core, 1100);
