@@ -93,7 +93,7 @@ public class AuNewMainCore
             float hitTime = _rounds.hitTime(index);
             if (t > hitTime + goodTime)
             {
-                SetHitState(true, (int)(t - hitTime));
+                SetHitState(false, (int)(t - hitTime));
             }
             else if (_viewer != null)
             {

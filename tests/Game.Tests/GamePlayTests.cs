@@ -148,7 +148,7 @@ public class GamePlayTests
 
     static void RunTo(float startedAt, float ms)
     {
-        while ((Time.time - startedAt) * 1000f < ms - 0.5f)
+        while ((Time.time - startedAt) * 1000f < ms - 0.01f)
         {
             PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - (Time.time - startedAt)));
         }
@@ -195,6 +195,91 @@ public class GamePlayTests
             Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.GREAT) },
                 System.Array.ConvertAll(round.results, r => (int)r.combineKey));
             Assert.All(round.results, r => Assert.Equal(1, r.combo));
+        }
+        finally
+        {
+            gpm.ComboChange -= combos.Add;
+            Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
+        }
+    }
+
+    // A left drum press and release on the panel's left button.
+    static void Left(TaikoBelroRa panel)
+    {
+        panel.onBtnPress(panel.LeftBtn, true);
+        panel.onBtnPress(panel.LeftBtn, false);
+    }
+
+    [Fact]
+    public void TaikoGradesUnder80And140And200MsOfErrorEarlyOrLateAndIgnoresAPressMoreThan200MsEarly()
+    {
+        var rounds = new List<RoundResult>();
+        // Five left drums at steps 16, 24, 32, 40 and 48: due at 1062.5 ms and every 500 ms on.
+        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds,
+            Round(Goal(1, 16), Goal(1, 24), Goal(1, 32), Goal(1, 40), Goal(1, 48)));
+        TaikoBelroRa panel = TaikoPanel();
+        try
+        {
+            PlayerLoop.RunFrame(0.02f);
+            float start = Time.time;
+            PlayMusic();
+            Start(gpm);
+
+            float[] errors = { -79f, 81f, -139f, 141f, -199f };
+            for (int i = 0; i < errors.Length; i++)
+            {
+                float due = 1062.5f + 500f * i;
+                if (i == 4)
+                {
+                    RunTo(start, due - 205f);
+                    Left(panel);
+                    Assert.Equal(SoundEffectEnum.MISS, TaikoWayManager.instance.roundDic[0][4].destroyType);
+                }
+                RunTo(start, due + errors[i]);
+                Left(panel);
+            }
+
+            Assert.Equal(new[] { SoundEffectEnum.PERFECT_1, SoundEffectEnum.GREAT, SoundEffectEnum.GREAT, SoundEffectEnum.GOOD, SoundEffectEnum.GOOD },
+                TaikoWayManager.instance.roundDic[0].ConvertAll(k => k.destroyType));
+        }
+        finally
+        {
+            Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
+        }
+    }
+
+    [Fact]
+    public void TaikoWrongDrumAndADrumLeftToPassAreMissesThatResetTheCombo()
+    {
+        var rounds = new List<RoundResult>();
+        var combos = new List<int>();
+        // Left, right, left, right drums due at 1062.5, 1562.5, 2062.5 and 2562.5 ms.
+        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds,
+            Round(Goal(1, 16), Goal(2, 24), Goal(1, 32), Goal(2, 40)));
+        gpm.ComboChange += combos.Add;
+        TaikoBelroRa panel = TaikoPanel();
+        try
+        {
+            PlayerLoop.RunFrame(0.02f);
+            float start = Time.time;
+            PlayMusic();
+            Start(gpm);
+
+            RunTo(start, 1062.5f);
+            Left(panel);
+            RunTo(start, 1562.5f);
+            Left(panel);
+            RunTo(start, 2062.5f);
+            Left(panel);
+            RunTo(start, 4300f);
+
+            Assert.Equal(new[] { 1, 0, 1, 0 }, combos);
+            RoundResult round = Assert.Single(rounds);
+            Assert.Equal(new[] { KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT, KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_MISS,
+                KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT, KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_MISS },
+                System.Array.ConvertAll(round.results, r => r.combineKey));
         }
         finally
         {
@@ -258,13 +343,47 @@ public class GamePlayTests
         }
     }
 
+    [Fact]
+    public void OsuRingGradesWithin125And187And250MsOfItsFrameEarlyOrLateAndATapEarlierIsAMiss()
+    {
+        var rounds = new List<RoundResult>();
+        // Rings at frames 16, 24 ... 56: due at 2 s and every second on.
+        GamePlayManager gpm = Load(PlayType.OSUpiapia, OsuSong, rounds,
+            Round(OsuNote(16), OsuNote(24), OsuNote(32), OsuNote(40), OsuNote(48), OsuNote(56)));
+        OSUViewer viewer = null;
+        try
+        {
+            float start = Time.time;
+            PlayMusic();
+            Start(gpm);
+            viewer = OsuViewer();
+
+            float[] errors = { -120f, 130f, -185f, 190f, -245f, -255f };
+            for (int i = 0; i < errors.Length; i++)
+            {
+                RunTo(start, 2000f + 1000f * i + errors[i]);
+                ((RingNormalKey)viewer.keyHash[16 + 8 * i]).OnClickKeyHandler(null, true);
+            }
+            RunTo(start, 8500f);
+
+            var results = new List<KeyInfo>();
+            foreach (RoundResult round in rounds) results.AddRange(System.Array.ConvertAll(round.results, r => r.result));
+            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.GREAT, KeyInfo.GREAT, KeyInfo.GOOD, KeyInfo.GOOD, KeyInfo.MISS }, results);
+        }
+        finally
+        {
+            Unload(gpm, rounds);
+            if (viewer != null) Object.Destroy(viewer.gameObject);
+        }
+    }
+
     // ---- Au / AuNew ----
 
     // Runs frames to the game time ms (since StartGame), driving the core on the fixed step as the
     // Au panel's FixedUpdate does.
     static void AuRunTo(AuNewMainCore core, float ms)
     {
-        while (core.now < ms - 0.5f)
+        while (core.now < ms - 0.01f)
         {
             PlayerLoop.RunFrame(Mathf.Min(0.02f, (ms - core.now) / 1000f));
             core.update();
@@ -296,6 +415,84 @@ public class GamePlayTests
             Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) },
                 System.Array.ConvertAll(round.results, r => (int)r.combineKey));
             Assert.All(round.results, r => Assert.Equal(1, r.combo));
+        }
+        finally
+        {
+            Unload(gpm, rounds);
+        }
+    }
+
+
+    [Fact]
+    public void AuBeatGradesWithin60And110And160MsOfItsMomentEarlyOrLate()
+    {
+        var rounds = new List<RoundResult>();
+        var goals = new RoundGoal[6];
+        for (int i = 0; i < goals.Length; i++) goals[i] = Round(Goal(5));
+        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds, goals);
+        try
+        {
+            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            Start(gpm);
+            AuNewMainCore core = manager.core;
+
+            // Round i (from 1) starts at 1000 + (i - 1) * 4000 ms; its beat is due 2000 ms later.
+            float[] errors = { -59f, 62f, -109f, 112f, -158f, 162f };
+            for (int i = 0; i < errors.Length; i++)
+            {
+                float due = 3000f + 4000f * i;
+                AuRunTo(core, due - 1500f);
+                core.onHitKeyDown(AUKeyTypeEnum.UP);
+                AuRunTo(core, due + errors[i]);
+                core.onKeySpace2();
+            }
+
+            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.GREAT, KeyInfo.GREAT, KeyInfo.GOOD, KeyInfo.GOOD, KeyInfo.MISS },
+                rounds.ConvertAll(r => Assert.Single(r.results).result));
+        }
+        finally
+        {
+            Unload(gpm, rounds);
+        }
+    }
+
+    [Fact]
+    public void AuWrongKeyStartsTheRowOverAndARoundWithKeysMissingOrNoBeatIsAMiss()
+    {
+        var rounds = new List<RoundResult>();
+        // Rounds of up-left: entered with a wrong key in between; entered only in part; entered
+        // with no beat.
+        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
+            Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)));
+        try
+        {
+            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            Start(gpm);
+            AuNewMainCore core = manager.core;
+
+            AuRunTo(core, 1500f);
+            core.onHitKeyDown(AUKeyTypeEnum.UP);
+            core.onHitKeyDown(AUKeyTypeEnum.DOWN);
+            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
+            Assert.Empty(core.matchKeys);
+            core.onHitKeyDown(AUKeyTypeEnum.UP);
+            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
+            AuRunTo(core, 3000f);
+            core.onKeySpace2();
+
+            AuRunTo(core, 5500f);
+            core.onHitKeyDown(AUKeyTypeEnum.UP);
+            AuRunTo(core, 7000f);
+            core.onKeySpace2();
+
+            AuRunTo(core, 9500f);
+            core.onHitKeyDown(AUKeyTypeEnum.UP);
+            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
+            AuRunTo(core, 11200f);
+
+            Assert.Equal(new[] { RoundHitState.PERFECT, RoundHitState.MISS, RoundHitState.MISS },
+                System.Array.ConvertAll(core.rounds.rounds, r => r.state)[1..]);
+            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.MISS, KeyInfo.MISS }, rounds.ConvertAll(r => r.results[0].result));
         }
         finally
         {
