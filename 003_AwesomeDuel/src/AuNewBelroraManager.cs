@@ -86,6 +86,11 @@ public class AuNewBelroraManager : BasePlayTypeManager<AuNewBelroraManager>
         {
             core.m_RoundEndAction = SendKeysResultToServer;
         }
+        // The play panel, already added by the mode control or the guide, takes the core (AuStart).
+        foreach (AuNewBelroraPanel panel in FindObjectsOfType<AuNewBelroraPanel>())
+        {
+            panel.AuStart();
+        }
         setIView(mView, null);
         core.startUp();
     }

@@ -114,6 +114,11 @@ public class AuNewMainCore
 
     private void beginRound(int index)
     {
+        if (_viewer != null && _rounds.currentRound.type == AURoundTypeEnum.SHOW_TIME)
+        {
+            // The round before was the dancers' show time: it ends as this one starts.
+            _viewer.showTimeOverHandler();
+        }
         _rounds.currentIndex = index;
         currentRoundState = RoundHitState.NONE;
         matchKeys = new ArrayList();

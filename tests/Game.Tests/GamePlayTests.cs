@@ -102,10 +102,15 @@ public class GamePlayTests
             panel = go.AddComponent<T>();
             foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (f.GetValue(panel) != null || f.FieldType.IsAbstract) continue;
+                if ((f.GetValue(panel) != null && f.FieldType != typeof(GameObject[])) || f.FieldType.IsAbstract) continue;
                 if (f.FieldType == typeof(GameObject))
                 {
                     f.SetValue(panel, Child(go, f.Name));
+                }
+                else if (f.FieldType == typeof(GameObject[]))
+                {
+                    var prefabs = (GameObject[])f.GetValue(panel);
+                    for (int i = 0; i < prefabs.Length; i++) prefabs[i] = prefabs[i] ?? Child(go, f.Name + i);
                 }
                 else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))
                 {
@@ -390,25 +395,41 @@ public class GamePlayTests
         }
     }
 
+    static AuNewBelroraPanel AuPanel()
+    {
+        Manager<PoolAdmin>();
+        return Panel<AuNewBelroraPanel>(go =>
+        {
+            Child(go, "resultUI/resultPX/value").AddComponent<UILabel>();
+            Child(go, "keyArea").AddComponent<TweenAlpha>();
+        }, "resultUI/result", "KeyUI/auKeyBg");
+    }
+
+    static void Press(GameObject button)
+    {
+        UIEventListener.Get(button).onPress(button, true);
+        UIEventListener.Get(button).onPress(button, false);
+    }
+
     [Fact]
-    public void AuNewRoundOfServerKeysEnteredInOrderWithTheBeatOnTimeCommitsEachKeyAsPerfect()
+    public void AuNewRoundOfServerKeysEnteredOnThePanelWithTheBeatOnTimeCommitsEachKeyAsPerfect()
     {
         var rounds = new List<RoundResult>();
         // Round 1: up (5), left (1), the beat (4); round 2: down (6). Round 1 starts at 1000 ms,
         // its beat is due 4 beats later, at 3000 ms.
         GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
             Round(Goal(5), Goal(1), Goal(4)), Round(Goal(6)));
+        AuNewBelroraPanel panel = AuPanel();
         try
         {
-            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            float start = Time.time;
             Start(gpm);
-            AuNewMainCore core = manager.core;
 
-            AuRunTo(core, 1100);
-            core.onHitKeyDown(AUKeyTypeEnum.UP);
-            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
-            AuRunTo(core, 3030);
-            core.onKeySpace2();
+            RunTo(start, 1100);
+            Press(panel.hitUp);
+            Press(panel.hitLeft);
+            RunTo(start, 3030);
+            Press(panel.beat);
 
             RoundResult round = Assert.Single(rounds);
             Assert.Equal(1u, round.index);
@@ -419,9 +440,41 @@ public class GamePlayTests
         finally
         {
             Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
         }
     }
 
+    [Fact]
+    public void AuNewShowTimeRoundRaisesShowTimeOnThePanelAndTheNextRoundEndsIt()
+    {
+        Manager<UIManager>();
+        Manager<CameraManager>();
+        var rounds = new List<RoundResult>();
+        var shows = new List<bool>();
+        // Round 1 is the dancers' show time (a scene beat), round 2 starts at 5000 ms.
+        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
+            Round(Goal(0, 0, BeatType.secen)), Round(Goal(5)));
+        gpm.ShowTime += shows.Add;
+        AuNewBelroraPanel panel = AuPanel();
+        try
+        {
+            float start = Time.time;
+            Start(gpm);
+
+            RunTo(start, 1100);
+            Assert.Equal(new[] { true }, shows);
+            Assert.Equal(1000f, panel.transform.position.x);
+            RunTo(start, 5100);
+            Assert.Equal(new[] { true, false }, shows);
+            Assert.Equal(0f, panel.transform.position.x);
+        }
+        finally
+        {
+            gpm.ShowTime -= shows.Add;
+            Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
+        }
+    }
 
     [Fact]
     public void AuBeatGradesWithin60And110And160MsOfItsMomentEarlyOrLate()
