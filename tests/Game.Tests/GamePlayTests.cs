@@ -45,18 +45,32 @@ public class GamePlayTests
         return round;
     }
 
+    static GamePlayManager Gpm()
+    {
+        Songs();
+        if (GamePlayManager.instance == null)
+        {
+            new GameObject("GamePlayManager").AddComponent<GamePlayManager>();
+        }
+        GamePlayManager.instance.clearLoadError();
+        return GamePlayManager.instance;
+    }
+
+    [Fact]
+    public void LoadGameRefusesASongNotInTheTableAndAPlayTypeWithNoManager()
+    {
+        GamePlayManager gpm = Gpm();
+        Assert.False(gpm.LoadGame(new GameInfo { nSongID = 49999, playType = PlayType.Taiko, playerInfos = new PlayerPublicInfo[0] }));
+        Assert.False(gpm.LoadGame(new GameInfo { nSongID = TaikoSong, playType = PlayType.None, playerInfos = new PlayerPublicInfo[0] }));
+        Assert.Equal(new[] { "LoadGame: Don't found song (49999)", "LoadGame: PlayType is error (None)" }, gpm.GetLoadErrors());
+        gpm.clearLoadError();
+    }
+
     // GamePlayManager.LoadGame for a normal game of the song, then the play type's LoadGame as the
     // mode control's LoadAssets calls it. The rounds judged from here on are collected.
     static GamePlayManager Load(PlayType type, int song, List<RoundResult> rounds, params RoundGoal[] goals)
     {
-        Songs();
-        GamePlayManager gpm = GamePlayManager.instance;
-        if (gpm == null)
-        {
-            new GameObject("GamePlayManager").AddComponent<GamePlayManager>();
-            gpm = GamePlayManager.instance;
-        }
-        gpm.clearLoadError();
+        GamePlayManager gpm = Gpm();
         var game = new GameInfo
         {
             nSongID = song, playType = type, gameMode = GamePlayMode.Normal,
