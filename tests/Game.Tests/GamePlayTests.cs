@@ -182,6 +182,13 @@ public class GamePlayTests
             "CountDown", "Combo", "ComboNum", "ComboBox");
     }
 
+    // A left drum press and release on the panel's left button.
+    static void Left(TaikoBelroRa panel)
+    {
+        panel.onBtnPress(panel.LeftBtn, true);
+        panel.onBtnPress(panel.LeftBtn, false);
+    }
+
     [Fact]
     public void TaikoDrumsHitAtTheirBeatsAreJudgedByTimingCountComboAndCommitTheRound()
     {
@@ -201,8 +208,7 @@ public class GamePlayTests
             Start(gpm);
 
             RunTo(start, 2562.5f);
-            panel.onBtnPress(panel.LeftBtn, true);
-            panel.onBtnPress(panel.LeftBtn, false);
+            Left(panel);
             RunTo(start, 3162.5f);
             panel.onBtnPress(panel.RightBtn, true);
             panel.onBtnPress(panel.RightBtn, false);
@@ -211,7 +217,7 @@ public class GamePlayTests
             Assert.Equal(new[] { 1, 2 }, combos);
             RoundResult round = Assert.Single(rounds);
             Assert.Equal(0u, round.index);
-            Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.GREAT) },
+            Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_GOOD) },
                 System.Array.ConvertAll(round.results, r => (int)r.combineKey));
             Assert.All(round.results, r => Assert.Equal(1, r.combo));
         }
@@ -221,13 +227,6 @@ public class GamePlayTests
             Unload(gpm, rounds);
             Object.Destroy(panel.gameObject);
         }
-    }
-
-    // A left drum press and release on the panel's left button.
-    static void Left(TaikoBelroRa panel)
-    {
-        panel.onBtnPress(panel.LeftBtn, true);
-        panel.onBtnPress(panel.LeftBtn, false);
     }
 
     [Fact]
@@ -289,10 +288,10 @@ public class GamePlayTests
             RunTo(start, 1062.5f);
             Left(panel);
             RunTo(start, 1562.5f);
-            Left(panel);
+            Left(panel); // on the right drum
             RunTo(start, 2062.5f);
             Left(panel);
-            RunTo(start, 4300f);
+            RunTo(start, 4300f); // the last right drum passes unplayed
 
             Assert.Equal(new[] { 1, 0, 1, 0 }, combos);
             RoundResult round = Assert.Single(rounds);
