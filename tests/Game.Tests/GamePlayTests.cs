@@ -397,24 +397,15 @@ public class GamePlayTests
 
     // ---- Au / AuNew ----
 
-    // Runs frames to the game time ms (since StartGame), driving the core on the fixed step as the
-    // Au panel's FixedUpdate does.
-    static void AuRunTo(AuNewMainCore core, float ms)
-    {
-        while (core.now < ms - 0.01f)
-        {
-            PlayerLoop.RunFrame(Mathf.Min(0.02f, (ms - core.now) / 1000f));
-            core.update();
-        }
-    }
-
     static AuNewBelroraPanel AuPanel()
     {
         Manager<PoolAdmin>();
+        Manager<AudioManager>();
         return Panel<AuNewBelroraPanel>(go =>
         {
             Child(go, "resultUI/resultPX/value").AddComponent<UILabel>();
             Child(go, "keyArea").AddComponent<TweenAlpha>();
+            Child(go, "keyContainer").AddComponent<MissEffect>();
         }, "resultUI/result", "KeyUI/auKeyBg");
     }
 
@@ -460,7 +451,9 @@ public class GamePlayTests
     [Fact]
     public void AuNewShowTimeRoundRaisesShowTimeOnThePanelAndTheNextRoundEndsIt()
     {
-        Manager<UIManager>();
+        // The show time's end restores the UI camera through these; the UI manager's boot (its
+        // Start: splash and version check) is not run here.
+        Manager<UIManager>().enabled = false;
         Manager<CameraManager>();
         var rounds = new List<RoundResult>();
         var shows = new List<bool>();
@@ -496,21 +489,22 @@ public class GamePlayTests
         var goals = new RoundGoal[6];
         for (int i = 0; i < goals.Length; i++) goals[i] = Round(Goal(5));
         GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds, goals);
+        AuNewBelroraPanel panel = AuPanel();
         try
         {
-            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            float start = Time.time;
             Start(gpm);
-            AuNewMainCore core = manager.core;
+            AuNewMainCore core = ((AuNewBelroraManager)gpm.gamePlayContrl).core;
 
             // Round i (from 1) starts at 1000 + (i - 1) * 4000 ms; its beat is due 2000 ms later.
             float[] errors = { -59f, 62f, -109f, 112f, -158f, 162f };
             for (int i = 0; i < errors.Length; i++)
             {
                 float due = 3000f + 4000f * i;
-                AuRunTo(core, due - 1500f);
-                core.onHitKeyDown(AUKeyTypeEnum.UP);
-                AuRunTo(core, due + errors[i]);
-                core.onKeySpace2();
+                RunTo(start, due - 1500f);
+                Press(panel.hitUp);
+                RunTo(start, due + errors[i]);
+                Press(panel.beat);
             }
 
             Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.GREAT, KeyInfo.GREAT, KeyInfo.GOOD, KeyInfo.GOOD, KeyInfo.MISS },
@@ -519,6 +513,7 @@ public class GamePlayTests
         finally
         {
             Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
         }
     }
 
@@ -530,31 +525,32 @@ public class GamePlayTests
         // with no beat.
         GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
             Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)));
+        AuNewBelroraPanel panel = AuPanel();
         try
         {
-            var manager = (AuNewBelroraManager)gpm.gamePlayContrl;
+            float start = Time.time;
             Start(gpm);
-            AuNewMainCore core = manager.core;
+            AuNewMainCore core = ((AuNewBelroraManager)gpm.gamePlayContrl).core;
 
-            AuRunTo(core, 1500f);
-            core.onHitKeyDown(AUKeyTypeEnum.UP);
-            core.onHitKeyDown(AUKeyTypeEnum.DOWN);
-            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
+            RunTo(start, 1500f);
+            Press(panel.hitUp);
+            Press(panel.hitDown);
+            Press(panel.hitLeft);
             Assert.Empty(core.matchKeys);
-            core.onHitKeyDown(AUKeyTypeEnum.UP);
-            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
-            AuRunTo(core, 3000f);
-            core.onKeySpace2();
+            Press(panel.hitUp);
+            Press(panel.hitLeft);
+            RunTo(start, 3000f);
+            Press(panel.beat);
 
-            AuRunTo(core, 5500f);
-            core.onHitKeyDown(AUKeyTypeEnum.UP);
-            AuRunTo(core, 7000f);
-            core.onKeySpace2();
+            RunTo(start, 5500f);
+            Press(panel.hitUp);
+            RunTo(start, 7000f);
+            Press(panel.beat);
 
-            AuRunTo(core, 9500f);
-            core.onHitKeyDown(AUKeyTypeEnum.UP);
-            core.onHitKeyDown(AUKeyTypeEnum.LEFT);
-            AuRunTo(core, 11200f);
+            RunTo(start, 9500f);
+            Press(panel.hitUp);
+            Press(panel.hitLeft);
+            RunTo(start, 11200f);
 
             Assert.Equal(new[] { RoundHitState.PERFECT, RoundHitState.MISS, RoundHitState.MISS },
                 System.Array.ConvertAll(core.rounds.rounds, r => r.state)[1..]);
@@ -563,6 +559,7 @@ public class GamePlayTests
         finally
         {
             Unload(gpm, rounds);
+            Object.Destroy(panel.gameObject);
         }
     }
 }
