@@ -10,7 +10,8 @@ using UnityEngine;
 /// end of the bar, availableBMPCount beats after the round's start. The beat is graded on its
 /// distance from that moment (PERFECT within perfectTime, GREAT within greatTime, GOOD within
 /// goodTime, in ms); a beat with keys still missing, or no beat by goodTime after the moment, is
-/// a MISS. Each judged round is handed on as a RoundResult of its keys.
+/// a MISS. Each judged round is handed on as a RoundResult of its keys. A show-time round has
+/// nothing to enter; it ends when the next round starts.
 /// While teaching, the guide lays out the rounds and reports the beat itself (SetHitState).
 /// </summary>
 public class AuNewMainCore
