@@ -12,25 +12,11 @@ using Xunit;
 public class GamePlayTests
 {
     const int TaikoSong = 41001, OsuSong = 51001, AuSong = 61001;
-    static readonly object s_lock = new object();
-
-    // The songs the charts below are played to: 120 bpm (a beat is 500 ms), first accent at 1 s.
+    // The songs the charts below are played to (the shipped music table: 120 bpm, a beat is 500 ms,
+    // first accent at 1 s), loaded by the game's start.
     static void Songs()
     {
-        TestTables.Build();
-        lock (s_lock)
-        {
-            if (MusicInfoManager.instance.GetSongInfo(AuSong) != null) return;
-            foreach (int id in new[] { TaikoSong, OsuSong, AuSong })
-            {
-                MusicTableReader.instance.datas[new MusicTableReader.TKey(id)] = new MusicTableReader.TInfo
-                {
-                    key = new MusicTableReader.TKey(id), fileName = "song" + id, songName = "song", bpm = 120f,
-                    firstaccent = 1000, duration = 60, roundCount = 2, language = "1",
-                };
-            }
-            MusicInfoManager.instance.LoadMusicXML();
-        }
+        TestGame.Boot();
     }
 
     static KeyGoal Goal(int keyInfo, int pos = 0, BeatType beat = BeatType.enmBeatType_Normal)

@@ -7,9 +7,12 @@ using Xunit;
 
 // The start and the log-in job, against the stand-in game server and publisher service, driven as
 // a user would: clicks go to the panels' own widgets.
-[Collection("player loop")]
-public class StartTests
+// The game started once for the test run, as the player starts it, against the stand-in game server
+// and publisher service: up to the Login state with the zone list fetched.
+public static class TestGame
 {
+    static bool s_booted;
+
     static int FreePort()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -19,6 +22,38 @@ public class StartTests
         return port;
     }
 
+    public static void Boot()
+    {
+        if (s_booted) return;
+        s_booted = true;
+        TestTables.Build();
+        GameServer server = new GameServer();
+        server.Start(0);
+        int publisherPort = FreePort();
+        new Publisher(server, 1001, server.Port).Start(publisherPort);
+        Environment.SetEnvironmentVariable("SDK_URL", "http://127.0.0.1:" + publisherPort);
+        Scenes.Start();
+        RunUntil(() => SingletonBehaviour<GameManager>.instance != null
+            && SingletonBehaviour<GameManager>.instance.state == GameState.Login
+            && SingletonMonoBehaviour<SDKManager>.instance.ZoneState == SDK_STATE.SDK_OK, "the Login state and the zone list");
+    }
+
+    // Frames at real time, as the player runs them, until done (or a minute has passed).
+    public static void RunUntil(Func<bool> done, string what)
+    {
+        DateTime end = DateTime.UtcNow.AddMinutes(1);
+        while (!done())
+        {
+            Assert.True(DateTime.UtcNow < end, "timed out waiting for " + what);
+            PlayerLoop.RunFrame();
+            System.Threading.Thread.Sleep(5);
+        }
+    }
+}
+
+[Collection("player loop")]
+public class StartTests
+{
     static T Panel<T>(string path) where T : Component
     {
         return SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(path, false);
@@ -29,35 +64,17 @@ public class StartTests
         widget.SendMessage("OnClick");
     }
 
-    // Frames at real time, as the player runs them, until done (or a minute has passed).
     static void RunUntil(Func<bool> done, string what)
     {
-        DateTime end = DateTime.UtcNow.AddMinutes(1);
-        while (!done())
-        {
-            Assert.True(DateTime.UtcNow < end, "timed out waiting for " + what);
-            PlayerLoop.RunFrame();
-            System.Threading.Thread.Sleep(5);
-        }
+        TestGame.RunUntil(done, what);
     }
 
     [Fact]
     public void GuestSignsInPicksTheZoneCreatesARoleAndReachesTheWorldMap()
     {
-        TestTables.Build();
-        GameServer server = new GameServer();
-        server.Start(0);
-        int publisherPort = FreePort();
-        Publisher publisher = new Publisher(server, 1001, server.Port);
-        publisher.Start(publisherPort);
-        Environment.SetEnvironmentVariable("SDK_URL", "http://127.0.0.1:" + publisherPort);
+        TestGame.Boot();
         try
         {
-            Scenes.Start();
-            RunUntil(() => SingletonBehaviour<GameManager>.instance != null
-                && SingletonBehaviour<GameManager>.instance.state == GameState.Login
-                && SingletonMonoBehaviour<SDKManager>.instance.ZoneState == SDK_STATE.SDK_OK, "the Login state and the zone list");
-
             LoginPanel login = Panel<LoginPanel>(UIPath.LoginPanel);
             Click(login.m_ZoneBtn);
             ChanelList zones = Panel<ChanelList>(UIPath.ChanelList_prefabName);
@@ -77,10 +94,7 @@ public class StartTests
         }
         finally
         {
-            if (NetMessageManager.Instance != null) NetMessageManager.Instance.CloseNet();
-            Environment.SetEnvironmentVariable("SDK_URL", null);
-            publisher.Stop();
-            server.Stop();
+            NetMessageManager.Instance.CloseNet();
         }
     }
 }
