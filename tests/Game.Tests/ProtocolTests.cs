@@ -10,10 +10,9 @@ using RALSAVO;
 using Xunit;
 
 // NetBuffer, MessageMap and MessageDispatcher keep static state, so these run one at a time.
-[CollectionDefinition("network", DisableParallelization = true)]
-public class NetworkCollection { }
 
-[Collection("network")]
+// The network is static (one connection, one dispatcher), shared with the started game's session.
+[Collection("player loop")]
 public class ProtocolTests
 {
     static byte[] ReadExact(Stream s, int n)
@@ -53,7 +52,8 @@ public class ProtocolTests
         NetBuffer.Clear(false);
         MessageDispatcher.Clear(false);
         var got = new List<MessageInfo>();
-        MessageDispatcher.callBack = m => got.Add(m);
+        MessageDispatcher.OnMessage gameCallBack = MessageDispatcher.callBack;
+        MessageDispatcher.callBack = m => { if (m.data is COSHeartBeatResp) got.Add(m); };
 
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -119,7 +119,7 @@ public class ProtocolTests
             net.closeThread();
             logic.Stop();
             listener.Stop();
-            MessageDispatcher.callBack = null;
+            MessageDispatcher.callBack = gameCallBack;
         }
     }
 

@@ -38,6 +38,41 @@ public static class TestGame
             && SingletonMonoBehaviour<SDKManager>.instance.ZoneState == SDK_STATE.SDK_OK, "the Login state and the zone list");
     }
 
+    public static T Panel<T>(string path) where T : Component
+    {
+        return SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(path, false);
+    }
+
+    // A click as NGUI hands it to the widget.
+    public static void Click(GameObject widget)
+    {
+        widget.SendMessage("OnClick");
+    }
+
+    // The log-in job as a user drives it, once for the test run: the zone list's zone, enter, a role
+    // named Ada, create; it ends in the WorldMap state with the role data loaded and the connection
+    // to the stand-in server open.
+    public static void LogIn()
+    {
+        Boot();
+        if (SingletonMonoBehaviour<RoleManager>.instance.isLogin) return;
+        LoginPanel login = Panel<LoginPanel>(UIPath.LoginPanel);
+        Click(login.m_ZoneBtn);
+        ChanelList zones = Panel<ChanelList>(UIPath.ChanelList_prefabName);
+        Click(zones.transform.Find("ChanelList/serverlist/Scroll View/Grid/0/btnlist").gameObject);
+        Click(zones.transform.Find("ChanelList/gamelist/Scroll View/Grid/1001/btnlist").gameObject);
+        Assert.Equal("Zone 1001", login.m_ZoneName.text);
+
+        Click(login.m_EnterBtn);
+        RunUntil(() => Panel<CreateRolePanel>(UIPath.CreateRolePanel) != null, "the create-role panel");
+        CreateRolePanel create = Panel<CreateRolePanel>(UIPath.CreateRolePanel);
+        create.m_NameInput.value = "Ada";
+        Click(create.m_CreateBtn);
+
+        RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap
+            && SingletonMonoBehaviour<RoleManager>.instance.LoadDataCount == 0, "the WorldMap state with the role data loaded");
+    }
+
     // Frames at real time, as the player runs them, until done (or a minute has passed).
     public static void RunUntil(Func<bool> done, string what)
     {
@@ -54,47 +89,11 @@ public static class TestGame
 [Collection("player loop")]
 public class StartTests
 {
-    static T Panel<T>(string path) where T : Component
-    {
-        return SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(path, false);
-    }
-
-    static void Click(GameObject widget)
-    {
-        widget.SendMessage("OnClick");
-    }
-
-    static void RunUntil(Func<bool> done, string what)
-    {
-        TestGame.RunUntil(done, what);
-    }
-
     [Fact]
     public void GuestSignsInPicksTheZoneCreatesARoleAndReachesTheWorldMap()
     {
-        TestGame.Boot();
-        try
-        {
-            LoginPanel login = Panel<LoginPanel>(UIPath.LoginPanel);
-            Click(login.m_ZoneBtn);
-            ChanelList zones = Panel<ChanelList>(UIPath.ChanelList_prefabName);
-            Click(zones.transform.Find("ChanelList/serverlist/Scroll View/Grid/0/btnlist").gameObject);
-            Click(zones.transform.Find("ChanelList/gamelist/Scroll View/Grid/1001/btnlist").gameObject);
-            Assert.Equal("Zone 1001", login.m_ZoneName.text);
-
-            Click(login.m_EnterBtn);
-            RunUntil(() => Panel<CreateRolePanel>(UIPath.CreateRolePanel) != null, "the create-role panel");
-            CreateRolePanel create = Panel<CreateRolePanel>(UIPath.CreateRolePanel);
-            create.m_NameInput.value = "Ada";
-            Click(create.m_CreateBtn);
-
-            RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap
-                && SingletonMonoBehaviour<RoleManager>.instance.LoadDataCount == 0, "the WorldMap state with the role data loaded");
-            Assert.Equal("Ada", SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Nick);
-        }
-        finally
-        {
-            NetMessageManager.Instance.CloseNet();
-        }
+        TestGame.LogIn();
+        Assert.Equal(GameState.WorldMap, SingletonBehaviour<GameManager>.instance.state);
+        Assert.Equal("Ada", SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Nick);
     }
 }
