@@ -63,7 +63,7 @@ public static class Scenes
     }
 
     // The version list that the build puts in StreamingAssets/version/version.ab: version 1.0.0.0,
-    // one whole package, whose files are the asset bundles' manifest bundle, left in
+    // one whole package ("package"), whose files are the asset bundles' manifest bundle, left in
     // StreamingAssets, and the custom assets' manifest bundle, copied to the data folder first (no
     // asset bundles are built, so both list none).
     static void RegisterVersionList()
@@ -73,6 +73,7 @@ public static class Scenes
             VersionData version = new GameObject("version").AddComponent<VersionData>();
             version.versionInfo.FromString("1.0.0.0");
             version.packageType = PackageType.Whole;
+            version.packageBaseName = "package";
             version.release = true;
             version.allVersionFiles.Add(new VersionFileData { file = Util.PlatformName, fileLocalType = FileLocationType.StreamingAssets });
             version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
@@ -80,17 +81,18 @@ public static class Scenes
         });
     }
 
-    // Each UIPath prefab whose name is a panel class is an object holding that panel, with a child
-    // for each of the panel's public widget fields, bound as in the inspector. ChanelList, which
-    // looks its widgets up by path, gets those children.
+    // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
+    // BasePanel), with a child for each of the panel's public widget fields, bound as in the
+    // inspector. ChanelList, which looks its widgets up by path, gets those children.
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
         {
             string path = field.GetValue(null) as string;
-            Type type = path == null ? null : typeof(BasePanel).Assembly.GetType(Path.GetFileName(path));
-            if (type != null && typeof(BasePanel).IsAssignableFrom(type))
-                PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
+            if (path == null) continue;
+            Type type = typeof(BasePanel).Assembly.GetType(Path.GetFileName(path));
+            if (type == null || !typeof(BasePanel).IsAssignableFrom(type)) type = typeof(BasePanel);
+            PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
         }
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
         {
