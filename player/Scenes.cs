@@ -82,7 +82,8 @@ public static class Scenes
 
     // Each UIPath prefab whose name is a panel class is an object holding that panel, with a child
     // for each of the panel's public widget fields, bound as in the inspector. ChanelList, which
-    // looks its widgets up by path, gets those children.
+    // looks its widgets up by path, gets those children; so do the toast template of MessagePanel
+    // (its label and the purchase effect's "sprite") and CreateGuildPanel's inputs (their "Label").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -118,7 +119,25 @@ public static class Scenes
 
     static GameObject BuildPanel(Type type)
     {
+        if (type == typeof(MessagePanel))
+            return BuildPanel(type, go =>
+            {
+                Child(go, "RenderTemp/Label").AddComponent<UILabel>();
+                Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
+            });
+        if (type == typeof(CreateGuildPanel))
+            return BuildPanel(type, go =>
+            {
+                Child(go, "m_NameInput/Label").AddComponent<UILabel>();
+                Child(go, "m_Declaration/Label").AddComponent<UILabel>();
+            });
+        return BuildPanel(type, go => { });
+    }
+
+    static GameObject BuildPanel(Type type, Action<GameObject> layOut)
+    {
         GameObject go = new GameObject(type.Name);
+        layOut(go);
         Component panel = go.AddComponent(type);
         foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
         {

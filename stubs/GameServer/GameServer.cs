@@ -4,7 +4,11 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed. Pushes carry
+// filled from that request; the special activities' answer lists each one, closed. A message the
+// server makes up inside an answer (one no source gives) is filled from the request, then from the
+// connection's earlier requests (the latest of each type, latest first), so a guild the client
+// created is the one it is told it is in. A test may add to a reply type's answers what the
+// server's own data would hold (the mail in an inbox); the server keeps none. Pushes carry
 // sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
@@ -30,6 +34,7 @@ public class GameServer
     Dictionary<ushort, Type> reqTypes = new Dictionary<ushort, Type>();
     Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
     Dictionary<string, Role> roles = new Dictionary<string, Role>();
+    Dictionary<Type, Action<object>> additions = new Dictionary<Type, Action<object>>();
     TcpListener listener;
     long nextRoleId = 10001;
 
@@ -67,6 +72,13 @@ public class GameServer
     public void Stop()
     {
         listener.Stop();
+    }
+
+    // From now on each answer of type TResp gets what add puts in it, after the rest is filled.
+    public void AddToAnswers<TResp>(Action<TResp> add)
+    {
+        lock (additions)
+            additions[typeof(TResp)] = resp => add((TResp)resp);
     }
 
     public List<Role> Roles()
@@ -109,6 +121,7 @@ public class GameServer
             using (client)
             {
                 NetworkStream stream = client.GetStream();
+                List<object> earlier = new List<object>();
                 byte[] start = new byte[5];
                 while (ReadExact(stream, start, 0, 5))
                 {
@@ -121,7 +134,7 @@ public class GameServer
                     CSHead head = new CSHead();
                     offset = 0;
                     head.Decode(pack, ref offset);
-                    Handle(stream, head, new MemoryStream(pack, offset, pack.Length - offset));
+                    Handle(stream, head, new MemoryStream(pack, offset, pack.Length - offset), earlier);
                 }
             }
         }
@@ -132,7 +145,7 @@ public class GameServer
         Console.WriteLine("client disconnected");
     }
 
-    void Handle(Stream stream, CSHead head, Stream body)
+    void Handle(Stream stream, CSHead head, Stream body, List<object> earlier)
     {
         Type reqType;
         if (!reqTypes.TryGetValue(head.nMsgID, out reqType))
@@ -141,6 +154,8 @@ public class GameServer
             return;
         }
         object req = Serializer.NonGeneric.Deserialize(reqType, body);
+        earlier.RemoveAll(r => r.GetType() == reqType);
+        earlier.Insert(0, req);
         Type respType = PairOf(reqType);
         ushort respId;
         if (respType == null || !respIds.TryGetValue(respType, out respId))
@@ -157,7 +172,9 @@ public class GameServer
             sources.Add(role.create);
         }
         object resp = Activator.CreateInstance(respType);
-        Fill(resp, sources, 0);
+        List<object> madeUp = new List<object>(sources);
+        madeUp.AddRange(earlier.GetRange(1, earlier.Count - 1));
+        Fill(resp, sources, madeUp, 0);
         COSLoginResp login = resp as COSLoginResp;
         if (login != null)
             login.bHasRole = role != null;
@@ -167,6 +184,11 @@ public class GameServer
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
+        Action<object> add;
+        lock (additions)
+            additions.TryGetValue(respType, out add);
+        if (add != null)
+            add(resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
     }
@@ -197,8 +219,8 @@ public class GameServer
 
     // Sets each property of the message from the first source with a field or property of the same
     // name and a fitting type; a message-typed property no source gives is a new message filled the
-    // same way; a list takes the source list's items.
-    static void Fill(object target, List<object> sources, int depth)
+    // same way from madeUp's sources; a list takes the source list's items.
+    static void Fill(object target, List<object> sources, List<object> madeUp, int depth)
     {
         foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
         {
@@ -226,7 +248,7 @@ public class GameServer
                      p.PropertyType.GetConstructor(Type.EmptyTypes) != null && p.GetValue(target) == null)
             {
                 object inner = Activator.CreateInstance(p.PropertyType);
-                Fill(inner, sources, depth + 1);
+                Fill(inner, madeUp, madeUp, depth + 1);
                 p.SetValue(target, inner);
             }
         }

@@ -12,6 +12,8 @@ using Xunit;
 public static class TestGame
 {
     static bool s_booted;
+    // The stand-in game server the game talks to.
+    public static GameServer Server;
 
     static int FreePort()
     {
@@ -27,7 +29,7 @@ public static class TestGame
         if (s_booted) return;
         s_booted = true;
         TestTables.Build();
-        GameServer server = new GameServer();
+        GameServer server = Server = new GameServer();
         server.Start(0);
         int publisherPort = FreePort();
         new Publisher(server, 1001, server.Port).Start(publisherPort);

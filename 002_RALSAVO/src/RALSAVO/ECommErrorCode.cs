@@ -1,12 +1,12 @@
 namespace RALSAVO
 {
     /// <summary>
-    /// Protocol enum; its numbers are this client's own choice (values the callers never name pass through).
+    /// Protocol enum: the nErrorCode of a reply; success is 0, as everywhere the client reads nErrorCode (other values pass through).
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"ECommErrorCode", EnumPassthru=true)]
     public enum ECommErrorCode
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"ECE_Success", Value=1)]
-        ECE_Success = 1
+        [global::ProtoBuf.ProtoEnum(Name=@"ECE_Success", Value=0)]
+        ECE_Success = 0
     }
 }
