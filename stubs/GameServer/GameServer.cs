@@ -4,7 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed. Pushes carry
+// filled from that request; the special activities' answer lists each one, closed. It sends no
+// push of its own: Push hands a caller's message (a test's) to the connected clients, with
 // sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
@@ -30,6 +31,7 @@ public class GameServer
     Dictionary<ushort, Type> reqTypes = new Dictionary<ushort, Type>();
     Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
     Dictionary<string, Role> roles = new Dictionary<string, Role>();
+    List<Stream> clients = new List<Stream>();
     TcpListener listener;
     long nextRoleId = 10001;
 
@@ -109,6 +111,8 @@ public class GameServer
             using (client)
             {
                 NetworkStream stream = client.GetStream();
+                lock (clients)
+                    clients.Add(stream);
                 byte[] start = new byte[5];
                 while (ReadExact(stream, start, 0, 5))
                 {
@@ -130,6 +134,15 @@ public class GameServer
             Console.WriteLine("client error: " + e.Message);
         }
         Console.WriteLine("client disconnected");
+    }
+
+    // A push to each connected client: the message's registered id, sequence -1.
+    public void Push(IExtensible message)
+    {
+        lock (clients)
+            foreach (Stream stream in clients)
+                if (stream.CanWrite)
+                    Send(stream, respIds[message.GetType()], -1, 0, message);
     }
 
     void Handle(Stream stream, CSHead head, Stream body)

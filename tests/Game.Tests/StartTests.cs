@@ -13,6 +13,8 @@ public static class TestGame
 {
     static bool s_booted;
 
+    public static GameServer Server { get; private set; }
+
     static int FreePort()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -27,7 +29,7 @@ public static class TestGame
         if (s_booted) return;
         s_booted = true;
         TestTables.Build();
-        GameServer server = new GameServer();
+        GameServer server = Server = new GameServer();
         server.Start(0);
         int publisherPort = FreePort();
         new Publisher(server, 1001, server.Port).Start(publisherPort);

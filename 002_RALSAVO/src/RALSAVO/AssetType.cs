@@ -82,22 +82,14 @@ namespace RALSAVO
         AssetType_Diamond = Diamond,
         [global::ProtoBuf.ProtoEnum(Name=@"Qpoint", Value=23)]
         Qpoint = 23,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_MANAGED_GO", Value=24)]
-        AG_MANAGED_GO = 24,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_FREE_MONEY", Value=25)]
-        AG_FREE_MONEY = 25,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_MANAGED_GWEALTH", Value=26)]
-        AG_MANAGED_GWEALTH = 26,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_VITAL", Value=27)]
-        AG_VITAL = 27,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_FREE_SOUL", Value=28)]
-        AG_FREE_SOUL = 28,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_FREE_PREST", Value=29)]
-        AG_FREE_PREST = 29,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_FREE_ACHIEVE", Value=30)]
-        AG_FREE_ACHIEVE = 30,
-        [global::ProtoBuf.ProtoEnum(Name=@"AG_FREE_SCORE", Value=31)]
-        AG_FREE_SCORE = 31,
+        AG_MANAGED_GO = assetTypeGCoin,
+        AG_FREE_MONEY = assetTypeMoney,
+        AG_MANAGED_GWEALTH = assetTypeGWealth,
+        AG_VITAL = assetTypeStamina,
+        AG_FREE_SOUL = assetTypeSoul,
+        AG_FREE_PREST = assetTypePrest,
+        AG_FREE_ACHIEVE = assetTypeAchieve,
+        AG_FREE_SCORE = assetTypeScore,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_GSoul", Value=32)]
         AT_GSoul = 32,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_GPrestige", Value=33)]

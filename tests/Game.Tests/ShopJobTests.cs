@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// The store, bag, pay and sign-in jobs, from the logged-in session against the stand-in server.
+[Collection("player loop")]
+public class ShopJobTests
+{
+    const uint GiftBox = 30001;   // goods.xml: sold for 30 of currency 1; item.xml: "Gift box"
+
+    // The server credits money (its asset push), then the item tips' buy button calls
+    // Req_BuySingle with the panel's exit as callback: the money covers the price, the request
+    // goes, and the answer runs the callback and shows the buy-success effect.
+    [Fact]
+    public void BuyingAGoodWithMoneyAnswersWithTheSuccessEffect()
+    {
+        TestGame.LogIn();
+        int money = RoleManager.instance.myPlayerData.privateInfo.Money + 100;
+        TestGame.Server.Push(new PDBUpdateRoleAssetNoti { arrAssetType = { AssetType.assetTypeMoney }, arrOldAsset = { 0 }, arrNewAsset = { money } });
+        TestGame.RunUntil(() => RoleManager.instance.myPlayerData.privateInfo.GetAssetValue(AssetType.ASSET_MONEY) == money, "the credit");
+        Util.SetInt("nontHintUseMoney", 1);   // the player's "don't ask again" for spending money
+        bool closed = false;
+        StoreProxy.instance.Req_BuySingle(0, GiftBox, 1, () => closed = true);
+        TestGame.RunUntil(() => closed, "the buy answer");
+        TestGame.RunUntil(() => TestGame.Panel<MessagePanel>(UIPath.MessagePanel) != null
+            && TestGame.Panel<MessagePanel>(UIPath.MessagePanel).table.transform.childCount > 0, "the buy-success effect");
+    }
+
+    // Using an item (as the item tips' use button and the stamina panel do): the answer puts
+    // "<item> used" in the chat's system messages.
+    [Fact]
+    public void UsingAnItemPutsItsNameInTheSystemChat()
+    {
+        TestGame.LogIn();
+        int before = ChatManager.instance.GetAllChats().Length;
+        CoroutineProvider.instance.StartCoroutine(ItemProxy.instance.Req_UseItem(RoleManager.instance.RoleId, (int)GiftBox, 0, 1));
+        TestGame.RunUntil(() => ChatManager.instance.GetAllChats().Length > before, "the use answer");
+        ChatVO chat = ChatManager.instance.GetAllChats().Last();
+        Assert.Equal(ChatType.System, chat.type);
+        Assert.StartsWith("Gift box ", chat.message);
+    }
+
+    // A recharge goes to the platform SDK as the pay list's item does (VipPayProxy.ClickedPay);
+    // the SDK stand-in answers cancelled and nothing is credited.
+    [Fact]
+    public void ACancelledPayGrantsNothing()
+    {
+        TestGame.LogIn();
+        RolePrivateInfo role = RoleManager.instance.myPlayerData.privateInfo.privateInfo;
+        int money = role.nMoney, gcoin = role.nGCoin, vip = RoleManager.instance.myPlayerData.publicInfo.VipLevel;
+        Assert.Equal(-1, PlatformSdk.PayCode);
+        SDKManager.instance.pay(1001, 6, RoleManager.instance.RoleId.ToString(), "Ada", "1");
+        for (int i = 0; i < 20; i++)
+            PlayerLoop.RunFrame();
+        Assert.Equal(money, RoleManager.instance.myPlayerData.privateInfo.privateInfo.nMoney);
+        Assert.Equal(gcoin, RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin);
+        Assert.Equal(vip, RoleManager.instance.myPlayerData.publicInfo.VipLevel);
+    }
+}
