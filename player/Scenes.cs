@@ -81,8 +81,8 @@ public static class Scenes
     }
 
     // Each UIPath prefab whose name is a panel class is an object holding that panel, with a child
-    // for each of the panel's public widget fields, bound as in the inspector. ChanelList, which
-    // looks its widgets up by path, gets those children.
+    // for each of the panel's public widget fields, bound as in the inspector. ChanelList and
+    // SignInPanel, which look widgets up by path, get those children.
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -92,6 +92,7 @@ public static class Scenes
             if (type != null && typeof(BasePanel).IsAssignableFrom(type))
                 PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
         }
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SignInPanel, BuildSignInPanel);
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
         {
             GameObject go = new GameObject("ChanelList");
@@ -114,6 +115,31 @@ public static class Scenes
             go.AddComponent<ChanelList>();
             return go;
         });
+    }
+
+    // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
+    static GameObject BuildSignInPanel()
+    {
+        GameObject go = BuildPanel(typeof(SignInPanel));
+        SignInPanel panel = go.GetComponent<SignInPanel>();
+        foreach (string label in new[] { "title", "count", "vip/text", "vip/vip" })
+            Child(panel.m_SignsPrefab, label).AddComponent<UILabel>();
+        foreach (string sprite in new[] { "mask", "sign", "sign_bu", "vip" })
+            Child(panel.m_SignsPrefab, sprite).AddComponent<UISprite>();
+        Child(panel.m_SignsPrefab, "bg").AddComponent<UIButton>();
+        Child(panel.m_SignsPrefab, "icon").AddComponent<UITexture>();
+        Child(panel.m_SignsPrefab, "fx");
+        panel.m_SignsPrefab.SetActive(false);
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject treasure = Child(go, "root2/treasures/treasure_" + i);
+            treasure.AddComponent<UIButton>();
+            treasure.AddComponent<TweenRotation>();
+            Child(treasure, "NeedTxt").AddComponent<UILabel>();
+            Child(treasure, "gou");
+        }
+        Child(go, "root2/ProgressBar").AddComponent<UISlider>();
+        return go;
     }
 
     static GameObject BuildPanel(Type type)

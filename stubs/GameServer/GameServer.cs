@@ -4,7 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed. It sends no
+// filled from that request; the special activities' answer lists each one, closed; the sign-in
+// answer lists the days of the server's month, none signed and with no prize, and today. It sends no
 // push of its own: Push hands a caller's message (a test's) to the connected clients, with
 // sequence -1. No game rules are rebuilt.
 using System;
@@ -180,6 +181,15 @@ public class GameServer
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
+        // The sign-in calendar: this month's days, none signed, no prizes.
+        ACSGetSignInfoResp sign = resp as ACSGetSignInfoResp;
+        if (sign != null)
+        {
+            DateTime now = DateTime.Now;
+            sign.today = now.Day;
+            for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
+                sign.arrSignData.Add(new SignData());
+        }
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
     }

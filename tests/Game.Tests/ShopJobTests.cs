@@ -51,11 +51,29 @@ public class ShopJobTests
         RolePrivateInfo role = RoleManager.instance.myPlayerData.privateInfo.privateInfo;
         int money = role.nMoney, gcoin = role.nGCoin, vip = RoleManager.instance.myPlayerData.publicInfo.VipLevel;
         Assert.Equal(-1, PlatformSdk.PayCode);
+        int calls = PlatformSdk.PayCalls;
         SDKManager.instance.pay(1001, 6, RoleManager.instance.RoleId.ToString(), "Ada", "1");
+        Assert.Equal(calls + 1, PlatformSdk.PayCalls);
         for (int i = 0; i < 20; i++)
             PlayerLoop.RunFrame();
         Assert.Equal(money, RoleManager.instance.myPlayerData.privateInfo.privateInfo.nMoney);
         Assert.Equal(gcoin, RoleManager.instance.myPlayerData.privateInfo.privateInfo.nGCoin);
         Assert.Equal(vip, RoleManager.instance.myPlayerData.publicInfo.VipLevel);
+    }
+
+    // The sign-in panel lists the server's month; clicking today's day signs in (ACSSignReq) and
+    // the answer counts the day on the panel.
+    [Fact]
+    public void SigningInTodayCountsTheDayOnThePanel()
+    {
+        TestGame.LogIn();
+        if (TestGame.Panel<SignInPanel>(UIPath.SignInPanel) == null)
+            SignInProxy.instance.ShowSignInPanel();
+        TestGame.RunUntil(() => TestGame.Panel<SignInPanel>(UIPath.SignInPanel) != null, "the sign-in panel");
+        SignInPanel panel = TestGame.Panel<SignInPanel>(UIPath.SignInPanel);
+        Assert.StartsWith("Signed in 0 days", panel.m_SignCount.text);
+        Transform today = panel.m_SignsList.transform.Find((DateTime.Now.Day - 1).ToString());
+        TestGame.Click(today.Find("icon").gameObject);
+        TestGame.RunUntil(() => panel.m_SignCount.text.StartsWith("Signed in 1 days"), "today counted as signed");
     }
 }

@@ -26,6 +26,11 @@ public static class PlatformSdk
     /// </summary>
     public static int PayCode = -1;
 
+    /// <summary>
+    /// Pay calls answered so far (each gets an order id).
+    /// </summary>
+    public static int PayCalls { get { return s_order; } }
+
     private static Action<string> s_listener;
     private static bool s_logined;
     private static string s_clipboard = string.Empty;
