@@ -10,9 +10,10 @@ public class ShopJobTests
 {
     const uint GiftBox = 30001;   // goods.xml: sold for 30 of currency 1; item.xml: "Gift box"
 
-    // The server credits money (its asset push), then the item tips' buy button calls
-    // Req_BuySingle with the panel's exit as callback: the money covers the price, the request
-    // goes, and the answer runs the callback and shows the buy-success effect.
+    // The server credits money (its asset push), then the buy goes as the item tips' buy button
+    // sends it (Req_BuySingle, with the tips' exit as callback): the money covers the price, the
+    // request goes, and the answer runs the callback and shows the buy-success effect. (The tips'
+    // own buy button stays grayed here: the table's items carry no gender bits in their type.)
     [Fact]
     public void BuyingAGoodWithMoneyAnswersWithTheSuccessEffect()
     {
@@ -28,14 +29,19 @@ public class ShopJobTests
             && TestGame.Panel<MessagePanel>(UIPath.MessagePanel).table.transform.childCount > 0, "the buy-success effect");
     }
 
-    // Using an item (as the item tips' use button and the stamina panel do): the answer puts
-    // "<item> used" in the chat's system messages.
+    // An item arrives in the bag as the server's item push (as a buy or a prize delivers it); the
+    // bag counts it, and using it (Req_UseItem, as the stamina panel and friends' gifts do) sends
+    // the owned unit: the answer puts "<item> used" in the system chat.
     [Fact]
-    public void UsingAnItemPutsItsNameInTheSystemChat()
+    public void AnItemThatArrivesInTheBagCanBeUsed()
     {
         TestGame.LogIn();
+        int owned = ItemProxy.instance.GetItemCountByItemID((int)GiftBox);
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900001, nItemID = (int)GiftBox, nQuantity = 1 } } });
+        TestGame.RunUntil(() => ItemProxy.instance.GetItemCountByItemID((int)GiftBox) == owned + 1, "the item in the bag");
+
         int before = ChatManager.instance.GetAllChats().Length;
-        CoroutineProvider.instance.StartCoroutine(ItemProxy.instance.Req_UseItem(RoleManager.instance.RoleId, (int)GiftBox, 0, 1));
+        CoroutineProvider.instance.StartCoroutine(ItemProxy.instance.Req_UseItem(RoleManager.instance.RoleId, new[] { (int)GiftBox }, new uint[] { 1 }));
         TestGame.RunUntil(() => ChatManager.instance.GetAllChats().Length > before, "the use answer");
         ChatVO chat = ChatManager.instance.GetAllChats().Last();
         Assert.Equal(ChatType.System, chat.type);
