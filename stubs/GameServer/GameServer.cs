@@ -5,9 +5,9 @@
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request; the special activities' answer lists each one, closed; the sign-in
-// answer lists the days of the server's month, none signed and with no prize, and today. It sends no
-// push of its own: Push hands a caller's message (a test's) to the connected clients, with
-// sequence -1. No game rules are rebuilt.
+// answer lists the days of the server's month, none signed and with no prize, and today. It
+// sends no push of its own: Push hands a caller's message (a test's) to the connected clients,
+// with sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
