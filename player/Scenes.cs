@@ -83,9 +83,9 @@ public static class Scenes
 
     // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
     // BasePanel), with a child for each of the panel's public widget fields, bound as in the
-    // inspector. ChanelList, which looks its widgets up by path, gets those children; so do the toast
-    // template of MessagePanel (its label and the purchase effect's "sprite") and CreateGuildPanel's
-    // inputs (their "Label").
+    // inspector. ChanelList and SignInPanel, which look widgets up by path, get those children; so
+    // do the toast template of MessagePanel (its label and the purchase effect's "sprite") and
+    // CreateGuildPanel's inputs (their "Label").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -96,6 +96,7 @@ public static class Scenes
             if (type == null || !typeof(BasePanel).IsAssignableFrom(type)) type = typeof(BasePanel);
             PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
         }
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SignInPanel, BuildSignInPanel);
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
         {
             GameObject go = new GameObject("ChanelList");
@@ -118,6 +119,31 @@ public static class Scenes
             go.AddComponent<ChanelList>();
             return go;
         });
+    }
+
+    // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
+    static GameObject BuildSignInPanel()
+    {
+        GameObject go = BuildPanel(typeof(SignInPanel));
+        SignInPanel panel = go.GetComponent<SignInPanel>();
+        foreach (string label in new[] { "title", "count", "vip/text", "vip/vip" })
+            Child(panel.m_SignsPrefab, label).AddComponent<UILabel>();
+        foreach (string sprite in new[] { "mask", "sign", "sign_bu", "vip" })
+            Child(panel.m_SignsPrefab, sprite).AddComponent<UISprite>();
+        Child(panel.m_SignsPrefab, "bg").AddComponent<UIButton>();
+        Child(panel.m_SignsPrefab, "icon").AddComponent<UITexture>();
+        Child(panel.m_SignsPrefab, "fx");
+        panel.m_SignsPrefab.SetActive(false);
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject treasure = Child(go, "root2/treasures/treasure_" + i);
+            treasure.AddComponent<UIButton>();
+            treasure.AddComponent<TweenRotation>();
+            Child(treasure, "NeedTxt").AddComponent<UILabel>();
+            Child(treasure, "gou");
+        }
+        Child(go, "root2/ProgressBar").AddComponent<UISlider>();
+        return go;
     }
 
     static GameObject BuildPanel(Type type)

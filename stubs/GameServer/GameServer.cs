@@ -4,12 +4,14 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed. A message the
-// server makes up inside an answer (one no source gives) is filled from the request, then from the
-// connection's earlier requests (the latest of each type, latest first), so a guild the client
+// filled from that request; the special activities' answer lists each one, closed; the sign-in
+// answer lists the days of the server's month, none signed and with no prize, and today. A message
+// the server makes up inside an answer (one no source gives) is filled from the request, then from
+// the connection's earlier requests (the latest of each type, latest first), so a guild the client
 // created is the one it is told it is in. A test may add to a reply type's answers what the
-// server's own data would hold (the mail in an inbox); the server keeps none. Pushes carry
-// sequence -1. No game rules are rebuilt.
+// server's own data would hold (the mail in an inbox); the server keeps none. It sends no push of
+// its own: Push hands a caller's message (a test's) to the connected clients, with sequence -1.
+// No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,6 +37,7 @@ public class GameServer
     Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
     Dictionary<string, Role> roles = new Dictionary<string, Role>();
     Dictionary<Type, Action<object>> additions = new Dictionary<Type, Action<object>>();
+    List<Stream> clients = new List<Stream>();
     TcpListener listener;
     long nextRoleId = 10001;
 
@@ -122,6 +125,8 @@ public class GameServer
             {
                 NetworkStream stream = client.GetStream();
                 List<object> earlier = new List<object>();
+                lock (clients)
+                    clients.Add(stream);
                 byte[] start = new byte[5];
                 while (ReadExact(stream, start, 0, 5))
                 {
@@ -143,6 +148,15 @@ public class GameServer
             Console.WriteLine("client error: " + e.Message);
         }
         Console.WriteLine("client disconnected");
+    }
+
+    // A push to each connected client: the message's registered id, sequence -1.
+    public void Push(IExtensible message)
+    {
+        lock (clients)
+            foreach (Stream stream in clients)
+                if (stream.CanWrite)
+                    Send(stream, respIds[message.GetType()], -1, 0, message);
     }
 
     void Handle(Stream stream, CSHead head, Stream body, List<object> earlier)
@@ -184,6 +198,15 @@ public class GameServer
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
+        // The sign-in calendar: this month's days, none signed, no prizes.
+        ACSGetSignInfoResp sign = resp as ACSGetSignInfoResp;
+        if (sign != null)
+        {
+            DateTime now = DateTime.Now;
+            sign.today = now.Day;
+            for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
+                sign.arrSignData.Add(new SignData());
+        }
         Action<object> add;
         lock (additions)
             additions.TryGetValue(respType, out add);

@@ -13,7 +13,7 @@ public static class TestGame
 {
     static bool s_booted;
     // The stand-in game server the game talks to.
-    public static GameServer Server;
+    public static GameServer Server { get; private set; }
 
     static int FreePort()
     {
