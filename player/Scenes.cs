@@ -114,6 +114,22 @@ public static class Scenes
             go.AddComponent<ChanelList>();
             return go;
         });
+        // The network-error cover: a plain panel (no script of its own in the tree).
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.NetworkErrorPanel, () =>
+        {
+            GameObject go = new GameObject("NetworkErrorPanel");
+            go.AddComponent<BasePanel>();
+            return go;
+        });
+        // The toasts: MessagePanel clones RenderTemp with its label, and finds the purchase
+        // effect's texture by name.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.MessagePanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(MessagePanel));
+            Child(go, "RenderTemp/Label").AddComponent<UILabel>();
+            Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
+            return go;
+        });
     }
 
     static GameObject BuildPanel(Type type)

@@ -1,0 +1,70 @@
+using System.Collections;
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// The connection, channel, hall and room jobs after log-in, against the stand-in game server.
+[Collection("player loop")]
+public class RoomJobTests
+{
+    static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
+
+    // Runs a manager's coroutine as the game's own caller starts it, until it ends.
+    static void Run(MonoBehaviour owner, IEnumerator routine, string what)
+    {
+        bool done = false;
+        owner.StartCoroutine(Wrap(routine, () => done = true));
+        TestGame.RunUntil(() => done, what);
+    }
+
+    static IEnumerator Wrap(IEnumerator routine, System.Action done)
+    {
+        yield return routine;
+        done();
+    }
+
+    // Job 6: the connection drops; the once-a-second check reconnects and resumes the session with
+    // COSReconnectReq, without logging in again.
+    [Fact]
+    public void DroppedConnectionIsReconnectedAndTheSessionResumed()
+    {
+        TestGame.LogIn();
+        NetMessageManager net = NetMessageManager.Instance;
+        net.TestCloseNet();
+        TestGame.RunUntil(() => ErrorCover() != null, "the network-error cover");
+        TestGame.RunUntil(() => ErrorCover() == null, "the reconnect");
+        Assert.True(net.Connected);
+        Assert.True(SingletonMonoBehaviour<RoleManager>.instance.isLogin);
+        Assert.Equal(GameState.WorldMap, SingletonBehaviour<GameManager>.instance.state);
+    }
+
+    static GameObject ErrorCover()
+    {
+        return SingletonBehaviour<UIManager>.instance.GetPanel(UIPath.NetworkErrorPanel);
+    }
+
+    // Job 11: a channel picked in the channel panel is entered; the manager then holds it.
+    [Fact]
+    public void PickedChannelIsEntered()
+    {
+        TestGame.LogIn();
+        Run(Rooms, Rooms.EnterChannel(101), "entering channel 101");
+        Assert.Equal(101, Rooms.ChannelId);
+        Assert.Equal(RealmType.Song, Rooms.currentRealm);
+    }
+
+    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state.
+    [Fact]
+    public void RoomCreatedFromTheHallIsEntered()
+    {
+        TestGame.LogIn();
+        Singleton<EventManager>.instance.DispatchEvent(Singleton<EventManager>.instance.showCreateRoomPanel);
+        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>("UI/CreateRoomPanel") != null, "the create-room panel");
+        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>("UI/CreateRoomPanel");
+        TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
+        create.RoomNameInput.value = "Ada's room";
+        create.CreateRoomBtnHandler();
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WaitingRoom, "the WaitingRoom state");
+        Assert.Equal("Ada's room", Rooms.roomInfo.nRoomName);
+    }
+}
