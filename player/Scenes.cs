@@ -76,6 +76,8 @@ public static class Scenes
             version.release = true;
             version.allVersionFiles.Add(new VersionFileData { file = Util.PlatformName, fileLocalType = FileLocationType.StreamingAssets });
             version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
+            // The waiting-room scene the test tables name, installed with the package (none is built).
+            version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
             return version.gameObject;
         });
     }
@@ -119,6 +121,17 @@ public static class Scenes
         {
             GameObject go = new GameObject("NetworkErrorPanel");
             go.AddComponent<BasePanel>();
+            return go;
+        });
+        // The create-room panel: its scene list draws each scene on a copy of the list's first
+        // child, a texture with a name label and a not-downloaded mask.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CreateRoomPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(CreateRoomPanel));
+            GameObject item = Child(go, "list/item");
+            item.AddComponent<UITexture>();
+            Child(item, "Label").AddComponent<UILabel>();
+            Child(item, "localNoneMask");
             return go;
         });
         // The toasts: MessagePanel clones RenderTemp with its label, and finds the purchase

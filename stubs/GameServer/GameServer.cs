@@ -4,8 +4,9 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed. Pushes carry
-// sequence -1. No game rules are rebuilt.
+// filled from that request; the special activities' answer lists each one, closed; leaving a room
+// (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled from
+// the request). Pushes carry sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -169,6 +170,13 @@ public class GameServer
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
+        // Leaving a room: the leaver is then told it has left.
+        if (req is COSExitRoomReq)
+        {
+            COSExitRoomNoti left = new COSExitRoomNoti();
+            Fill(left, sources, 0);
+            Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
+        }
     }
 
     // XReq's response is XResp.

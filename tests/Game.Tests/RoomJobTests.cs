@@ -53,18 +53,23 @@ public class RoomJobTests
         Assert.Equal(RealmType.Song, Rooms.currentRealm);
     }
 
-    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state.
+    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state;
+    // leaving it takes them back.
     [Fact]
-    public void RoomCreatedFromTheHallIsEntered()
+    public void RoomCreatedFromTheHallIsEnteredAndLeft()
     {
         TestGame.LogIn();
         Singleton<EventManager>.instance.DispatchEvent(Singleton<EventManager>.instance.showCreateRoomPanel);
-        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>("UI/CreateRoomPanel") != null, "the create-room panel");
-        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>("UI/CreateRoomPanel");
+        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel) != null, "the create-room panel");
+        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
         TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
         create.RoomNameInput.value = "Ada's room";
         create.CreateRoomBtnHandler();
         TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WaitingRoom, "the WaitingRoom state");
         Assert.Equal("Ada's room", Rooms.roomInfo.nRoomName);
+
+        // Leaving, as the room panel's exit does, goes back to the world map.
+        Run(Rooms, Rooms.ExitRoom(), "the exit request");
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap && Rooms.roomInfo == null, "the WorldMap state");
     }
 }
