@@ -145,9 +145,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
 
         if (net.error == null)
         {
-            // The copy is taken from the parameter, not from mChannelId, so it still equals
-            // channelId after the two setters run and the success message below never shows.
-            int oldChanelId = channelId;
+            int oldChanelId = mChannelId;
             // Detail info is applied before the role's channel info, so the role's own channel id
             // is the one left in mChannelId when both are present.
             SetChanelDetailInfo(net.resp.stChannelDetailInfo);

@@ -43,7 +43,8 @@ public class RoomJobTests
         return SingletonBehaviour<UIManager>.instance.GetPanel(UIPath.NetworkErrorPanel);
     }
 
-    // Job 11: a channel picked in the channel panel is entered; the manager then holds it.
+    // Job 11: a channel picked in the channel panel is entered; the manager then holds it and the
+    // player is told.
     [Fact]
     public void PickedChannelIsEntered()
     {
@@ -51,6 +52,9 @@ public class RoomJobTests
         Run(Rooms, Rooms.EnterChannel(101), "entering channel 101");
         Assert.Equal(101, Rooms.ChannelId);
         Assert.Equal(RealmType.Song, Rooms.currentRealm);
+        string told = Singleton<StringTableReader>.instance.GetItem("EnterChannelSucc", "");
+        MessagePanel toasts = TestGame.Panel<MessagePanel>(UIPath.MessagePanel);
+        Assert.Contains(toasts.table.GetComponentsInChildren<UILabel>(), label => label.text == told);
     }
 
     // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state;
