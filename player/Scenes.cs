@@ -134,6 +134,26 @@ public static class Scenes
             Child(item, "localNoneMask");
             return go;
         });
+        // The hall: the mode filter's five entries, the room wrap with one row (an item and its
+        // reflection, each with the room's labels), the 3D avatar view, the find, quick-start and
+        // page widgets.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.HallPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(HallPanel));
+            HallPanel hall = go.GetComponent<HallPanel>();
+            hall.filterDropDownList.ItemParent = Child(go, "filterDropDownList/Items").transform;
+            for (int i = 0; i < 5; i++)
+                Child(go, "filterDropDownList/Items/" + i + "/Label").AddComponent<UILabel>();
+            Child(go, "RoomGrid").AddComponent<UIWrapContentEx>();
+            foreach (string slot in new[] { "Object", "Reflect" })
+                foreach (string label in new[] { "RoomNum", "RoomName", "PlayerCount" })
+                    Child(go, "RoomGrid/Room_0/" + slot + "/Info/" + label).AddComponent<UILabel>();
+            Child(go, "AvatarShow").AddComponent<UIShow3D>();
+            Child(go, "FindRoom");
+            Child(go, "QuickStart");
+            Child(go, "RoomPage").AddComponent<UILabel>();
+            return go;
+        });
         // The toasts: MessagePanel clones RenderTemp with its label, and finds the purchase
         // effect's texture by name.
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.MessagePanel, () =>

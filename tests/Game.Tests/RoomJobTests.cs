@@ -57,6 +57,18 @@ public class RoomJobTests
         Assert.Contains(toasts.table.GetComponentsInChildren<UILabel>(), label => label.text == told);
     }
 
+    // Job 12: the world map's hall building opens the hall, which enters the hall's channel and
+    // shows its name and rooms.
+    [Fact]
+    public void HallShowsItsChannelAndRooms()
+    {
+        TestGame.LogIn();
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.HallPanel);
+        TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) != null, "the hall");
+        HallPanel hall = TestGame.Panel<HallPanel>(UIPath.HallPanel);
+        TestGame.RunUntil(() => hall.transform.Find("RoomPage").GetComponent<UILabel>().text == "0/0", "the hall's room list");
+    }
+
     // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state;
     // leaving it takes them back.
     [Fact]
