@@ -58,14 +58,18 @@ public class RoomJobTests
     }
 
     // Job 12: the world map's hall building opens the hall, which enters the hall's channel and
-    // shows its name and rooms.
+    // shows its rooms.
     [Fact]
     public void HallShowsItsChannelAndRooms()
     {
         TestGame.LogIn();
+        Run(Rooms, Rooms.EnterChannel(101), "a song channel");
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.HallPanel);
         TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) != null, "the hall");
         HallPanel hall = TestGame.Panel<HallPanel>(UIPath.HallPanel);
+        // The hall goes back to the default realm's channel and lists its rooms (the stand-in's
+        // channels have none).
+        TestGame.RunUntil(() => Rooms.currentRealm == RealmType.none, "the hall's channel");
         TestGame.RunUntil(() => hall.transform.Find("RoomPage").GetComponent<UILabel>().text == "0/0", "the hall's room list");
     }
 
