@@ -23,8 +23,8 @@ public class RoomJobTests
         done();
     }
 
-    // Job 6: the connection drops; the once-a-second check reconnects and resumes the session with
-    // COSReconnectReq, without logging in again.
+    // Job 6: the connection drops; the once-a-second check covers the screen, reconnects (with
+    // COSReconnectReq) and uncovers it, the player still logged in at the world map.
     [Fact]
     public void DroppedConnectionIsReconnectedAndTheSessionResumed()
     {
