@@ -77,15 +77,17 @@ public static class Scenes
             version.release = true;
             version.allVersionFiles.Add(new VersionFileData { file = Util.PlatformName, fileLocalType = FileLocationType.StreamingAssets });
             version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
+            // The waiting-room scene the test tables name, installed with the package (none is built).
+            version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
             return version.gameObject;
         });
     }
 
     // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
     // BasePanel), with a child for each of the panel's public widget fields, bound as in the
-    // inspector. ChanelList and SignInPanel, which look widgets up by path, get those children; so
-    // do the toast template of MessagePanel (its label and the purchase effect's "sprite") and
-    // CreateGuildPanel's inputs (their "Label").
+    // inspector. ChanelList, SignInPanel, CreateRoomPanel and HallPanel, which look widgets up by
+    // path, get those children; so do the toast template of MessagePanel (its label and the
+    // purchase effect's "sprite") and CreateGuildPanel's inputs (their "Label").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -117,6 +119,37 @@ public static class Scenes
             Child(go, "ChanelList/lastpanel/Sprite").AddComponent<UISprite>();
             Child(go, "ChanelList/btnrecommend");
             go.AddComponent<ChanelList>();
+            return go;
+        });
+        // The create-room panel: its scene list draws each scene on a copy of the list's first
+        // child, a texture with a name label and a not-downloaded mask.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CreateRoomPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(CreateRoomPanel));
+            GameObject item = Child(go, "list/item");
+            item.AddComponent<UITexture>();
+            Child(item, "Label").AddComponent<UILabel>();
+            Child(item, "localNoneMask");
+            return go;
+        });
+        // The hall: the mode filter's five entries, the room wrap with one row (an item and its
+        // reflection, each with the room's labels), the 3D avatar view, the find, quick-start and
+        // page widgets.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.HallPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(HallPanel));
+            HallPanel hall = go.GetComponent<HallPanel>();
+            hall.filterDropDownList.ItemParent = Child(go, "filterDropDownList/Items").transform;
+            for (int i = 0; i < 5; i++)
+                Child(go, "filterDropDownList/Items/" + i + "/Label").AddComponent<UILabel>();
+            Child(go, "RoomGrid").AddComponent<UIWrapContentEx>();
+            foreach (string slot in new[] { "Object", "Reflect" })
+                foreach (string label in new[] { "RoomNum", "RoomName", "PlayerCount" })
+                    Child(go, "RoomGrid/Room_0/" + slot + "/Info/" + label).AddComponent<UILabel>();
+            Child(go, "AvatarShow").AddComponent<UIShow3D>();
+            Child(go, "FindRoom");
+            Child(go, "QuickStart");
+            Child(go, "RoomPage").AddComponent<UILabel>();
             return go;
         });
     }

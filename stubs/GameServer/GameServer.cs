@@ -5,13 +5,14 @@
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request; the special activities' answer lists each one, closed; the sign-in
-// answer lists the days of the server's month, none signed and with no prize, and today. A message
-// the server makes up inside an answer (one no source gives) is filled from the request, then from
-// the connection's earlier requests (the latest of each type, latest first), so a guild the client
-// created is the one it is told it is in. A test may add to a reply type's answers what the
-// server's own data would hold (the mail in an inbox); the server keeps none. It sends no push of
-// its own: Push hands a caller's message (a test's) to the connected clients, with sequence -1.
-// No game rules are rebuilt.
+// answer lists the days of the server's month, none signed and with no prize, and today; leaving a
+// room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
+// from the request). A message the server makes up inside an answer (one no source gives) is
+// filled from the request, then from the connection's earlier requests (the latest of each type,
+// latest first), so a guild the client created is the one it is told it is in. A test may add to a
+// reply type's answers what the server's own data would hold (the mail in an inbox); the server
+// keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
+// sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -214,6 +215,13 @@ public class GameServer
             add(resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
+        // Leaving a room: the leaver is then told it has left.
+        if (req is COSExitRoomReq)
+        {
+            COSExitRoomNoti left = new COSExitRoomNoti();
+            Fill(left, sources, madeUp, 0);
+            Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
+        }
     }
 
     // XReq's response is XResp.
