@@ -85,8 +85,8 @@ public static class Scenes
 
     // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
     // BasePanel), with a child for each of the panel's public widget fields, bound as in the
-    // inspector. ChanelList, SignInPanel, CreateRoomPanel and HallPanel, which look widgets up by
-    // path, get those children; so do the toast template of MessagePanel (its label and the
+    // inspector. ChanelList, SignInPanel, CreateRoomPanel, HallPanel and RankPanel's player row, which
+    // are looked up by path, get those children; so do the toast template of MessagePanel (its label and the
     // purchase effect's "sprite") and CreateGuildPanel's inputs (their "Label").
     static void RegisterPanels()
     {
@@ -150,6 +150,20 @@ public static class Scenes
             Child(go, "FindRoom");
             Child(go, "QuickStart");
             Child(go, "RoomPage").AddComponent<UILabel>();
+            return go;
+        });
+        // The rank panel: its player row template with the parts RankPanelItem finds by path.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.RankPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(RankPanel));
+            GameObject row = go.GetComponent<RankPanel>().m_RolePrefab;
+            row.AddComponent<UISprite>();
+            foreach (string label in new[] { "RankNum", "RoleName", "RankValue", "Zone", "UpState/RankChangeNum" })
+                Child(row, label).AddComponent<UILabel>();
+            foreach (string sprite in new[] { "RankIcon", "balance", "UpState", "sex" })
+                Child(row, sprite).AddComponent<UISprite>();
+            Child(row, "photoBg/Texture").AddComponent<UITexture>();
+            row.SetActive(false);
             return go;
         });
     }
