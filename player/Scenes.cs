@@ -152,6 +152,14 @@ public static class Scenes
             Child(go, "RoomPage").AddComponent<UILabel>();
             return go;
         });
+        // The settings panel (its prefab's name is not its class's): its close button by path
+        // and no header textures.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.GameSetNewPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(GameSetNewPanel), panel => Child(panel, "bg/btnclose"));
+            go.GetComponent<GameSetNewPanel>().texture = new UITexture[0];
+            return go;
+        });
     }
 
     // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
