@@ -87,7 +87,8 @@ public static class Scenes
     // BasePanel), with a child for each of the panel's public widget fields, bound as in the
     // inspector. ChanelList, SignInPanel, CreateRoomPanel and HallPanel, which look widgets up by
     // path, get those children; so do the toast template of MessagePanel (its label and the
-    // purchase effect's "sprite") and CreateGuildPanel's inputs (their "Label").
+    // purchase effect's "sprite"), CreateGuildPanel's inputs and the CDKey page's CdkGift (their
+    // "Label").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -98,6 +99,7 @@ public static class Scenes
             if (type == null || !typeof(BasePanel).IsAssignableFrom(type)) type = typeof(BasePanel);
             PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
         }
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CdkGift_prefabName, () => BuildPanel(typeof(CdkGift)));
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SignInPanel, BuildSignInPanel);
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
         {
@@ -187,6 +189,8 @@ public static class Scenes
                 Child(go, "RenderTemp/Label").AddComponent<UILabel>();
                 Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
             });
+        if (type == typeof(CdkGift))
+            return BuildPanel(type, go => Child(go, "m_Declaration/Label").AddComponent<UILabel>());
         if (type == typeof(CreateGuildPanel))
             return BuildPanel(type, go =>
             {

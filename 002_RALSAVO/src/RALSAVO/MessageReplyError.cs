@@ -1,12 +1,12 @@
 namespace RALSAVO
 {
     /// <summary>
-    /// Protocol enum; its numbers are this client's own choice (values the callers never name pass through).
+    /// Protocol enum: REPLY_NO_ERROR is 0, the nErrorCode of a successful reply (values the callers never name pass through).
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"MessageReplyError", EnumPassthru=true)]
     public enum MessageReplyError
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"REPLY_NO_ERROR", Value=1)]
-        REPLY_NO_ERROR = 1
+        [global::ProtoBuf.ProtoEnum(Name=@"REPLY_NO_ERROR", Value=0)]
+        REPLY_NO_ERROR = 0
     }
 }

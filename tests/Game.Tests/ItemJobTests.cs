@@ -1,0 +1,39 @@
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// The item jobs after log-in: buying stamina, trying avatars on, activity prizes and gift codes,
+// against the stand-in game server.
+[Collection("player loop")]
+public class ItemJobTests
+{
+    // Job 35: a stamina unit bought as the stamina panel's buy button sends it (PDBBuyAssetReq, one
+    // unit); the answer counts it in today's stamina buys, from which the panel shows the buys left
+    // and the next price.
+    [Fact]
+    public void BoughtStaminaCountsInTodaysBuys()
+    {
+        TestGame.LogIn();
+        PhysicalBuyProxy buy = SingletonMonoBehaviour<PhysicalBuyProxy>.instance;
+        buy.curBuyType = AssetType.ASSETTYPE_STAMINA;
+        int bought = buy.getAssetBuyCount();
+        buy.AssetBuyReq(new PDBBuyAssetReq { nRoleID = RoleManager.instance.RoleId, assetType = (int)AssetType.ASSETTYPE_STAMINA, nCount = 1 });
+        TestGame.RunUntil(() => buy.getAssetBuyCount() == bought + 1, "the stamina buy counted");
+    }
+
+    // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (lowercased);
+    // the answer's items show in the reward view and the page's input is cleared.
+    [Fact]
+    public void UsedGiftCodeShowsItsRewardsAndClearsTheInput()
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 208, nQuantity = 2 }));
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CdkGift_prefabName);
+        TestGame.RunUntil(() => TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName) != null, "the CDKey page");
+        CdkGift page = TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName);
+        page.m_Declaration.value = "GIFT2026";
+        TestGame.Click(page.m_OK);
+        TestGame.RunUntil(() => TestGame.Panel<RewardView>(UIPath.RewardView_prefabName) != null, "the reward view");
+        Assert.Equal("", page.m_Declaration.value);
+    }
+}
