@@ -36,4 +36,25 @@ public class ItemJobTests
         TestGame.RunUntil(() => TestGame.Panel<RewardView>(UIPath.RewardView_prefabName) != null, "the reward view");
         Assert.Equal("", page.m_Declaration.value);
     }
+
+    // Job 39: the activity list holds a gift activity (the server's data); fetching its prize, as
+    // the gift page's receive button does (ActGiftPanel.Action_Reveive), closes the activity and
+    // shows the prize from the activity table (ActConfig) in the reward view.
+    [Fact]
+    public void FetchedActivityPrizeClosesItAndShowsThePrize()
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<ACSGetActivityInfoResp>(resp =>
+        {
+            resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)ActBigtype.EActivity, Type = 5 });
+            resp.arrActivityInfo.Add(new ActivityInfo { ID = 5001, BigType = (int)ActBigtype.EActivity, Type = 5, State = ActivityState.Complete });
+        });
+        ActProxy acts = Singleton<ActProxy>.instance;
+        CoroutineProvider.instance.StartCoroutine(acts.GetActivityInfoReq());
+        TestGame.RunUntil(() => acts.GetActivityInfo(5001) != null, "the activity list");
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RewardGiftView);
+        CoroutineProvider.instance.StartCoroutine(acts.GetPrizeInfoReq(5001));
+        TestGame.RunUntil(() => TestGame.Panel<RewardGiftView>(UIPath.RewardGiftView) != null, "the reward view");
+        Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
+    }
 }
