@@ -88,7 +88,7 @@ public static class Scenes
     // inspector. ChanelList, SignInPanel, CreateRoomPanel and HallPanel, which look widgets up by
     // path, get those children; so do the toast template of MessagePanel (its label and the
     // purchase effect's "sprite"), CreateGuildPanel's inputs and the CDKey page's CdkGift (their
-    // "Label").
+    // "Label"), and AvatarStylePanel's try-on count ("style/grade/save/count").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -189,6 +189,8 @@ public static class Scenes
                 Child(go, "RenderTemp/Label").AddComponent<UILabel>();
                 Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
             });
+        if (type == typeof(AvatarStylePanel))
+            return BuildPanel(type, go => Child(go, "style/grade/save/count").AddComponent<UILabel>());
         if (type == typeof(CdkGift))
             return BuildPanel(type, go => Child(go, "m_Declaration/Label").AddComponent<UILabel>());
         if (type == typeof(CreateGuildPanel))

@@ -57,4 +57,29 @@ public class ItemJobTests
         TestGame.RunUntil(() => TestGame.Panel<RewardGiftView>(UIPath.RewardGiftView) != null, "the reward view");
         Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
     }
+
+    // Job 37: with the style panel open, an owned jacket clicked in its bag list (the row's
+    // Action_ClickedBagItem) is tried on (and the outfit sent to the server for grading); undo (the proxy's
+    // RevertBack) takes it off again, back to the panel's starting outfit. The panel's close
+    // (Action_Exit) ends the try-on.
+    [Fact]
+    public void TriedOnJacketIsTakenOffByUndo()
+    {
+        TestGame.LogIn();
+        uint now = (uint)Singleton<TimeManager>.instance.GetServerSeconds();
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900101, nItemID = 10101, nQuantity = 86400, nOwnTick = now } } });
+        TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900101) != null, "the jacket in the bag");
+        AvatarStyleProxy style = Singleton<AvatarStyleProxy>.instance;
+        style.ShowAvatarStylePanel();
+        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) != null, "the style panel");
+        AvatarStylePanel panel = TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        PlayerLoop.RunFrame();   // the panel's Start lays out its widgets
+
+        style.ClickedItem(new System.Collections.Hashtable { { "index", 0 }, { "insId", 900101UL } });
+        Assert.True(ItemProxy.instance.tryAvatars.ContainsKey(900101));
+        style.RevertBack();
+        Assert.Empty(ItemProxy.instance.tryAvatars);
+        panel.Close();
+        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) == null, "the style panel closed");
+    }
 }
