@@ -21,13 +21,13 @@ public class ItemJobTests
         TestGame.RunUntil(() => buy.getAssetBuyCount() == bought + 1, "the stamina buy counted");
     }
 
-    // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (lowercased);
+    // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (ACSCDKeyReq);
     // the answer's items show in the reward view and the page's input is cleared.
     [Fact]
     public void UsedGiftCodeShowsItsRewardsAndClearsTheInput()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 208, nQuantity = 2 }));
+        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CdkGift_prefabName);
         TestGame.RunUntil(() => TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName) != null, "the CDKey page");
         CdkGift page = TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName);
