@@ -85,9 +85,11 @@ public static class Scenes
 
     // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
     // BasePanel), with a child for each of the panel's public widget fields, bound as in the
-    // inspector. ChanelList, SignInPanel, CreateRoomPanel, HallPanel and RankPanel's player row, which
-    // are looked up by path, get those children; so do the toast template of MessagePanel (its label and the
-    // purchase effect's "sprite") and CreateGuildPanel's inputs (their "Label").
+    // inspector. ChanelList, SignInPanel, CreateRoomPanel, HallPanel, RankPanel's player row and
+    // the settings panel (GameSetNew), which look widgets up by path, get those children; so do the
+    // toast template of MessagePanel (its label and the purchase effect's "sprite"), CreateGuildPanel's
+    // inputs and the CDKey page's CdkGift (their "Label"), and AvatarStylePanel's try-on count
+    // ("style/grade/save/count").
     static void RegisterPanels()
     {
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -98,6 +100,7 @@ public static class Scenes
             if (type == null || !typeof(BasePanel).IsAssignableFrom(type)) type = typeof(BasePanel);
             PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
         }
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CdkGift_prefabName, () => BuildPanel(typeof(CdkGift)));
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SignInPanel, BuildSignInPanel);
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
         {
@@ -209,6 +212,10 @@ public static class Scenes
                 Child(go, "RenderTemp/Label").AddComponent<UILabel>();
                 Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
             });
+        if (type == typeof(AvatarStylePanel))
+            return BuildPanel(type, go => Child(go, "style/grade/save/count").AddComponent<UILabel>());
+        if (type == typeof(CdkGift))
+            return BuildPanel(type, go => Child(go, "m_Declaration/Label").AddComponent<UILabel>());
         if (type == typeof(CreateGuildPanel))
             return BuildPanel(type, go =>
             {
