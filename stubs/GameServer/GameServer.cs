@@ -9,7 +9,8 @@
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
-// latest first), so a guild the client created is the one it is told it is in. A test may add to a
+// latest first), so a guild the client created is the one it is told it is in (a role that has not
+// asked to create or join one is in none). A test may add to a
 // reply type's answers what the server's own data would hold (the mail in an inbox); the server
 // keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. No game rules are rebuilt.
@@ -193,6 +194,13 @@ public class GameServer
         COSLoginResp login = resp as COSLoginResp;
         if (login != null)
             login.bHasRole = role != null;
+        // A role is in no guild until it has asked to create or join one on this connection.
+        RLSGetRoleGuildInfoResp guild = resp as RLSGetRoleGuildInfoResp;
+        if (guild != null && !earlier.Exists(r => r is RLSCreateGuildReq || r is RLSJoinGuildReq))
+        {
+            guild.guildInfo = null;
+            guild.memberInfo = null;
+        }
         // The special activities: each one the client knows, none of them open.
         ACSGetSpecialActInfoResp special = resp as ACSGetSpecialActInfoResp;
         if (special != null)
