@@ -10,9 +10,8 @@
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
-// asked to create or join one is in none). A test may add to a
-// reply type's answers what the server's own data would hold (the mail in an inbox); the server
-// keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
+// asked to create or join one is in none). A test may add to a reply type's answers what the
+// server's own data would hold (the mail in an inbox); the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. No game rules are rebuilt.
 using System;
 using System.Collections;
