@@ -6,6 +6,8 @@
 //   GET /cdn/<publisher>?pfid=&vc=                          the CDN address (this service's /cdn-files)
 //   GET /auth/<publisher>?uid=&token=&zoneid=&pfid=&openid= the account (the uid), a session key
 //       and the zone, for RoleManager.Login
+//   POST /chatrecord/upload                                 a voice-chat record (GAME_CHAT_RECORD_URL's
+//       default service): taken, and a new file id answered; the file is not kept
 // Plain: every account is let in; nothing is stored but what the game server holds.
 using System;
 using System.Collections.Generic;
@@ -88,6 +90,10 @@ public class Publisher
                 return new Dictionary<string, object> { { "ret", "0" }, { "accountid", uid }, { "openid", openid }, { "channelid", "0" },
                     { "skey", Guid.NewGuid().ToString("N") }, { "zoneid", request.QueryString["zoneid"] ?? zoneId.ToString() },
                     { "time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() } };
+            case "chatrecord":
+                if (request.HttpMethod == "POST" && request.Url.AbsolutePath.EndsWith("/upload"))
+                    return new Dictionary<string, object> { { "success", 0 }, { "msg", Guid.NewGuid().ToString("N") } };
+                break;
         }
         return null;
     }

@@ -34,6 +34,7 @@ public static class TestGame
         int publisherPort = FreePort();
         new Publisher(server, 1001, server.Port).Start(publisherPort);
         Environment.SetEnvironmentVariable("SDK_URL", "http://127.0.0.1:" + publisherPort);
+        Environment.SetEnvironmentVariable("GAME_CHAT_RECORD_URL", "http://127.0.0.1:" + publisherPort + "/chatrecord");
         Scenes.Start();
         RunUntil(() => SingletonBehaviour<GameManager>.instance != null
             && SingletonBehaviour<GameManager>.instance.state == GameState.Login
