@@ -212,6 +212,23 @@ public static class Scenes
                 Child(go, "RenderTemp/Label").AddComponent<UILabel>();
                 Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
             });
+        if (type == typeof(MessageBoxPanel))
+            return BuildPanel(type, go =>
+            {
+                Child(go, "Title").AddComponent<UILabel>();
+                Child(go, "Content").AddComponent<UILabel>();
+                foreach (string button in new[] { "OKBtn", "CancleBtn", "CloseBtn" })
+                {
+                    Child(go, button).AddComponent<UIButton>();
+                    Child(go, button + "/Label").AddComponent<UILabel>();
+                }
+            });
+        if (type == typeof(DialogPanel))
+            return BuildPanel(type, go =>
+            {
+                foreach (string button in new[] { "goButtonNext", "goButtonTwoOK", "goButtonTwoCancel", "goButtonOneOK" })
+                    Child(go, button).AddComponent<UIButton>();
+            });
         if (type == typeof(AvatarStylePanel))
             return BuildPanel(type, go => Child(go, "style/grade/save/count").AddComponent<UILabel>());
         if (type == typeof(CdkGift))

@@ -169,13 +169,12 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// closeResult is set after Close; CloseRightNow reports closeResult to MessageBoxManager, so
-    /// the result must be set before that runs.
+    /// CloseRightNow reports closeResult to MessageBoxManager, so the result is set before Close.
     /// </summary>
     public void OKBtnHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.OK;
+        Close();
     }
 
     public override void CloseRightNow()
@@ -186,8 +185,8 @@ public class MessageBoxPanel : BaseDialogPanel
 
     public void CancleHandler()
     {
-        Close();
         closeResult = MessageBoxManager.Result.Cancle;
+        Close();
     }
 
     /// <summary>
@@ -199,8 +198,8 @@ public class MessageBoxPanel : BaseDialogPanel
         {
             return;
         }
-        Close();
         closeResult = MessageBoxManager.Result.Close;
+        Close();
     }
 
     public void MaskCloseHandler()

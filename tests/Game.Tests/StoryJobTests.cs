@@ -1,0 +1,92 @@
+using RALSAVO;
+using UnityEngine;
+using Xunit;
+
+// Strings, dialogs and notices from the logged-in session against the stand-in server.
+[Collection("player loop")]
+public class StoryJobTests
+{
+    // Job 3: the confirm box every question to the player goes through shows its title and its
+    // buttons in the player's language, from the string table; cancelling answers Cancle.
+    [Fact]
+    public void ConfirmBoxShowsItsTextsFromTheStringTable()
+    {
+        TestGame.LogIn();
+        MessageBoxManager.Result answer = MessageBoxManager.Result.Close;
+        bool answered = false;
+        Singleton<MessageBoxManager>.instance.ShowMessageBox("Leave the room?", result => { answer = result; answered = true; },
+            MessageBoxManager.Style.OKAndCancle);
+        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the confirm box");
+        MessageBoxPanel box = TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox);
+
+        Assert.Equal("Notice", box.transform.Find("Title").GetComponent<UILabel>().text);
+        Assert.Equal("Leave the room?", box.transform.Find("Content").GetComponent<UILabel>().text);
+        Assert.Equal("OK", box.transform.Find("OKBtn/Label").GetComponent<UILabel>().text);
+        Assert.Equal("Cancel", box.transform.Find("CancleBtn/Label").GetComponent<UILabel>().text);
+        box.CancleHandler();
+        TestGame.RunUntil(() => answered, "the box's answer");
+        Assert.Equal(MessageBoxManager.Result.Cancle, answer);
+    }
+
+    // Job 46: a guide's story dialog, as the main-task guide plays it: the dialog panel opens and
+    // starts; each OK moves to the next line until the last, whose OK ends the dialog and closes
+    // the panel.
+    [Fact]
+    public void StoryDialogMovesOnWithOkAndEndsOnItsLastLine()
+    {
+        TestGame.LogIn();
+        DialogMananger dialogs = SingletonMonoBehaviour<DialogMananger>.instance;
+        bool started = false, ended = false;
+        dialogs.CreateDialog(2012, () =>
+        {
+            if (dialogs.GetIndex() == 1)
+            {
+                ended = true;
+                dialogs.DestroyDialog(2012);
+            }
+            else
+            {
+                dialogs.Next();
+            }
+        });
+        dialogs.Play(2012, () => started = true);
+        TestGame.RunUntil(() => started, "the dialog on show");
+        DialogPanel panel = TestGame.Panel<DialogPanel>(UIPath.DialogPanelName);
+        PlayerLoop.RunFrame();
+
+        TestGame.Click(panel.goButtonNext);
+        Assert.Equal(1, dialogs.GetIndex());
+        Assert.False(ended);
+        TestGame.Click(panel.goButtonNext);
+        Assert.True(ended);
+        TestGame.RunUntil(() => TestGame.Panel<DialogPanel>(UIPath.DialogPanelName) == null, "the dialog closed");
+    }
+
+    // Job 49: a friend's help request comes as a notice over the screen (the server's push); a tap
+    // on the notice opens the private chat with that friend.
+    [Fact]
+    public void HelpRequestNoticeOpensThePrivateChatWhenTapped()
+    {
+        TestGame.LogIn();
+        // Notices wait while a hint (the daily sign-in the log-in opens) is on screen.
+        SignInPanel signIn = TestGame.Panel<SignInPanel>(UIPath.SignInPanel);
+        if (signIn != null) signIn.Close();
+        TestGame.RunUntil(() => Singleton<HintProxy>.instance.CanShowNotice, "no hint on screen");
+        if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null)
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.ChatPanel);
+        TestGame.Server.Push(new TSKAskForHelpNoti
+        {
+            nFromID = 20007,
+            stQuestion = new QuestionInfo { nUniqueID = 78, szAsk = "Which foot?", arrAnswer = { "Left", "Right" } },
+        });
+        TestGame.RunUntil(() => TestGame.Panel<NoticeMessagePanel>(UIPath.NoticeMessagePanel) != null, "the notice");
+        NoticeMessagePanel notice = TestGame.Panel<NoticeMessagePanel>(UIPath.NoticeMessagePanel);
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("decide_help_answer"), notice.m_Message.text);
+        Assert.True(notice.m_MsgRoot.activeSelf);
+
+        Assert.Null(TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel));
+        TestGame.Click(notice.m_Bg);
+        Assert.False(notice.m_MsgRoot.activeSelf);
+        TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null, "the private chat");
+    }
+}
