@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Share panel: shows the screenshot to share and one button per share platform; a click hands
-/// the platform's index (the button's place in platformButtons) to the handler and closes.
+/// Share panel: shows the screenshot to share and one button per share platform; a click closes it
+/// and shares the screenshot on that platform (the button's place in platformButtons), and the
+/// share's error code goes to the handler.
 /// </summary>
 public class ShareView : BasePanel
 {
@@ -12,6 +13,7 @@ public class ShareView : BasePanel
     public GameObject closeButton;
 
     private Action<int> mHandler;
+    private string mFileName;
 
     void Start()
     {
@@ -21,10 +23,7 @@ public class ShareView : BasePanel
             UIEventListener.Get(platformButtons[i]).onClick = go =>
             {
                 Close();
-                if (mHandler != null)
-                {
-                    mHandler(index);
-                }
+                ShareProxy.Share(index, string.Empty, string.Empty, string.Empty, string.Empty, mFileName, mHandler);
             };
         }
         if (closeButton != null)
@@ -38,6 +37,7 @@ public class ShareView : BasePanel
     /// </summary>
     public void SetImage(string fileName)
     {
+        mFileName = fileName;
         StartCoroutine(LoadImage(fileName));
     }
 
