@@ -1,11 +1,12 @@
 // The start's part of Unity's assets: the two scenes' root objects with their inspector values, and
 // the panels' prefabs (the art is not in the tree). The player program and the start test both use it.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
 
-public static class Scenes
+public static partial class Scenes
 {
     // Registers scene 0 and 1 and the panel prefabs, then lays out the launch scene.
     public static void Start()
@@ -83,179 +84,124 @@ public static class Scenes
         });
     }
 
-    // Each UIPath prefab is an object holding its panel (the panel class of its name, else a plain
-    // BasePanel), with a child for each of the panel's public widget fields, bound as in the
-    // inspector. ChanelList, SignInPanel, CreateRoomPanel, HallPanel, RankPanel's player row and
-    // the settings panel (GameSetNew), which look widgets up by path, get those children; so do the
-    // toast template of MessagePanel (its label and the purchase effect's "sprite"), CreateGuildPanel's
-    // inputs and the CDKey page's CdkGift (their "Label"), and AvatarStylePanel's try-on count
-    // ("style/grade/save/count").
-    static void RegisterPanels()
+    // Where a prefab's file name is not the name of the class its code gets from it.
+    static readonly Dictionary<string, Type> s_panelClasses = new Dictionary<string, Type>();
+    // What each panel's prefab holds beyond its bound widget fields, by panel class (Scenes.*.cs).
+    static readonly Dictionary<Type, Action<GameObject>> s_layOuts = new Dictionary<Type, Action<GameObject>>();
+
+    // The panel paths the code opens beside UIPath's.
+    static readonly string[] s_literalPanelPaths =
     {
+        UIPath.CdkGift_prefabName, "UI/OSUViewer", "UI/AuNewBelroraPanel", "UI/gameMode/SuviveGamePlayPanel",
+        "UI/guide/Guide1Panel",
+    };
+
+    // Every panel path the code opens: UIPath's and the literals.
+    public static List<string> PanelPaths()
+    {
+        List<string> paths = new List<string>();
         foreach (FieldInfo field in typeof(UIPath).GetFields(BindingFlags.Public | BindingFlags.Static))
-        {
-            string path = field.GetValue(null) as string;
-            if (path == null) continue;
-            Type type = typeof(BasePanel).Assembly.GetType(Path.GetFileName(path));
-            if (type == null || !typeof(BasePanel).IsAssignableFrom(type)) type = typeof(BasePanel);
-            PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(type));
-        }
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CdkGift_prefabName, () => BuildPanel(typeof(CdkGift)));
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SignInPanel, BuildSignInPanel);
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.ChanelList_prefabName, () =>
-        {
-            GameObject go = new GameObject("ChanelList");
-            foreach (string list in new[] { "serverlist", "rolelist", "gamelist" })
-            {
-                Child(go, "ChanelList/" + list + "/Scroll View").AddComponent<UIScrollView>();
-                Child(go, "ChanelList/" + list + "/Scroll View/Grid");
-                GameObject item = Child(go, "ChanelList/" + list + "/Scroll View/item");
-                foreach (string label in new[] { "Label", "btnlist/Label", "name", "lv", "vip", "chanel" })
-                    Child(item, label).AddComponent<UILabel>();
-                Child(item, "Sprite").AddComponent<UISprite>();
-                Child(item, "icon").AddComponent<UITexture>();
-                Child(item, "btn");
-                item.SetActive(false);
-            }
-            Child(go, "ChanelList/lastpanel/lastchanel").AddComponent<UILabel>();
-            Child(go, "ChanelList/lastpanel/btnlast");
-            Child(go, "ChanelList/lastpanel/Sprite").AddComponent<UISprite>();
-            Child(go, "ChanelList/btnrecommend");
-            go.AddComponent<ChanelList>();
-            return go;
-        });
-        // The create-room panel: its scene list draws each scene on a copy of the list's first
-        // child, a texture with a name label and a not-downloaded mask.
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.CreateRoomPanel, () =>
-        {
-            GameObject go = BuildPanel(typeof(CreateRoomPanel));
-            GameObject item = Child(go, "list/item");
-            item.AddComponent<UITexture>();
-            Child(item, "Label").AddComponent<UILabel>();
-            Child(item, "localNoneMask");
-            return go;
-        });
-        // The hall: the mode filter's five entries, the room wrap with one row (an item and its
-        // reflection, each with the room's labels), the 3D avatar view, the find, quick-start and
-        // page widgets.
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.HallPanel, () =>
-        {
-            GameObject go = BuildPanel(typeof(HallPanel));
-            HallPanel hall = go.GetComponent<HallPanel>();
-            hall.filterDropDownList.ItemParent = Child(go, "filterDropDownList/Items").transform;
-            for (int i = 0; i < 5; i++)
-                Child(go, "filterDropDownList/Items/" + i + "/Label").AddComponent<UILabel>();
-            Child(go, "RoomGrid").AddComponent<UIWrapContentEx>();
-            foreach (string slot in new[] { "Object", "Reflect" })
-                foreach (string label in new[] { "RoomNum", "RoomName", "PlayerCount" })
-                    Child(go, "RoomGrid/Room_0/" + slot + "/Info/" + label).AddComponent<UILabel>();
-            Child(go, "AvatarShow").AddComponent<UIShow3D>();
-            Child(go, "FindRoom");
-            Child(go, "QuickStart");
-            Child(go, "RoomPage").AddComponent<UILabel>();
-            return go;
-        });
-        // The rank panel: its player row template with the parts RankPanelItem finds by path.
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.RankPanel, () =>
-        {
-            GameObject go = BuildPanel(typeof(RankPanel));
-            GameObject row = go.GetComponent<RankPanel>().m_RolePrefab;
-            row.AddComponent<UISprite>();
-            foreach (string label in new[] { "RankNum", "RoleName", "RankValue", "Zone", "UpState/RankChangeNum" })
-                Child(row, label).AddComponent<UILabel>();
-            foreach (string sprite in new[] { "RankIcon", "balance", "UpState", "sex" })
-                Child(row, sprite).AddComponent<UISprite>();
-            Child(row, "photoBg/Texture").AddComponent<UITexture>();
-            row.SetActive(false);
-            return go;
-        });
-        // The settings panel (its prefab's name is not its class's): its close button by path
-        // and no header textures.
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.GameSetNewPanel, () =>
-        {
-            GameObject go = BuildPanel(typeof(GameSetNewPanel), panel => Child(panel, "bg/btnclose"));
-            go.GetComponent<GameSetNewPanel>().texture = new UITexture[0];
-            return go;
-        });
+            if (field.GetValue(null) is string path && !paths.Contains(path)) paths.Add(path);
+        foreach (string path in s_literalPanelPaths)
+            if (!paths.Contains(path)) paths.Add(path);
+        return paths;
     }
 
-    // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
-    static GameObject BuildSignInPanel()
+    // Each panel path's prefab is an object holding its panel (the class its code gets from it: the
+    // class of the path's file name unless the area parts name another, else a plain BasePanel),
+    // with a child for each public widget field of the panel, bound as in the inspector. A panel whose code plays its forwardClip has one.
+    // The area parts (Scenes.*.cs) lay out what each panel's code looks up by path, its rows and
+    // the inspector's other bindings.
+    static void RegisterPanels()
     {
-        GameObject go = BuildPanel(typeof(SignInPanel));
-        SignInPanel panel = go.GetComponent<SignInPanel>();
-        foreach (string label in new[] { "title", "count", "vip/text", "vip/vip" })
-            Child(panel.m_SignsPrefab, label).AddComponent<UILabel>();
-        foreach (string sprite in new[] { "mask", "sign", "sign_bu", "vip" })
-            Child(panel.m_SignsPrefab, sprite).AddComponent<UISprite>();
-        Child(panel.m_SignsPrefab, "bg").AddComponent<UIButton>();
-        Child(panel.m_SignsPrefab, "icon").AddComponent<UITexture>();
-        Child(panel.m_SignsPrefab, "fx");
-        panel.m_SignsPrefab.SetActive(false);
-        for (int i = 0; i < 4; i++)
-        {
-            GameObject treasure = Child(go, "root2/treasures/treasure_" + i);
-            treasure.AddComponent<UIButton>();
-            treasure.AddComponent<TweenRotation>();
-            Child(treasure, "NeedTxt").AddComponent<UILabel>();
-            Child(treasure, "gou");
-        }
-        Child(go, "root2/ProgressBar").AddComponent<UISlider>();
-        return go;
+        foreach (string path in PanelPaths())
+            PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(PanelClass(path)));
+        RegisterSharedPanels();
+        RegisterRoomPanels();
+        RegisterPlayPanels();
+        RegisterSocialPanels();
+        RegisterEconomyPanels();
+        RegisterProgressPanels();
+    }
+
+    static Type PanelClass(string path)
+    {
+        if (s_panelClasses.TryGetValue(path, out Type type)) return type;
+        type = typeof(BasePanel).Assembly.GetType(Path.GetFileName(path));
+        return type != null && typeof(BasePanel).IsAssignableFrom(type) ? type : typeof(BasePanel);
+    }
+
+    // The prefab at path holds T, though its file is named otherwise.
+    static void PanelClass<T>(string path) where T : BasePanel
+    {
+        s_panelClasses[path] = typeof(T);
+    }
+
+    // What T's prefab holds beyond its bound widget fields; layOut runs after they are bound.
+    static void LayOut<T>(Action<GameObject> layOut) where T : Component
+    {
+        s_layOuts[typeof(T)] = layOut;
     }
 
     static GameObject BuildPanel(Type type)
     {
-        if (type == typeof(MessagePanel))
-            return BuildPanel(type, go =>
+        GameObject go = new GameObject(type.Name);
+        Component panel = go.AddComponent(type);
+        Bind(panel);
+        if (panel is BasePanel basePanel && type.GetMethod("ForwardAnimation", BindingFlags.Instance | BindingFlags.NonPublic).DeclaringType != typeof(BasePanel))
+        {
+            basePanel.forwardClip = new AnimationClip { name = type.Name + "Open", length = 0.3f };
+            go.AddComponent<Animation>().AddClip(basePanel.forwardClip, basePanel.forwardClip.name);
+        }
+        for (Type t = type; t != typeof(MonoBehaviour); t = t.BaseType)
+            if (s_layOuts.TryGetValue(t, out Action<GameObject> layOut))
             {
-                Child(go, "RenderTemp/Label").AddComponent<UILabel>();
-                Child(go, "SuccessBuyPrefab/sprite").AddComponent<UITexture>();
-            });
-        if (type == typeof(MessageBoxPanel))
-            return BuildPanel(type, go =>
-            {
-                Child(go, "Title").AddComponent<UILabel>();
-                Child(go, "Content").AddComponent<UILabel>();
-                foreach (string button in new[] { "OKBtn", "CancleBtn", "CloseBtn" })
-                {
-                    Child(go, button).AddComponent<UIButton>();
-                    Child(go, button + "/Label").AddComponent<UILabel>();
-                }
-            });
-        if (type == typeof(DialogPanel))
-            return BuildPanel(type, go =>
-            {
-                foreach (string button in new[] { "goButtonNext", "goButtonTwoOK", "goButtonTwoCancel", "goButtonOneOK" })
-                    Child(go, button).AddComponent<UIButton>();
-            });
-        if (type == typeof(AvatarStylePanel))
-            return BuildPanel(type, go => Child(go, "style/grade/save/count").AddComponent<UILabel>());
-        if (type == typeof(CdkGift))
-            return BuildPanel(type, go => Child(go, "m_Declaration/Label").AddComponent<UILabel>());
-        if (type == typeof(CreateGuildPanel))
-            return BuildPanel(type, go =>
-            {
-                Child(go, "m_NameInput/Label").AddComponent<UILabel>();
-                Child(go, "m_Declaration/Label").AddComponent<UILabel>();
-            });
-        return BuildPanel(type, go => { });
+                layOut(go);
+                break;
+            }
+        return go;
     }
 
-    static GameObject BuildPanel(Type type, Action<GameObject> layOut)
+    // Binds each unset public GameObject and component field of component to a child of its object
+    // named like the field, holding that component (a sub-component's own fields, where its panel's
+    // layout asks for them).
+    static void Bind(Component component)
     {
-        GameObject go = new GameObject(type.Name);
-        layOut(go);
-        Component panel = go.AddComponent(type);
-        foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+        foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
+            if (field.GetValue(component) != null) continue;
             if (field.FieldType == typeof(GameObject))
-                field.SetValue(panel, Child(go, field.Name));
+                field.SetValue(component, Child(component.gameObject, field.Name));
             else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                field.SetValue(panel, field.FieldType == typeof(Transform) ? Child(go, field.Name).transform
-                    : Child(go, field.Name).AddComponent(field.FieldType));
+                field.SetValue(component, Add(component.gameObject, field.Name, field.FieldType));
         }
-        return go;
+    }
+
+    // The component of type on the child at path, added where it is missing.
+    static Component Add(GameObject parent, string path, Type type)
+    {
+        GameObject go = Child(parent, path);
+        if (type == typeof(Transform)) return go.transform;
+        return go.GetComponent(type) ?? go.AddComponent(type);
+    }
+
+    static T Add<T>(GameObject parent, string path) where T : Component
+    {
+        return (T)Add(parent, path, typeof(T));
+    }
+
+    // A T on each child at paths.
+    static void Add<T>(GameObject parent, params string[] paths) where T : Component
+    {
+        foreach (string path in paths) Add(parent, path, typeof(T));
+    }
+
+    // The button at path under parent runs target's method on click, as bound in the inspector.
+    static UIButton OnClick(GameObject parent, string path, MonoBehaviour target, string method)
+    {
+        UIButton button = Add<UIButton>(parent, path);
+        button.onClick.Add(new EventDelegate(target, method));
+        return button;
     }
 
     // The child at a slash-separated path under parent, made where it is missing.

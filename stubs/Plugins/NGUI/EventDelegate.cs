@@ -1,18 +1,20 @@
 // Stand-in for NGUI 3.x: EventDelegate, the callback lists that widgets fire (onClick, onChange,
 // onFinished...). A delegate holds a C# callback or a target behaviour and the name of one of its
-// methods; one-shot delegates leave the list after they ran.
+// methods; one-shot delegates leave the list after they ran. The target and method are serialized, so
+// a copied prefab's delegate calls the copy's component; a C# callback is not.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
 	public bool oneShot = false;
 
-	MonoBehaviour mTarget;
-	string mMethodName;
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
 	Callback mCachedCallback;
 
 	public EventDelegate() { }
