@@ -80,6 +80,8 @@ public static partial class Scenes
             version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
             // The waiting-room scene the test tables name, installed with the package (none is built).
             version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
+            // The world map's scene (Scenes.WorldMap.cs), shipped empty: its prefab is the stand-in bundle's.
+            version.allVersionFiles.Add(new VersionFileData { file = WorldMapSceneBundle, fileLocalType = FileLocationType.StreamingAssets });
             return version.gameObject;
         });
     }
@@ -116,6 +118,7 @@ public static partial class Scenes
     {
         foreach (string path in PanelPaths())
             PlayerLoop.RegisterPrefab("Perfabs/" + path, () => BuildPanel(PanelClass(path)));
+        RegisterWorldMap();
         RegisterSharedPanels();
         RegisterRoomPanels();
         RegisterPlayPanels();

@@ -1,10 +1,16 @@
-// Stand-in for the Unity engine: Input. There is no keyboard, mouse, touch screen or location device
-// here: nothing is pressed or touched, and location is not enabled.
+// Stand-in for the Unity engine: Input. There is no keyboard, touch screen or location device here:
+// no key is pressed, nothing is touched, and location is not enabled. The mouse is the pointer that
+// the player program or a test moves and presses (PlayerLoop.PressPointer, ReleasePointer): its
+// left button is down from the next frame on, and up from the frame after the release.
 namespace UnityEngine
 {
     public static class Input
     {
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        static Vector3 s_mouse;
+        static bool s_held;
+        static int s_downFrame = -1, s_upFrame = -1;
+
+        public static Vector3 mousePosition { get { return s_mouse; } }
         public static int touchCount { get { return 0; } }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static LocationService location { get; } = new LocationService();
@@ -16,9 +22,18 @@ namespace UnityEngine
         public static bool GetKeyDown(string name) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetKeyUp(string name) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && s_held; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && s_downFrame == Time.frameCount; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && s_upFrame == Time.frameCount; }
+
+        // The pointer's state from the next frame (Time.frameCount + 1) on.
+        internal static void SetPointer(Vector3 position, bool held)
+        {
+            s_mouse = position;
+            if (held && !s_held) s_downFrame = Time.frameCount + 1;
+            if (!held && s_held) s_upFrame = Time.frameCount + 1;
+            s_held = held;
+        }
     }
 
     public struct Touch

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: Physics and colliders. There is no physics world here: colliders and
-// rigidbodies keep their settings, and casts hit nothing.
+// rigidbodies keep their settings; a ray cast hits the enabled box colliders of active objects on the
+// mask's layers (the nearest within the distance), other casts hit nothing.
 namespace UnityEngine
 {
     public struct Ray
@@ -25,16 +26,51 @@ namespace UnityEngine
     public static class Physics
     {
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, float maxDistance) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, -1); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, -1); }
+        public static bool Raycast(Ray ray, float maxDistance) { return Raycast(ray, out _, maxDistance, -1); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return Raycast(ray, out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(new Ray(origin, direction), out _, float.PositiveInfinity, -1); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Raycast(new Ray(origin, direction), out _, maxDistance, -1); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, -1); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+
+        // The nearest box the ray enters within maxDistance: the ray is taken into each box's own
+        // space and clipped against the box's slabs there.
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = default(RaycastHit);
+            float best = maxDistance;
+            foreach (Object o in PlayerLoop.FindObjects(typeof(BoxCollider)))
+            {
+                BoxCollider box = (BoxCollider)o;
+                if (!box.enabled || box.gameObject.m_asset || !box.gameObject.activeInHierarchy || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
+                Transform t = box.transform;
+                Vector3 from = t.InverseTransformPoint(ray.origin) - box.center;
+                Vector3 dir = t.InverseTransformPoint(ray.origin + ray.direction) - box.center - from;
+                float enter = 0f, exit = float.PositiveInfinity;
+                for (int axis = 0; axis < 3 && enter <= exit; axis++)
+                {
+                    float half = box.size[axis] * 0.5f;
+                    if (dir[axis] == 0f)
+                    {
+                        if (Mathf.Abs(from[axis]) > half) exit = -1f;
+                        continue;
+                    }
+                    float a = (-half - from[axis]) / dir[axis], b = (half - from[axis]) / dir[axis];
+                    enter = Mathf.Max(enter, Mathf.Min(a, b));
+                    exit = Mathf.Min(exit, Mathf.Max(a, b));
+                }
+                if (enter > exit) continue;
+                Vector3 point = t.TransformPoint(box.center + from + dir * enter);
+                float distance = (point - ray.origin).magnitude;
+                if (distance > best) continue;
+                best = distance;
+                hitInfo = new RaycastHit { collider = box, point = point, distance = distance };
+            }
+            return hitInfo.collider != null;
+        }
         public static bool Linecast(Vector3 start, Vector3 end) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }

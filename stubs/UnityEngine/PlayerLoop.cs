@@ -106,6 +106,13 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Moves the mouse pointer to the screen point and holds its left button down, from the
+        /// next frame on (Input.GetMouseButtonDown is true in that frame).</summary>
+        public static void PressPointer(Vector3 screenPoint) { Input.SetPointer(screenPoint, true); }
+
+        /// <summary>Lets the left button go where the pointer is, from the next frame on.</summary>
+        public static void ReleasePointer() { Input.SetPointer(Input.mousePosition, false); }
+
         /// <summary>Runs one frame with the real time elapsed since the last one.</summary>
         public static void RunFrame()
         {

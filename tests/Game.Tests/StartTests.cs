@@ -76,6 +76,23 @@ public static class TestGame
             && SingletonMonoBehaviour<RoleManager>.instance.LoadDataCount == 0, "the WorldMap state with the role data loaded");
     }
 
+    // A tap as a user makes it on the screen point where camera sees worldPoint: pressed for one
+    // frame, then let go.
+    public static void Tap(Camera camera, Vector3 worldPoint)
+    {
+        PlayerLoop.PressPointer(camera.WorldToScreenPoint(worldPoint));
+        PlayerLoop.RunFrame();
+        PlayerLoop.ReleasePointer();
+        PlayerLoop.RunFrame();
+    }
+
+    // A tap on a building of the world map's 3D scene.
+    public static void TapBuilding(WorldMapView.BuildingType building)
+    {
+        WorldMapView map = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>();
+        Tap(map.ViewCamera, map.GetBuildingID(building).transform.position);
+    }
+
     // Frames at real time, as the player runs them, until done (or a minute has passed).
     public static void RunUntil(Func<bool> done, string what)
     {

@@ -1,6 +1,6 @@
 // Stand-in for NGUI 3.x: EventDelegate, the callback lists that widgets fire (onClick, onChange,
 // onFinished...). A delegate holds a C# callback or a target behaviour and the name of one of its
-// methods; one-shot delegates leave the list after they ran. The target and method are serialized, so
+// methods (one with parameters gets their defaults); one-shot delegates leave the list after they ran. The target and method are serialized, so
 // a copied prefab's delegate calls the copy's component; a C# callback is not.
 using System.Collections.Generic;
 using System.Reflection;
@@ -38,7 +38,19 @@ public class EventDelegate
 		if (mTarget == null || string.IsNullOrEmpty(mMethodName)) return false;
 		MethodInfo mi = mTarget.GetType().GetMethod(mMethodName,
 			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
-		if (mi == null) return false;
+		if (mi == null)
+		{
+			// A method with parameters gets each parameter's default (no parameter values are set here).
+			foreach (MethodInfo m in mTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+				if (m.Name == mMethodName) { mi = m; break; }
+			if (mi == null) return false;
+			ParameterInfo[] ps = mi.GetParameters();
+			object[] args = new object[ps.Length];
+			for (int i = 0; i < ps.Length; i++)
+				args[i] = ps[i].ParameterType.IsValueType ? System.Activator.CreateInstance(ps[i].ParameterType) : null;
+			mi.Invoke(mTarget, args);
+			return true;
+		}
 		mi.Invoke(mTarget, null);
 		return true;
 	}
