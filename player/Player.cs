@@ -1,9 +1,10 @@
 // The start: does Unity's part and no more. It makes the config tables from Assets/ResXML as the
 // editor would (TableBuilder), lays out the launch scene's root objects with their inspector values
 // and registers scene 1 for UIManager's Application.LoadLevel(1) and the panels' prefabs (Scenes),
-// and runs the player loop until the game quits or Ctrl+C. The user's clicks and typing are not
-// simulated. Settings are the engine and SDK stand-ins' (UNITY_DATA_PATH, UNITY_PERSISTENT_DATA_PATH,
-// UNITY_DEBUG_BUILD, SDK_URL, PUBLISHER_PORT, SDK_GUEST_ACCOUNT).
+// and runs the player loop until the game quits or Ctrl+C. The user's clicks, typing and taps come
+// from the console (ScreenConsole), which also prints what a panel shows. Settings are the engine and
+// SDK stand-ins' (UNITY_DATA_PATH, UNITY_PERSISTENT_DATA_PATH, UNITY_DEBUG_BUILD, SDK_URL,
+// PUBLISHER_PORT, SDK_GUEST_ACCOUNT).
 using System;
 using UnityEngine;
 
@@ -15,6 +16,7 @@ public static class Player
         Debug.Log("player: tables made in " + Util.DataPath + "Table");
 
         Scenes.Start();
+        ScreenConsole.Open();
 
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; Application.Quit(); };
         PlayerLoop.Run();

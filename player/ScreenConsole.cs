@@ -1,0 +1,131 @@
+// The start's stand-in for the device's screen and touch: the player reads a user's lines from the
+// console and hands them to the game as its input would, one a frame; nothing is drawn, so `look`
+// prints what a panel shows. Panels are named by their UIPath (e.g. UI/WorldMapPanel), widgets by
+// their path under the panel.
+//   look                      the open panels
+//   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, inputs
+//   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
+//   type <panel> <widget> = <text>   the text typed into the widget's input
+//   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
+//   quit
+using System;
+using System.Collections.Concurrent;
+using System.Text;
+using UnityEngine;
+
+public class ScreenConsole : MonoBehaviour
+{
+    static readonly ConcurrentQueue<string> s_lines = new ConcurrentQueue<string>();
+
+    // Reads the console's lines on a thread of their own, for the object made here to carry out.
+    public static void Open()
+    {
+        GameObject go = new GameObject("ScreenConsole");
+        DontDestroyOnLoad(go);
+        go.AddComponent<ScreenConsole>();
+        new System.Threading.Thread(() =>
+        {
+            string line;
+            while ((line = Console.In.ReadLine()) != null) s_lines.Enqueue(line);
+        }) { IsBackground = true }.Start();
+    }
+
+    int m_Tapping;
+
+    void Update()
+    {
+        // A tap is pressed for one frame, then let go.
+        if (m_Tapping > 0 && --m_Tapping == 0) PlayerLoop.ReleasePointer();
+        if (m_Tapping > 0 || !s_lines.TryDequeue(out string line)) return;
+        string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return;
+        try
+        {
+            Console.WriteLine("> " + Run(words));
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine("> " + e.Message);
+        }
+    }
+
+    string Run(string[] words)
+    {
+        switch (words[0])
+        {
+            case "look":
+                return words.Length == 1 ? OpenPanels() : Widgets(Panel(words[1]));
+            case "click":
+                Widget(words).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                return "clicked " + words[2];
+            case "type":
+                int eq = words.Length > 2 ? words[2].IndexOf(" = ") : -1;
+                if (eq < 0) throw new ArgumentException("type <panel> <widget> = <text>");
+                string text = words[2].Substring(eq + 3);
+                words[2] = words[2].Substring(0, eq);
+                Widget(words).GetComponent<UIInput>().value = text;
+                return "typed into " + words[2];
+            case "tap":
+                WorldMapView map = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>();
+                if (map == null) return "no world map";
+                BuildingID building = map.GetBuildingID((WorldMapView.BuildingType)Enum.Parse(typeof(WorldMapView.BuildingType), words[1]));
+                PlayerLoop.PressPointer(map.ViewCamera.WorldToScreenPoint(building.transform.position));
+                m_Tapping = 1;
+                return "tapped " + words[1];
+            case "quit":
+                Application.Quit();
+                return "bye";
+        }
+        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | tap <building> | quit";
+    }
+
+    static Transform UIRoot()
+    {
+        return SingletonBehaviour<UIManager>.instance.root2d.transform;
+    }
+
+    static string OpenPanels()
+    {
+        StringBuilder text = new StringBuilder("open panels:");
+        foreach (Transform panel in UIRoot())
+            if (panel.gameObject.activeSelf && panel.GetComponent<BasePanel>() != null) text.Append(' ').Append(panel.name.Replace('.', '/'));
+        return text.ToString();
+    }
+
+    static Transform Panel(string name)
+    {
+        Transform panel = UIRoot().Find(name.Replace('/', '.'));
+        if (panel == null) throw new ArgumentException("no panel " + name);
+        return panel;
+    }
+
+    static GameObject Widget(string[] words)
+    {
+        if (words.Length < 3) throw new ArgumentException("which widget?");
+        Transform widget = Panel(words[1]).Find(words[2]);
+        if (widget == null) throw new ArgumentException("no widget " + words[2]);
+        return widget.gameObject;
+    }
+
+    static string Widgets(Transform panel)
+    {
+        StringBuilder text = new StringBuilder(panel.name.Replace('.', '/'));
+        Widgets(panel, "", text);
+        return text.ToString();
+    }
+
+    static void Widgets(Transform t, string path, StringBuilder text)
+    {
+        foreach (Transform child in t)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            string childPath = path + child.name;
+            UILabel label = child.GetComponent<UILabel>();
+            if (label != null) text.Append("\n  ").Append(childPath).Append(": \"").Append(label.text).Append('"');
+            else if (child.GetComponent<UIInput>() != null) text.Append("\n  ").Append(childPath).Append(" [input]");
+            else if (child.GetComponent<UIToggle>() != null) text.Append("\n  ").Append(childPath).Append(child.GetComponent<UIToggle>().value ? " [on]" : " [off]");
+            else if (child.GetComponent<UIButton>() != null || child.GetComponent<UIEventListener>() != null) text.Append("\n  ").Append(childPath).Append(" [button]");
+            Widgets(child, childPath + "/", text);
+        }
+    }
+}
