@@ -34,6 +34,7 @@ public static partial class Scenes
             item.AddComponent<UITexture>();
             Add<UILabel>(item, "Label");
             Child(item, "localNoneMask");
+            OnClick(go, "root/Buttom/YesBtn", go.GetComponent<CreateRoomPanel>(), "CreateRoomBtnHandler");
         });
         // The hall: the mode filter's five entries, the room wrap with one row (an item and its
         // reflection, each with the room's labels), the 3D avatar view, the find, quick-start and
@@ -53,5 +54,29 @@ public static partial class Scenes
             Child(go, "QuickStart");
             Add<UILabel>(go, "RoomPage");
         });
+        // The normal room: its player and observer rows, the ready button's label, the close button.
+        LayOut<WaitingRoomPanel>(go =>
+        {
+            WaitingRoomPanel room = go.GetComponent<WaitingRoomPanel>();
+            RoomRows(room.playerWrap.gameObject, 6);
+            RoomRows(room.obersverWrap.gameObject, 4);
+            Add<UILabel>(go, "ReadyBtn/Label");
+            OnClick(go, "CloseBtn", room, "Close");
+        });
+    }
+
+    // A room's player rows: name, level, photo, the state with its host, ready and busy colours,
+    // the kick button and the team's background.
+    static void RoomRows(GameObject wrap, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            GameObject row = Child(wrap, "Row" + i);
+            Add<UILabel>(row, "NameLabel", "LevelLabel");
+            Add<UITexture>(row, "PhotoIcon");
+            Add<UILabel>(row, "StateLabel").gameObject.AddComponent<ColorStorage>().colors = new[] { Color.yellow, Color.green, Color.white };
+            Add<UIButton>(row, "KickPlayerBtn");
+            Add<UISprite>(row, "teamBg");
+        }
     }
 }

@@ -12,7 +12,8 @@
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
 // asked to create or join one is in none). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox); the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
-// sequence -1. No game rules are rebuilt.
+// sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
+// player, at the next room index. Field names match whatever their case. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,6 +42,7 @@ public class GameServer
     List<Stream> clients = new List<Stream>();
     TcpListener listener;
     long nextRoleId = 10001;
+    int lastRoomIndex;
 
     public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
     public int RequestCount { get { return reqTypes.Count; } }
@@ -215,6 +217,10 @@ public class GameServer
             for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
                 sign.arrSignData.Add(new SignData());
         }
+        // A created room: its creator is its host and its one player, at the server's next room.
+        COSCreateRoomResp created = resp as COSCreateRoomResp;
+        if (created != null)
+            Host(created.stRoomDetailInfo, ((COSCreateRoomReq)req).nRoleID);
         Action<object> add;
         lock (additions)
             additions.TryGetValue(respType, out add);
@@ -229,6 +235,25 @@ public class GameServer
             Fill(left, sources, madeUp, 0);
             Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
         }
+    }
+
+    void Host(RoomDetailInfo room, long roleId)
+    {
+        Role role = Roles().Find(r => r.nRoleID == roleId);
+        RoomGeneralInfo general = room.stRoomGeneralInfo;
+        general.nRoomIndex = general.nRoomID = Interlocked.Increment(ref lastRoomIndex);
+        general.nHostID = general.nOwnerID = roleId;
+        general.nCurPlayerCount = 1;
+        RolePublicInfo player = new RolePublicInfo();
+        List<object> sources = new List<object> { role, role.create };
+        Fill(player, sources, sources, 0);
+        room.arrPlayerPublicInfo.Add(player);
+        room.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo
+        {
+            stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = roleId, nRoomIndex = general.nRoomIndex, roomType = general.roomType, bIsHost = true }
+        });
+        room.arrRoleLoverInfo.Add(new RoleLoverInfo());
+        room.arrRoleGuildInfo.Add(new RoleGuildInfo());
     }
 
     // XReq's response is XResp.
@@ -292,12 +317,14 @@ public class GameServer
         }
     }
 
+    // A name matches whatever its case: the messages spell one field in several ways (roomtype,
+    // roomType).
     static object Find(List<object> sources, string name, Type type)
     {
         foreach (object source in sources)
         {
-            PropertyInfo p = source.GetType().GetProperty(name);
-            FieldInfo f = p == null ? source.GetType().GetField(name) : null;
+            PropertyInfo p = source.GetType().GetProperty(name) ?? Array.Find(source.GetType().GetProperties(), q => string.Equals(q.Name, name, StringComparison.OrdinalIgnoreCase));
+            FieldInfo f = p == null ? source.GetType().GetField(name) ?? Array.Find(source.GetType().GetFields(), q => string.Equals(q.Name, name, StringComparison.OrdinalIgnoreCase)) : null;
             Type t = p != null ? p.PropertyType : f != null ? f.FieldType : null;
             if (t == null || !type.IsAssignableFrom(t))
                 continue;

@@ -73,8 +73,8 @@ public class RoomJobTests
         TestGame.RunUntil(() => hall.transform.Find("RoomPage").GetComponent<UILabel>().text == "0/0", "the hall's room list");
     }
 
-    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state;
-    // leaving it takes them back.
+    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state,
+    // where the room panel lists them as its host; its close button takes them back.
     [Fact]
     public void RoomCreatedFromTheHallIsEnteredAndLeft()
     {
@@ -84,12 +84,26 @@ public class RoomJobTests
         CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
         TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
         create.RoomNameInput.value = "Ada's room";
-        create.CreateRoomBtnHandler();
-        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WaitingRoom, "the WaitingRoom state");
-        Assert.Equal("Ada's room", Rooms.roomInfo.nRoomName);
+        TestGame.Click(create.transform.Find("root/Buttom/YesBtn").gameObject);
+        WaitingRoomPanel room = EnteredRoom();
+        Assert.Equal("Ada's room", room.RoomNameLabel.text);
+        Assert.Equal("room_host", Row(room.playerWrap, 0, "StateLabel").text);
 
-        // Leaving, as the room panel's exit does, goes back to the world map.
-        Run(Rooms, Rooms.ExitRoom(), "the exit request");
+        TestGame.Click(room.transform.Find("CloseBtn").gameObject);
         TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap && Rooms.roomInfo == null, "the WorldMap state");
+    }
+
+    // The room panel once the WaitingRoom state shows it with its players listed.
+    public static WaitingRoomPanel EnteredRoom()
+    {
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WaitingRoom
+            && TestGame.Panel<WaitingRoomPanel>(UIPath.WaitingRoomPanel) != null
+            && TestGame.Panel<WaitingRoomPanel>(UIPath.WaitingRoomPanel).playerWrap.itemCount == Rooms.roomInfo.nRoomPlayers.Count, "the room panel");
+        return TestGame.Panel<WaitingRoomPanel>(UIPath.WaitingRoomPanel);
+    }
+
+    static UILabel Row(UIWrapContentEx wrap, int row, string label)
+    {
+        return wrap.transform.GetChild(row).Find(label).GetComponent<UILabel>();
     }
 }
