@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The create-role screen that the Register state shows: the name field starts with the random
 /// name the server gave at login, the toggle picks the gender, and the create button asks
-/// RegisterManager to create the role with the name the player typed.
+/// RegisterManager to create the role with the name the player typed (an empty name is refused, as
+/// the create-room panel refuses one).
 /// </summary>
 public class CreateRolePanel : BasePanel
 {
@@ -23,6 +24,11 @@ public class CreateRolePanel : BasePanel
 
     void OnCreateClick(GameObject go)
     {
+        if (m_NameInput.value.Equals(string.Empty))
+        {
+            Singleton<MessageBoxManager>.instance.ShowMessageBox(LanguageManager.Get("PleaseEnterAName"));
+            return;
+        }
         RALSAVO.Gender gender = (m_MaleToggle == null || m_MaleToggle.value) ? RALSAVO.Gender.Man : RALSAVO.Gender.Female;
         SingletonMonoBehaviour<RegisterManager>.instance.CreateRole(m_NameInput.value, gender);
     }

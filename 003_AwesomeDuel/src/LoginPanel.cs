@@ -5,7 +5,8 @@ using UnityEngine;
 /// The login screen: shown while LoginProxy.NeedLogin, it starts the SDK sign-in; SetCurrentZone
 /// shows the chosen game zone; a click on the zone button raises Action_Zone2 (LoginProxy opens the
 /// zone list), a click on the enter button enters the chosen zone, and the panel going away raises
-/// Action_HideZone2.
+/// Action_HideZone2. An SDK sign-out or account switch on this screen signs in again; a sign-in shows
+/// the chosen zone.
 /// </summary>
 public class LoginPanel : BasePanel
 {
@@ -23,12 +24,35 @@ public class LoginPanel : BasePanel
             UIEventListener.Get(m_ZoneBtn).onClick = delegate(GameObject go) { DispatchEvent(Action_Zone2); };
         if (m_EnterBtn != null)
             UIEventListener.Get(m_EnterBtn).onClick = OnEnterClick;
+        RoleManager role = SingletonMonoBehaviour<RoleManager>.instance;
+        role.OnSDKLogin += ShowSelectedZone;
+        role.OnSDKLogout += SignIn;
+        role.OnSDKSwitchAccount += SignIn;
     }
 
     void Start()
     {
+        ShowSelectedZone();
         if (LoginProxy.NeedLogin)
-            SingletonMonoBehaviour<SDKManager>.instance.Login();
+            SignIn();
+    }
+
+    void OnDestroy()
+    {
+        RoleManager role = SingletonMonoBehaviour<RoleManager>.instance;
+        role.OnSDKLogin -= ShowSelectedZone;
+        role.OnSDKLogout -= SignIn;
+        role.OnSDKSwitchAccount -= SignIn;
+    }
+
+    void SignIn()
+    {
+        SingletonMonoBehaviour<SDKManager>.instance.Login();
+    }
+
+    void ShowSelectedZone()
+    {
+        SetCurrentZone(Singleton<ZoneManager>.instance.GetZone(Singleton<LoginProxy>.instance.selectZoneId));
     }
 
     void OnEnterClick(GameObject go)

@@ -116,4 +116,91 @@ public class StartTests
         Assert.Equal(GameState.WorldMap, SingletonBehaviour<GameManager>.instance.state);
         Assert.Equal("Ada", SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Nick);
     }
+
+    static RoleManager Role { get { return SingletonMonoBehaviour<RoleManager>.instance; } }
+
+    static LoginPanel Login { get { return TestGame.Panel<LoginPanel>(UIPath.LoginPanel); } }
+
+    // The platform SDK's own sign-out (its floating menu) takes the game back to the log-in screen,
+    // signed out.
+    static void SignOutToTheLogInScreen()
+    {
+        TestGame.LogIn();
+        PlatformSdk.Call("logout");
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.Login && Login != null, "the log-in screen");
+        Assert.Equal(SDK_STATE.SDK_NOT, SingletonMonoBehaviour<SDKManager>.instance.LoginState);
+    }
+
+    // The SDK's account switch to account; the log-in screen signs that account in.
+    static void SwitchTo(string account)
+    {
+        Environment.SetEnvironmentVariable("SDK_GUEST_ACCOUNT", account);
+        PlatformSdk.Call("switchAccount");
+        TestGame.RunUntil(() => SingletonMonoBehaviour<SDKManager>.instance.LoginState == SDK_STATE.SDK_OK && Role.mOpenId == account, account + " signed in");
+    }
+
+    // Back as the test run's guest, entered with the role Ada.
+    static void EnterAsAda()
+    {
+        SwitchTo("guest");
+        TestGame.Click(Login.m_EnterBtn);
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap && Role.isLogin
+            && Role.LoadDataCount == 0, "the WorldMap state with the role data loaded");
+        Assert.Equal("Ada", Role.myPlayerData.publicInfo.Nick);
+    }
+
+    // Job 7: an SDK account switch on the log-in screen signs the new account in; the screen shows
+    // the zone chosen before.
+    [Fact]
+    public void AccountSwitchedOnTheLogInScreenIsSignedIn()
+    {
+        SignOutToTheLogInScreen();
+        SwitchTo("guest2");
+        Assert.Equal("Zone 1001", Login.m_ZoneName.text);
+        EnterAsAda();
+    }
+
+    // Job 7: with an SDK that has a user agreement, signing in (again, after an SDK sign-out on the
+    // log-in screen) shows it first; agreeing signs in.
+    [Fact]
+    public void UserAgreementShowsBeforeSignInAndAgreeingSignsIn()
+    {
+        SignOutToTheLogInScreen();
+        Environment.SetEnvironmentVariable("SDK_USER_RULE", "1");
+        try
+        {
+            PlatformSdk.Call("logout");
+            TestGame.RunUntil(() => TestGame.Panel<UserRulePanel>(UIPath.UserRulePanel) != null, "the user agreement");
+            Assert.Equal(SDK_STATE.SDK_NOT, SingletonMonoBehaviour<SDKManager>.instance.LoginState);
+            TestGame.Click(TestGame.Panel<UserRulePanel>(UIPath.UserRulePanel).m_agree);
+            TestGame.RunUntil(() => SingletonMonoBehaviour<SDKManager>.instance.LoginState == SDK_STATE.SDK_OK, "the sign-in");
+            Assert.Null(TestGame.Panel<UserRulePanel>(UIPath.UserRulePanel));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("SDK_USER_RULE", null);
+        }
+        EnterAsAda();
+    }
+
+    // Job 10: a new account's create-role panel refuses an empty name and sends nothing.
+    [Fact]
+    public void EmptyRoleNameIsRefused()
+    {
+        SignOutToTheLogInScreen();
+        SwitchTo("newcomer");
+        TestGame.Click(Login.m_EnterBtn);
+        TestGame.RunUntil(() => TestGame.Panel<CreateRolePanel>(UIPath.CreateRolePanel) != null, "the create-role panel");
+        int roles = TestGame.Server.Roles().Count;
+        CreateRolePanel create = TestGame.Panel<CreateRolePanel>(UIPath.CreateRolePanel);
+        create.m_NameInput.value = "";
+        TestGame.Click(create.m_CreateBtn);
+        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the message box");
+        for (int i = 0; i < 10; i++) PlayerLoop.RunFrame();
+        Assert.Equal(LanguageManager.Get("PleaseEnterAName"), TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
+        Assert.Equal(roles, TestGame.Server.Roles().Count);
+        Assert.Equal(GameState.Register, SingletonBehaviour<GameManager>.instance.state);
+        TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        EnterAsAda();
+    }
 }

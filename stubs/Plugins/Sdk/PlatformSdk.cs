@@ -10,6 +10,7 @@
 //   SDK_PLATFORM_ID    platform id (default "0")
 //   SDK_URL            the publisher service (zone list, news, auth) (default http://127.0.0.1:<PUBLISHER_PORT>)
 //   PUBLISHER_PORT     port of the publisher service on 127.0.0.1 (default 8090)
+//   SDK_USER_RULE      1 or true: the SDK has a user agreement to accept before sign-in (default off)
 //
 // Calls go in by name, as to the native SDK (Call / Call<T>); answers go out as the native SDK's
 // JSON callbacks {"callbackType", "code", "data"} to the listener the bridge sets.
@@ -115,7 +116,6 @@ public static class PlatformSdk
             case "hasZonePanel":
             case "hasPayPanel":
             case "hasGM":
-            case "hasUserRule":
             case "isSupportBugly":
             case "isSupportTalkingData":
             case "isSupportQCloud":
@@ -123,6 +123,10 @@ public static class PlatformSdk
             case "isSupportXGPush":
                 // No panels of its own and none of these services.
                 result = false;
+                break;
+            case "hasUserRule":
+                // A user agreement to accept before sign-in, where the setting asks for one.
+                result = Setting("SDK_USER_RULE", "0") == "1" || Setting("SDK_USER_RULE", "0") == "true";
                 break;
             case "copyToClipboard":
                 s_clipboard = Arg(args, 0);
