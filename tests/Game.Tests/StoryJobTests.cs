@@ -7,7 +7,7 @@ using Xunit;
 public class StoryJobTests
 {
     // Job 3: the confirm box every question to the player goes through shows its title and its
-    // buttons in the player's language, from the string table; cancelling answers Cancle.
+    // buttons in the player's language, from the string table; its Cancel button answers Cancle.
     [Fact]
     public void ConfirmBoxShowsItsTextsFromTheStringTable()
     {
@@ -23,7 +23,7 @@ public class StoryJobTests
         Assert.Equal("Leave the room?", box.transform.Find("Content").GetComponent<UILabel>().text);
         Assert.Equal("OK", box.transform.Find("OKBtn/Label").GetComponent<UILabel>().text);
         Assert.Equal("Cancel", box.transform.Find("CancleBtn/Label").GetComponent<UILabel>().text);
-        box.CancleHandler();
+        TestGame.Click(box.transform.Find("CancleBtn").gameObject);
         TestGame.RunUntil(() => answered, "the box's answer");
         Assert.Equal(MessageBoxManager.Result.Cancle, answer);
     }
