@@ -11,7 +11,8 @@ using UnityEngine;
 public static class GameUtils
 {
     /// <summary>
-    /// The first object named name at any depth under root (root itself included), or null.
+    /// The first object named name at any depth under root (root itself included), or at the path
+    /// name (a/b) under one, or null.
     /// </summary>
     public static GameObject FindGameObjectInChildrenByName(this GameObject root, string name)
     {
@@ -42,6 +43,9 @@ public static class GameUtils
     static Transform FindChild(Transform t, string name)
     {
         if (t.name == name) return t;
+        // A path ("a/b") is found under the first object that holds it.
+        Transform path = name.IndexOf('/') >= 0 ? t.Find(name) : null;
+        if (path != null) return path;
         for (int i = 0; i < t.childCount; i++)
         {
             Transform found = FindChild(t.GetChild(i), name);

@@ -7,7 +7,7 @@ using Xunit;
 [Collection("player loop")]
 public class LoveJobTests
 {
-    static void PutInBag(int itemId, ulong insId)
+    public static void PutInBag(int itemId, ulong insId)
     {
         int owned = ItemProxy.instance.GetItemCountByItemID(itemId);
         TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = insId, nItemID = itemId, nQuantity = 1 } } });

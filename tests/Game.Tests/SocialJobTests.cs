@@ -8,15 +8,78 @@ using Xunit;
 [Collection("player loop")]
 public class SocialJobTests
 {
-    // A private message as the chat panel sends it: once the server has taken it, it is in the
-    // history of sent messages that the panel's last-message button puts back in the input, with
-    // the BBCode brackets the player typed taken out.
+    // The chat panel as the world map's chat button opens it.
+    static FullScreenChatPanel OpenChat()
+    {
+        if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null) CloseChat();
+        Singleton<EventManager>.instance.showChatPanel();
+        TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null, "the chat panel");
+        FullScreenChatPanel chat = TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel);
+        TestGame.RunUntil(() => chat.dropDownList.SelectedIndex >= 0, "the chat panel started");
+        return chat;
+    }
+
+    // What the user typed last, as the last-message button puts it back in the input.
+    static string LastSent(FullScreenChatPanel chat)
+    {
+        TestGame.Click(chat.LastMessageBtn.gameObject);
+        string last = chat.chatInput.textInput.value;
+        chat.chatInput.Clear();
+        return last;
+    }
+
+    // A private chat arrives from Bo while the chat panel is open: Bo's row shows one unread
+    // message; on the private tab Bo's row opens the talk and reads it; the answer typed and sent
+    // goes to Bo.
+    // Then a world message (the small horn, the channel the world map starts on) is sent with a
+    // speaker card from the bag.
     [Fact]
-    public void PlayerSendsAPrivateChatMessageAndItReachesTheSentHistory()
+    public void PlayerReadsAPrivateChatAnswersItAndSendsAWorldMessage()
     {
         TestGame.LogIn();
-        Assert.True(ChatManager.instance.SendChatMessageToServer("see [you] at the party", 20001));
-        TestGame.RunUntil(() => ChatManager.instance.GetLastChatMessage() == "see you at the party", "the message in the sent history");
+        FullScreenChatPanel chat = OpenChat();
+        long me = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        TestGame.Server.Push(new CHSChatNoti
+        {
+            chatType = RALSAVO.ChatType.ChatType_RoleChat, content = "are you there",
+            srcRoleInfo = new ChatRoleInfo { roleID = 20011, rolename = "Bo" }, dstRoleInfo = new ChatRoleInfo { roleID = me, rolename = "Ada" },
+        });
+        Transform row = null;
+        TestGame.RunUntil(() => (row = RowOf(chat.privateChatRoleWrap, 20011)) != null
+            && row.Find("unRead/UnReadCount").GetComponent<UILabel>().text == "1", "Bo's unread count");
+        Assert.True(row.Find("unRead").gameObject.activeSelf);
+
+        TestGame.Click(chat.toggleGroup.transform.Find("PrivateBtn").gameObject);
+        TestGame.Click(RowOf(chat.privateChatRoleWrap, 20011).gameObject);
+        TestGame.RunUntil(() => !RowOf(chat.privateChatRoleWrap, 20011).Find("unRead").gameObject.activeSelf, "Bo's message read");
+        Assert.True(RowOf(chat.privateChatRoleWrap, 20011).Find("selected").gameObject.activeSelf);
+        Assert.Equal(0, ChatManager.instance.GetUnReadChatCount());
+        chat.chatInput.textInput.value = "yes I am";
+        TestGame.Click(chat.chatInput.sendMessageBtn.gameObject);
+        TestGame.RunUntil(() => LastSent(chat) == "yes I am", "the answer sent");
+
+        TestGame.Click(chat.toggleGroup.transform.Find("AllBtn").gameObject);
+        Assert.Equal("SmallHorn", chat.dropDownList.TextLabel.text);
+        LoveJobTests.PutInBag((int)ChatManager.SmallSpeakerCardId, 900103);
+        chat.chatInput.textInput.value = "hello world";
+        TestGame.Click(chat.chatInput.sendMessageBtn.gameObject);
+        TestGame.RunUntil(() => LastSent(chat) == "hello world", "the world message sent");
+        CloseChat();
+    }
+
+    static void CloseChat()
+    {
+        TestGame.Click(TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel).transform.Find("CloseBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) == null, "the chat panel closed");
+    }
+
+    // The shown row of the private roles' strip that stands for roleId.
+    static Transform RowOf(UIWrapContentEx roles, long roleId)
+    {
+        foreach (Transform row in roles.transform)
+            if (row.gameObject.activeSelf && UIEventListener.Get(row.gameObject).parameter is PrivateChatRoleVO vo && vo.roleId == roleId)
+                return row;
+        return null;
     }
 
     // Add friend on another role's card: the server takes the request and the player is told it

@@ -9,22 +9,24 @@ namespace RALSAVO
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Small_Speaker_Task", Value=1)]
         ChatType_Small_Speaker_Task = 1,
         CommonSpeakerS = ChatType_Small_Speaker_Task,
+        SDOCHAT_SMALL_SPEAKER = ChatType_Small_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_RoleChat", Value=2)]
         ChatType_RoleChat = 2,
         Private = ChatType_RoleChat,
         ChatPrivate = ChatType_RoleChat,
+        SDOCHAT_PERSONAL_CHAT = ChatType_RoleChat,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Ultimate_Speaker_Task", Value=3)]
         ChatType_Ultimate_Speaker_Task = 3,
         ChatTypeUltimateSpeaker = ChatType_Ultimate_Speaker_Task,
         UnlmtSpeaker = ChatType_Ultimate_Speaker_Task,
+        SDOCHAT_LEGIONNAIRE_SPEAKER = ChatType_Ultimate_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Big_Speaker_Task", Value=4)]
         ChatType_Big_Speaker_Task = 4,
         ChatTypeBigSpeaker = ChatType_Big_Speaker_Task,
         CommonSpeakerL = ChatType_Big_Speaker_Task,
+        SDOCHAT_BIG_SPEAKER = ChatType_Big_Speaker_Task,
         [global::ProtoBuf.ProtoEnum(Name=@"enmChatGroupType_Multi_Custom", Value=5)]
         enmChatGroupType_Multi_Custom = 5,
-        [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_BIG_SPEAKER", Value=6)]
-        SDOCHAT_BIG_SPEAKER = 6,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild_Big_Speaker", Value=7)]
         ChatType_Guild_Big_Speaker = 7,
         [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild_Small_Speaker", Value=8)]
@@ -33,20 +35,14 @@ namespace RALSAVO
         SDOCHAT_CURRENT_MAP = 9,
         Common = SDOCHAT_CURRENT_MAP,
         CTPlayerScreen = SDOCHAT_CURRENT_MAP,
-        [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_PERSONAL_CHAT", Value=10)]
-        SDOCHAT_PERSONAL_CHAT = 10,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_GUILD", Value=11)]
         SDOCHAT_GUILD = 11,
         Guild = SDOCHAT_GUILD,
         CTPlayerGuild = SDOCHAT_GUILD,
-        [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_SMALL_SPEAKER", Value=12)]
-        SDOCHAT_SMALL_SPEAKER = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_LOVER_BIG_SPEAKER", Value=13)]
         SDOCHAT_LOVER_BIG_SPEAKER = 13,
         [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_LOVER_SMALL_SPEAKER", Value=14)]
         SDOCHAT_LOVER_SMALL_SPEAKER = 14,
-        [global::ProtoBuf.ProtoEnum(Name=@"SDOCHAT_LEGIONNAIRE_SPEAKER", Value=15)]
-        SDOCHAT_LEGIONNAIRE_SPEAKER = 15,
         [global::ProtoBuf.ProtoEnum(Name=@"RedHorn", Value=16)]
         RedHorn = 16,
         [global::ProtoBuf.ProtoEnum(Name=@"CardHorn", Value=17)]
