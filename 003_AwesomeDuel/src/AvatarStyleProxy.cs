@@ -172,6 +172,7 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 
 	private void AttrQuickPageChanged(AttrQuickPage ePage)
 	{
+		Singleton<ItemProxy>.instance.T_AttrQuickPageChanged<AvatarStylePanel>(UIPath.AvatarStylePanel, ePage);
 	}
 
 	private void AttrQuickToggle(bool toggle)
@@ -204,10 +205,12 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 
 	private void RefreshQuickAttribute()
 	{
+		Singleton<ItemProxy>.instance.T_RefreshQuickAttribute<AvatarStylePanel>(UIPath.AvatarStylePanel);
 	}
 
 	private void RefreshQuickSkill(bool rePos)
 	{
+		Singleton<ItemProxy>.instance.T_RefreshQuickSkill<AvatarStylePanel>(UIPath.AvatarStylePanel, rePos);
 	}
 
 	private void ItemChangeCallBack()

@@ -344,6 +344,10 @@ public  class DailyActivePanel : BaseDialogPanel
         int index = int.Parse(btn.name.Split('_')[1]);
         if (index < curActiveValueInfo.actSubInfoList.Count)
         {
+            RALSAVO.ACSRecvPrizeReq req = new RALSAVO.ACSRecvPrizeReq();
+            req.actType = curActiveValueInfo.actSubInfoList[index].actType;
+            req.actSubType = curActiveValueInfo.actSubInfoList[index].actSubType;
+            Singleton<ActivityProxy>.instance.Req_GetRecvPrize(req);
         }
     }
 

@@ -1844,7 +1844,15 @@ public class ItemProxy : Singleton<ItemProxy> {
 	#endregion
 	#region AttrQuick
 	private void AttrQuickPageChanged(AttrQuickPage ePage) {
+		T_AttrQuickPageChanged<BagPanel>(UIPath.BagPanel, ePage);
+	}
 
+	public void T_AttrQuickPageChanged<T>(string panel, AttrQuickPage ePage) where T : ItemListPanel {
+		if (ePage == AttrQuickPage.Skill) {
+			T_RefreshQuickSkill<T>(panel, true);
+		} else {
+			T_RefreshQuickAttribute<T>(panel);
+		}
 	}
 
 	private void AttrQuickToggle(bool toggle) {
@@ -1930,9 +1938,29 @@ public class ItemProxy : Singleton<ItemProxy> {
 	}
 	
 	private void RefreshQuickAttribute() {
+		T_RefreshQuickAttribute<BagPanel>(UIPath.BagPanel);
 	}
 
 	private void RefreshQuickSkill(bool rePos) {
+		T_RefreshQuickSkill<BagPanel>(UIPath.BagPanel, rePos);
+	}
+
+	// The worn outfit's attributes, until a grade answers with the tried outfit's.
+	public void T_RefreshQuickAttribute<T>(string panel) where T : ItemListPanel {
+		T kPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(panel);
+		if (kPanel != null) {
+			DoAvatarAttribute(kPanel.QuickAttr(), SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.AvatrInfo.arrAvatarItem, false);
+		}
+	}
+
+	// The role's own skills, until a grade answers with the tried outfit's.
+	public void T_RefreshQuickSkill<T>(string panel, bool rePos) where T : ItemListPanel {
+		T kPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(panel);
+		if (kPanel != null) {
+			RoleSkillInfo skillInfo = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.skillInfo;
+			SetAttrQuickTrying(skillInfo);
+			kPanel.QuickAttr().ResetSkills(skillInfo.arrSkillInfo.Count, rePos);
+		}
 	}
 	#endregion
 	#region pendingshowbag

@@ -1356,12 +1356,17 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
         }
         else
         {
-            // A box with no params hides the item area. A non-box with null params would fail in
-            // the loop below.
+            // A box with no params hides the item area; any other item without params lists no
+            // contents.
             if (kItemData.isBox && (null == kItemData.paramss || kItemData.paramss.Count == 0))
             {
                 panel.SetBoxItemActive(false);
                 panel.SetRootSpriteSize(panel.m_ItemAreaSize);
+                return;
+            }
+            if (null == kItemData.paramss)
+            {
+                panel.m_BoxItemList.ResetContent(0, true);
                 return;
             }
 

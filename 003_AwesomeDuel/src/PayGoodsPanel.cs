@@ -231,6 +231,15 @@ public class PayGoodsPanel : BaseDialogPanel
             };
 
         }, false);
+        // A cart that fills its rows by index (Action_ShowCartGoods) gets each row shown; an owner
+        // may set its own Action_ShowItems instead.
+        m_Goods.Action_ShowItems = (impl, index, deIndex) =>
+        {
+            if (Action_ShowCartGoods != null)
+            {
+                Action_ShowCartGoods(index, deIndex);
+            }
+        };
     }
 
     public float goodsBarValue

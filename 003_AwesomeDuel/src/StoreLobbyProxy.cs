@@ -228,6 +228,27 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
 
     private void ShowCartGoods(int index, int deIndex)
     {
+        PayGoodsPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel);
+        if (panel == null || index < 0 || index >= m_CartGoodsList.Count)
+        {
+            return;
+        }
+        GoodsPriceInfo goods = m_Goods[m_CartGoodsList[index]].info;
+        ItemData item = Singleton<ItemReader>.instance.GetItem((uint)goods.nItemID);
+        if (item == null)
+        {
+            return;
+        }
+        // A cart row shows the goods as the store's row does: its name, icon, rarity, its one
+        // lot and that lot's prices.
+        PayGoodsItemVo vo = new PayGoodsItemVo();
+        vo.iItemId = item.Id;
+        vo.name = StoreProxy.GetItemName(item);
+        vo.icon = StoreProxy.GetItemIconPath(item);
+        vo.rarity = StoreProxy.GetItemRaritySpriteEx(item.Id);
+        vo.iSelectedQuantity = (int)goods.nQuantity;
+        vo.kGoodsPrices = GetSpecGoodsMoney(goods);
+        panel.m_Goods.SetItem(index, vo);
     }
     /// <summary>
     /// Removing a cart row also ends that item's try-on state. The store list is then redrawn so
@@ -254,6 +275,27 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
     }
     private void UpdateCartPrice()
     {
+        PayGoodsPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<PayGoodsPanel>(UIPath.PayGoodsPanel);
+        if (panel != null)
+        {
+            panel.SetPriceInfo(GetCartPrice());
+        }
+    }
+
+    // The cart's total in each currency.
+    private Dictionary<AssetType, int> GetCartPrice()
+    {
+        Dictionary<AssetType, int> prices = new Dictionary<AssetType, int>();
+        foreach (int storeIndex in m_CartGoodsList)
+        {
+            foreach (var price in GetSpecGoodsMoney(m_Goods[storeIndex].info))
+            {
+                int sum;
+                prices.TryGetValue(price.Key, out sum);
+                prices[price.Key] = sum + price.Value;
+            }
+        }
+        return prices;
     }
 
     // 搜索
@@ -1431,9 +1473,18 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
     }
 
     // 2购买商品
+    // Buys the whole cart, as the tips' buy button buys one goods.
     private void CartBuy()
     {
-        
+        foreach (var item in GetCartPrice())
+        {
+            if (SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GetAssetValue(item.Key) < item.Value)
+            {
+                Singleton<MessageBoxManager>.instance.ShowMessage(GetAssetString(item.Key) + Singleton<StringTableReader>.instance.GetItem("not_enough"));
+                return;
+            }
+        }
+        Req_BuySaleList(m_CartGoodsList.ConvertAll(storeIndex => m_Goods[storeIndex].index));
     }
     private void Req_BuySaleList(List<int> goodsIndex)
     {

@@ -5298,7 +5298,8 @@ public class StoreProxy : Singleton<StoreProxy>
     private IEnumerator Req_AnswerAskFor(bool agree)
     {
         RALSAVO.PDBAnswerAskForReq req = new RALSAVO.PDBAnswerAskForReq();
-        req.nAskerID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+        req.nAskerID = m_curAskForNoti.stAskerPublicInfo.nRoleID;
+        req.nAskeeID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         req.askForResult = agree ? RALSAVO.Answer.Accept : RALSAVO.Answer.Refuse;
         var net = new WaitForResp<RALSAVO.PDBAnswerAskForReq, RALSAVO.PDBAnswerAskForResp>(req);
         yield return CoroutineProvider.instance.StartCoroutine(net);

@@ -700,15 +700,15 @@ public class VipPayProxy : Singleton<VipPayProxy>
         {
             return;
         }
-        // The activity's option fields carry the payment parameters: Option_4 the server id,
-        // Option_3 the price, Option_2 the role id, OptionDesc the role name, and Option_1 the
-        // extra data.
-        int serverid = (int)info_Rechange[index].act.Option_4;
+        // The activity's option fields carry the payment parameters: Option_3 the price, Option_4
+        // the pay type, Option_2 the product id, OptionDesc the product name, and Option_1 the
+        // source (the SDK adds the role and zone).
+        int payType = (int)info_Rechange[index].act.Option_4;
         int price = (int)info_Rechange[index].act.Option_3;
-        string roleid = info_Rechange[index].act.Option_2.ToString();
-        string rolename = info_Rechange[index].act.OptionDesc;
+        string productId = info_Rechange[index].act.Option_2.ToString();
+        string productName = info_Rechange[index].act.OptionDesc;
         string ExtraData = info_Rechange[index].act.Option_1.ToString();
-        SDKManager.instance.pay(serverid, price, roleid, rolename, ExtraData);
+        SDKManager.instance.pay(price, payType, productId, productName, ExtraData);
     }
 
     void OnePay()
@@ -721,12 +721,12 @@ public class VipPayProxy : Singleton<VipPayProxy>
         info = ActProxy.instance.GetListActivityAllInfo(key, false);
         if(info!=null)
         {
-            int serverid = (int)info[0].act.Option_4;
+            int payType = (int)info[0].act.Option_4;
             int price = (int)info[0].act.Option_3;
-            string roleid = info[0].act.Option_2.ToString();
-            string rolename = info[0].act.OptionDesc;
+            string productId = info[0].act.Option_2.ToString();
+            string productName = info[0].act.OptionDesc;
             string ExtraData = info[0].act.Option_1.ToString();
-            SDKManager.instance.pay(serverid, price, roleid, rolename, ExtraData);
+            SDKManager.instance.pay(price, payType, productId, productName, ExtraData);
         }
         
     }

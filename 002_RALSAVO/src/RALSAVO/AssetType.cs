@@ -13,8 +13,11 @@ namespace RALSAVO
         ASSET_MONEY = 1,
         Money = ASSET_MONEY,
         assetTypeMoney = ASSET_MONEY,
-        [global::ProtoBuf.ProtoEnum(Name=@"ASSET_GIFTMONEY", Value=2)]
-        ASSET_GIFTMONEY = 2,
+        ASSET_CASH = ASSET_MONEY,
+        Cash = ASSET_MONEY,
+        Diamond = ASSET_MONEY,
+        ASSET_DIAMOND = ASSET_MONEY,
+        AssetType_Diamond = ASSET_MONEY,
         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_ENERGE", Value=3)]
         ASSETTYPE_ENERGE = 3,
         EnmAssetType_Energe = ASSETTYPE_ENERGE,
@@ -31,6 +34,8 @@ namespace RALSAVO
         AT_GCoin = ASSETTYPE_GCOIN,
         AT_GCOIN = ASSETTYPE_GCOIN,
         assetTypeGCoin = ASSETTYPE_GCOIN,
+        COIN = ASSETTYPE_GCOIN,
+        ASSET_COIN = ASSETTYPE_GCOIN,
         [global::ProtoBuf.ProtoEnum(Name=@"EnmAssetType_Income", Value=6)]
         EnmAssetType_Income = 6,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_SCORE", Value=7)]
@@ -39,6 +44,7 @@ namespace RALSAVO
         Score = AT_SCORE,
         ASSET_SCORE = AT_SCORE,
         assetTypeScore = AT_SCORE,
+        ASSET_GIFTMONEY = AT_SCORE,
         [global::ProtoBuf.ProtoEnum(Name=@"EnmAssetType_GWealth", Value=8)]
         EnmAssetType_GWealth = 8,
         GWealth = EnmAssetType_GWealth,
@@ -50,14 +56,8 @@ namespace RALSAVO
         [global::ProtoBuf.ProtoEnum(Name=@"EnmAssetType_Prest", Value=10)]
         EnmAssetType_Prest = 10,
         assetTypePrest = EnmAssetType_Prest,
-        [global::ProtoBuf.ProtoEnum(Name=@"ASSET_CASH", Value=11)]
-        ASSET_CASH = 11,
-        Cash = ASSET_CASH,
         [global::ProtoBuf.ProtoEnum(Name=@"AssetFeather", Value=12)]
         AssetFeather = 12,
-        [global::ProtoBuf.ProtoEnum(Name=@"COIN", Value=13)]
-        COIN = 13,
-        ASSET_COIN = COIN,
         [global::ProtoBuf.ProtoEnum(Name=@"BOUND_COIN", Value=14)]
         BOUND_COIN = 14,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_ENERGY", Value=15)]
@@ -76,10 +76,6 @@ namespace RALSAVO
         AT_1 = 20,
         [global::ProtoBuf.ProtoEnum(Name=@"Currency", Value=21)]
         Currency = 21,
-        [global::ProtoBuf.ProtoEnum(Name=@"Diamond", Value=22)]
-        Diamond = 22,
-        ASSET_DIAMOND = Diamond,
-        AssetType_Diamond = Diamond,
         [global::ProtoBuf.ProtoEnum(Name=@"Qpoint", Value=23)]
         Qpoint = 23,
         AG_MANAGED_GO = assetTypeGCoin,
