@@ -16,6 +16,114 @@ public static partial class Scenes
             Add<UITexture>(row, "photoBg/Texture");
             row.SetActive(false);
         });
+        // The level-up notice: its close button and level label by path.
+        LayOut<LevelUp>(go =>
+        {
+            Child(go, "UICamera/Sprite");
+            Add<UILabel>(go, "levelnum/Label");
+        });
+        // The unlock notice: its see button with its label, the module's name and icon.
+        LayOut<UnLock>(go =>
+        {
+            Add<UILabel>(go, "UICamera/btn/Label", "UICamera/lock/Label");
+            Add<UITexture>(go, "UICamera/icon");
+        });
+        // The number board: its keys, OK, back and the mask behind it.
+        LayOut<NumberBoardPanel>(go =>
+        {
+            Add<UISprite>(go, "bk");
+            for (int i = 0; i <= 9; i++) Child(go, "bk/grid/" + i);
+            Child(go, "bk/grid/ok");
+            Child(go, "bk/grid/back");
+            Child(go, "maskbk");
+        });
+        // The beginner or experienced choice: the two choices, OK and the description.
+        LayOut<NewProcess>(go =>
+        {
+            Child(go, "xinshou/value");
+            Child(go, "dashen/value");
+            Child(go, "ok");
+            Add<UILabel>(go, "desc");
+        });
+        // The stage result with the try-on: goods row, the six score digits, the 3D view, the
+        // three stars, the pass and fail marks.
+        LayOut<DuplicaterListPanel>(go =>
+        {
+            Child(go, "PlayerList/goods/Grid/item");
+            for (int i = 1; i <= 6; i++) Add<UISprite>(go, "PlayerList/score/numlist" + i + "/Sprite0");
+            Add<UIShow3D>(go, "AvatarShow/Root");
+            Add<BoxCollider>(go, "AvatarShow/Root");
+            for (int i = 1; i <= 3; i++) Child(go, "PlayerList/bg/start/star" + i);
+            Child(go, "PlayerList/bg/startbg");
+            Child(go, "PlayerList/bg/faild");
+            Child(go, "PlayerList/bg/success");
+        });
+        // The arena: the 3D view, the try-on and buy buttons, the buy and attack marks, the own
+        // rank, the tips place and the opponent row.
+        LayOut<ArenaPanel>(go =>
+        {
+            Add<UIShow3D>(go, "UIShow3D");
+            Add<UIButton>(go, "FittingRoomBtn", "BuyBtn");
+            Child(go, "Buy");
+            Child(go, "CanAttack");
+            Add<UILabel>(go, "MyRankLabel");
+            Child(go, "tipsPos");
+            GameObject row = Child(go, "wrap/0");
+            Add<UISprite>(row, "RankSprite");
+            Add<UILabel>(row, "RankLabel", "ComprehensiveLabel", "RoleLevelLabel", "RoleNameLabel");
+            Add<UITexture>(row, "photoBg/IconTexture");
+            Add<UIButton>(row, "StartBtn");
+        });
+        // The garden: the pot template (its PotItem's parts) and the places "2".."12" of the other
+        // pots, the seed template (its SeedItem's parts) and the places "2".."4" of the seed page.
+        LayOut<GardenPanel>(go =>
+        {
+            GardenPanel garden = go.GetComponent<GardenPanel>();
+            Bind(garden.m_FlowerPrefab.AddComponent<PotItem>());
+            for (int i = 2; i <= 12; i++) Child(garden.m_FlowerRoot, i.ToString());
+            Bind(garden.m_SeedPrefab.AddComponent<SeedItem>());
+            for (int i = 2; i <= 4; i++) Child(garden.m_Grid, i.ToString());
+        });
+        // The stage map: its three full-star chests (each with its tag and rotation) and the top bar.
+        LayOut<MissionPanel>(go =>
+        {
+            MissionPanel panel = go.GetComponent<MissionPanel>();
+            panel.m_Treasures = new GameObject[3];
+            panel.m_TreasureTags = new GameObject[3];
+            panel.m_TreasureRotation = new TweenRotation[3];
+            for (int i = 0; i < 3; i++)
+            {
+                panel.m_TreasureRotation[i] = Add<TweenRotation>(go, "treasures/" + i);
+                Add<BoxCollider>(go, "treasures/" + i);
+                panel.m_Treasures[i] = panel.m_TreasureRotation[i].gameObject;
+                panel.m_TreasureTags[i] = Child(go, "treasures/" + i + "/tag");
+            }
+            Add<TopMenuTigger>(go, "TopMenu");
+        });
+        // The level's challenge panel: its three NPC labels, the award template's rarity, icon and
+        // count, and the friends' row template.
+        LayOut<MissionChallengePanel>(go =>
+        {
+            MissionChallengePanel panel = go.GetComponent<MissionChallengePanel>();
+            for (int i = 0; i < panel.m_Npcs.Length; i++) panel.m_Npcs[i] = Add<UILabel>(panel.m_NpcRoot, "npc" + i);
+            Add<UISprite>(panel.m_AwardsPrefab, "rarity");
+            Add<UITexture>(panel.m_AwardsPrefab, "icon");
+            Add<UILabel>(panel.m_AwardsPrefab, "count");
+            panel.m_AwardsPrefab.SetActive(false);
+            Bind(panel.m_FriendsPrefab.AddComponent<FriendItem>());
+            panel.m_FriendsPrefab.SetActive(false);
+        });
+        // The own profile: its info, property, skill, lover and keepsake parts (each bound and
+        // found by name), the tabs with the lover tab, the keepsake and lover views and the 3D view.
+        LayOut<MyRoleInfoPanel>(go =>
+        {
+            RoleInfoParts(go, go.GetComponent<MyRoleInfoPanel>().toggleGroup, "BaseRoleInfoPanel");
+            SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
+            Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            Child(go, "InfoPanel/root/Menu/List/Lover");
+        });
+        // Another player's profile: the same parts but the skills and keepsakes.
+        LayOut<RoleInfoPanel>(go => RoleInfoParts(go, go.GetComponent<RoleInfoPanel>().toggleGroup, "BaseOtherRoleInfoPanel"));
         // The settings panel (its prefab's name is not its class's): its close button by path
         // and no header textures.
         PanelClass<GameSetNewPanel>(UIPath.GameSetNewPanel);
@@ -24,5 +132,78 @@ public static partial class Scenes
             Child(go, "bg/btnclose");
             go.GetComponent<GameSetNewPanel>().texture = new UITexture[0];
         });
+    }
+
+    // T on the child at path, with its own widget fields bound.
+    static T Part<T>(GameObject go, string path) where T : Component
+    {
+        T part = Add<T>(go, path);
+        Bind(part);
+        return part;
+    }
+
+    // The parts a profile shows, own or another's, under InfoPanel/root: the info (named info),
+    // the properties with the avatar's icons, the lover page, the tabs and the 3D view.
+    static void RoleInfoParts(GameObject go, UIToggleGroup tabs, string info)
+    {
+        const string root = "InfoPanel/root/";
+        // The info: its name table, a photo slot row, a label row and the two label tabs.
+        BaseRoleInfoPanel basic = Part<BaseRoleInfoPanel>(go, root + info);
+        Add<UITable>(basic.gameObject, "nameTable");
+        GameObject photo = Child(basic.photoWrap.gameObject, "0");
+        photo.AddComponent<UIToggle>();
+        Add<UILabel>(photo, "yellowBtn/Label", "redBtn/Label", "OpenStateLabel", "VIPStateLabel");
+        Add<UITexture>(photo, "texture");
+        Add<UILabel>(basic.labelWrap.gameObject, "0/labelText");
+        Child(basic.labelWrap.gameObject, "0/add");
+        Add<UIToggle>(basic.leftTab.gameObject, "person", "adoring");
+
+        RoleAvatarPanel avatars = Part<RolePropertyPanel>(go, root + "RolePropertyPanel").roleAvatarPanel;
+        Bind(avatars);
+        Bind(avatars.otherList);
+        Add<UITexture>(avatars.otherList.itemPrefab, "Icon");
+        avatars.otherList.itemPrefab.SetActive(false);
+
+        GameObject lover = Part<RoleLoverInfoPanel>(go, root + "lover/RoleLoverInfoPanel").gameObject;
+        Child(lover, "viewStack/lover/btn/LoveTokenBtn");
+        Add<UILabel>(lover, "ConfessionBtn/Label", "ConfressDateLabel", "MarryDateLabel", "LoverLevelLabel", "LoverExpbar/Label");
+        Add<UIProgressBar>(lover, "LoverExpbar");
+        foreach (string side in new[] { "boyInfo", "girlInfo" })
+        {
+            Add<UILabel>(lover, "viewStack/" + side + "/roleName");
+            Add<UITexture>(lover, "viewStack/" + side + "/PhotoIcon");
+            Child(lover, "viewStack/" + side + "/blankIcon");
+        }
+
+        foreach (string tab in new[] { "Info", "Property", "Skill", "Lover" })
+            Add<UIToggle>(tabs.gameObject, tab);
+        tabs.selected = tabs.transform.Find("Info").GetComponent<UIToggle>();
+        Add<UIShow3D>(go, root + "AvatarShow");
+    }
+
+    // The skills: a list row and a slot row, the list's scroll bar, its two views (list, none).
+    static void SkillListPart(GameObject go, string path)
+    {
+        RoleSkillListPanel skills = Part<RoleSkillListPanel>(go, path);
+        GameObject skill = Child(skills.wrap.gameObject, "0");
+        Add<UILabel>(skill, "SkillName", "LevelLabel", "AddBtn/Label", "GoinLabel");
+        Add<UIButton>(skill, "AddBtn");
+        Add<UISprite>(skill, "SkillIcon");
+        Add<UITexture>(skill, "SkillIcon/Icon");
+        Add<UISprite>(skill, "CoinSprite");
+        Child(skill, "UpLevelGo");
+        Child(skill, "selected");
+        Child(skill, "DisableMask");
+        Child(skill, "Tips");
+        skills.wrap.scrollBar = Add<UIScrollBar>(skills.gameObject, "scrollBar");
+        GameObject slot = Child(skills.GrooveWrap.gameObject, "0");
+        Child(slot, "DeleteBtn");
+        Child(slot, "AddBtn");
+        Add<UISprite>(slot, "SkillIcon");
+        Add<UITexture>(slot, "SkillIcon/Icon");
+        Child(slot, "BlankIcon");
+        Child(slot, "lockIcon");
+        Child(skills.stackview.gameObject, "list");
+        Child(skills.stackview.gameObject, "none");
     }
 }
