@@ -15,6 +15,23 @@ public static partial class Scenes
             Add<UISprite>(row, "RankIcon", "balance", "UpState", "sex");
             Add<UITexture>(row, "photoBg/Texture");
             row.SetActive(false);
+            RankPanel panel = go.GetComponent<RankPanel>();
+            // The rank types' menu: buttons named by RankProxy's menu index.
+            for (int i = 1; i <= 8; i++) Child(panel.m_MenuGrid, "Menu_" + i);
+            // The lover row: the couple's names and VIPs, the rank, the value and its move.
+            GameObject lover = panel.m_LoverPrefab;
+            Bind(lover.AddComponent<RankPanelLoveItem>());
+            lover.AddComponent<UISprite>();
+            Add<UILabel>(lover, "RankNum", "RankValue", "Zone", "UpState/RankChangeNum");
+            Add<UISprite>(lover, "RankIcon", "iconUp", "iconDown", "balance", "UpState");
+            lover.SetActive(false);
+            // The guild row: the guild's name, level, value, rank and zone, its badge.
+            GameObject guild = panel.m_GuildPrefab;
+            guild.AddComponent<UISprite>();
+            Add<UILabel>(guild, "RankNum", "RoleName", "RankValue", "guildLv", "Zone");
+            Add<UISprite>(guild, "RankIcon");
+            Add<UITexture>(guild, "photoBg/Texture");
+            guild.SetActive(false);
         });
         // The level-up notice: its close button and level label by path.
         LayOut<LevelUp>(go =>
@@ -124,6 +141,86 @@ public static partial class Scenes
         });
         // Another player's profile: the same parts but the skills and keepsakes.
         LayOut<RoleInfoPanel>(go => RoleInfoParts(go, go.GetComponent<RoleInfoPanel>().toggleGroup, "BaseOtherRoleInfoPanel"));
+        // The league: its grade's three stars, its last record, and the rank button bound in the
+        // inspector to OpenRank.
+        LayOut<ThanDancePanel>(go =>
+        {
+            ThanDancePanel panel = go.GetComponent<ThanDancePanel>();
+            Child(panel.star, "star1");
+            Child(panel.star, "star2");
+            Child(panel.star, "star3");
+            Add<UILabel>(go, "LastRecord/Info/LastPKTimeLabel", "LastRecord/Info/LastResultLabel", "LastRecord/Info/LastRecordRoleNaleLabel");
+            Add<UITexture>(go, "LastRecord/Info/PhotoIcon");
+            panel.RankBtn.onClick.Add(new EventDelegate(panel, "OpenRank"));
+        });
+        // The league's season ranks: the champion's and the others' rank colours, a season row.
+        LayOut<ThanDanceBattleRankPanel>(go =>
+        {
+            ThanDanceBattleRankPanel panel = go.GetComponent<ThanDanceBattleRankPanel>();
+            panel.rankLabelColors.colors = new[] { new Color(1f, 0.84f, 0f), Color.white };
+            Add<UILabel>(panel.wrap.gameObject, "0/IndexLabel", "0/WinLabel", "0/LostLabel", "0/DrawLabel", "0/ScoreLabel", "0/GradeLabel", "0/RankLabel");
+            Add<UITexture>(panel.wrap.gameObject, "0/PhotoIcon");
+        });
+        // The league's rank board: the menu and the rank list (a row template), the own and the
+        // no-rank rows, the title, the 3D view, the arrows and exit.
+        LayOut<RankTheDancePanel>(go =>
+        {
+            Add<CustomGrid>(go, "Menu/MenuScroll/MenuGrid");
+            Add<CustomScrollView>(go, "RankView/ScrollView");
+            GameObject row = Child(go, "RankView/ScrollView/UIGrid/item");
+            Add<CustomGrid>(go, "RankView/ScrollView/UIGrid").cellPrefab = row;
+            row.AddComponent<UISprite>();
+            row.AddComponent<RankTheDanceItem>();
+            Add<UILabel>(row, "RankNum", "RoleName", "RankValue", "ScoreLabel", "photoBg/Label");
+            Add<UISprite>(row, "RankIcon", "select");
+            Add<UITexture>(row, "photoBg/Texture");
+            row.SetActive(false);
+            Child(go, "Menu/UpArrow");
+            Child(go, "Menu/DownArrow");
+            foreach (string own in new[] { "MyTheDanceRank", "Norank" })
+            {
+                Add<UILabel>(go, own + "/RoleName", own + "/RankValue", own + "/ScoreLabel", own + "/photoBg/Label");
+                Add<UISprite>(go, own + "/myBack");
+                Child(go, own + "/RankNum");
+                Child(go, own + "/RankIcon");
+                Add<UITexture>(go, own + "/photoBg/Texture");
+            }
+            Add<UISprite>(go, "FineSp");
+            Child(go, "titleInfo/1");
+            Add<UIShow3D>(go, "AvatarShow/Root");
+            Child(go, "Exit");
+        });
+        // The old settings panel (UI/GameSet, GameSetPanel): its quality choices, effect toggles,
+        // close and quit.
+        PanelClass<GameSetPanel>(UIPath.GameSet_prefabName);
+        LayOut<GameSetPanel>(go =>
+        {
+            Add<UIToggle>(go, "cbgroup/smooth", "cbgroup/middle", "cbgroup/low", "cbgroup/high");
+            Add<UIToggle>(go, "cblist/lock", "cblist/bloom", "cblist/sunshaft", "cblist/glow", "cblist/finger", "cblist/Hairbone", "cblist/expression");
+            Child(go, "bg/btnclose");
+            Child(go, "quit");
+        });
+        // The screenshot, share and weibo views (their prefabs' names are not their classes').
+        PanelClass<ScreenshotView>(UIPath.ScreenshotView);
+        PanelClass<SinaWeiboView>(UIPath.SinaWeiboView);
+        PanelClass<ShareView>(UIPath.ShareView);
+        // The share view: a button for each platform of the share config, in its order.
+        LayOut<ShareView>(go =>
+        {
+            ShareView view = go.GetComponent<ShareView>();
+            view.platformButtons = new GameObject[3];
+            for (int i = 0; i < view.platformButtons.Length; i++) view.platformButtons[i] = Child(go, "platforms/" + i);
+        });
+        // The question: its options "1".."4" under the options table, each with text and result.
+        LayOut<AnswerPanel>(go =>
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                Add<UISprite>(go, "content/options/table/" + i);
+                Add<UILabel>(go, "content/options/table/" + i + "/text");
+                Add<UISprite>(go, "content/options/table/" + i + "/result");
+            }
+        });
         // The settings panel (its prefab's name is not its class's): its close button by path
         // and no header textures.
         PanelClass<GameSetNewPanel>(UIPath.GameSetNewPanel);

@@ -253,8 +253,9 @@ namespace UnityEngine
         internal override void DestroyNow()
         {
             if (m_destroyed) return;
-            foreach (Transform child in m_transform.m_children.ToArray()) child.gameObject.DestroyNow();
+            // As Unity does, an object's own scripts see their children in OnDestroy.
             foreach (Component c in m_components.ToArray()) PlayerLoop.Teardown(c);
+            foreach (Transform child in m_transform.m_children.ToArray()) child.gameObject.DestroyNow();
             if (m_transform.m_parent != null) m_transform.m_parent.m_children.Remove(m_transform);
             m_transform.m_parent = null;
             m_destroyed = true;
