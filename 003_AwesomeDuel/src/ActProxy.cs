@@ -53,6 +53,7 @@ public class ActProxy : Singleton<ActProxy> {
 		ActivityPanel.Action_ShowActivityItem += new System.Action<int,int>(ShowActivityItem);
 	
 		NetworkManager.instance.Register(Convert.ToUInt16(MSGID_ACTIVITYSERVER.MSGID_ACTIVITYSERVER_NOTI_GET_ACTIVITYINFOLIST), GetActivityInfoNoti);
+		NetworkManager.instance.Register(Convert.ToUInt16(MSGID_ACTIVITYSERVER.MSGID_ACSC_NOTI_REGETACT), ReGetActivityInfoNoti);
 
 	    LevelGift.Action_Reveive +=new System.Action<int>(receive);
 		LevelGift.Action_TODO +=new System.Action<int,string>(share);
@@ -781,6 +782,14 @@ public class ActProxy : Singleton<ActProxy> {
 		}
 	}
 	
+	/// <summary>
+	/// The server's word that the activity list has changed: the list is fetched again.
+	/// </summary>
+	private void ReGetActivityInfoNoti(object noti)
+	{
+		CoroutineProvider.instance.StartCoroutine(GetActivityInfoReq());
+	}
+
 	/// <summary>
 	/// Server push for a single activity. IDs not cached in the last fetch are ignored.
 	/// </summary>

@@ -4,7 +4,7 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request; the special activities' answer lists each one, closed; the sign-in
+// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
@@ -32,6 +32,8 @@ public class GameServer
     {
         public long nRoleID;
         public int nLevel = 1;
+        // The guide stage the role last reached (PDBGuideStageReq), given back at the next log-in.
+        public int nGuideStage;
         public COSCreateRoleReq create;
     }
 
@@ -180,6 +182,11 @@ public class GameServer
             Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + " (no paired response)");
             return;
         }
+
+        PDBGuideStageReq guide = req as PDBGuideStageReq;
+        Role guided = guide != null ? Roles().Find(r => r.nRoleID == guide.nRoleID) : null;
+        if (guided != null)
+            guided.nGuideStage = (int)guide.guideStage;
 
         List<object> sources = new List<object> { req };
         Role role = RoleOf(req);
