@@ -4,6 +4,9 @@ using UnityEngine;
 
 public static partial class Scenes
 {
+    // The bundles of the clothes in the item table (Avatar/ + the model, which is the icon's name).
+    static readonly string[] ClothBundles = { "avatar/icon_10101.ab", "avatar/icon_10102.ab", "avatar/icon_10201.ab", "avatar/icon_10301.ab" };
+
     static void RegisterEconomyPanels()
     {
         // The store lobby: a button a store under its root, named 1.. in StoreType's order.
@@ -81,6 +84,31 @@ public static partial class Scenes
             Add<UILabel>(go, "root/NeedMoney", "root/GetGCoin", "root/titleLabel");
             Add<UIButton>(go, "root/Close", "root/OKBtn", "root/CancelBtn");
         });
+        // The bag: its group tabs, the item, filter and beauty rows, a slot per cloth part, the
+        // quick attributes and the top bar.
+        LayOut<BagPanel>(go =>
+        {
+            BagPanel panel = go.GetComponent<BagPanel>();
+            Place(go, "m_TopTypeToggle", "bag/goods/bg/toptype/type");
+            for (int i = 1; i <= (int)BagGroupType.Total; i++)
+                Add<UIToggle>(go, "bag/goods/bg/toptype/type/" + i);
+            Row<ItemItem>(panel.m_ItemPrefab).go = panel.m_ItemPrefab;
+            Row<ItemFilterItem>(panel.m_FilterPrefab);
+            panel.m_TypeFilterPoolCount = 12;
+            Row<WearInfoItem>(panel.m_BeautyPrefab);
+            panel.m_BeautyPoolCount = 8;
+            for (int i = 1; i <= (int)WearAvatarSlot.Body + 1; i++)
+                Bind(Add<WearInfoItem>(go, "bag/wearing/cloth/bk/" + i));
+            panel.m_QuickAttrPrefab = QuickAttr(panel.m_QuickAttrPrefab);
+            TopMenu(go, "TopMenu");
+        });
+        // The sell box: the item's name, prices, icon and rarity under root/itemarea/itemroot.
+        LayOut<DestroyItemPanel>(go =>
+        {
+            Add<UILabel>(go, "root/itemarea/itemroot/name", "root/itemarea/itemroot/moneyvalue", "root/itemarea/itemroot/moneyvalue2");
+            Add<UISprite>(go, "root/itemarea/itemroot/moneytype", "root/itemarea/itemroot/moneytype2", "root/itemarea/itemroot/rarity");
+            Add<UITexture>(go, "root/itemarea/itemroot/icon");
+        });
         // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
         LayOut<SignInPanel>(go =>
         {
@@ -116,6 +144,29 @@ public static partial class Scenes
         Bind(row);
         template.SetActive(false);
         return row;
+    }
+
+    static GameObject s_QuickAttr;
+
+    // The quick attributes' prefab (ItemQuickAttr) that the bag and the style panel copy in place
+    // of their bound child: six attribute labels ("N/state" under its attribute root) and the
+    // skill rows, the first of which is the template itself, in their list.
+    static GameObject QuickAttr(GameObject bound)
+    {
+        Object.DestroyImmediate(bound);
+        return s_QuickAttr ?? (s_QuickAttr = PlayerLoop.BuildPrefab(() =>
+        {
+            GameObject go = new GameObject("QuickAttr");
+            ItemQuickAttr attr = go.AddComponent<ItemQuickAttr>();
+            Bind(attr);
+            for (int i = 1; i <= 6; i++)
+                Add<UILabel>(attr.m_AttrRoot, i + "/state");
+            Place(go, "m_SkillPrefab", "m_SkillList/m_SkillPrefab");
+            Add<UIGrayWidget>(attr.m_SkillPrefab, "icon");
+            Add<UITexture>(attr.m_SkillPrefab, "icon");
+            Add<UISprite>(attr.m_SkillPrefab, "rarity", "tag");
+            return go;
+        }));
     }
 
     // A goods row (GoodsItem), as the store lists them.

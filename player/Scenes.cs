@@ -82,6 +82,9 @@ public static partial class Scenes
             version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
             // The world map's scene (Scenes.WorldMap.cs), shipped empty: its prefab is the stand-in bundle's.
             version.allVersionFiles.Add(new VersionFileData { file = WorldMapSceneBundle, fileLocalType = FileLocationType.StreamingAssets });
+            // The clothes' art that the item table names (Scenes.Economy.cs), installed with the package (none is built).
+            foreach (string cloth in ClothBundles)
+                version.allVersionFiles.Add(new VersionFileData { file = cloth, fileLocalType = FileLocationType.StreamingAssets });
             return version.gameObject;
         });
     }

@@ -7,18 +7,39 @@ using Xunit;
 [Collection("player loop")]
 public class ItemJobTests
 {
-    // Job 35: a stamina unit bought as the stamina panel's buy button sends it (PDBBuyAssetReq, one
-    // unit); the answer counts it in today's stamina buys, from which the panel shows the buys left
-    // and the next price.
+    // Job 35: in the store's top bar, the stamina slot's add button opens the stamina buy (two buys
+    // a day at VIP 0, the first for 20 money), which buys one once the spend is confirmed; the
+    // game-coin slot's opens the game-coin buy (5000 coins for 10 money), which buys on its
+    // confirmation panel's OK. Each answer counts in the buys left today.
     [Fact]
-    public void BoughtStaminaCountsInTodaysBuys()
+    public void StaminaAndGameCoinAreBoughtFromTheTopBar()
     {
-        TestGame.LogIn();
-        PhysicalBuyProxy buy = SingletonMonoBehaviour<PhysicalBuyProxy>.instance;
-        buy.curBuyType = AssetType.ASSETTYPE_STAMINA;
-        int bought = buy.getAssetBuyCount();
-        buy.AssetBuyReq(new PDBBuyAssetReq { nRoleID = RoleManager.instance.RoleId, assetType = (int)AssetType.ASSETTYPE_STAMINA, nCount = 1 });
-        TestGame.RunUntil(() => buy.getAssetBuyCount() == bought + 1, "the stamina buy counted");
+        Economy.SetAsset(AssetType.ASSET_MONEY, 100);
+        StorePanel store = Economy.OpenStore(StoreGroupType.New);
+        TopMenuUI bar = store.GetComponentInChildren<TopMenuUI>();
+
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(bar.asset3, "AddBtn"));
+        PhysicalBuyPanel stamina = Economy.Opened<PhysicalBuyPanel>(UIPath.PhysicalBuyPanel);
+        UILabel left = stamina.transform.Find("root/buyCount").GetComponent<UILabel>();
+        Assert.Equal("2", left.text);
+        Assert.Equal("20", stamina.transform.Find("root/buyBtn/LabelCount").GetComponent<UILabel>().text);
+        Economy.Click(stamina, "root/buyBtn");
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => left.text == "1", "the stamina buy counted");
+        Economy.Click(stamina, "root/Close");
+        Economy.Closed(UIPath.PhysicalBuyPanel);
+
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(bar.asset1, "AddBtn"));
+        BuyGCoinPanel coins = Economy.Opened<BuyGCoinPanel>(UIPath.GCoinBuyPanel);
+        Assert.Equal(new[] { "2", "10", "5000" }, new[] { coins.m_BuyCount.text, coins.m_Cost.text, coins.m_GCoin.text });
+        TestGame.Click(coins.m_BuyBtn);
+        BuyGCoinConfirmPanel confirm = Economy.Opened<BuyGCoinConfirmPanel>(UIPath.GCoinBuyConfirmPanel);
+        Assert.Equal("10", confirm.transform.Find("root/NeedMoney").GetComponent<UILabel>().text);
+        Economy.Click(confirm, "root/OKBtn");
+        TestGame.RunUntil(() => coins.m_BuyCount.text == "1", "the game-coin buy counted");
+        TestGame.Click(coins.m_CloseBtn);
+        Economy.Closed(UIPath.GCoinBuyPanel);
+        Economy.CloseStore(store);
     }
 
     // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (ACSCDKeyReq);

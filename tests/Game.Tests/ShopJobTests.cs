@@ -75,6 +75,28 @@ public static class Economy
         Closed(UIPath.MessageBox);
     }
 
+    // The normal store, from the right menu's Store entry and the lobby's first store, showing the
+    // group tab (1-based, StoreGroupType's order).
+    public static StorePanel OpenStore(StoreGroupType group)
+    {
+        RightMenu("Item1/Store");
+        StoreLobbyPanel lobby = Opened<StoreLobbyPanel>(UIPath.StoreLobbyPanel);
+        TestGame.Click(lobby.m_StoreRoot.transform.Find("1").gameObject);
+        StorePanel store = Opened<StorePanel>(UIPath.StorePanel);
+        Click(store, "store/goods/bg/toptype/type/" + ((int)group + 1));
+        PlayerLoop.RunFrame();
+        return store;
+    }
+
+    public static void CloseStore(StorePanel store)
+    {
+        Back(store);
+        Closed(UIPath.StorePanel);
+        Back(TestGame.Panel<StoreLobbyPanel>(UIPath.StoreLobbyPanel));
+        Closed(UIPath.StoreLobbyPanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
+    }
+
     // The buy-success effects the toast panel plays, one a bought answer.
     public static int BuyEffects()
     {
@@ -87,28 +109,6 @@ public static class Economy
 [Collection("player loop")]
 public class ShopJobTests
 {
-    // The normal store, from the right menu's Store entry and the lobby's first store, showing the
-    // group tab (1-based, StoreGroupType's order).
-    static StorePanel OpenStore(StoreGroupType group)
-    {
-        Economy.RightMenu("Item1/Store");
-        StoreLobbyPanel lobby = Economy.Opened<StoreLobbyPanel>(UIPath.StoreLobbyPanel);
-        TestGame.Click(lobby.m_StoreRoot.transform.Find("1").gameObject);
-        StorePanel store = Economy.Opened<StorePanel>(UIPath.StorePanel);
-        Economy.Click(store, "store/goods/bg/toptype/type/" + ((int)group + 1));
-        PlayerLoop.RunFrame();
-        return store;
-    }
-
-    static void CloseStore(StorePanel store)
-    {
-        Economy.Back(store);
-        Economy.Closed(UIPath.StorePanel);
-        Economy.Back(TestGame.Panel<StoreLobbyPanel>(UIPath.StoreLobbyPanel));
-        Economy.Closed(UIPath.StoreLobbyPanel);
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
-    }
-
     static GoodsItem Row(StorePanel store, string name)
     {
         return store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => row.namex.text.StartsWith(name));
@@ -128,7 +128,7 @@ public class ShopJobTests
     public void StoreGoodsIsRefusedWithTooLittleMoneyAndBoughtWithEnough()
     {
         Economy.SetAsset(AssetType.ASSET_MONEY, 10);
-        StorePanel store = OpenStore(StoreGroupType.Item);
+        StorePanel store = Economy.OpenStore(StoreGroupType.Item);
         int effects = Economy.BuyEffects();
         Buy(store, "Gift box");
         Assert.Equal(StringTableReader.instance.GetItem("ShowRechangePaneldesc"), Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
@@ -140,7 +140,7 @@ public class ShopJobTests
         Economy.AnswerBox("OKBtn");
         TestGame.RunUntil(() => Economy.BuyEffects() > effects, "the buy-success effect");
         Economy.Closed(UIPath.ItemTipsPanel);
-        CloseStore(store);
+        Economy.CloseStore(store);
     }
 
     // Job 34: the role's jacket or shirt (7 days for 50 money, all of it payable in gift money) and
@@ -150,7 +150,7 @@ public class ShopJobTests
     [Fact]
     public void TriedOnClothesAreListedInTheCartWithTheirTotal()
     {
-        StorePanel store = OpenStore(StoreGroupType.Cloth);
+        StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
         uint top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201u : 10101u;
         foreach (uint id in new[] { top, 10301u })
         {
@@ -172,7 +172,7 @@ public class ShopJobTests
         TestGame.RunUntil(() => count.text == "", "the cart emptied");
         Economy.Click(cart, "m_Exit");
         Economy.Closed(UIPath.CartPanel);
-        CloseStore(store);
+        Economy.CloseStore(store);
     }
 
     // Job 34: a friend's ask-for (the server's push) shows the asked goods and its sender; paying
@@ -202,18 +202,63 @@ public class ShopJobTests
         Assert.Equal(RoleManager.instance.RoleId, askee);
     }
 
+    // Job 36: in the bag (the right menu's Bag entry), the role's jacket or shirt (a server push
+    // puts it there) is worn by a click on its row and the save button (the outfit the server is
+    // sent holds it) and taken off by a second click and save; the item tab's gift box is used
+    // from its tips (the system chat tells it was used) and sold from them (the sell box's sell
+    // button; the answer closes the box and the tips).
+    [Fact]
+    public void BagItemsAreWornTakenOffUsedAndSold()
+    {
+        TestGame.LogIn();
+        int top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201 : 10101;
+        uint now = (uint)Singleton<TimeManager>.instance.GetServerSeconds();
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = {
+            new ItemUnit { nItemInsID = 900401, nItemID = top, nQuantity = 7 * 86400, nOwnTick = now },
+            new ItemUnit { nItemInsID = 900402, nItemID = 30001, nQuantity = 2 } } });
+        TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900402) != null, "the items in the bag");
+        Economy.RightMenu("Item1/Bag");
+        BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Func<ulong, ItemItem> item = insId => bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == insId);
+        Func<ulong, GameObject> row = insId => item(insId).root;
+        foreach (bool worn in new[] { true, false })
+        {
+            TestGame.Click(row(900401));
+            Assert.Equal(worn, item(900401).onxx.gameObject.activeSelf);
+            Assert.True(bag.m_Save.activeSelf);
+            TestGame.Click(bag.m_Save);
+            TestGame.RunUntil(() => !bag.m_Save.activeSelf, "the outfit saved");
+        }
+
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Item + 1));
+        int chats = ChatManager.instance.GetAllChats().Length;
+        TestGame.Click(row(900402));
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_1");
+        TestGame.RunUntil(() => ChatManager.instance.GetAllChats().Length > chats, "the use answer");
+        Assert.StartsWith("Gift box ", ChatManager.instance.GetAllChats().Last().message);
+        if (TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel) == null)
+            TestGame.Click(row(900402));
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_2");
+        TestGame.Click(Economy.Opened<DestroyItemPanel>(UIPath.DestroyItemPanel).m_Sell.gameObject);
+        Economy.Closed(UIPath.DestroyItemPanel);
+        Economy.Closed(UIPath.ItemTipsPanel);
+        Economy.Back(bag);
+        Economy.Closed(UIPath.BagPanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
+    }
+
     // Job 34: a game-coin goods (the action card, 100 coins) is bought with 500 coins, with no
     // spend to confirm.
     [Fact]
     public void GameCoinGoodsIsBoughtWithCoins()
     {
         Economy.SetAsset(AssetType.ASSETTYPE_GCOIN, 500);
-        StorePanel store = OpenStore(StoreGroupType.Item);
+        StorePanel store = Economy.OpenStore(StoreGroupType.Item);
         int effects = Economy.BuyEffects();
         TestGame.Click(store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => row.moneyValue1.text == "100").buy.gameObject);
         Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
         TestGame.RunUntil(() => Economy.BuyEffects() > effects, "the buy-success effect");
         Economy.Closed(UIPath.ItemTipsPanel);
-        CloseStore(store);
+        Economy.CloseStore(store);
     }
 }
