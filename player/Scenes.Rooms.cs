@@ -26,19 +26,22 @@ public static partial class Scenes
             Add<UISprite>(go, "ChanelList/lastpanel/Sprite");
             Child(go, "ChanelList/btnrecommend");
         });
-        // The create-room panel: its scene list draws each scene on a copy of the list's first
-        // child, a texture with a name label and a not-downloaded mask.
+        // The create-room panel: its tabs (the normal room, on, and the leisure room); its scene
+        // list draws each scene on a copy of the list's first child, a texture with a name label and
+        // a not-downloaded mask; the create button.
         LayOut<CreateRoomPanel>(go =>
         {
+            Add<UIToggle>(go, "tabGroup/NormalTab").startsActive = true;
+            Add<UIToggle>(go, "tabGroup/LeisureTab");
             GameObject item = Child(go, "list/item");
             item.AddComponent<UITexture>();
             Add<UILabel>(item, "Label");
             Child(item, "localNoneMask");
             OnClick(go, "root/Buttom/YesBtn", go.GetComponent<CreateRoomPanel>(), "CreateRoomBtnHandler");
         });
-        // The hall: the mode filter's five entries, the room wrap with one row (an item and its
-        // reflection, each with the room's labels), the 3D avatar view, the find, quick-start and
-        // page widgets.
+        // The hall: the mode filter's five entries, the room wrap with six rows (an item and its
+        // reflection, each with the room's labels and its lock and playing marks), the 3D avatar
+        // view, the find, quick-start and page widgets, and the buttons bound to its handlers.
         LayOut<HallPanel>(go =>
         {
             HallPanel hall = go.GetComponent<HallPanel>();
@@ -46,13 +49,50 @@ public static partial class Scenes
             for (int i = 0; i < 5; i++)
                 Add<UILabel>(go, "filterDropDownList/Items/" + i + "/Label");
             Add<UIWrapContentEx>(go, "RoomGrid");
-            foreach (string slot in new[] { "Object", "Reflect" })
-                foreach (string label in new[] { "RoomNum", "RoomName", "PlayerCount" })
-                    Add<UILabel>(go, "RoomGrid/Room_0/" + slot + "/Info/" + label);
+            for (int row = 0; row < 6; row++)
+                foreach (string slot in new[] { "Object", "Reflect" })
+                {
+                    string info = "RoomGrid/Room_" + row + "/" + slot + "/Info/";
+                    Add<UILabel>(go, info + "RoomNum", info + "RoomName", info + "PlayerCount");
+                    Child(go, info + "Lock");
+                    Child(go, info + "Playing");
+                }
             Add<UIShow3D>(go, "AvatarShow");
             Child(go, "FindRoom");
             Child(go, "QuickStart");
             Add<UILabel>(go, "RoomPage");
+            OnClick(go, "HallBox/BtnBox/anchors/CreateRoomBtn", hall, "createRoomBtnHandler");
+            OnClick(go, "HallBox/BtnBox/anchors/MessageBtn", hall, "messageBtnHandler");
+            OnClick(go, "HallBox/BtnBox/anchors/ShopBtn", hall, "shopBtnHandler");
+            OnClick(go, "BackBtn", hall, "BackHandler");
+        });
+        // The channel list: the fresh and free tabs in the tab group's grid, six channel rows (name,
+        // fill bar with its sprite, state with its normal, crowded and full colours, the selected
+        // mark).
+        LayOut<ChangeChannelPanel>(go =>
+        {
+            ChangeChannelPanel panel = go.GetComponent<ChangeChannelPanel>();
+            panel.toggleGroup.gameObject.AddComponent<UIGrid>();
+            Place(go, "FreshToggle", "toggleGroup/FreshToggle");
+            Place(go, "FreeToggle", "toggleGroup/FreeToggle");
+            for (int i = 0; i < 6; i++)
+            {
+                GameObject row = Child(panel.channelWrap.gameObject, "Channel" + i);
+                Add<UILabel>(row, "NameLabel");
+                Add<UIProgressBar>(row, "ProgressBar");
+                Add<UISprite>(row, "ProgressBar/Sprite");
+                Add<UILabel>(row, "StateLabel").gameObject.AddComponent<ColorStorage>().color32s = new Color32[] { Color.green, Color.yellow, Color.red };
+                Child(row, "selected");
+            }
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // The zone-kind screen: its four buttons and the last zone's label.
+        LayOut<ChangeChanel>(go =>
+        {
+            Child(go, "ChangeChanel/selectchanel");
+            Child(go, "ChangeChanel/btnlive");
+            Child(go, "ChangeChanel/btnonline");
+            Add<UILabel>(go, "ChangeChanel/longin/Label");
         });
         // The normal room: its player and observer rows, the ready button's label, the close button.
         LayOut<WaitingRoomPanel>(go =>
@@ -63,6 +103,18 @@ public static partial class Scenes
             Add<UILabel>(go, "ReadyBtn/Label");
             OnClick(go, "CloseBtn", room, "Close");
         });
+        // The room's game settings: a tab for each kind, a list of each with its row template, the
+        // confirm button where the create-room guide points.
+        LayOut<WaitringRoomChangePanel>(go =>
+        {
+            foreach (ChangeRoomType type in System.Enum.GetValues(typeof(ChangeRoomType)))
+                Add<UIToggle>(go, "tabGroup/" + type);
+            foreach (string list in new[] { "musicList", "sceneList", "playTypeList", "modeList" })
+                Add<UILabel>(go, list + "/item/Label");
+            Place(go, "ComfirmBtn", "root/btnAnchors/ButtomBtn/ComfirmBtn");
+            OnClick(go, "CloseBtn", go.GetComponent<WaitringRoomChangePanel>(), "Close");
+        });
+        LayOut<ModifyRoomInfoPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<ModifyRoomInfoPanel>(), "Close"));
     }
 
     // A room's player rows: name, level, photo, the state with its host, ready and busy colours,

@@ -12,8 +12,9 @@ public partial class HallPanel
     public int WrapOffsetCount = 0;
 
     /// <summary>
-    /// Fills one slot (the item or its reflection) with the room at index. An index outside the
-    /// shown rooms leaves the slot empty.
+    /// Fills one slot (the item or its reflection) with the room at index, numbered as the game shows
+    /// room numbers (the number the find box takes). An index outside the shown rooms leaves the slot
+    /// empty.
     /// </summary>
     void SetListRenderData(GameObject obj, int index)
     {
@@ -26,7 +27,7 @@ public partial class HallPanel
         }
 
         RoomListInfo roomInfo = currentShowRooms[index];
-        GameUtils.GetComponentInChildrenByName<UILabel>(info, "RoomNum").text = roomInfo.nRoomIndex.ToString();
+        GameUtils.GetComponentInChildrenByName<UILabel>(info, "RoomNum").text = WaitingRoomManager.GetRoomIdString(roomInfo.nRoomID);
         GameUtils.GetComponentInChildrenByName<UILabel>(info, "RoomName").text = roomInfo.szRoomName;
         GameUtils.GetComponentInChildrenByName<UILabel>(info, "PlayerCount").text = roomInfo.nCurPlayerCount + "/" + roomInfo.nValidPlaceCount;
         NGUITools.SetActive(GameUtils.FindGameObjectInChildrenByName(info, "Lock"), roomInfo.bLocked);

@@ -34,7 +34,8 @@ public class UIToggleGroup : MonoBehaviour
         }
     }
 
-    void Start()
+    // The selected toggle is known from Awake, before the panel around it starts and reads it.
+    void Awake()
     {
         foreach (UIToggle t in toggles)
             if (selected == null && t.value) selected = t;

@@ -709,7 +709,12 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
     }
     void removePlayer(long roleID)
     {
-
+        var rinfo = roomInfo.GetRoleRoomDetailByRoleId(roleID);
+        if (rinfo != null)
+        {
+            roomInfo.RemoveRoomDetail(rinfo);
+            WeakAction.Execute<RoleRoomDetail>(RoleRoomRemoveAction, rinfo);
+        }
     }
 
     public void Quit()

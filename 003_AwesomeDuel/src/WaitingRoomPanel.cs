@@ -13,6 +13,7 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy
 	public UILabel RoomIndexLabel;
 	public UILabel RoomNameLabel;
 	public UILabel SongNameLabel;
+	public UILabel PlayTypeLabel;
 	public UILabel SceneNameLabel;
 	public UITexture SceneIcon;
 
@@ -61,6 +62,7 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy
 		mRoominfo = roomInfo;
 		SetRoomInfo(roomInfo);
 		SongNameLabel.text = song != null ? song.songName : Singleton<StringTableReader>.instance.GetItem("Random");
+		PlayTypeLabel.text = WaitringRoomChangePanel.GetPlayTypeName(roomInfo.playType);
 		SceneNameLabel.text = sceneName;
 		NGUIUtil.SetUITexturePath(SceneIcon, sceneIcon);
 

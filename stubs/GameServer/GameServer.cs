@@ -11,7 +11,7 @@
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
 // asked to create or join one is in none). A test may add to a reply type's answers what the
-// server's own data would hold (the mail in an inbox); the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
+// server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
 // player, at the next room index. Field names match whatever their case. No game rules are rebuilt.
 using System;
@@ -38,7 +38,7 @@ public class GameServer
     Dictionary<ushort, Type> reqTypes = new Dictionary<ushort, Type>();
     Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
     Dictionary<string, Role> roles = new Dictionary<string, Role>();
-    Dictionary<Type, Action<object>> additions = new Dictionary<Type, Action<object>>();
+    Dictionary<Type, Action<object, object>> additions = new Dictionary<Type, Action<object, object>>();
     List<Stream> clients = new List<Stream>();
     TcpListener listener;
     long nextRoleId = 10001;
@@ -84,7 +84,14 @@ public class GameServer
     public void AddToAnswers<TResp>(Action<TResp> add)
     {
         lock (additions)
-            additions[typeof(TResp)] = resp => add((TResp)resp);
+            additions[typeof(TResp)] = (req, resp) => add((TResp)resp);
+    }
+
+    // The same, from the request too (what the server tells the others of it).
+    public void AddToAnswers<TReq, TResp>(Action<TReq, TResp> add)
+    {
+        lock (additions)
+            additions[typeof(TResp)] = (req, resp) => add((TReq)req, (TResp)resp);
     }
 
     public List<Role> Roles()
@@ -221,11 +228,11 @@ public class GameServer
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
             Host(created.stRoomDetailInfo, ((COSCreateRoomReq)req).nRoleID);
-        Action<object> add;
+        Action<object, object> add;
         lock (additions)
             additions.TryGetValue(respType, out add);
         if (add != null)
-            add(resp);
+            add(req, resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
         // Leaving a room: the leaver is then told it has left.

@@ -1,27 +1,15 @@
-using System.Collections;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
-// The connection, channel, hall and room jobs after log-in, against the stand-in game server.
+// The connection, channel, hall and room jobs after log-in, against the stand-in game server, from
+// the world map's hall building.
 [Collection("player loop")]
 public class RoomJobTests
 {
     static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
-
-    // Runs a manager's coroutine as the game's own caller starts it, until it ends.
-    static void Run(MonoBehaviour owner, IEnumerator routine, string what)
-    {
-        bool done = false;
-        owner.StartCoroutine(Wrap(routine, () => done = true));
-        TestGame.RunUntil(() => done, what);
-    }
-
-    static IEnumerator Wrap(IEnumerator routine, System.Action done)
-    {
-        yield return routine;
-        done();
-    }
+    static long Me { get { return SingletonMonoBehaviour<RoleManager>.instance.RoleId; } }
+    const long Bob = 20001;
 
     // Job 6: the connection drops; the once-a-second check covers the screen, reconnects (with
     // COSReconnectReq) and uncovers it, the player still logged in at the world map.
@@ -43,54 +31,169 @@ public class RoomJobTests
         return SingletonBehaviour<UIManager>.instance.GetPanel(UIPath.NetworkErrorPanel);
     }
 
-    // Job 11: a channel picked in the channel panel is entered; the manager then holds it and the
-    // player is told.
-    [Fact]
-    public void PickedChannelIsEntered()
+    // The hall, opened by its building on the world map.
+    static HallPanel Hall()
     {
         TestGame.LogIn();
-        Run(Rooms, Rooms.EnterChannel(101), "entering channel 101");
-        Assert.Equal(101, Rooms.ChannelId);
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map's scene");
+        TestGame.TapBuilding(WorldMapView.BuildingType.Hall);
+        TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) != null, "the hall");
+        PlayerLoop.RunFrame();
+        return TestGame.Panel<HallPanel>(UIPath.HallPanel);
+    }
+
+    static void CloseHall(HallPanel hall)
+    {
+        TestGame.Click(hall.transform.Find("BackBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) == null, "the hall closed");
+    }
+
+    static string Text(Transform parent, string path)
+    {
+        return parent.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // Job 11: the hall's channel button lists the server's channels; a click on one enters it, the
+    // player is told and the list closes.
+    [Fact]
+    public void ChannelListedByTheServerIsPickedAndEntered()
+    {
+        HallPanel hall = Hall();
+        TestGame.Server.AddToAnswers<COSGetRealmInfoResp>(resp => resp.arrRealmInfo.Add(new RealmInfo
+        {
+            arrChannelStatus =
+            {
+                new ChannelStatus { realmType = RealmType.Song, nChannelID = 101, szChannelName = "Song 1", nCurRoomCount = 3, nMaxPlayerCount = 60 },
+                new ChannelStatus { realmType = RealmType.Song, nChannelID = 102, szChannelName = "Song 2", nCurRoomCount = 58, nMaxPlayerCount = 60 },
+            }
+        }));
+        TestGame.Click(hall.ChannelBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) != null, "the channel list");
+        Transform rows = TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel).channelWrap.transform;
+        TestGame.RunUntil(() => rows.GetChild(1).gameObject.activeSelf && Text(rows.GetChild(1), "NameLabel") == "Song 2", "the server's channels");
+        Assert.Equal("Song 1", Text(rows.GetChild(0), "NameLabel"));
+        Assert.Equal("zoneStateFull", Text(rows.GetChild(1), "StateLabel"));
+
+        TestGame.Click(rows.GetChild(0).gameObject);
+        TestGame.RunUntil(() => Rooms.ChannelId == 101 && TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) == null, "channel 101 entered");
         Assert.Equal(RealmType.Song, Rooms.currentRealm);
         string told = Singleton<StringTableReader>.instance.GetItem("EnterChannelSucc", "");
         MessagePanel toasts = TestGame.Panel<MessagePanel>(UIPath.MessagePanel);
         Assert.Contains(toasts.table.GetComponentsInChildren<UILabel>(), label => label.text == told);
+        CloseHall(hall);
     }
 
-    // Job 12: the world map's hall building opens the hall, which enters the hall's channel and
-    // shows its rooms.
+    // Job 12/14: a room another player made, pushed to the hall, is listed with its number; a click
+    // joins it; the player readies up and cancels; the close button leaves it.
     [Fact]
-    public void HallShowsItsChannelAndRooms()
+    public void RoomPushedToTheHallIsJoinedReadiedAndLeft()
     {
-        TestGame.LogIn();
-        Run(Rooms, Rooms.EnterChannel(101), "a song channel");
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.HallPanel);
-        TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) != null, "the hall");
-        HallPanel hall = TestGame.Panel<HallPanel>(UIPath.HallPanel);
-        // The hall goes back to the default realm's channel and lists its rooms (the stand-in's
-        // channels have none).
-        TestGame.RunUntil(() => Rooms.currentRealm == RealmType.none, "the hall's channel");
-        TestGame.RunUntil(() => hall.transform.Find("RoomPage").GetComponent<UILabel>().text == "0/0", "the hall's room list");
+        HallPanel hall = Hall();
+        RoomGeneralInfo room = new RoomGeneralInfo { nRoomIndex = 41, nRoomID = 41, szRoomName = "Bob's room", szPassword = "", roomType = RoomType.Normal, nHostID = Bob, nValidPlaceCount = 6, nCurPlayerCount = 1 };
+        TestGame.Server.Push(new COSCreateRoomNoti { stRoomGeneralInfo = room });
+        Transform row = hall.transform.Find("RoomGrid/Room_0/Object/Info");
+        TestGame.RunUntil(() => row.gameObject.activeInHierarchy && Text(row, "RoomName") == "Bob's room", "the room in the hall");
+        Assert.Equal("042", Text(row, "RoomNum"));
+
+        TestGame.Server.AddToAnswers<COSJoinRoomReq, COSJoinRoomResp>((req, resp) =>
+        {
+            Assert.Equal(41, req.nRoomIndex);
+            resp.stRoomDetailInfo = Detail(room, Bob, Me);
+        });
+        TestGame.Click(hall.transform.Find("RoomGrid/Room_0").gameObject);
+        WaitingRoomPanel panel = EnteredRoom();
+        Assert.Equal("Bob's room", panel.RoomNameLabel.text);
+        Assert.Equal(new[] { "Bob", "Ada" }, new[] { Text(panel.playerWrap.transform.GetChild(0), "NameLabel"), Text(panel.playerWrap.transform.GetChild(1), "NameLabel") });
+        Assert.False(panel.StartBtn.gameObject.activeSelf);
+
+        UILabel ready = panel.ReadyBtn.transform.Find("Label").GetComponent<UILabel>();
+        TestGame.Click(panel.ReadyBtn.gameObject);
+        TestGame.RunUntil(() => ready.text == "cancel_ready", "ready");
+        TestGame.Click(panel.ReadyBtn.gameObject);
+        TestGame.RunUntil(() => ready.text == "ready", "ready cancelled");
+
+        TestGame.Server.AddToAnswers<COSJoinRoomResp>(resp => { });
+        Leave(panel);
     }
 
-    // Job 14: a room made from the create-room panel takes the player into the WaitingRoom state,
-    // where the room panel lists them as its host; its close button takes them back.
+    // Job 14: a room made from the hall's create button has its creator as host; the host changes
+    // its play type and its name, kicks a player who joined (gone from the list) and leaves.
     [Fact]
-    public void RoomCreatedFromTheHallIsEnteredAndLeft()
+    public void RoomMadeFromTheHallIsChangedAPlayerKickedAndLeft()
     {
-        TestGame.LogIn();
-        Singleton<EventManager>.instance.DispatchEvent(Singleton<EventManager>.instance.showCreateRoomPanel);
+        HallPanel hall = Hall();
+        TestGame.Click(hall.transform.Find("HallBox/BtnBox/anchors/CreateRoomBtn").gameObject);
         TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel) != null, "the create-room panel");
         CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
         TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
+        Assert.Equal("DefaultRoomName", create.RoomNameInput.value);
         create.RoomNameInput.value = "Ada's room";
         TestGame.Click(create.transform.Find("root/Buttom/YesBtn").gameObject);
-        WaitingRoomPanel room = EnteredRoom();
-        Assert.Equal("Ada's room", room.RoomNameLabel.text);
-        Assert.Equal("room_host", Row(room.playerWrap, 0, "StateLabel").text);
+        WaitingRoomPanel panel = EnteredRoom();
+        Assert.Equal("Ada's room", panel.RoomNameLabel.text);
+        Assert.Equal("room_host", Text(panel.playerWrap.transform.GetChild(0), "StateLabel"));
 
-        TestGame.Click(room.transform.Find("CloseBtn").gameObject);
-        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap && Rooms.roomInfo == null, "the WorldMap state");
+        // The server tells the room what its host changed.
+        TestGame.Server.AddToAnswers<GASSetRoomParamReq, GASSetRoomParamResp>((req, resp) =>
+        {
+            GASSetRoomParamNoti noti = new GASSetRoomParamNoti();
+            noti.arrParamType.AddRange(req.arrParamType);
+            noti.arrParams.AddRange(req.arrParams);
+            TestGame.Server.Push(noti);
+        });
+        TestGame.Server.AddToAnswers<GASSetRoomBaseInfoReq, GASSetRoomBaseInfoResp>((req, resp) =>
+            TestGame.Server.Push(new GASSetRoomBaseInfoNoti { szRoomName = req.szRoomName, szPassword = req.szPassword }));
+        TestGame.Click(panel.RoomSettingBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) != null, "the room settings");
+        WaitringRoomChangePanel settings = TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel);
+        TestGame.RunUntil(() => settings.playTypeList.datas.Count > 0, "the play types");
+        TestGame.Click(settings.playTypeList.transform.Find(settings.playTypeList.datas.IndexOf(PlayType.Taiko).ToString()).gameObject);
+        TestGame.Click(settings.transform.Find("root/btnAnchors/ButtomBtn/ComfirmBtn").gameObject);
+        TestGame.RunUntil(() => Rooms.roomInfo.playType == PlayType.Taiko, "the play type changed");
+        TestGame.RunUntil(() => panel.PlayTypeLabel.text == "TaikoMode", "the room showing it");
+
+        TestGame.Click(panel.ModifyRoomBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<ModifyRoomInfoPanel>(UIPath.ModifyRoomInfoPanel) != null, "the name and password");
+        ModifyRoomInfoPanel modify = TestGame.Panel<ModifyRoomInfoPanel>(UIPath.ModifyRoomInfoPanel);
+        modify.RoomNameInput.value = "Ada's party";
+        TestGame.Click(modify.ComfirmBtn.gameObject);
+        TestGame.RunUntil(() => panel.RoomNameLabel.text == "Ada's party" && TestGame.Panel<ModifyRoomInfoPanel>(UIPath.ModifyRoomInfoPanel) == null, "the room renamed");
+
+        // Bob joins; the host kicks him, confirming; the server tells the room.
+        TestGame.Server.Push(new COSJoinRoomNoti
+        {
+            stRolePublicInfo = new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob" },
+            stRoleRoomDetailInfo = new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = Bob } },
+        });
+        Transform bobRow = panel.playerWrap.transform.GetChild(1);
+        TestGame.RunUntil(() => bobRow.gameObject.activeSelf && Text(bobRow, "NameLabel") == "Bob", "Bob in the room");
+        TestGame.Server.AddToAnswers<GASKickPlayerReq, GASKickPlayerResp>((req, resp) =>
+            TestGame.Server.Push(new GASKickPlayerNoti { nRoleID = req.nRoleID, nVictimID = req.nVictimID }));
+        TestGame.Click(bobRow.Find("KickPlayerBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the kick's confirm box");
+        TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 1 && panel.playerWrap.itemCount == 1 && !bobRow.gameObject.activeSelf, "Bob gone from the list");
+
+        Leave(panel);
+    }
+
+    // The room detail the server holds of room: its host and players.
+    static RoomDetailInfo Detail(RoomGeneralInfo room, long host, params long[] players)
+    {
+        RoomDetailInfo detail = new RoomDetailInfo { stRoomGeneralInfo = room };
+        detail.arrPlayerPublicInfo.Add(new RolePublicInfo { nRoleID = host, szRoleName = "Bob" });
+        detail.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = host, bIsHost = true } });
+        foreach (long player in players)
+        {
+            detail.arrPlayerPublicInfo.Add(new RolePublicInfo { nRoleID = player, szRoleName = "Ada" });
+            detail.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = player } });
+        }
+        for (int i = 0; i < detail.arrPlayerPublicInfo.Count; i++)
+        {
+            detail.arrRoleLoverInfo.Add(new RoleLoverInfo());
+            detail.arrRoleGuildInfo.Add(new RoleGuildInfo());
+        }
+        return detail;
     }
 
     // The room panel once the WaitingRoom state shows it with its players listed.
@@ -102,8 +205,10 @@ public class RoomJobTests
         return TestGame.Panel<WaitingRoomPanel>(UIPath.WaitingRoomPanel);
     }
 
-    static UILabel Row(UIWrapContentEx wrap, int row, string label)
+    // The room panel's close button: back at the world map.
+    public static void Leave(WaitingRoomPanel panel)
     {
-        return wrap.transform.GetChild(row).Find(label).GetComponent<UILabel>();
+        TestGame.Click(panel.transform.Find("CloseBtn").gameObject);
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap && Rooms.roomInfo == null, "the WorldMap state");
     }
 }

@@ -12,11 +12,11 @@ namespace RALSAVO
         enmRoomType_Common = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"PLAY", Value=2)]
         PLAY = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"RoomNormal", Value=3)]
-        RoomNormal = 3,
-        Normal = RoomNormal,
-        [global::ProtoBuf.ProtoEnum(Name=@"multi", Value=4)]
-        multi = 4,
+        RoomNormal = PLAY,
+        Normal = PLAY,
+        multi = PLAY,
+        Public = PLAY,
+        Challenge = PLAY,
         [global::ProtoBuf.ProtoEnum(Name=@"wedding", Value=5)]
         wedding = 5,
         [global::ProtoBuf.ProtoEnum(Name=@"LEISURE", Value=6)]
@@ -27,10 +27,6 @@ namespace RALSAVO
         Tutorial = 8,
         [global::ProtoBuf.ProtoEnum(Name=@"Experience", Value=9)]
         Experience = 9,
-        [global::ProtoBuf.ProtoEnum(Name=@"Public", Value=10)]
-        Public = 10,
-        [global::ProtoBuf.ProtoEnum(Name=@"Challenge", Value=11)]
-        Challenge = 11,
         [global::ProtoBuf.ProtoEnum(Name=@"ROOM_TYPE_DUANSHENGGUAN", Value=12)]
         ROOM_TYPE_DUANSHENGGUAN = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"RoomType_Dance", Value=13)]
