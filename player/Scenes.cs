@@ -80,9 +80,13 @@ public static partial class Scenes
             version.allVersionFiles.Add(new VersionFileData { file = "customassets/customassets", priority = -1, fileLocalType = FileLocationType.Persistent });
             // The waiting-room scene the test tables name, installed with the package (none is built).
             version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
+            version.allVersionFiles.AddRange(s_packageFiles);
             return version.gameObject;
         });
     }
+
+    // The placeholder bundles the package installs beside those (the area parts add them).
+    static readonly List<VersionFileData> s_packageFiles = new List<VersionFileData>();
 
     // Where a prefab's file name is not the name of the class its code gets from it.
     static readonly Dictionary<string, Type> s_panelClasses = new Dictionary<string, Type>();

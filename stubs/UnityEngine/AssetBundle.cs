@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine: AssetBundle and Caching. No bundle exists when its file is absent;
 // the stand-in cannot read a bundle's engine-built contents, so a bundle that is there holds the
-// prefabs registered as "<bundle file name>/<asset name>" (PlayerLoop.RegisterPrefab), and the
-// build's manifest bundle its "AssetBundleManifest" (with no bundles built it lists none).
+// prefabs and other assets registered as "<bundle file name>/<asset name>" (PlayerLoop.RegisterPrefab,
+// RegisterAsset), and a manifest bundle its "AssetBundleManifest": the one registered for it, listing
+// the bundles built with it, else one that lists none.
 using System;
 
 namespace UnityEngine
@@ -27,10 +28,11 @@ namespace UnityEngine
 
         public Object LoadAsset(string name, Type type)
         {
-            return name == "AssetBundleManifest" ? new AssetBundleManifest() : PlayerLoop.LoadPrefab(Prefix + name);
+            Object asset = PlayerLoop.LoadAsset(Prefix + name);
+            return asset == null && name == "AssetBundleManifest" ? new AssetBundleManifest() : asset;
         }
 
-        public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
+        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
 
         public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
 
@@ -50,7 +52,11 @@ namespace UnityEngine
 
     public class AssetBundleManifest : Object
     {
-        public string[] GetAllAssetBundles() { return new string[0]; }
+        readonly string[] m_bundles;
+
+        public AssetBundleManifest(params string[] bundles) { m_bundles = bundles; }
+
+        public string[] GetAllAssetBundles() { return (string[])m_bundles.Clone(); }
         public string[] GetAllDependencies(string assetBundleName) { return new string[0]; }
     }
 

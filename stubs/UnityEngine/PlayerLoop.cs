@@ -22,8 +22,8 @@ namespace UnityEngine
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
-        static readonly Dictionary<string, Func<GameObject>> s_prefabBuilders = new Dictionary<string, Func<GameObject>>();
-        static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
+        static readonly Dictionary<string, Func<Object>> s_prefabBuilders = new Dictionary<string, Func<Object>>();
+        static readonly Dictionary<string, Object> s_prefabs = new Dictionary<string, Object>();
         static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
@@ -58,6 +58,13 @@ namespace UnityEngine
         /// messages; Instantiate makes live copies of it.</summary>
         public static void RegisterPrefab(string resourcePath, Func<GameObject> build)
         {
+            RegisterAsset(resourcePath, build);
+        }
+
+        /// <summary>Registers the builder of another asset (an audio clip, a bundle's manifest...) that an
+        /// asset bundle holds under <paramref name="resourcePath"/>; it is built once, on first load.</summary>
+        public static void RegisterAsset(string resourcePath, Func<Object> build)
+        {
             s_prefabBuilders[resourcePath] = build;
             s_prefabs.Remove(resourcePath);
         }
@@ -72,11 +79,18 @@ namespace UnityEngine
 
         internal static GameObject LoadPrefab(string resourcePath)
         {
-            if (s_prefabs.TryGetValue(resourcePath, out GameObject prefab)) return prefab;
-            if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<GameObject> build)) return null;
-            prefab = BuildPrefab(build);
-            s_prefabs[resourcePath] = prefab;
-            return prefab;
+            return LoadAsset(resourcePath) as GameObject;
+        }
+
+        internal static Object LoadAsset(string resourcePath)
+        {
+            if (s_prefabs.TryGetValue(resourcePath, out Object asset)) return asset;
+            if (!s_prefabBuilders.TryGetValue(resourcePath, out Func<Object> build)) return null;
+            s_assetDepth++;
+            try { asset = build(); }
+            finally { s_assetDepth--; }
+            s_prefabs[resourcePath] = asset;
+            return asset;
         }
 
         /// <summary>Builds a prefab, as for an inspector field that refers to one: the objects that
