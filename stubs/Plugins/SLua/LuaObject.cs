@@ -299,7 +299,7 @@ namespace SLua
             return true;
         }
 
-        static object convert(IntPtr l, int p, object o, Type t)
+        internal static object convert(IntPtr l, int p, object o, Type t)
         {
             Type under = Nullable.GetUnderlyingType(t);
             if (o == null)

@@ -2,8 +2,11 @@
 // objects to Lua userdata, the class tables the generated Lua_* wrappers fill, and the error trampoline
 // (see LuaDLL.cs): every C# function handed to Lua runs inside a C# trampoline, which turns a recorded
 // luaL_error or a thrown exception into a marker, and a Lua wrapper raises the Lua error from the Lua side.
+// An object of the engine's or the plug-ins' types (no wrapper here) reaches Lua with its public members,
+// as SLua's generated bindings for them give them.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using KeraLua;
 using LuaInterface;
@@ -107,6 +110,8 @@ return slua
         readonly Dictionary<object, int> objToId = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
         readonly Dictionary<Type, int> classRef = new Dictionary<Type, int>();
         readonly Dictionary<Type, int> metaRef = new Dictionary<Type, int>();
+        readonly Dictionary<Type, int> reflectedMetas = new Dictionary<Type, int>();
+        readonly Dictionary<(Type, string), int> reflectedMethods = new Dictionary<(Type, string), int>();
         readonly List<Type> bases = new List<Type>();
         int nextId = 1;
 
@@ -287,7 +292,113 @@ return slua
                     return;
                 }
             }
-            l.RawGetInteger(LuaRegistry.Index, defaultMeta);
+            if (type.Assembly == typeof(UnityEngine.Object).Assembly || type.Assembly == typeof(LuaState).Assembly)
+                l.RawGetInteger(LuaRegistry.Index, reflectedMeta(l, type));
+            else
+                l.RawGetInteger(LuaRegistry.Index, defaultMeta);
+        }
+
+        // The engine's and the plug-ins' (NGUI's) types have no wrapper here; SLua's generated bindings
+        // hand their public instance members to Lua, and so does this metatable, by reflection: a
+        // method by name (the overload the arguments match), a property or field to get and set.
+        int reflectedMeta(Lua l, Type type)
+        {
+            int r;
+            if (reflectedMetas.TryGetValue(type, out r))
+                return r;
+            l.NewTable();
+            l.PushBoolean(true);
+            l.SetField(-2, "__sluaobj");
+            l.PushString(type.Name);
+            l.SetField(-2, "__name");
+            pushSlua(l, "gc");
+            l.SetField(-2, "__gc");
+            pushFunction(l.Handle, toString);
+            l.SetField(-2, "__tostring");
+            pushFunction(l.Handle, p => reflectedIndex(p, type));
+            l.SetField(-2, "__index");
+            pushFunction(l.Handle, p => reflectedNewIndex(p, type));
+            l.SetField(-2, "__newindex");
+            r = l.Ref(LuaRegistry.Index);
+            reflectedMetas[type] = r;
+            return r;
+        }
+
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.Instance;
+
+        int reflectedIndex(IntPtr p, Type type)
+        {
+            Lua l = Lua.FromIntPtr(p);
+            object o = toObject(p, 1);
+            string name = l.ToString(2, false);
+            int r;
+            if (!reflectedMethods.TryGetValue((type, name), out r))
+            {
+                MethodInfo[] methods = Array.FindAll(type.GetMethods(Members), m => m.Name == name && !m.IsSpecialName);
+                if (methods.Length > 0)
+                {
+                    pushFunction(p, q => reflectedCall(q, name, methods));
+                    r = l.Ref(LuaRegistry.Index);
+                }
+                reflectedMethods[(type, name)] = r;
+            }
+            if (r != 0)
+            {
+                l.RawGetInteger(LuaRegistry.Index, r);
+                return 1;
+            }
+            PropertyInfo property = Array.Find(type.GetProperties(Members), m => m.Name == name && m.CanRead && m.GetIndexParameters().Length == 0);
+            FieldInfo field = type.GetField(name, Members);
+            LuaObject.pushValue(p, property != null ? property.GetValue(o) : field != null ? field.GetValue(o) : null);
+            return 1;
+        }
+
+        int reflectedNewIndex(IntPtr p, Type type)
+        {
+            Lua l = Lua.FromIntPtr(p);
+            object o = toObject(p, 1);
+            string name = l.ToString(2, false);
+            PropertyInfo property = Array.Find(type.GetProperties(Members), m => m.Name == name && m.CanWrite && m.GetIndexParameters().Length == 0);
+            FieldInfo field = type.GetField(name, Members);
+            if (property != null)
+                property.SetValue(o, LuaObject.convert(p, 3, LuaObject.checkVar(p, 3), property.PropertyType));
+            else if (field != null)
+                field.SetValue(o, LuaObject.convert(p, 3, LuaObject.checkVar(p, 3), field.FieldType));
+            else
+                throw new Exception("can not set " + name + " of " + type.Name);
+            return 0;
+        }
+
+        // self:name(...): the first overload whose parameters the arguments match (left-out optional ones take their defaults).
+        static int reflectedCall(IntPtr p, string name, MethodInfo[] methods)
+        {
+            int args = Lua.FromIntPtr(p).GetTop() - 1;
+            object self = get(p).toObject(p, 1);
+            foreach (MethodInfo m in methods)
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (args > ps.Length || (args < ps.Length && !ps[args].IsOptional))
+                    continue;
+                object[] values = new object[ps.Length];
+                bool match = true;
+                for (int i = 0; i < ps.Length && match; i++)
+                {
+                    if (i >= args)
+                        values[i] = ps[i].DefaultValue;
+                    else if (match = LuaObject.matchType(p, i + 2, ps[i].ParameterType))
+                        values[i] = LuaObject.convert(p, i + 2, LuaObject.checkVar(p, i + 2), ps[i].ParameterType);
+                }
+                if (!match)
+                    continue;
+                object ret;
+                try { ret = m.Invoke(self, values); }
+                catch (TargetInvocationException e) { throw e.InnerException; }
+                if (m.ReturnType == typeof(void))
+                    return 0;
+                LuaObject.pushValue(p, ret);
+                return 1;
+            }
+            throw new Exception("no overload of " + name + " takes these arguments");
         }
 
         /// <summary>Pushes o as userdata; one object keeps one userdata while Lua holds it.</summary>
