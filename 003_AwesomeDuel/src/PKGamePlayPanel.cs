@@ -5,7 +5,7 @@ using RALSAVO;
 /// Team versus panel: splits player rows into red and blue grids, drives both team score bars and
 /// plays the clash effect once the two team percentages together reach 1.
 /// </summary>
-public class PKGamePlayPanel : RPGGamePlayPanel
+public class PKGamePlayPanel : RPGGamePlayPanel, IPKGamePlayProxy
 {
     public SmoothProgressBar redScoreProgress;
     public SmoothProgressBar blueScoreProgress;
@@ -36,6 +36,7 @@ public class PKGamePlayPanel : RPGGamePlayPanel
     protected override void Awake()
     {
         base.Awake();
+        gameObject.AddComponent<PKGamePlayProxy>();
         // Both grids are registered so the base class renders their rows the same way as the
         // default score list.
         RegisterScoreList(redScoreList.gameObject);
@@ -193,5 +194,38 @@ public class PKGamePlayPanel : RPGGamePlayPanel
     public void ShowSkill(int skillId)
     {
 
+    }
+
+    /// <summary>
+    /// The proxy's gauges: each side's health as a share of the full health on the team bars.
+    /// </summary>
+    public void SetHeath(int red, int blue, int neutral, int maxHealth)
+    {
+        redScoreProgress.Value = (float)red / maxHealth;
+        blueScoreProgress.Value = (float)blue / maxHealth;
+    }
+
+    /// <summary>
+    /// A team's mana on the mana bars of its players' rows.
+    /// </summary>
+    public void SetMana(float red, float blue)
+    {
+        foreach (SmoothProgressBar bar in redScoreList.GetComponentsInChildren<SmoothProgressBar>())
+        {
+            bar.Value = red;
+        }
+        foreach (SmoothProgressBar bar in blueScoreList.GetComponentsInChildren<SmoothProgressBar>())
+        {
+            bar.Value = blue;
+        }
+    }
+
+    /// <summary>
+    /// Special power fills the first bar up to 1 and the second from 1 to 2 (UseSp's two levels).
+    /// </summary>
+    public void SetSp(float sp)
+    {
+        sp1Slider.Value = Mathf.Clamp01(sp);
+        sp2Slider.Value = Mathf.Clamp01(sp - 1f);
     }
 }

@@ -2,6 +2,8 @@ namespace RALSAVO
 {
     /// <summary>
     /// Protocol enum; its numbers are this client's own choice (values the callers never name pass through).
+    /// A room's mode is cast straight to the client's GamePlayMode, so the modes carry its numbers
+    /// (Normal 1, Team 2, Tour 3, PK 4, Suvive 5); a quick match plays the normal mode.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"GameMode", EnumPassthru=true)]
     public enum GameMode
@@ -10,7 +12,6 @@ namespace RALSAVO
         enmGameMode_Invalid = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"enmGameMode_Normal", Value=1)]
         enmGameMode_Normal = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"GAME_MODE_QUICK", Value=2)]
-        GAME_MODE_QUICK = 2
+        GAME_MODE_QUICK = enmGameMode_Normal
     }
 }
