@@ -8,11 +8,18 @@ using Xunit;
 [Collection("player loop")]
 public class SocialJobTests
 {
-    // The chat panel as the world map's chat button opens it.
+    // The world map's widget at path.
+    public static GameObject OnMap(string path)
+    {
+        TestGame.RunUntil(() => TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel) != null, "the world map");
+        return TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel).transform.Find(path).gameObject;
+    }
+
+    // The chat panel, opened with the world map's chat button.
     static FullScreenChatPanel OpenChat()
     {
         if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null) CloseChat();
-        Singleton<EventManager>.instance.showChatPanel();
+        TestGame.Click(OnMap("UI/ChatBox/ChatBtn"));
         TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null, "the chat panel");
         FullScreenChatPanel chat = TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel);
         TestGame.RunUntil(() => chat.dropDownList.SelectedIndex >= 0, "the chat panel started");
