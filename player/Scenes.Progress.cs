@@ -221,6 +221,17 @@ public static partial class Scenes
                 Add<UISprite>(go, "content/options/table/" + i + "/result");
             }
         });
+        // The amusement centre (a plain panel): its buttons run the amusement manager's Open*,
+        // as the inspector binds them.
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.AmusementCenterPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(BasePanel));
+            AmusementCenterManager centre = SingletonMonoBehaviour<AmusementCenterManager>.instance;
+            OnClick(go, "ArenaBtn", centre, "OpenArena");
+            OnClick(go, "ThanDanceBtn", centre, "OpenThanDance");
+            OnClick(go, "TourBtn", centre, "OpenTour");
+            return go;
+        });
         // The settings panel (its prefab's name is not its class's): its close button by path
         // and no header textures.
         PanelClass<GameSetNewPanel>(UIPath.GameSetNewPanel);
