@@ -40,6 +40,32 @@ public class ProfileJobTests
         Assert.Equal(roles.RoleId, told.RoleID);
     }
 
+    static WorldMapPanel Map()
+    {
+        TestGame.LogIn();
+        TestGame.RunUntil(() => TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel) != null, "the world map panel");
+        PlayerLoop.RunFrame();
+        return TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel);
+    }
+
+    // Job 42: the role's photo on the world map opens the own profile, whose info shows the
+    // role's name, level and id.
+    [Fact]
+    public void RoleInfoOnTheWorldMapOpensTheOwnProfile()
+    {
+        WorldMapPanel map = Map();
+        TestGame.Click(map.transform.Find("UI/RoleInfo").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<MyRoleInfoPanel>(UIPath.MyRoleInfoPanel) != null, "the profile");
+        MyRoleInfoPanel profile = TestGame.Panel<MyRoleInfoPanel>(UIPath.MyRoleInfoPanel);
+        BaseRoleInfoPanel info = profile.GetComponentInChildren<BaseRoleInfoPanel>();
+        TestGame.RunUntil(() => info.nickLabel.text == "Ada", "the profile's info");
+        PlayerPublicInfo me = RoleManager.instance.myPlayerData.publicInfo;
+        Assert.Equal(me.LevelString, info.LevelLabel.text);
+        Assert.Equal("ID:" + me.RoleIdString, info.IDLabel.text);
+        profile.Close();
+        PlayerLoop.RunFrame();
+    }
+
     // Job 44: the server's record of a level played twice today loads (as the log-in and the stage
     // map load it); the challenge panel's reset then zeroes today's count and counts the reset.
     [Fact]
@@ -115,18 +141,24 @@ public class ProfileJobTests
         Object.Destroy(badge);
     }
 
-    // Job 48: the music slider on the settings panel stores the volume and the background music
-    // plays at it.
+    // Job 48: the settings entry of the world map's right menu opens the settings panel; its
+    // music slider stores the volume and the background music plays at it.
     [Fact]
     public void MusicVolumeSetOnTheSettingsPanelIsStoredAndApplied()
     {
-        TestGame.LogIn();
-        Singleton<GameSetProxy>.instance.ShowNewGameSetPanel();
+        WorldMapPanel map = Map();
+        TestGame.Click(map.transform.Find("UI/Btns1/panel/MenuBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel) != null, "the right menu");
+        LeftMenuPanel menu = TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel);
+        TestGame.Click(menu.transform.Find("root/box1/List/Item2/Setting").gameObject);
         GameSetNewPanel panel = null;
         TestGame.RunUntil(() => (panel = TestGame.Panel<GameSetNewPanel>(UIPath.GameSetNewPanel)) != null
             && panel.musicBar.onChange.Count > 0, "the settings panel shown");
         panel.musicBar.value = 0.25f;
         Assert.Equal(0.25f, GameSetting.GetBGVolume());
         Assert.Equal(0.25f, SingletonBehaviour<AudioManager>.instance.GetComponents<AudioSource>()[0].volume);
+        TestGame.Click(panel.transform.Find("bg/btnclose").gameObject);
+        TestGame.Click(menu.transform.Find("root/CloseBtn").gameObject);
+        PlayerLoop.RunFrame();
     }
 }
