@@ -60,6 +60,14 @@ public static partial class Scenes
             OnClick(go, "ConfirmBtn", box, "ConfirmClick");
             OnClick(go, "CloseBtn", box, "Close");
         });
+        LayOut<SelectAddressPanel>(go =>
+        {
+            SelectAddressPanel box = go.GetComponent<SelectAddressPanel>();
+            Rows(box.provinceWrap.gameObject, 5, "label");
+            Rows(box.regionWrap.gameObject, 5, "label");
+            OnClick(go, "ConfirmBtn", box, "ConfirmClick");
+            OnClick(go, "CloseBtn", box, "Close");
+        });
         // The count-down: its two labels, each playing its tween.
         LayOut<CountDownPanel>(go =>
         {
