@@ -86,6 +86,26 @@ public static partial class Scenes
             Add<UILabel>(go, "btn/Label");
             OnClick(go, "CloseBtn", go.GetComponent<WebCameraPanel>(), "Close");
         });
+        // A package's loading box: its prize slots (icon, count), and the cancel button, which
+        // turns into the confirm that closes it once the package is in.
+        LayOut<LoadPackageLoadingPanel>(go =>
+        {
+            LoadPackageLoadingPanel box = go.GetComponent<LoadPackageLoadingPanel>();
+            for (int i = 0; i < 3; i++)
+            {
+                Add<UITexture>(box.ListGo, i + "/Icon");
+                Add<UILabel>(box.ListGo, i + "/CountLabel");
+            }
+            Add<UISprite>(go, "CancleBtn");
+            OnClick(go, "CancleBtn", box, "Close");
+        });
+        // The guide's pointing hand: its pointer and lock mask, hidden until a point shows.
+        LayOut<SuperiorGuidePanel>(go =>
+        {
+            SuperiorGuidePanel guide = go.GetComponent<SuperiorGuidePanel>();
+            guide.m_PointTemplate.SetActive(false);
+            guide.m_LockMask.SetActive(false);
+        });
         // The story dialog's buttons.
         LayOut<DialogPanel>(go => Add<UIButton>(go, "goButtonNext", "goButtonTwoOK", "goButtonTwoCancel", "goButtonOneOK"));
 
@@ -105,13 +125,7 @@ public static partial class Scenes
             tip.m_StyleDescs = new UILabel[0];
         });
         // The head texts: the row each player gets, which follows the player on the panel's camera.
-        LayOut<HeadTextPanel>(go =>
-        {
-            HeadTextPanel panel = go.GetComponent<HeadTextPanel>();
-            panel.HeadTextTemp.AddComponent<HeadText>().uiCamera = panel.m_kCamera;
-            Add<UILabel>(panel.HeadTextTemp, "PlayNameLabel", "LevelLabel");
-            Add<UISprite>(panel.HeadTextTemp, "VipLabel");
-        });
+        LayOut<HeadTextPanel>(HeadTextRow);
 
         // The reward views: the item row template (rarity frame, count, name, icon), the grid
         // they are copied into, the backgrounds and the close button; the glow effects are hidden
@@ -223,6 +237,16 @@ public static partial class Scenes
         typeof(AvatarViewTip), typeof(SimpleTipsBox), typeof(ItemBufferTips), typeof(UIGameSkillTooltips2), typeof(NpcPropertyBox),
         typeof(RoomPlayerListTips),
     };
+
+    // The head text row of a HeadTextPanel (or a subclass, whose layout adds its own parts): the
+    // name, level and VIP badge, following its player on the panel's camera.
+    static void HeadTextRow(GameObject go)
+    {
+        HeadTextPanel panel = go.GetComponent<HeadTextPanel>();
+        panel.HeadTextTemp.AddComponent<HeadText>().uiCamera = panel.m_kCamera;
+        Add<UILabel>(panel.HeadTextTemp, "PlayNameLabel", "LevelLabel");
+        Add<UISprite>(panel.HeadTextTemp, "VipLabel");
+    }
 
     // count rows under parent, each with a label named label.
     static void Rows(GameObject parent, int count, string label)
