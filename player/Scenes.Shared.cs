@@ -109,6 +109,7 @@ public static partial class Scenes
         // The story dialog's buttons.
         LayOut<DialogPanel>(go => Add<UIButton>(go, "goButtonNext", "goButtonTwoOK", "goButtonTwoCancel", "goButtonOneOK"));
 
+        // The top bar, which panels load from Resources by its path; the tooltip panel's tips.
         PlayerLoop.RegisterPrefab(TopMenuPath, BuildTopMenu);
         LayOut<ToolTipPanel>(go => go.GetComponent<ToolTipPanel>().tipPrefabs =
             System.Array.ConvertAll(s_tips, type => PlayerLoop.BuildPrefab(() => BuildPanel(type))));
@@ -219,7 +220,8 @@ public static partial class Scenes
         return go;
     }
 
-    // The top bar of a panel: a trigger at path that puts a copy of it there.
+    // The top bar of a panel (the areas' layouts call it): a trigger at path that puts a copy of
+    // the top bar there.
     static TopMenuTigger TopMenu(GameObject go, string path)
     {
         TopMenuTigger tigger = Add<TopMenuTigger>(go, path);
