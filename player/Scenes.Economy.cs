@@ -4,11 +4,12 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    // The bundles of the clothes in the item table (Avatar/ + the model, which is the icon's name).
-    static readonly string[] ClothBundles = { "avatar/icon_10101.ab", "avatar/icon_10102.ab", "avatar/icon_10201.ab", "avatar/icon_10301.ab" };
-
     static void RegisterEconomyPanels()
     {
+        // The clothes' art that the item table names (Avatar/ + the model, which is the icon's
+        // name), installed with the package (no bundle is built).
+        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301" })
+            s_packageFiles.Add(new VersionFileData { file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + cloth), fileLocalType = FileLocationType.StreamingAssets });
         // The store lobby: a button a store under its root, named 1.. in StoreType's order.
         LayOut<StoreLobbyPanel>(go =>
         {
