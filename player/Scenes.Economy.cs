@@ -133,8 +133,25 @@ public static partial class Scenes
         // The gift-code page: its input's label.
         PanelClass<CdkGift>(UIPath.CdkGift_prefabName);
         LayOut<CdkGift>(go => Add<UILabel>(go, "m_Declaration/Label"));
-        // The try-on panel: its try-on count.
-        LayOut<AvatarStylePanel>(go => Add<UILabel>(go, "style/grade/save/count"));
+        // The try-on panel: the bag's group tabs and item rows, the store's group tabs and goods
+        // rows, their filter rows, the try-on count, the quick attributes and the top bar.
+        LayOut<AvatarStylePanel>(go =>
+        {
+            AvatarStylePanel panel = go.GetComponent<AvatarStylePanel>();
+            Place(go, "m_BagGroupToggle", "style/bagroot/group/type");
+            for (int i = 1; i <= (int)BagGroupType.Total; i++)
+                Add<UIToggle>(go, "style/bagroot/group/type/" + i);
+            Place(go, "m_StoreGroupToggle", "style/storeroot/group/type");
+            Add<UIToggle>(go, "style/storeroot/group/type/1", "style/storeroot/group/type/2");
+            Row<ItemItem>(panel.m_ItemPrefab).go = panel.m_ItemPrefab;
+            GoodsRow(panel.m_GoodsPrefab);
+            Row<ItemFilterItem>(panel.m_BagFilterPrefab);
+            Row<ItemFilterItem>(panel.m_StoreFilterPrefab);
+            panel.m_TypeFilterPoolCount = 12;
+            Add<UILabel>(go, "style/grade/save/count");
+            panel.m_QuickAttrPrefab = QuickAttr(panel.m_QuickAttrPrefab);
+            TopMenu(go, "TopMenu");
+        });
     }
 
     // A list's row template: a T with its own widget fields bound, hidden until its list shows a

@@ -60,6 +60,8 @@ public class AvatarStylePanel : ItemListPanel
 
     public GameObject m_Restore;
 
+    public GameObject m_Revert;
+
     public UILabel m_HintContent;
 
     public UILabel m_SearchStyle;
@@ -81,6 +83,8 @@ public class AvatarStylePanel : ItemListPanel
     public static event Action Action_GotoSetting;
 
     public static event Action Action_Restore;
+
+    public static event Action Action_Revert;
 
     public static event Action Action_Search;
 
@@ -365,6 +369,13 @@ public class AvatarStylePanel : ItemListPanel
                 Action_Restore();
             }
         };
+        UIEventListener.Get(m_Revert).onClick = delegate (GameObject go)
+        {
+            if (null != Action_Revert)
+            {
+                Action_Revert();
+            }
+        };
     }
 
     public void SetHintContent(string desc)
@@ -641,6 +652,7 @@ public class AvatarStylePanel : ItemListPanel
 
     public void SetRevertable(bool revertAble)
     {
+        UIGrayWidget.Get(m_Revert).Gray = !revertAble;
     }
 
     protected override void Awake()

@@ -61,6 +61,7 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 		AvatarStylePanel.Action_BagGroupTypeChanged += new Action<BagGroupType>(BagGroupTypeChanged);
 		AvatarStylePanel.Action_StoreGroupTypeChanged += new Action<StoreGroupType>(StoreGroupTypeChanged);
 		AvatarStylePanel.Action_Restore += new Action(DoRestore);
+		AvatarStylePanel.Action_Revert += new Action(RevertBack);
 		AvatarStylePanel.Action_Search += new Action(DoSearch);
 		AvatarStylePanel.Action_RefreshTimeQuantity += new Action<AvatarStylePanel>(RefreshTimeQuantity);
 		AvatarStylePanel.Action_ShowBagItemInfo += new Action<ulong>(ShowItemInfo);

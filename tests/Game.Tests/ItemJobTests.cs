@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -79,28 +81,36 @@ public class ItemJobTests
         Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
     }
 
-    // Job 37: with the style panel open, an owned jacket clicked in its bag list (the row's
-    // Action_ClickedBagItem) is tried on (and the outfit sent to the server for grading); undo (the proxy's
-    // RevertBack) takes it off again, back to the panel's starting outfit. The panel's close
-    // (Action_Exit) ends the try-on.
+    // Job 37: the arena's fitting room (the world map's amusement centre, its arena) opens the
+    // style panel; an owned jacket clicked in its bag list is tried on and graded (the server's
+    // grade shows in the quick attributes); the undo button takes it off again. The top bar's
+    // back button ends the try-on.
     [Fact]
-    public void TriedOnJacketIsTakenOffByUndo()
+    public void TriedOnJacketIsGradedAndTakenOffByUndo()
     {
         TestGame.LogIn();
+        int top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201 : 10101;
         uint now = (uint)Singleton<TimeManager>.instance.GetServerSeconds();
-        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900301, nItemID = 10101, nQuantity = 86400, nOwnTick = now } } });
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900301, nItemID = top, nQuantity = 86400, nOwnTick = now } } });
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900301) != null, "the jacket in the bag");
-        AvatarStyleProxy style = Singleton<AvatarStyleProxy>.instance;
-        style.ShowAvatarStylePanel();
-        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) != null, "the style panel");
-        AvatarStylePanel panel = TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel);
-        PlayerLoop.RunFrame();   // the panel's Start lays out its widgets
+        TestGame.Server.AddToAnswers<PDBGradeAvatarResp>(resp => resp.stAvatarInfo.nScore = 88);
 
-        style.ClickedItem(new System.Collections.Hashtable { { "index", 0 }, { "insId", 900301UL } });
-        Assert.True(ItemProxy.instance.tryAvatars.ContainsKey(900301));
-        style.RevertBack();
-        Assert.Empty(ItemProxy.instance.tryAvatars);
-        panel.Close();
-        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) == null, "the style panel closed");
+        Economy.Map();
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.Amusement);
+        Economy.Click(Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel), "ArenaBtn");
+        Economy.Click(Economy.Opened<ArenaPanel>(UIPath.ArenaPanel), "FittingRoomBtn");
+        AvatarStylePanel style = Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        Func<ItemItem> jacket = () => style.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900301);
+        TestGame.Click(jacket().root);
+        Assert.True(jacket().onxx.gameObject.activeSelf);
+        TestGame.RunUntil(() => style.QuickAttr().m_Score.text.EndsWith(":88"), "the grade shown");
+
+        TestGame.Click(style.m_Revert);
+        Assert.False(jacket().onxx.gameObject.activeSelf);
+        Economy.Back(style);
+        Economy.Closed(UIPath.AvatarStylePanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.ArenaPanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.AmusementCenterPanel);
     }
 }
