@@ -110,6 +110,25 @@ public static partial class Scenes
             Add<UISprite>(go, "root/itemarea/itemroot/moneytype", "root/itemarea/itemroot/moneytype2", "root/itemarea/itemroot/rarity");
             Add<UITexture>(go, "root/itemarea/itemroot/icon");
         });
+        // The first pay: the player shown wearing its prizes, a row a prize in the grid (name,
+        // count, icon), the pay and close buttons.
+        LayOut<FirstPayPanel>(go =>
+        {
+            FirstPayPanel panel = go.GetComponent<FirstPayPanel>();
+            Add<UIShow3D>(go, "AvatarShow/Root");
+            Add<UILabel>(panel.m_FirstPrefab, "name", "count");
+            Add<UITexture>(panel.m_FirstPrefab, "icon");
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // The pay list: a row a recharge (PayItem), six rows in the list, and the close button.
+        LayOut<PayPanel>(go =>
+        {
+            PayPanel panel = go.GetComponent<PayPanel>();
+            Bind(panel.ContentItemView);
+            panel.ContentItemView.Viewer.itemCount = 6;
+            Row<PayItem>(panel.ContentItemView.ChildPrefab);
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
         // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
         LayOut<SignInPanel>(go =>
         {

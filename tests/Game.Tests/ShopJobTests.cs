@@ -97,6 +97,27 @@ public static class Economy
         SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
     }
 
+    // The server's activities from now on, (ID, state) each, in their table's groups: the server
+    // tells the client to fetch the list again, which it does.
+    public static void Activities(params (int id, ActivityState state)[] activities)
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<ACSGetActivityInfoResp>(resp =>
+        {
+            foreach (var (id, state) in activities)
+            {
+                ActVo act = Singleton<ActConfigTable>.instance.GetItem((uint)id);
+                if (!resp.arrFrameInfo.Exists(f => f.BigType == act.BigType && f.Type == act.Type))
+                    resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)act.BigType, Type = (int)act.Type, Open = 1 });
+                resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state });
+            }
+        });
+        int fetched = activities[0].id;
+        TestGame.Server.Push(new ACSReGetActNoti());
+        TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetActivityInfo(fetched) != null
+            && Singleton<ActProxy>.instance.GetActivityInfo(fetched).State == activities[0].state, "the activity list fetched");
+    }
+
     // The buy-success effects the toast panel plays, one a bought answer.
     public static int BuyEffects()
     {
@@ -245,6 +266,40 @@ public class ShopJobTests
         Economy.Back(bag);
         Economy.Closed(UIPath.BagPanel);
         SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
+    }
+
+    // Job 38: with the first pay and the recharges among the server's activities, the world map's
+    // first-pay button opens the first-pay panel, whose pay button opens the pay list with a row a
+    // recharge; a recharge's buy button sends the pay to the SDK with its price (in cents) and its
+    // product; the SDK answers cancelled and nothing is granted.
+    [Fact]
+    public void RechargeReachesTheSdkWithItsPriceAndACancelledPayGrantsNothing()
+    {
+        Economy.Activities((5101, ActivityState.created), (3101, ActivityState.created), (3102, ActivityState.created),
+            (5301, ActivityState.created), (5302, ActivityState.created), (5303, ActivityState.created), (5304, ActivityState.created));
+        WorldMapPanel map = Economy.Map();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "FirstPayBtn"));
+        FirstPayPanel first = Economy.Opened<FirstPayPanel>(UIPath.FirstPayPanel);
+        TestGame.Click(first.m_Pay);
+        PayPanel pay = Economy.Opened<PayPanel>(UIPath.PayPanel);
+        PayItem[] rows = pay.ContentItemView.Viewer.GetComponentsInChildren<PayItem>().OrderBy(r => r.RealIndex).ToArray();
+        Assert.Equal(new[] { "Month card", "Year card", "60 diamonds", "300 diamonds" }, rows.Select(r => r.name1.text));
+
+        RolePrivateInfo role = RoleManager.instance.myPlayerData.privateInfo.privateInfo;
+        int money = role.nMoney, vip = RoleManager.instance.myPlayerData.publicInfo.VipLevel;
+        int calls = PlatformSdk.PayCalls;
+        TestGame.Click(rows[2].OnBuy.gameObject);
+        Assert.Equal(calls + 1, PlatformSdk.PayCalls);
+        Assert.Contains("\"amount\":600,", PlatformSdk.LastPay);
+        Assert.Contains("\"productId\":\"5303\"", PlatformSdk.LastPay);
+        for (int i = 0; i < 20; i++)
+            PlayerLoop.RunFrame();
+        Assert.Equal(money, role.nMoney);
+        Assert.Equal(vip, RoleManager.instance.myPlayerData.publicInfo.VipLevel);
+        Economy.Click(pay, "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+        Economy.Click(first, "CloseBtn");
+        Economy.Closed(UIPath.FirstPayPanel);
     }
 
     // Job 34: a game-coin goods (the action card, 100 coins) is bought with 500 coins, with no

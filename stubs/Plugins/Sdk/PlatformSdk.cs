@@ -32,6 +32,11 @@ public static class PlatformSdk
     /// </summary>
     public static int PayCalls { get { return s_order; } }
 
+    /// <summary>
+    /// The order (the game's JSON) of the last pay call.
+    /// </summary>
+    public static string LastPay { get; private set; }
+
     private static Action<string> s_listener;
     private static bool s_logined;
     private static string s_clipboard = string.Empty;
@@ -82,6 +87,7 @@ public static class PlatformSdk
                 Answer("logout", 0, string.Empty);
                 break;
             case "pay":
+                LastPay = Arg(args, 0);
                 Answer("pay", PayCode, "\"orderId\":" + Quote("order" + (++s_order)));
                 break;
             case "takePhoto":
