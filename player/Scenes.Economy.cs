@@ -129,6 +129,41 @@ public static partial class Scenes
             Row<PayItem>(panel.ContentItemView.ChildPrefab);
             OnClick(go, "CloseBtn", panel, "Close");
         });
+        // The activity panel: five activity rows (button, icon, name, tip) in its list and its close
+        // button.
+        LayOut<ActivityPanel>(go =>
+        {
+            ActivityPanel panel = go.GetComponent<ActivityPanel>();
+            for (int i = 0; i < 5; i++)
+            {
+                GameObject row = Child(panel.m_ActivityList.gameObject, i.ToString());
+                row.AddComponent<UIButton>();
+                Add<UITexture>(row, "icon");
+                Add<UILabel>(row, "value");
+                Child(row, "tip");
+            }
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // An activity's gift page: three rows of its sub-activities in the list (description,
+        // progress, receive button and label, four prize cells).
+        LayOut<ActGiftPanel>(go =>
+        {
+            ActGiftPanel panel = go.GetComponent<ActGiftPanel>();
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject row = Child(panel.m_activesList.gameObject, i.ToString());
+                Add<UILabel>(row, "desc", "pro");
+                Add<UIButton>(row, "receive");
+                Add<UISprite>(row, "receive");
+                Add<UILabelStyles>(row, "receive/receive");
+                Add<UILabel>(row, "receive/receive");
+                for (int cell = 0; cell < 4; cell++)
+                {
+                    Add<UILabel>(row, "Scroll View/Grid/" + cell + "/num");
+                    Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
+                }
+            }
+        });
         // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
         LayOut<SignInPanel>(go =>
         {

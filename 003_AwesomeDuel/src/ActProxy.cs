@@ -783,11 +783,13 @@ public class ActProxy : Singleton<ActProxy> {
 	}
 	
 	/// <summary>
-	/// The server's word that the activity list has changed: the list is fetched again.
+	/// The server's word that the activities have changed: they are fetched again, as the daily
+	/// refresh does (UpDateInfoProxy).
 	/// </summary>
 	private void ReGetActivityInfoNoti(object noti)
 	{
 		CoroutineProvider.instance.StartCoroutine(GetActivityInfoReq());
+		CoroutineProvider.instance.StartCoroutine(GetSpecialActInfoReq());
 	}
 
 	/// <summary>

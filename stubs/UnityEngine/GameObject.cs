@@ -86,8 +86,10 @@ namespace UnityEngine
 
         public Component GetComponent(string type)
         {
+            // The named class or one derived from it, as GetComponent(Type) finds.
             foreach (Component c in m_components)
-                if (!c.m_destroyed && c.GetType().Name == type) return c;
+                for (Type t = c.GetType(); t != null && !c.m_destroyed; t = t.BaseType)
+                    if (t.Name == type) return c;
             return null;
         }
 

@@ -44,41 +44,57 @@ public class ItemJobTests
         Economy.CloseStore(store);
     }
 
-    // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (ACSCDKeyReq);
-    // the answer's items show in the reward view and the page's input is cleared.
-    [Fact]
-    public void UsedGiftCodeShowsItsRewardsAndClearsTheInput()
+    // The world map's Activity button: the activity panel, open on its first activity's page.
+    static ActivityPanel OpenActivities()
     {
-        TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CdkGift_prefabName);
-        TestGame.RunUntil(() => TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName) != null, "the CDKey page");
-        CdkGift page = TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName);
-        page.m_Declaration.value = "GIFT2026";
-        TestGame.Click(page.m_OK);
-        TestGame.RunUntil(() => TestGame.Panel<RewardView>(UIPath.RewardView_prefabName) != null, "the reward view");
-        Assert.Equal("", page.m_Declaration.value);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(Economy.Map().menuObj, "ActivityBtn"));
+        return Economy.Opened<ActivityPanel>(UIPath.ActivityPanel);
     }
 
-    // Job 39: the activity list holds a gift activity (the server's data); fetching its prize, as
-    // the gift page's receive button does (ActGiftPanel.Action_Reveive), closes the activity and
-    // shows the prize from the activity table (ActConfig) in the reward view.
-    [Fact]
-    public void FetchedActivityPrizeClosesItAndShowsThePrize()
+    static void CloseActivities(ActivityPanel panel)
     {
-        TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSGetActivityInfoResp>(resp =>
-        {
-            resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)ActBigtype.EActivity, Type = 5 });
-            resp.arrActivityInfo.Add(new ActivityInfo { ID = 5001, BigType = (int)ActBigtype.EActivity, Type = 5, State = ActivityState.Complete });
-        });
-        ActProxy acts = Singleton<ActProxy>.instance;
-        CoroutineProvider.instance.StartCoroutine(acts.GetActivityInfoReq());
-        TestGame.RunUntil(() => acts.GetActivityInfo(5001) != null, "the activity list");
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RewardGiftView);
-        CoroutineProvider.instance.StartCoroutine(acts.GetPrizeInfoReq(5001));
-        TestGame.RunUntil(() => TestGame.Panel<RewardGiftView>(UIPath.RewardGiftView) != null, "the reward view");
-        Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
+        Economy.Click(panel, "CloseBtn");
+        Economy.Closed(UIPath.ActivityPanel);
+    }
+
+    // Job 41: with the gift-code activity open, the activity panel shows its page; a code typed
+    // there and confirmed goes to the server, whose answer's items show in the reward view, and
+    // the page's input is cleared.
+    [Fact]
+    public void GiftCodeShowsItsRewardsAndClearsTheInput()
+    {
+        Economy.Activities((1001, ActivityState.created));
+        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
+        ActivityPanel panel = OpenActivities();
+        CdkGift page = Economy.Opened<CdkGift>(UIPath.CdkGift_prefabName);
+        page.m_Declaration.value = "GIFT2026";
+        TestGame.Click(page.m_OK);
+        RewardView reward = Economy.Opened<RewardView>(UIPath.RewardView_prefabName);
+        Assert.Equal("", page.m_Declaration.value);
+        TestGame.RunUntil(() => reward.transform.Find("panel/bg/Sprite").GetComponent<BoxCollider>().enabled, "the rewards shown");
+        Economy.Click(reward, "panel/bg/Sprite");
+        Economy.Closed(UIPath.RewardView_prefabName);
+        CloseActivities(panel);
+    }
+
+    // Job 39: with the gift activity's prize ready, the activity panel (dated today) shows the
+    // gift's page with its row; the row's receive button fetches the prize, which shows in the
+    // reward view, and closes the activity.
+    [Fact]
+    public void ActivityPageFetchesItsPrize()
+    {
+        Economy.Activities((5001, ActivityState.Get));
+        ActivityPanel panel = OpenActivities();
+        Assert.Equal(DateTimeUtils.UnixTimestampToDateTime(Singleton<TimeManager>.instance.GetServerSeconds()).ToString("yyyy-MM-dd"), panel.m_Time.text);
+        ActGiftPanel page = Economy.Opened<ActGiftPanel>(UIPath.ActGiftPanelActive);
+        Transform row = page.m_activesList.transform.Find("0");
+        Assert.Equal("1", row.Find("Scroll View/Grid/0/num").GetComponent<UILabel>().text);
+        TestGame.Click(row.Find("receive").gameObject);
+        RewardGiftView reward = Economy.Opened<RewardGiftView>(UIPath.RewardGiftView);
+        Assert.Equal(ActivityState.AS_State_Close, Singleton<ActProxy>.instance.GetActivityInfo(5001).State);
+        Economy.Click(reward, "root/bg/Sprite");
+        Economy.Closed(UIPath.RewardGiftView);
+        CloseActivities(panel);
     }
 
     // Job 37: the arena's fitting room (the world map's amusement centre, its arena) opens the
