@@ -164,6 +164,77 @@ public static partial class Scenes
                 }
             }
         });
+        // The task panel: its three tabs, the main tasks' and the daily list's grids, the link task,
+        // the close button, and the daily points (RootDaily): its task rows, four chests, the bar
+        // and the score.
+        LayOut<DailyActivePanel>(go =>
+        {
+            Add<UITable>(go, "type");
+            Add<UIToggle>(go, "type/tab_0", "type/tab_1", "type/tab_2");
+            Add<CustomGrid>(go, "rootdaily/list/grid", "mainTask/list/grid");
+            Child(go, "LinkTask");
+            Add<UIButton>(go, "closebtn");
+            RootDaily daily = Add<RootDaily>(go, "rootdaily");
+            Bind(daily);
+            for (int i = 0; i < 5; i++)
+            {
+                GameObject row = Child(daily.m_activesList.gameObject, i.ToString());
+                Add<UILabel>(row, "titleTxt", "progressTxt", "prizeContainer/title/scoreTxt", "completeword", "Sprite/Label (1)", "getBtn/Label");
+                Add<UISprite>(row, "getBtn");
+                Add<UIButton>(row, "getBtn");
+                Add<UILabelStyles>(row, "getBtn/Label").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style() };
+                for (int n = 1; n <= 4; n++)
+                {
+                    Add<UITexture>(row, "prizeContainer/gift/Texture" + n);
+                    Add<UILabel>(row, "prizeContainer/gift/moneyTxt" + n);
+                }
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                GameObject treasure = Child(go, "rootdaily/treasures/treasure_" + i);
+                treasure.AddComponent<UIButton>();
+                treasure.AddComponent<TweenRotation>();
+                Add<UILabel>(treasure, "NeedTxt");
+                Child(treasure, "gou");
+            }
+            Add<UISlider>(go, "rootdaily/ProgressBar");
+            Add<UILabel>(go, "rootdaily/CurrentScore");
+        });
+        // A prize's confirmation (the daily chests', the sign-in's): its title, text, get and close
+        // buttons and four prize cells in its table.
+        PanelClass<DailyActiveConfirmPanel>(UIPath.DailyActiveConfirmPanel);
+        LayOut<DailyActiveConfirmPanel>(go =>
+        {
+            Add<UIButton>(go, "root/Close", "root/GetBtn");
+            Add<UILabel>(go, "root/Desc", "root/Label");
+            Add<UITable>(go, "root/tabel");
+            for (int i = 0; i < 4; i++)
+            {
+                Add<UILabel>(go, "root/tabel/GameObject_" + i + "/Label");
+                Add<UITexture>(go, "root/tabel/GameObject_" + i + "/Texture");
+                Add<UISprite>(go, "root/tabel/GameObject_" + i + "/Sprite");
+            }
+        });
+        // The lucky draw: the coin and premium draws' item counts, their previews, the count-down
+        // labels each in its own box, and the close button.
+        LayOut<LuckyDrawMng>(go =>
+        {
+            Add<UILabel>(go, "root/gener/Label", "root/up/Label");
+            Child(go, "root/bg/gen");
+            Child(go, "root/bg/up");
+            Place(go, "gentick", "root/gentime/gentick");
+            Place(go, "uptick", "root/uptime/uptick");
+            OnClick(go, "CloseBtn", go.GetComponent<LuckyDrawMng>(), "Close");
+        });
+        // The draw's opening chest: the single and the tenfold chest, each with its two textured
+        // halves.
+        LayOut<LuckyDrawGift>(go =>
+        {
+            LuckyDrawGift gift = go.GetComponent<LuckyDrawGift>();
+            Add<MeshRenderer>(gift.one, "fx_baoxiang_02/baoxiang_rotate/baoxiang_01", "fx_baoxiang_02/baoxiang_rotate/baoxiang_02");
+            Add<MeshRenderer>(gift.ten, "fx_baoxiang_01/baoxiang_rotate/baoxiang_01", "fx_baoxiang_01/baoxiang_rotate/baoxiang_02");
+            gift.Effect = new GameObject[0];
+        });
         // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
         LayOut<SignInPanel>(go =>
         {

@@ -97,6 +97,84 @@ public class ItemJobTests
         CloseActivities(panel);
     }
 
+    // Job 40: the sign-in button of the world map's welfare box opens the sign-in panel on the
+    // server's month; clicking today's day signs in, and the answer counts the day on the panel.
+    [Fact]
+    public void SigningInTodayCountsTheDayOnThePanel()
+    {
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(map.welfareToggle.gameObject);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "SignBtn"));
+        SignInPanel panel = Economy.Opened<SignInPanel>(UIPath.SignInPanel);
+        Assert.StartsWith("Signed in 0 days", panel.m_SignCount.text);
+        Transform today = panel.m_SignsList.transform.Find((DateTime.Now.Day - 1).ToString());
+        TestGame.Click(today.Find("icon").gameObject);
+        TestGame.RunUntil(() => panel.m_SignCount.text.StartsWith("Signed in 1 days"), "today counted as signed");
+        TestGame.Click(panel.close);
+        Economy.Closed(UIPath.SignInPanel);
+    }
+
+    // Job 40: with the daily points among the server's activities (30 points reached), the world
+    // map's daily button opens the task panel on its points tab, whose chests show the points
+    // they need; the first chest opens its prize's confirmation, whose get button fetches the
+    // prize into the reward view.
+    [Fact]
+    public void DailyPointsChestGivesItsPrize()
+    {
+        Economy.Activities((2201, ActivityState.ACT_CAN_TAKE), (2202, ActivityState.created), (2203, ActivityState.created),
+            (2204, ActivityState.created), (2101, ActivityState.ACT_TAKEN));
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "DailyActiveBtn"));
+        DailyActivePanel daily = Economy.Opened<DailyActivePanel>(UIPath.DailyActivePanel);
+        Transform chests = daily.transform.Find("rootdaily/treasures");
+        Assert.Equal(new[] { "30", "60", "90", "120" }, Enumerable.Range(0, 4).Select(i => chests.Find("treasure_" + i + "/NeedTxt").GetComponent<UILabel>().text));
+        TestGame.Click(chests.Find("treasure_0").gameObject);
+        DailyActiveConfirmPanel confirm = Economy.Opened<DailyActiveConfirmPanel>(UIPath.DailyActiveConfirmPanel);
+        Assert.Equal("Reach 30 points", confirm.transform.Find("root/Desc").GetComponent<UILabel>().text);
+        Economy.Click(confirm, "root/GetBtn");
+        RewardGiftView reward = Economy.Opened<RewardGiftView>(UIPath.RewardGiftView);
+        Economy.Click(reward, "root/bg/Sprite");
+        Economy.Closed(UIPath.RewardGiftView);
+        Economy.Click(daily, "closebtn");
+        Economy.Closed(UIPath.DailyActivePanel);
+    }
+
+    // Job 41: with the lucky draw open among the server's special activities (one free coin draw),
+    // the world map's lucky-draw building opens the draw; its coin draw button draws, and the
+    // prize the server answers shows in the reward view once the chest has opened.
+    [Fact]
+    public void LuckyDrawDrawsAPrize()
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<ACSGetSpecialActInfoResp>(resp =>
+        {
+            foreach (SpecialActInfo info in resp.arrSpecialActInfo)
+                info.ifOpen = 1;
+            resp.arrSpecialActInfo.Find(info => info.actType == SpecialActType.Action_Pray_CoinRaffle_1_Free).freeTimes = 1;
+        });
+        TestGame.Server.AddToAnswers<ACSSpecialActionResp>(resp => resp.stSpecialActInfo = new SpecialActInfo
+        {
+            actType = SpecialActType.Action_Pray_CoinRaffle_1_Free, ifOpen = 1, itemsToGet = { new ItemBase { nItemID = 30001, nQuantity = 1 } },
+        });
+        TestGame.Server.Push(new ACSReGetActNoti());
+        TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.Action_Pray_CoinRaffle_1_Free)?.ifOpen == 1, "the lucky draw open");
+
+        Economy.Map();
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.LuckyDraw);
+        LuckyDrawMng draw = Economy.Opened<LuckyDrawMng>(UIPath.LuckyDrawMng_prefabName);
+        TestGame.Click(draw.generone);
+        RewardView reward = Economy.Opened<RewardView>(UIPath.RewardView_prefabName);
+        TestGame.RunUntil(() => reward.transform.Find("panel/bg/Sprite").GetComponent<BoxCollider>().enabled, "the prize shown");
+        Assert.Contains("Gift box", reward.GetComponentsInChildren<UILabel>().Where(l => l.name == "name").Select(l => l.text));
+        Economy.Click(reward, "panel/bg/Sprite");
+        Economy.Closed(UIPath.RewardView_prefabName);
+        Economy.Click(draw, "CloseBtn");
+        Economy.Closed(UIPath.LuckyDrawMng_prefabName);
+    }
+
     // Job 37: the arena's fitting room (the world map's amusement centre, its arena) opens the
     // style panel; an owned jacket clicked in its bag list is tried on and graded (the server's
     // grade shows in the quick attributes); the undo button takes it off again. The top bar's

@@ -97,8 +97,8 @@ public static class Economy
         SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
     }
 
-    // The server's activities from now on, (ID, state) each, in their table's groups, open with no
-    // end: the server tells the client to fetch the list again, which it does.
+    // The server's activities from now on, (ID, state) each, in their table's groups with their
+    // target, open with no end: the server tells the client to fetch the list again, which it does.
     public static void Activities(params (int id, ActivityState state)[] activities)
     {
         TestGame.LogIn();
@@ -109,7 +109,7 @@ public static class Economy
                 ActVo act = Singleton<ActConfigTable>.instance.GetItem((uint)id);
                 if (!resp.arrFrameInfo.Exists(f => f.BigType == act.BigType && f.Type == act.Type))
                     resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)act.BigType, Type = (int)act.Type, Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
-                resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state });
+                resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state, StdValue_1 = (int)act.StdValue_1 });
             }
         });
         int fetched = activities[0].id;

@@ -2,6 +2,7 @@ namespace RALSAVO
 {
     /// <summary>
     /// Protocol enum; its numbers are this client's own choice (values the callers never name pass through).
+    /// The game coin is 2, the number the lucky draw prices its premium draws in.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"AssetType", EnumPassthru=true)]
     public enum AssetType
@@ -18,6 +19,15 @@ namespace RALSAVO
         Diamond = ASSET_MONEY,
         ASSET_DIAMOND = ASSET_MONEY,
         AssetType_Diamond = ASSET_MONEY,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_GCOIN", Value=2)]
+        ASSETTYPE_GCOIN = 2,
+        ASSET_GCOIN = ASSETTYPE_GCOIN,
+        GCoin = ASSETTYPE_GCOIN,
+        AT_GCoin = ASSETTYPE_GCOIN,
+        AT_GCOIN = ASSETTYPE_GCOIN,
+        assetTypeGCoin = ASSETTYPE_GCOIN,
+        COIN = ASSETTYPE_GCOIN,
+        ASSET_COIN = ASSETTYPE_GCOIN,
         [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_ENERGE", Value=3)]
         ASSETTYPE_ENERGE = 3,
         EnmAssetType_Energe = ASSETTYPE_ENERGE,
@@ -27,15 +37,6 @@ namespace RALSAVO
         AT_STAMINA = ASSETTYPE_STAMINA,
         EnmAssetType_Stamina = ASSETTYPE_STAMINA,
         assetTypeStamina = ASSETTYPE_STAMINA,
-        [global::ProtoBuf.ProtoEnum(Name=@"ASSETTYPE_GCOIN", Value=5)]
-        ASSETTYPE_GCOIN = 5,
-        ASSET_GCOIN = ASSETTYPE_GCOIN,
-        GCoin = ASSETTYPE_GCOIN,
-        AT_GCoin = ASSETTYPE_GCOIN,
-        AT_GCOIN = ASSETTYPE_GCOIN,
-        assetTypeGCoin = ASSETTYPE_GCOIN,
-        COIN = ASSETTYPE_GCOIN,
-        ASSET_COIN = ASSETTYPE_GCOIN,
         [global::ProtoBuf.ProtoEnum(Name=@"EnmAssetType_Income", Value=6)]
         EnmAssetType_Income = 6,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_SCORE", Value=7)]
