@@ -37,6 +37,82 @@ public static partial class Scenes
             bar.asset1 = RALSAVO.AssetType.AT_GCoin;
             bar.asset3 = RALSAVO.AssetType.AT_STAMINA;
         });
+        // The special stores: the goods row, the sort, store-type, reset and search buttons (each
+        // with its sprite and label), the settle button and count, and the top bar.
+        LayOut<StoreSpecPanel>(go =>
+        {
+            GoodsRow(go.GetComponent<StoreSpecPanel>().m_GoodsPrefab);
+            foreach (string button in new[] { "itemtype", "storetype" })
+            {
+                Add<UISprite>(go, "store/function/" + button + "/Sprite");
+                Add<UILabel>(go, "store/function/" + button + "/Label");
+            }
+            Add<UIButton>(go, "store/function/reset", "store/function/search", "store/settle");
+            Add<UILabel>(go, "store/settle/count");
+            TopMenu(go, "m_TopMenu");
+        });
+        // The sort list: a row an ItemFilterType (sprite and label) and the exit button.
+        LayOut<AvatarSortPanel>(go =>
+        {
+            Add<UIButton>(go, "root/exit");
+            for (int i = 1; i <= 13; i++)
+            {
+                Add<UISprite>(go, "root/table/grid/" + i + "/Sprite");
+                Add<UILabel>(go, "root/table/grid/" + i + "/Label");
+            }
+        });
+        // The quick buy: exit, buy and vow buttons, four quantities, the goods' name, price and
+        // icon.
+        LayOut<BuyPanel>(go =>
+        {
+            Add<UIButton>(go, "bg/exit", "bg/bottom/buy", "bg/bottom/vow");
+            for (int i = 1; i <= 4; i++)
+                Add<UIButton>(go, "bg/goods/grid/quantity" + i);
+            Add<UILabel>(go, "bg/goods/name", "bg/goods/moneyvalue");
+            Add<UISprite>(go, "bg/goods/moneytype");
+            Add<UITexture>(go, "bg/goods/icon");
+        });
+        // The bag slots' buy: its three options (the toggle's buttons) and the chosen slot's text,
+        // price, icon and rarity.
+        LayOut<BuyBagPanel>(go =>
+        {
+            Place(go, "m_BagToggle", "root/itemroot/option");
+            Add<UIGrayWidget>(go, "root/itemroot/option/1", "root/itemroot/option/2", "root/itemroot/option/3");
+            Add<UILabel>(go, "root/itemroot/desc", "root/itemroot/moneyvalue");
+            Add<UISprite>(go, "root/itemroot/moneytype", "root/itemroot/rarity");
+            Add<UITexture>(go, "root/itemroot/icon");
+        });
+        // Refining: the level-up and rank-up pages with their six attribute rows, the rank-up's
+        // four materials, the two tabs.
+        LayOut<RefinePanel>(go =>
+        {
+            RefinePanel panel = go.GetComponent<RefinePanel>();
+            Bind(panel.levelUpPage);
+            Bind(panel.rankUpPage);
+            foreach (Component page in new Component[] { panel.levelUpPage, panel.rankUpPage })
+                for (int i = 1; i <= 6; i++)
+                    Add<UILabel>(page.gameObject, "tipsarea/attr/" + i + "/desc", "tipsarea/attr/" + i + "/current", "tipsarea/attr/" + i + "/next");
+            for (int i = 1; i <= 4; i++)
+            {
+                Add<UITexture>(panel.rankUpPage.gameObject, "itemarea/material/" + i + "/icon");
+                Add<UISprite>(panel.rankUpPage.gameObject, "itemarea/material/" + i + "/rarity", "itemarea/material/" + i + "/clip");
+                Add<UILabel>(panel.rankUpPage.gameObject, "itemarea/material/" + i + "/count");
+            }
+            Child(panel.m_Tabs.gameObject, "levelup");
+            Child(panel.m_Tabs.gameObject, "rankup");
+        });
+        // Breaking down or selling clothes: the decompose and sell tabs, the material slots (the
+        // template the first of them, in their list).
+        LayOut<DestroyItemExPanel>(go =>
+        {
+            DestroyItemExPanel panel = go.GetComponent<DestroyItemExPanel>();
+            Child(panel.m_DestroyToggle.gameObject, "decom");
+            Child(panel.m_DestroyToggle.gameObject, "sell");
+            Place(go, "m_MaterialPrefab", "m_MaterialList/m_MaterialPrefab");
+            Add<UISprite>(panel.m_MaterialPrefab, "rarity");
+            Add<UITexture>(panel.m_MaterialPrefab, "icon");
+            Add<UILabel>(panel.m_MaterialPrefab, "count");
+        });
         // The item tips: its one to three menu buttons (button_N_K, the K-th of N) with their
         // labels, two price slots and the box contents' row.
         LayOut<ItemTipsPanel>(go =>
@@ -144,25 +220,181 @@ public static partial class Scenes
             }
             OnClick(go, "CloseBtn", panel, "Close");
         });
-        // An activity's gift page: three rows of its sub-activities in the list (description,
-        // progress, receive button and label, four prize cells).
+        // An activity's gift page: three rows of its sub-activities in the list.
         LayOut<ActGiftPanel>(go =>
         {
-            ActGiftPanel panel = go.GetComponent<ActGiftPanel>();
             for (int i = 0; i < 3; i++)
+                ActRow(Child(go.GetComponent<ActGiftPanel>().m_activesList.gameObject, i.ToString()));
+        });
+        // The other activity pages: their rows (ActRow) and widgets found by path.
+        PanelClass<LevelGift>(UIPath.LevelGift_prefabNameActive);
+        LayOut<LevelGift>(go => ActRows(go, "panel/Scroll View/Grid", 4));
+        LayOut<InvGiftPanel>(go => ActRows(Place(go, "m_activesList", "panel/Scroll View/Grid"), "", 4));
+        LayOut<ShareGift>(go => ActRows(Place(go, "m_activesList", "Scroll View/Grid"), "", 4));
+        LayOut<GuildDonatActPanel>(go =>
+        {
+            foreach (GameObject row in ActRows(Place(go, "m_activesList", "panel/Scroll View/Grid"), "", 5))
             {
-                GameObject row = Child(panel.m_activesList.gameObject, i.ToString());
-                Add<UILabel>(row, "desc", "pro");
-                Add<UIButton>(row, "receive");
-                Add<UISprite>(row, "receive");
-                Add<UILabelStyles>(row, "receive/receive");
-                Add<UILabel>(row, "receive/receive");
-                for (int cell = 0; cell < 4; cell++)
+                Add<UITexture>(row, "Texture");
+                Add<UISprite>(row, "RankIcon");
+                Add<UILabel>(row, "RankNum");
+            }
+        });
+        LayOut<MoneyRankActPanel>(go =>
+        {
+            for (int i = 0; i < 4; i++)
+            {
+                GameObject row = Child(go.GetComponent<MoneyRankActPanel>().m_Childroot, i.ToString());
+                Add<UITexture>(row, "Texture");
+                Add<UISprite>(row, "RankIcon");
+                Add<UILabel>(row, "RankNum", "name", "limit", "pro");
+                Add<UIWrapContentEx>(row, "Scroll View/Grid");
+                for (int cell = 0; cell < 6; cell++)
                 {
                     Add<UILabel>(row, "Scroll View/Grid/" + cell + "/num");
                     Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
                 }
             }
+        });
+        LayOut<InvBindPanel>(go =>
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                GameObject row = Child(go.GetComponent<InvBindPanel>().m_activesList.gameObject, i.ToString());
+                Add<UILabel>(row, "name", "ttl");
+                Add<UITexture>(row, "Texture");
+                Child(row, "btn");
+            }
+        });
+        LayOut<GiftInfoPanel>(go =>
+        {
+            Add<UIButton>(go, "root/Close", "root/GetBtn");
+            Add<UILabel>(go, "root/Desc");
+            Add<UITable>(go, "root/GameObject");
+            for (int i = 0; i < 4; i++)
+            {
+                Add<UILabel>(go, "root/GameObject/GameObject_" + i + "/Label");
+                Add<UITexture>(go, "root/GameObject/GameObject_" + i + "/Texture");
+                Add<UISprite>(go, "root/GameObject/GameObject_" + i + "/Sprite");
+            }
+        });
+        LayOut<WishingStarpanel>(go =>
+        {
+            for (int i = 0; i < 15; i++)
+            {
+                Add<UIButton>(go, "list/" + i);
+                Child(go, "list/" + i + "/fx_Wishing");
+            }
+            Add<UILabel>(go.GetComponent<WishingStarpanel>().Receive, "value");
+        });
+        LayOut<PowerGift>(go =>
+        {
+            Add<UIButton>(go, "panel/receive");
+            Add<UILabel>(go, "panel/power/Label");
+        });
+        LayOut<CardGift>(go =>
+        {
+            Add<UILabel>(go, "panel/bmleftdesc", "panel/bmrightdesc", "panel/icon1Texture/Label", "panel/icon2Texture/Label");
+            Add<UIButton>(go, "panel/leftbtn", "panel/rightbtn");
+        });
+        LayOut<OpenGift>(go =>
+        {
+            ActRow(Child(go, "panel/item")).SetActive(false);
+            Add<UILabel>(go, "panel/buybg/num", "panel/ttl", "panel/188/desc", "panel/189/desc", "panel/buybtn/Label");
+            Add<UIButton>(go, "panel/buybtn");
+            Add<UITexture>(go, "panel/188", "panel/189");
+            Child(go, "panel/Scroll View/Grid");
+            Add<SimpleToggle>(go, "panel/tab");
+            Child(go, "panel/tab/allbtn");
+            Child(go, "panel/tab/openbtn");
+        });
+        LayOut<RandGift>(go =>
+        {
+            Child(go, "panel/zuan/select");
+            for (int i = 0; i < 10; i++)
+                Child(go, "panel/zuan/" + i);
+            Add<UIButton>(go, "panel/btn");
+            Add<UILabel>(go, "panel/num", "panel/expend/num", "panel/highest/num", "panel/btn/last/num", "panel/time/lbl");
+        });
+        LayOut<TigerGift>(go =>
+        {
+            for (int reel = 1; reel <= 3; reel++)
+            {
+                Add<TweenPosition>(go, "Scroll View/" + reel);
+                for (int i = 0; i < 4; i++)
+                {
+                    Add<UISprite>(go, "Scroll View/" + reel + "/" + i);
+                    Add<UILabel>(go, "Scroll View/" + reel + "/" + i + "/Label");
+                }
+            }
+            Child(go, "bg/btn1");
+            Child(go, "bg/btn2");
+            Add<UIButton>(go, "bg/btn");
+            Add<UISprite>(go, "text/Sprite");
+            Add<UILabel>(go, "text/num", "text/count");
+        });
+        // The seven-day carnival: a button a day (with its sign mark) and the effect copied onto
+        // each, the level-gift page it holds.
+        LayOut<ActiveHappy7DayPanel>(go =>
+        {
+            ActiveHappy7DayPanel panel = go.GetComponent<ActiveHappy7DayPanel>();
+            for (int i = 1; i <= 7; i++)
+            {
+                Add<UIButton>(panel.m_ActivityList.gameObject, i.ToString());
+                Add<UISprite>(panel.m_ActivityList.gameObject, i + "/sign_bu");
+            }
+            panel.m_Effect.AddComponent<RenderQueueControl>();
+            panel.m_Effect.SetActive(false);
+            panel.GiftGameObj.AddComponent<LevelGift>();
+            Bind(panel.GiftGameObj.GetComponent<LevelGift>());
+            ActRows(panel.GiftGameObj, "panel/Scroll View/Grid", 4);
+            panel.GiftGameObj.SetActive(false);
+        });
+        LayOut<SeeGiftView>(go =>
+        {
+            Child(go, "root/Scroll View/item");
+            Child(go, "root/Scroll View2/item");
+            Add<UIButton>(go, "root/bg/Sprite");
+        });
+        // The invitation to a friend's room: the friend row template, its list and the buttons.
+        LayOut<InviteForAsk>(go =>
+        {
+            GameObject row = Child(go, "panel/Scroll View/item");
+            Add<UILabel>(row, "ask", "level", "name", "state");
+            Add<UISprite>(row, "sex");
+            Add<UITexture>(row, "Texture");
+            row.SetActive(false);
+            Child(go, "panel/Scroll View/Grid");
+            Add<UIButton>(go, "panel/bg/btnStart", "panel/bg/btnclose");
+            Add<UIButton>(go.GetComponent<InviteForAsk>().btnCanel);
+        });
+        // The cumulative log-in: seven day buttons (label, the got mark "1", the effect copied
+        // onto each), the prizes of the day, the player shown, the get button and the count.
+        PanelClass<ActivityCumulativeLoginPanel>(UIPath.ActivityCumulativeLogin);
+        LayOut<ActivityCumulativeLoginPanel>(go =>
+        {
+            for (int i = 0; i < 7; i++)
+            {
+                Add<UILabel>(go, "btnGrid/" + i + "/Label");
+                Child(go, "btnGrid/" + i + "/1");
+            }
+            for (int i = 0; i < 8; i++)
+            {
+                Add<UILabel>(go, "Items/item_" + i + "/Label");
+                Add<UITexture>(go, "Items/item_" + i + "/Texture");
+            }
+            Add<UIShow3D>(go, "AvatarShow/Root");
+            Add<UILabel>(go, "GetBtn/Label", "LoginCount");
+            go.GetComponent<ActivityCumulativeLoginPanel>().m_Effect.SetActive(false);
+        });
+        PanelClass<GodRaffleMng>(UIPath.GodRaffleMng);
+        PanelClass<OnePayPanel>(UIPath.oneBuy);
+        LayOut<OnePayPanel>(go =>
+        {
+            OnePayPanel panel = go.GetComponent<OnePayPanel>();
+            Add<UILabel>(panel.m_Pay, "desc");
+            Add<UILabel>(panel.m_FirstPrefab, "name", "count");
+            Add<UITexture>(panel.m_FirstPrefab, "icon");
         });
         // The task panel: its three tabs, the main tasks' and the daily list's grids, the link task,
         // the close button, and the daily points (RootDaily): its task rows, four chests, the bar
@@ -335,6 +567,33 @@ public static partial class Scenes
             Add<UILabel>(template, "time/" + i + "/value");
         }
         template.SetActive(false);
+    }
+
+    // An activity's row: its description and progress, the receive button and its label (with
+    // three label styles), four prize cells (icon and count) in its own wrapped list.
+    static GameObject ActRow(GameObject row)
+    {
+        Add<UILabel>(row, "desc", "pro", "receive/receive");
+        Add<UIButton>(row, "receive");
+        Add<UISprite>(row, "receive");
+        Add<UILabelStyles>(row, "receive/receive").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style(), new UILabelStyles.Style() };
+        Add<UIWrapContentEx>(row, "Scroll View/Grid");
+        for (int cell = 0; cell < 4; cell++)
+        {
+            Add<UILabel>(row, "Scroll View/Grid/" + cell + "/num");
+            Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
+        }
+        return row;
+    }
+
+    // count activity rows "0".. under the list at path.
+    static GameObject[] ActRows(GameObject go, string path, int count)
+    {
+        GameObject list = path == "" ? go : Child(go, path);
+        GameObject[] rows = new GameObject[count];
+        for (int i = 0; i < count; i++)
+            rows[i] = ActRow(Child(list, i.ToString()));
+        return rows;
     }
 
     // The price slots money1/value1.. under path.

@@ -25,7 +25,7 @@ public class RefinePanel : BaseDialogPanel
     public void SetRefineToggle(RefinePage page)
     {
         if (m_Tabs != null) m_Tabs.ToggleButton((int)page);
-        else ShowPage(page);
+        ShowPage(page);
     }
 
     void ShowPage(RefinePage page)
