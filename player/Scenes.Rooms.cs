@@ -115,6 +115,39 @@ public static partial class Scenes
             OnClick(go, "CloseBtn", go.GetComponent<WaitringRoomChangePanel>(), "Close");
         });
         LayOut<ModifyRoomInfoPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<ModifyRoomInfoPanel>(), "Close"));
+        // The leisure room: its player rows and its close button.
+        LayOut<LeisureWaitingRoomPanel>(go =>
+        {
+            RoomRows(go.GetComponent<LeisureWaitingRoomPanel>().playerWrap.gameObject, 4);
+            OnClick(go, "CloseBtn", go.GetComponent<LeisureWaitingRoomPanel>(), "Close");
+        });
+        // The palace's close button.
+        LayOut<PalacePanel>(go => OnClick(go, "CloseBtn", go.GetComponent<PalacePanel>(), "Close"));
+        // The rooms' head texts: the shared row, with the player's state in its host (or couple),
+        // ready and other colours, and the guild's name.
+        LayOut<RoomHeadTextPanel>(RoomHeadText);
+        LayOut<WeddingRoomHeadTextPanel>(RoomHeadText);
+        RegisterLeisureScene();
+    }
+
+    static void RoomHeadText(GameObject go)
+    {
+        s_layOuts[typeof(HeadTextPanel)](go);
+        GameObject row = go.GetComponent<HeadTextPanel>().HeadTextTemp;
+        Add<UILabel>(row, "StateLabel").gameObject.AddComponent<ColorStorage>().colors = new[] { Color.yellow, Color.green, Color.white };
+        Add<UILabel>(row, "GuildLabel");
+    }
+
+    // The leisure room's scene (scene 201 of the scene table), in its bundle (shipped empty: the
+    // stand-in's bundle holds this prefab): a blank placeholder whose A* grid the players walk on.
+    static void RegisterLeisureScene()
+    {
+        PlayerLoop.RegisterPrefab("scene201.ab/scene201", () =>
+        {
+            GameObject root = new GameObject("scene201");
+            Add<AstarPath>(root, "AStar");
+            return root;
+        });
     }
 
     // A room's player rows: name, level, photo, the state with its host, ready and busy colours,

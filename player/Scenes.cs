@@ -82,6 +82,8 @@ public static partial class Scenes
             version.allVersionFiles.Add(new VersionFileData { file = "scene/scene101.ab", fileLocalType = FileLocationType.StreamingAssets });
             // The world map's scene (Scenes.WorldMap.cs), shipped empty: its prefab is the stand-in bundle's.
             version.allVersionFiles.Add(new VersionFileData { file = WorldMapSceneBundle, fileLocalType = FileLocationType.StreamingAssets });
+            // The leisure room's scene (Scenes.Rooms.cs), shipped empty likewise.
+            version.allVersionFiles.Add(new VersionFileData { file = "scene/scene201.ab", fileLocalType = FileLocationType.StreamingAssets });
             return version.gameObject;
         });
     }

@@ -128,10 +128,21 @@ public class NetThread
         }
     }
 
+    /// <summary>
+    /// A refused connect is logged as a failed connect is in Connect; the socket stays unconnected
+    /// and the game's reconnect check goes on from there.
+    /// </summary>
     private void ConnectCallBack(IAsyncResult asyncConnect)
     {
         Socket socket = (Socket)asyncConnect.AsyncState;
-        socket.EndConnect(asyncConnect);
+        try
+        {
+            socket.EndConnect(asyncConnect);
+        }
+        catch (SocketException SE)
+        {
+            NetDebugger.Log(SE.Message + "[ErrorCode : " + SE.ErrorCode + "]");
+        }
     }
 
     void Run()

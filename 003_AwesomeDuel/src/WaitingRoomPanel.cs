@@ -140,19 +140,20 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy
 
 	void PlayerWrapRenderHandler(GameObject go, int realIndex, int rowIndex)
 	{
-		PlayerWrapRenderHandler(go, realIndex < mRoominfo.nRoomPlayers.Count ? mRoominfo.nRoomPlayers[realIndex] : null);
+		SetPlayerRow(go, realIndex < mRoominfo.nRoomPlayers.Count ? mRoominfo.nRoomPlayers[realIndex] : null, mRoominfo, KickPlayerHandler);
 	}
 
 	void ObserverWrapRenderHandler(GameObject go, int realIndex, int rowIndex)
 	{
-		PlayerWrapRenderHandler(go, realIndex < mRoominfo.nRoomObservers.Count ? mRoominfo.nRoomObservers[realIndex] : null);
+		SetPlayerRow(go, realIndex < mRoominfo.nRoomObservers.Count ? mRoominfo.nRoomObservers[realIndex] : null, mRoominfo, KickPlayerHandler);
 	}
 
 	/// <summary>
 	/// One row: name, level, photo, state (host, ready or busy, coloured by the label's
-	/// ColorStorage), the team's background, and the kick button the host sees on the others' rows.
+	/// ColorStorage), the team's background, and the kick button the host sees on the others' rows,
+	/// which runs kick (the leisure room's rows are the same).
 	/// </summary>
-	void PlayerWrapRenderHandler(GameObject go, RoleRoomDetail detail)
+	public static void SetPlayerRow(GameObject go, RoleRoomDetail detail, RoomInfo mRoominfo, UIEventListener.VoidDelegate kick)
 	{
 		if (detail == null)
 		{
@@ -186,7 +187,7 @@ public class WaitingRoomPanel : BaseDialogPanel, IWaitingRoomProxy
 		if (mRoominfo.isHost && detail.generalInfo.nRoleID != RoleManager.instance.RoleId)
 		{
 			Utility.Show(kickPlayerBtn);
-			UIEventListener.Get(kickPlayerBtn).onClick = KickPlayerHandler;
+			UIEventListener.Get(kickPlayerBtn).onClick = kick;
 			UserData.Get(kickPlayerBtn).obj = detail;
 		}
 		else

@@ -2,61 +2,85 @@ using RALSAVO;
 using UnityEngine;
 using Xunit;
 
-// The palace and the matchmaking jobs, against the stand-in game server.
+// The palace, leisure room and matchmaking jobs, against the stand-in game server.
 [Collection("player loop")]
 public class PalaceJobTests
 {
     static GameManager Game { get { return SingletonBehaviour<GameManager>.instance; } }
-    static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
+    static long Me { get { return SingletonMonoBehaviour<RoleManager>.instance.RoleId; } }
+
+    static Player MyPlayer()
+    {
+        return SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Me);
+    }
 
     // Job 13: the world map's palace building takes the player into the Palace state, where the
-    // palace panel shows; closing the panel goes back to the world map.
+    // palace panel shows and the player stands; its close button goes back to the world map.
     [Fact]
     public void PalaceIsEnteredFromTheWorldMapAndLeft()
     {
-        TestGame.LogIn();
-        // What the building's click does (WorldMapView.BuildingClickedHandler, BuildingType.Palace).
-        Assert.True(SingletonMonoBehaviour<PreLoadManager>.instance.CheckAndLoadPackage(MultiExternalPackage.UI));
-        Game.SetState(GameState.Palace);
+        RoomJobTests.TapBuilding(WorldMapView.BuildingType.Palace);
         TestGame.RunUntil(() => Game.state == GameState.Palace && TestGame.Panel<PalacePanel>(UIPath.PalacePanel) != null, "the Palace state and its panel");
+        Assert.NotNull(MyPlayer());
 
-        TestGame.Panel<PalacePanel>(UIPath.PalacePanel).Close();
+        TestGame.Click(TestGame.Panel<PalacePanel>(UIPath.PalacePanel).transform.Find("CloseBtn").gameObject);
         TestGame.RunUntil(() => Game.state == GameState.WorldMap, "the WorldMap state");
         Assert.Null(TestGame.Panel<PalacePanel>(UIPath.PalacePanel));
     }
 
-    // Job 15: a quick match is asked for; the server's answer, a matched room, takes the player
-    // into it (the WaitingRoom state); leaving it goes back to the world map.
+    // Job 13: a leisure room made from the hall's create panel (its leisure tab) is entered with
+    // its player placed; the joystick walks the player and the move goes to the server; the close
+    // button leaves.
     [Fact]
-    public void QuickMatchAnsweredWithARoomIsEntered()
+    public void LeisureRoomIsEnteredWithItsPlayerWhoseWalkIsSent()
     {
-        TestGame.LogIn();
-        // The request reaches the server, as the player's.
-        long me = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
-        bool asked = false;
-        TestGame.Server.AddToAnswers<COSFixupApplyResp>(resp => asked = resp.nRoleID == me);
-        Rooms.StartFixUp();
-        TestGame.RunUntil(() => asked, "the match request at the server");
-        TestGame.Server.Push(new COSFixupRoomNoti
-        {
-            fixupResult = FixupResult.FixupResult_Match,
-            stRoomDetailInfo = new RoomDetailInfo
-            {
-                stRoomGeneralInfo = new RoomGeneralInfo { nRoomIndex = 7, szRoomName = "Matched room", szPassword = "", roomType = RoomType.multi }
-            }
-        });
-        TestGame.RunUntil(() => Game.state == GameState.WaitingRoom, "the WaitingRoom state");
-        Assert.Equal("Matched room", Rooms.roomInfo.nRoomName);
-        Assert.Equal(7, Rooms.roomInfo.nRoomIndex);
+        HallPanel hall = RoomJobTests.Hall();
+        TestGame.Click(hall.transform.Find("HallBox/BtnBox/anchors/CreateRoomBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel) != null, "the create-room panel");
+        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
+        PlayerLoop.RunFrame();
+        TestGame.Click(create.transform.Find("tabGroup/LeisureTab").gameObject);
+        Assert.Equal("DefaultLeisureRoomName", create.RoomNameInput.value);
+        Assert.Equal(201, create.list.SelectedData);
+        TestGame.Click(create.transform.Find("root/Buttom/YesBtn").gameObject);
+        TestGame.RunUntil(() => Game.state == GameState.WaitingRoom && TestGame.Panel<LeisureWaitingRoomPanel>(UIPath.LeisureWaitingRoomPanel) != null
+            && MyPlayer() != null, "the leisure room with its player");
+        LeisureWaitingRoomPanel room = TestGame.Panel<LeisureWaitingRoomPanel>(UIPath.LeisureWaitingRoomPanel);
+        Assert.Equal("DefaultLeisureRoomName", room.RoomNameLabel.text);
 
-        bool left = false;
-        Rooms.StartCoroutine(Exit(() => left = true));
-        TestGame.RunUntil(() => left && Game.state == GameState.WorldMap && Rooms.roomInfo == null, "the WorldMap state");
+        bool sent = false;
+        TestGame.Server.AddToAnswers<GASDoActionReq, GASDoActionResp>((req, resp) => sent |= req.actionID == ActionID.OnTargetMove);
+        Vector3 start = MyPlayer().transform.position;
+        room.joyStick.gameObject.SendMessage("OnPress", true);
+        room.joyStick.gameObject.SendMessage("OnDrag", new Vector2(0f, 20f));
+        room.joyStick.gameObject.SendMessage("OnPress", false);
+        TestGame.RunUntil(() => sent, "the move at the server");
+        Assert.NotEqual(start, MyPlayer().transform.position);
+
+        TestGame.Click(room.transform.Find("CloseBtn").gameObject);
+        TestGame.RunUntil(() => Game.state == GameState.WorldMap && SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo == null, "the WorldMap state");
     }
 
-    static System.Collections.IEnumerator Exit(System.Action done)
+    // Job 15: the server's match-found box is answered with its OK button; the server then puts the
+    // player in the matched room (the WaitingRoom state); leaving it goes back to the world map.
+    [Fact]
+    public void QuickMatchFoundIsAnsweredAndTheMatchedRoomEntered()
     {
-        yield return Rooms.ExitRoom();
-        done();
+        TestGame.LogIn();
+        RoomGeneralInfo matched = new RoomGeneralInfo { nRoomIndex = 7, szRoomName = "Matched room", szPassword = "", roomType = RoomType.multi };
+        TestGame.Server.AddToAnswers<COSFixupAnswerReq, COSFixupAnswerResp>((req, resp) =>
+        {
+            if (req.fixupAnswer == Answer.yes)
+                TestGame.Server.Push(new COSFixupRoomNoti { fixupResult = FixupResult.FixupResult_Match, stRoomDetailInfo = RoomJobTests.Detail(matched, 20001, Me) });
+        });
+        TestGame.Server.Push(new COSFixupSuccNoti());
+        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.TimeMessageBoxPanel) != null, "the match-found box");
+        TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.TimeMessageBoxPanel).transform.Find("OKBtn").gameObject);
+        WaitingRoomPanel room = RoomJobTests.EnteredRoom();
+        Assert.Equal("Matched room", room.RoomNameLabel.text);
+        Assert.Equal(7, SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.nRoomIndex);
+
+        TestGame.Server.AddToAnswers<COSFixupAnswerResp>(resp => { });
+        RoomJobTests.Leave(room);
     }
 }

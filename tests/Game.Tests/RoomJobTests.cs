@@ -26,17 +26,50 @@ public class RoomJobTests
         Assert.Equal(GameState.WorldMap, SingletonBehaviour<GameManager>.instance.state);
     }
 
+    // Job 6: the server is down when the dropped connection is made again: after its tries the game
+    // shows its NetworkFailure box and signs out to the log-in screen. The server back, the player
+    // signs in and enters again.
+    [Fact]
+    public void ServerDownDuringAReconnectEndsInTheNetworkFailureBox()
+    {
+        TestGame.LogIn();
+        float timeOut = NetMessageManager.ConnetTimeOut;
+        NetMessageManager.ConnetTimeOut = 0.2f;
+        int port = TestGame.Server.Port;
+        TestGame.Server.Stop();
+        try
+        {
+            NetMessageManager.Instance.TestCloseNet();
+            string failure = Singleton<StringTableReader>.instance.GetItem("NetworkFailure");
+            TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null
+                && TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text == failure, "the NetworkFailure box");
+            TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.Login, "the log-in screen");
+        }
+        finally
+        {
+            NetMessageManager.ConnetTimeOut = timeOut;
+            TestGame.Server.Start(port);
+        }
+        StartTests.EnterAsAda();
+    }
+
     static GameObject ErrorCover()
     {
         return SingletonBehaviour<UIManager>.instance.GetPanel(UIPath.NetworkErrorPanel);
     }
 
-    // The hall, opened by its building on the world map.
-    static HallPanel Hall()
+    // A tap on a building of the world map, once its scene is there.
+    public static void TapBuilding(WorldMapView.BuildingType building)
     {
         TestGame.LogIn();
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map's scene");
-        TestGame.TapBuilding(WorldMapView.BuildingType.Hall);
+        TestGame.TapBuilding(building);
+    }
+
+    // The hall, opened by its building on the world map.
+    public static HallPanel Hall()
+    {
+        TapBuilding(WorldMapView.BuildingType.Hall);
         TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) != null, "the hall");
         PlayerLoop.RunFrame();
         return TestGame.Panel<HallPanel>(UIPath.HallPanel);
@@ -48,7 +81,7 @@ public class RoomJobTests
         TestGame.RunUntil(() => TestGame.Panel<HallPanel>(UIPath.HallPanel) == null, "the hall closed");
     }
 
-    static string Text(Transform parent, string path)
+    public static string Text(Transform parent, string path)
     {
         return parent.Find(path).GetComponent<UILabel>().text;
     }
@@ -178,7 +211,7 @@ public class RoomJobTests
     }
 
     // The room detail the server holds of room: its host and players.
-    static RoomDetailInfo Detail(RoomGeneralInfo room, long host, params long[] players)
+    public static RoomDetailInfo Detail(RoomGeneralInfo room, long host, params long[] players)
     {
         RoomDetailInfo detail = new RoomDetailInfo { stRoomGeneralInfo = room };
         detail.arrPlayerPublicInfo.Add(new RolePublicInfo { nRoleID = host, szRoleName = "Bob" });

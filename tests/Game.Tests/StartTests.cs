@@ -132,7 +132,7 @@ public class StartTests
     }
 
     // The SDK's account switch to account; the log-in screen signs that account in.
-    static void SwitchTo(string account)
+    public static void SwitchTo(string account)
     {
         Environment.SetEnvironmentVariable("SDK_GUEST_ACCOUNT", account);
         PlatformSdk.Call("switchAccount");
@@ -140,7 +140,7 @@ public class StartTests
     }
 
     // Back as the test run's guest, entered with the role Ada.
-    static void EnterAsAda()
+    public static void EnterAsAda()
     {
         SwitchTo("guest");
         TestGame.Click(Login.m_EnterBtn);

@@ -21,12 +21,10 @@ namespace RALSAVO
         wedding = 5,
         [global::ProtoBuf.ProtoEnum(Name=@"LEISURE", Value=6)]
         LEISURE = 6,
-        [global::ProtoBuf.ProtoEnum(Name=@"realmParty", Value=7)]
-        realmParty = 7,
+        realmParty = LEISURE,
+        Experience = LEISURE,
         [global::ProtoBuf.ProtoEnum(Name=@"Tutorial", Value=8)]
         Tutorial = 8,
-        [global::ProtoBuf.ProtoEnum(Name=@"Experience", Value=9)]
-        Experience = 9,
         [global::ProtoBuf.ProtoEnum(Name=@"ROOM_TYPE_DUANSHENGGUAN", Value=12)]
         ROOM_TYPE_DUANSHENGGUAN = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"RoomType_Dance", Value=13)]
