@@ -121,6 +121,53 @@ public static partial class Scenes
             RoomRows(go.GetComponent<LeisureWaitingRoomPanel>().playerWrap.gameObject, 4);
             OnClick(go, "CloseBtn", go.GetComponent<LeisureWaitingRoomPanel>(), "Close");
         });
+        // The wedding room: the couple's and guests' four rows (each shown or blank, with its invite
+        // button), the observers' rows, the gift list's rows and the place a giver's gifts show, the
+        // giver's gift rows, the music box, the start button's label and the close button.
+        LayOut<WeddingWaitingRoomPanel>(go =>
+        {
+            WeddingWaitingRoomPanel room = go.GetComponent<WeddingWaitingRoomPanel>();
+            RoomRows(room.playerWrap.gameObject, 4);
+            for (int i = 0; i < 4; i++)
+            {
+                Child(room.playerWrap.gameObject, "Row" + i + "/showDisplay");
+                Child(room.playerWrap.gameObject, "Row" + i + "/blankDisplay");
+                Add<UILabel>(room.playerWrap.gameObject, "Row" + i + "/AddBtn/Label");
+                Add<UIButton>(room.playerWrap.gameObject, "Row" + i + "/AddBtn");
+                Add<UILabel>(room.giftWrap.gameObject, "Row" + i + "/NameLabel", "Row" + i + "/cashLabel");
+                Add<UITexture>(room.giftWrap.gameObject, "Row" + i + "/PhotoIcon");
+                Child(room.giftWrap.gameObject, "Row" + i + "/detailBtn");
+                Add<UILabel>(room.roleGiftList.gameObject, "Row" + i + "/ItemName", "Row" + i + "/ItemCount");
+                Add<UITexture>(room.roleGiftList.gameObject, "Row" + i + "/ItemIcon");
+                Add<UISprite>(room.roleGiftList.gameObject, "Row" + i + "/bg");
+            }
+            Child(room.giftWrap.gameObject, "detailPos");
+            RoomRows(room.obersverWrap.gameObject, 4);
+            Add<MusicBoxPanel>(go, "MusicBox");
+            Add<UILabel>(go, "StartBtn/Label");
+            OnClick(go, "CloseBtn", room, "Close");
+        });
+        // The ceremony's quick messages: their row template.
+        LayOut<WeddingPanel>(go => Add<UILabel>(go, "QuickBarrageList/item/Label"));
+        // The invite list and the help request's list: the player row template (tick, answer,
+        // level, name, gender, photo, state) copied into the grid that the list wraps, their buttons;
+        // the invite list's tabs.
+        LayOut<InviteFriends>(go =>
+        {
+            InviteList(go, "m_activesList");
+            Add<SimpleToggle>(go, "panel/tab");
+            Child(go, "panel/tab/freeplayer");
+            Child(go, "panel/tab/myfriend");
+            Child(go, "panel/tab/mydance");
+            Child(go, "panel/tab/mylover");
+            Child(go, "panel/bg/btnSelect");
+            Child(go, "panel/bg/btnRand");
+        });
+        LayOut<InviteForAsk>(go =>
+        {
+            InviteList(go, "m_activesList");
+            Add<UIButton>(go, "btnCanel");
+        });
         // The palace's close button.
         LayOut<PalacePanel>(go => OnClick(go, "CloseBtn", go.GetComponent<PalacePanel>(), "Close"));
         // The rooms' head texts: the shared row, with the player's state in its host (or couple),
@@ -128,6 +175,18 @@ public static partial class Scenes
         LayOut<RoomHeadTextPanel>(RoomHeadText);
         LayOut<WeddingRoomHeadTextPanel>(RoomHeadText);
         RegisterLeisureScene();
+    }
+
+    static void InviteList(GameObject go, string list)
+    {
+        GameObject item = Child(go, "panel/Scroll View/item");
+        Add<UIToggle>(item, "cb");
+        Add<UILabel>(item, "ask", "level", "name", "state");
+        Add<UISprite>(item, "sex");
+        Add<UITexture>(item, "Texture");
+        Place(go, list, "panel/Scroll View/Grid");
+        Add<UIButton>(go, "panel/bg/btnStart");
+        Child(go, "panel/bg/btnclose");
     }
 
     static void RoomHeadText(GameObject go)
