@@ -24,7 +24,8 @@ public class AmusementJobTests
     }
 
     // Job 23: the arena button opens the arena with the server's opponents; an opponent's start
-    // button sends the challenge, and the answered challenge marks the arena to come back to.
+    // button sends the challenge, and the answered challenge marks the arena to come back to; the
+    // buy button, confirmed, buys a further try.
     [Fact]
     public void ArenaOpponentChallengedFromItsRow()
     {
@@ -50,6 +51,14 @@ public class AmusementJobTests
         TestGame.RunUntil(() => SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore, "the challenge answered");
         Assert.Equal(rival, challenged);
         SingletonMonoBehaviour<AmusementCenterManager>.instance.SetRestore(AmusementCenterManager.AmusementType.None);
+
+        // A further try bought from the buy button, confirmed with the box's OK.
+        bool bought = false;
+        TestGame.Server.AddToAnswers<SGSBuyPKTimesResp>(resp => bought = true);
+        TestGame.Click(arena.transform.Find("BuyBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the buy confirm box");
+        TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        TestGame.RunUntil(() => bought, "the bought try answered");
         Close(UIPath.ArenaPanel);
         Close(UIPath.AmusementCenterPanel);
     }
