@@ -201,6 +201,7 @@ public static partial class Scenes
     // stand-in's bundle holds this prefab): a blank placeholder whose A* grid the players walk on.
     static void RegisterLeisureScene()
     {
+        s_packageFiles.Add(new VersionFileData { file = "scene/scene201.ab", fileLocalType = FileLocationType.StreamingAssets });
         PlayerLoop.RegisterPrefab("scene201.ab/scene201", () =>
         {
             GameObject root = new GameObject("scene201");
