@@ -78,11 +78,17 @@ public static partial class Scenes
             Templates(go, panel.keySuccessParticlePrefabs, "keySuccessParticlePrefabs");
         });
 
-        // The ring panel: the combo widgets' tweens, the judgement (a sprite with its tween) and
-        // the ring template (its key sprite with the pulse, the shrinking zoom, the hand arrow).
+        // The ring panel: its UI camera (orthographic, a unit a pixel), the combo widgets' tweens,
+        // the judgement (a sprite with its tween) and the ring template, hidden (its collider that
+        // a touch hits, its key sprite with the pulse, the shrinking zoom, the hand arrow).
         LayOut<OSUViewer>(go =>
         {
             OSUViewer panel = go.GetComponent<OSUViewer>();
+            panel.theCamera.orthographic = true;
+            panel.theCamera.orthographicSize = Screen.height / 2;
+            panel.theCamera.nearClipPlane = -10f;
+            panel.key.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 1f);
+            panel.key.SetActive(false);
             Add<UIPlayTween>(panel.comboTag.gameObject);
             Add<UIPlayTween>(panel.comboRoot);
             Add<UISprite>(panel.result);
@@ -241,7 +247,7 @@ public static partial class Scenes
     static AudioClip SilentClip(string fileName)
     {
         const int frequency = 44100;
-        foreach (SongInfo song in Singleton<MusicInfoManager>.instance.GetAllMusics())
+        foreach (MusicTableReader.TInfo song in Singleton<MusicTableReader>.instance.datas.Values)
             if (song.fileName == fileName)
                 return AudioClip.Create(fileName, song.duration * frequency, 1, frequency, false);
         return null;

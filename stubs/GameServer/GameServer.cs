@@ -37,7 +37,7 @@ public class GameServer
     Dictionary<ushort, Type> reqTypes = new Dictionary<ushort, Type>();
     Dictionary<Type, ushort> respIds = new Dictionary<Type, ushort>();
     Dictionary<string, Role> roles = new Dictionary<string, Role>();
-    Dictionary<Type, Action<object>> additions = new Dictionary<Type, Action<object>>();
+    Dictionary<Type, Action<object, object>> additions = new Dictionary<Type, Action<object, object>>();
     List<Stream> clients = new List<Stream>();
     TcpListener listener;
     long nextRoleId = 10001;
@@ -82,7 +82,14 @@ public class GameServer
     public void AddToAnswers<TResp>(Action<TResp> add)
     {
         lock (additions)
-            additions[typeof(TResp)] = resp => add((TResp)resp);
+            additions[typeof(TResp)] = (req, resp) => add((TResp)resp);
+    }
+
+    // The same, from the request too (what the client asked for).
+    public void AddToAnswers<TReq, TResp>(Action<TReq, TResp> add)
+    {
+        lock (additions)
+            additions[typeof(TResp)] = (req, resp) => add((TReq)req, (TResp)resp);
     }
 
     public List<Role> Roles()
@@ -215,11 +222,11 @@ public class GameServer
             for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
                 sign.arrSignData.Add(new SignData());
         }
-        Action<object> add;
+        Action<object, object> add;
         lock (additions)
             additions.TryGetValue(respType, out add);
         if (add != null)
-            add(resp);
+            add(req, resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
         // Leaving a room: the leaver is then told it has left.

@@ -8,8 +8,8 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
-        internal float nearClipPlane { get; set; } = 0.3f;
-        internal bool orthographic { get; set; }
+        public float nearClipPlane { get; set; } = 0.3f;
+        public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;

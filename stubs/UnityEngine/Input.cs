@@ -1,15 +1,33 @@
-// Stand-in for the Unity engine: Input. There is no keyboard, mouse, touch screen or location device
-// here: nothing is pressed or touched, and location is not enabled.
+// Stand-in for the Unity engine: Input. There is no keyboard, mouse or location device here: nothing
+// is pressed and location is not enabled. The touch screen is touched only where a caller of
+// PlayerLoop.Touch (a test) touches it: the touch begins on the next frame and ends on the one after.
 namespace UnityEngine
 {
     public static class Input
     {
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
+        static Touch[] s_touches = new Touch[0];
+
+        public static int touchCount { get { return s_touches.Length; } }
+        public static Touch[] touches { get { return (Touch[])s_touches.Clone(); } }
         public static LocationService location { get; } = new LocationService();
 
-        public static Touch GetTouch(int index) { throw new System.ArgumentException("Index out of bounds."); }
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= s_touches.Length) throw new System.ArgumentException("Index out of bounds.");
+            return s_touches[index];
+        }
+
+        // A frame's touches: the new ones begin, those that began end, those that ended are gone.
+        internal static void NextFrame(System.Collections.Generic.List<Vector2> begun)
+        {
+            var next = new System.Collections.Generic.List<Touch>();
+            foreach (Touch t in s_touches)
+                if (t.phase == TouchPhase.Began) next.Add(new Touch { position = t.position, phase = TouchPhase.Ended });
+            foreach (Vector2 p in begun) next.Add(new Touch { position = p, phase = TouchPhase.Began });
+            begun.Clear();
+            s_touches = next.ToArray();
+        }
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKey(string name) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }

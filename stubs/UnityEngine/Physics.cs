@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Physics and colliders. There is no physics world here: colliders and
-// rigidbodies keep their settings, and casts hit nothing.
+// rigidbodies keep their settings; a ray cast hits the box colliders of the active objects.
 namespace UnityEngine
 {
     public struct Ray
@@ -24,21 +24,56 @@ namespace UnityEngine
 
     public static class Physics
     {
+        public const int DefaultRaycastLayers = ~(1 << 2);
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, float maxDistance) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Linecast(Vector3 start, Vector3 end) { return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Cast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Cast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(ray, out hitInfo, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, float maxDistance) { return Cast(ray, out _, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return Cast(ray, out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction) { return Cast(new Ray(origin, direction), out _, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Cast(new Ray(origin, direction), out _, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return Cast(new Ray(origin, direction), out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Cast(new Ray(origin, direction), out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end) { return Linecast(start, end, out _, DefaultRaycastLayers); }
+        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return Linecast(start, end, out _, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { return Linecast(start, end, out hitInfo, DefaultRaycastLayers); }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { return Cast(new Ray(start, end - start), out hitInfo, (end - start).magnitude, layerMask); }
+
+        // The nearest enabled box collider of an active object on the mask's layers that the ray
+        // enters within maxDistance (the box in its object's space: its center and size, scaled and turned).
+        static bool Cast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = default(RaycastHit);
+            bool hit = false;
+            foreach (BoxCollider box in Object.FindObjectsOfType<BoxCollider>())
+            {
+                if (!box.enabled || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
+                Transform t = box.transform;
+                Vector3 o = t.InverseTransformPoint(ray.origin) - box.center;
+                Vector3 d = Quaternion.Inverse(t.rotation) * ray.direction;
+                Vector3 s = t.lossyScale;
+                d = new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
+                float near = 0f, far = maxDistance;
+                for (int i = 0; i < 3 && near <= far; i++)
+                {
+                    float half = box.size[i] * 0.5f;
+                    if (Mathf.Abs(d[i]) < 1e-9f)
+                    {
+                        if (Mathf.Abs(o[i]) > half) near = float.PositiveInfinity;
+                        continue;
+                    }
+                    float a = (-half - o[i]) / d[i], b = (half - o[i]) / d[i];
+                    near = Mathf.Max(near, Mathf.Min(a, b));
+                    far = Mathf.Min(far, Mathf.Max(a, b));
+                }
+                if (near > far || (hit && near >= hitInfo.distance)) continue;
+                hit = true;
+                hitInfo = new RaycastHit { collider = box, distance = near, point = ray.origin + ray.direction * near };
+            }
+            return hit;
+        }
     }
 
     public class Collider : Component

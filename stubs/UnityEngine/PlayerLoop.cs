@@ -120,6 +120,15 @@ namespace UnityEngine
             }
         }
 
+        static readonly List<Vector2> s_touches = new List<Vector2>();
+
+        /// <summary>A finger touches the screen at that point (pixels): the touch begins on the next frame and
+        /// ends on the one after (Input.touches).</summary>
+        public static void Touch(Vector2 screenPosition)
+        {
+            s_touches.Add(screenPosition);
+        }
+
         /// <summary>Runs one frame with the real time elapsed since the last one.</summary>
         public static void RunFrame()
         {
@@ -133,6 +142,7 @@ namespace UnityEngine
         {
             s_lastFrameAt = s_clock.Elapsed.TotalSeconds;
             Time.Advance(deltaTime);
+            Input.NextFrame(s_touches);
             int frame = Time.frameCount;
             foreach (MonoBehaviour mb in s_scripts.ToArray())
             {

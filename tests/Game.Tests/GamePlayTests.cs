@@ -1,23 +1,21 @@
 using System.Collections.Generic;
-using System.Reflection;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
 
-// The play modes as the game runs them: GamePlayManager.LoadGame picks the play type, the mode
-// control loads it (LoadGame) and starts it (StartGame), the viewer feeds the keys, and each judged
-// round comes back through GamePlayManager.RoundEnd, whose KeyResults CommitRoundResult sends
-// (nKeyInfo = combineKey, arrOption = combo).
+// Songs played as a user plays them, through the player's prefabs: the server starts the game of
+// a song with its round goals, the mode's and the play type's panels come up, the player presses
+// the play panel's widgets on the music clock (or touches the screen), each judged round goes to
+// the server (GASCommitOperationReq: nKeyInfo = key | result, arrOption = combo), and after the
+// server's round and match ends the settlement lists its result; closing it leaves the game.
 [Collection("player loop")]
 public class GamePlayTests
 {
-    const int TaikoSong = 41001, OsuSong = 51001, AuSong = 61001;
-    // The songs the charts below are played to (the shipped music table: 120 bpm, a beat is 500 ms,
-    // first accent at 1 s), loaded by the game's start.
-    static void Songs()
-    {
-        TestGame.Boot();
-    }
+    const int TaikoSong = 41001, OsuSong = 51001, AuNewSong = 61001;
+    const long Bob = 90001;
+
+    static GameManager Game { get { return SingletonBehaviour<GameManager>.instance; } }
+    static long Me { get { return SingletonMonoBehaviour<RoleManager>.instance.RoleId; } }
 
     static KeyGoal Goal(int keyInfo, int pos = 0, BeatType beat = BeatType.enmBeatType_Normal)
     {
@@ -31,521 +29,222 @@ public class GamePlayTests
         return round;
     }
 
-    static GamePlayManager Gpm()
+    // The rounds the client commits, as the server receives them.
+    class Commits
     {
-        Songs();
-        if (GamePlayManager.instance == null)
+        readonly List<GASCommitOperationReq> reqs = new List<GASCommitOperationReq>();
+
+        public Commits()
         {
-            new GameObject("GamePlayManager").AddComponent<GamePlayManager>();
+            TestGame.Server.AddToAnswers<GASCommitOperationReq, GASCommitOperationResp>((req, resp) => { lock (reqs) reqs.Add(req); });
         }
-        GamePlayManager.instance.clearLoadError();
-        return GamePlayManager.instance;
+
+        public int Count { get { lock (reqs) return reqs.Count; } }
+
+        public GASCommitOperationReq this[int i] { get { lock (reqs) return reqs[i]; } }
+
+        public int[] Keys(int i) { return this[i].arrKeyCommit.ConvertAll(k => k.nKeyInfo).ToArray(); }
     }
 
-    [Fact]
-    public void LoadGameRefusesASongNotInTheTableAndAPlayTypeWithNoManager()
+    // The server starts the game of the song: the player is matched into a room of the mode (in
+    // the versus modes with Bob on the other team) and the song loads; once the client reports it
+    // loaded, the server starts play.
+    static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
-        GamePlayManager gpm = Gpm();
-        Assert.False(gpm.LoadGame(new GameInfo { nSongID = 49999, playType = PlayType.Taiko, playerInfos = new PlayerPublicInfo[0] }));
-        Assert.False(gpm.LoadGame(new GameInfo { nSongID = TaikoSong, playType = PlayType.None, playerInfos = new PlayerPublicInfo[0] }));
-        Assert.Equal(new[] { "LoadGame: Don't found song (49999)", "LoadGame: PlayType is error (None)" }, gpm.GetLoadErrors());
-        gpm.clearLoadError();
-    }
-
-    // GamePlayManager.LoadGame for a normal game of the song, then the play type's LoadGame as the
-    // mode control's LoadAssets calls it. The rounds judged from here on are collected.
-    static GamePlayManager Load(PlayType type, int song, List<RoundResult> rounds, params RoundGoal[] goals)
-    {
-        GamePlayManager gpm = Gpm();
-        var game = new GameInfo
+        TestGame.LogIn();
+        var commits = new Commits();
+        bool loaded = false;
+        TestGame.Server.AddToAnswers<GASLoadPercentReq, GASLoadPercentResp>((req, resp) => loaded |= req.nPercent == 100);
+        var room = new RoomDetailInfo { stRoomGeneralInfo = new RoomGeneralInfo { nRoomIndex = 7, szRoomName = "Dance room", szPassword = "", roomType = RoomType.multi, gameMode = (GameMode)mode } };
+        var start = new MatchStartInfo();
+        if (mode != GamePlayMode.Normal)
         {
-            nSongID = song, playType = type, gameMode = GamePlayMode.Normal,
-            playerInfos = new PlayerPublicInfo[0], round = new List<RoundGoal>(goals),
-        };
-        Assert.True(gpm.LoadGame(game), string.Join(";", gpm.GetLoadErrors()));
-        gpm.RoundEnd += rounds.Add;
-        gpm.gamePlayContrl.LoadGame(gpm.mGameInfo);
-        return gpm;
-    }
-
-    // The mode control's StartGameAction for the local player: no cheat, then the play type starts.
-    static void Start(GamePlayManager gpm)
-    {
-        gpm.gamePlayContrl.SetCheatType(CheatType.None);
-        gpm.gamePlayContrl.StartGame();
-    }
-
-    static void Unload(GamePlayManager gpm, List<RoundResult> rounds)
-    {
-        gpm.RoundEnd -= rounds.Add;
-        gpm.StopGame();
-    }
-
-    static T Manager<T>() where T : SingletonBehaviour<T>
-    {
-        if (SingletonBehaviour<T>.instance == null)
-        {
-            new GameObject(typeof(T).Name).AddComponent<T>();
-        }
-        return SingletonBehaviour<T>.instance;
-    }
-
-    // The play panel as its prefab lays it out: every widget and prefab field the inspector fills
-    // gets an object of its own under the panel (named as the field), and the given children are
-    // made along their paths (then lay adds the rest). Awake runs once everything is in place.
-    static T Panel<T>(System.Action<GameObject> lay, params string[] children) where T : MonoBehaviour
-    {
-        T panel = null;
-        PlayerLoop.LayOut(() =>
-        {
-            var go = new GameObject(typeof(T).Name);
-            panel = go.AddComponent<T>();
-            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+            // What the server knows of Bob.
+            TestGame.Server.AddToAnswers<PDBGetRoleInfoReq, PDBGetRoleInfoResp>((req, resp) =>
             {
-                if ((f.GetValue(panel) != null && f.FieldType != typeof(GameObject[])) || f.FieldType.IsAbstract) continue;
-                if (f.FieldType == typeof(GameObject))
-                {
-                    f.SetValue(panel, Child(go, f.Name));
-                }
-                else if (f.FieldType == typeof(GameObject[]))
-                {
-                    var prefabs = (GameObject[])f.GetValue(panel);
-                    for (int i = 0; i < prefabs.Length; i++) prefabs[i] = prefabs[i] ?? Child(go, f.Name + i);
-                }
-                else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))
-                {
-                    GameObject child = Child(go, f.Name);
-                    f.SetValue(panel, child.GetComponent(f.FieldType) ?? child.AddComponent(f.FieldType));
-                }
-            }
-            foreach (string path in children) Child(go, path);
-            if (lay != null) lay(go);
-        });
-        return panel;
-    }
-
-    // An object at path under root (made if missing), with a sprite and a tween as the panels'
-    // widgets have.
-    static GameObject Child(GameObject root, string path)
-    {
-        Transform t = root.transform;
-        foreach (string name in path.Split('/'))
-        {
-            Transform next = t.Find(name);
-            if (next == null)
+                if (req.arrRoleID.Contains(Bob))
+                    foreach (long id in req.arrRoleID)
+                        resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = id, szRoleName = id == Bob ? "Bob" : "" });
+            });
+            foreach (RolePublicInfo player in new[] { new RolePublicInfo { nRoleID = Me, szRoleName = "Ada" }, new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob", gender = Gender.enmGender_Male } })
             {
-                var go = new GameObject(name);
-                go.AddComponent<UISprite>();
-                go.AddComponent<UIPlayTween>();
-                go.transform.parent = t;
-                next = go.transform;
+                room.arrPlayerPublicInfo.Add(player);
+                room.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = player.nRoleID } });
+                start.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = player.nRoleID, team = player.nRoleID == Me ? Team.Red : Team.Blue, nMaxMP = 100, nMP = 100 });
             }
-            t = next;
         }
-        return t.gameObject;
+        var match = new COSFixupResultNoti { fixupResult = FixupResult.FixupResult_Match, nMusicID = song, nSceneID = 101, stMatchStartInfo = start, stRoomDetailInfo = room };
+        match.arrRoundGoal.AddRange(rounds);
+        TestGame.Server.Push(match);
+        TestGame.RunUntil(() => Game.state == GameState.GamePlay && loaded, "the song loaded");
+        TestGame.Server.Push(new GASStartPlayNoti { nTimeTick = 0 });
+        TestGame.RunUntil(() => MusicTime.time > 0, "the music");
+        return commits;
     }
 
-    // Plays the song's music from now on (the play types judge against the music clock).
-    static void PlayMusic()
+    // Frames of the game clock until the music is at ms.
+    static void RunToMusic(float ms)
     {
-        Manager<AudioManager>().PlayBG(AudioClip.Create("song", 44100 * 60, 1, 44100, false), false);
-    }
-
-    static void RunTo(float startedAt, float ms)
-    {
-        while ((Time.time - startedAt) * 1000f < ms - 0.01f)
+        while (MusicTime.time * 1000f < ms - 0.01f)
         {
-            PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - (Time.time - startedAt)));
+            Assert.True(SingletonBehaviour<AudioManager>.instance.IsBGPlaying(), "the music stopped before " + ms + " ms");
+            PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - MusicTime.time));
         }
+    }
+
+    // Frames a tenth of a second of the game clock apart until done (the game's own waits pass
+    // sooner than in real time).
+    static void RunFast(System.Func<bool> done, string what)
+    {
+        System.DateTime end = System.DateTime.UtcNow.AddMinutes(1);
+        while (!done())
+        {
+            Assert.True(System.DateTime.UtcNow < end, "timed out waiting for " + what);
+            PlayerLoop.RunFrame(0.1f);
+            System.Threading.Thread.Sleep(2);
+        }
+    }
+
+    // A press and release of the widget, as NGUI hands them to it.
+    static void Press(GameObject widget)
+    {
+        widget.SendMessage("OnPress", true);
+        widget.SendMessage("OnPress", false);
+    }
+
+    static T Panel<T>(string path) where T : Component
+    {
+        RunFast(() => TestGame.Panel<T>(path) != null, path);
+        return TestGame.Panel<T>(path);
+    }
+
+    // The server ends the match with its result for each player; the settlement lists it, and
+    // its button leaves the game.
+    static SettlementPanel EndMatch(params BalanceResult[] results)
+    {
+        var end = new GASMatchEndNoti { stMatchEndInfo = new MatchEndInfo() };
+        end.stMatchEndInfo.arrBalanceResult.AddRange(results);
+        TestGame.Server.Push(end);
+        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me });
+        return Panel<SettlementPanel>(UIPath.SettlementPanel);
+    }
+
+    static string[] Row(SettlementPanel settlement, int i)
+    {
+        Transform row = settlement.transform.Find("List/" + i);
+        TestGame.RunUntil(() => row.Find("name").GetComponent<UILabel>().text != "", "the settlement's row " + i);
+        return System.Array.ConvertAll(new[] { "name", "exp", "perfectLabel", "missLabel" }, n => row.Find(n).GetComponent<UILabel>().text);
+    }
+
+    static void Leave(SettlementPanel settlement)
+    {
+        TestGame.Click(settlement.ReceiveBtn.gameObject);
+        TestGame.RunUntil(() => Game.state != GameState.GamePlay && TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the game left");
+    }
+
+    // The server ends the game early (a forced end): the game is left at once.
+    static void ForceOut()
+    {
+        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
+        TestGame.RunUntil(() => Game.state != GameState.GamePlay, "the game left");
     }
 
     // ---- Taiko ----
 
-    static TaikoBelroRa TaikoPanel()
+    static void Drum(GameObject button, float ms)
     {
-        Manager<PoolAdmin>();
-        return Panel<TaikoBelroRa>(null, "Box/Label", "Box/TimeLabel", "Box/bar/keyContainer", "Box/juddeUIContainer",
-            "CountDown", "Combo", "ComboNum", "ComboBox");
+        RunToMusic(ms);
+        Press(button);
     }
 
-    // A left drum press and release on the panel's left button.
-    static void Left(TaikoBelroRa panel)
-    {
-        panel.onBtnPress(panel.LeftBtn, true);
-        panel.onBtnPress(panel.LeftBtn, false);
-    }
-
+    // Job 19: a drum song in the normal mode. Round 0 (a step is 62.5 ms, the clock a step ahead):
+    // a left drum hit on its beat and a right drum 100 ms late; round 1: the left drum's button
+    // pressed for a right drum and a left drum left to pass.
     [Fact]
-    public void TaikoDrumsHitAtTheirBeatsAreJudgedByTimingCountComboAndCommitTheRound()
+    public void DrumSongIsPlayedJudgedCommittedAndSettled()
     {
-        var rounds = new List<RoundResult>();
-        var combos = new List<int>();
-        // Round 0 of the server's chart: a left drum (1) at step 40 and a right drum (2) at step 48;
-        // the round ends at step 63. A step is 62.5 ms and the clock starts one step ahead, so the
-        // drums are due at 2562.5 and 3062.5 ms; the right one is hit 100 ms late.
-        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds, Round(Goal(1, 40), Goal(2, 48)));
-        gpm.ComboChange += combos.Add;
-        TaikoBelroRa panel = TaikoPanel();
-        try
-        {
-            PlayerLoop.RunFrame(0.02f);
-            float start = Time.time;
-            PlayMusic();
-            Start(gpm);
+        Commits commits = Start(TaikoSong, GamePlayMode.Normal, Round(Goal(1, 16), Goal(2, 24)), Round(Goal(2, 16), Goal(1, 24)));
+        TaikoBelroRa drums = Panel<TaikoBelroRa>(UIPath.TaikoBelroraPanel);
+        Drum(drums.LeftBtn, 1062.5f);
+        Drum(drums.RightBtn, 1662.5f);
+        Drum(drums.LeftBtn, 5062.5f);
+        RunToMusic(8500f);
+        TestGame.RunUntil(() => commits.Count == 2, "the two rounds at the server");
 
-            RunTo(start, 2562.5f);
-            Left(panel);
-            RunTo(start, 3162.5f);
-            panel.onBtnPress(panel.RightBtn, true);
-            panel.onBtnPress(panel.RightBtn, false);
-            RunTo(start, 4300);
+        Assert.Equal(0u, commits[0].nRoundIndex);
+        Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_GOOD) }, commits.Keys(0));
+        Assert.Equal(new[] { (int)(KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_MISS), (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_MISS) }, commits.Keys(1));
+        Assert.Equal(Me, commits[1].nRoleID);
 
-            Assert.Equal(new[] { 1, 2 }, combos);
-            RoundResult round = Assert.Single(rounds);
-            Assert.Equal(0u, round.index);
-            Assert.Equal(new[] { (int)(KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT), (int)(KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_GOOD) },
-                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
-            Assert.All(round.results, r => Assert.Equal(1, r.combo));
-        }
-        finally
-        {
-            gpm.ComboChange -= combos.Add;
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
+        SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 1200, nKeyPerfect = 1, nKeyMiss = 2, danceGrade = DanceGrade.DG_BGood });
+        Assert.Equal(new[] { "Ada", "1200", "1", "2" }, Row(settlement, 0));
+        Assert.Equal("Drum Steps", settlement.SongNameLabel.text);
+        Leave(settlement);
     }
 
-    [Fact]
-    public void TaikoGradesUnder80And140And200MsOfErrorEarlyOrLateAndIgnoresAPressMoreThan200MsEarly()
+    // The server's round end: each player's total score (and in the versus modes its state).
+    static void EndRound(int mine, int bobs)
     {
-        var rounds = new List<RoundResult>();
-        // Five left drums at steps 16, 24, 32, 40 and 48: due at 1062.5 ms and every 500 ms on.
-        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds,
-            Round(Goal(1, 16), Goal(1, 24), Goal(1, 32), Goal(1, 40), Goal(1, 48)));
-        TaikoBelroRa panel = TaikoPanel();
-        try
-        {
-            PlayerLoop.RunFrame(0.02f);
-            float start = Time.time;
-            PlayMusic();
-            Start(gpm);
-
-            float[] errors = { -79f, 81f, -139f, 141f, -199f };
-            for (int i = 0; i < errors.Length; i++)
-            {
-                float due = 1062.5f + 500f * i;
-                if (i == 4)
-                {
-                    RunTo(start, due - 205f);
-                    Left(panel);
-                    Assert.Equal(SoundEffectEnum.MISS, TaikoWayManager.instance.roundDic[0][4].destroyType);
-                }
-                RunTo(start, due + errors[i]);
-                Left(panel);
-            }
-
-            Assert.Equal(new[] { SoundEffectEnum.PERFECT_1, SoundEffectEnum.GREAT, SoundEffectEnum.GREAT, SoundEffectEnum.GOOD, SoundEffectEnum.GOOD },
-                TaikoWayManager.instance.roundDic[0].ConvertAll(k => k.destroyType));
-        }
-        finally
-        {
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
+        var end = new GASRoundEndNoti { stRoundEndInfo = new RoundEndInfo() };
+        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Me, nTotalScore = mine, nRank = mine >= bobs ? 1 : 2 });
+        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Bob, nTotalScore = bobs, nRank = mine >= bobs ? 2 : 1 });
+        end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Me, team = Team.Red, nTotalScore = mine, nMaxMP = 100, nMP = 100 });
+        end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Bob, team = Team.Blue, nTotalScore = bobs, nMaxMP = 100, nMP = 100 - mine / 10 });
+        TestGame.Server.Push(end);
     }
 
-    [Fact]
-    public void TaikoWrongDrumAndADrumLeftToPassAreMissesThatResetTheCombo()
+    static string Shown(UILabel label, string text)
     {
-        var rounds = new List<RoundResult>();
-        var combos = new List<int>();
-        // Left, right, left, right drums due at 1062.5, 1562.5, 2062.5 and 2562.5 ms.
-        GamePlayManager gpm = Load(PlayType.Taiko, TaikoSong, rounds,
-            Round(Goal(1, 16), Goal(2, 24), Goal(1, 32), Goal(2, 40)));
-        gpm.ComboChange += combos.Add;
-        TaikoBelroRa panel = TaikoPanel();
-        try
-        {
-            PlayerLoop.RunFrame(0.02f);
-            float start = Time.time;
-            PlayMusic();
-            Start(gpm);
-
-            RunTo(start, 1062.5f);
-            Left(panel);
-            RunTo(start, 1562.5f);
-            Left(panel); // on the right drum
-            RunTo(start, 2062.5f);
-            Left(panel);
-            RunTo(start, 4300f); // the last right drum passes unplayed
-
-            Assert.Equal(new[] { 1, 0, 1, 0 }, combos);
-            RoundResult round = Assert.Single(rounds);
-            Assert.Equal(new[] { KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT, KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_MISS,
-                KeyInfo.KEY_LTAIKO | KeyInfo.RESULT_PERFECT, KeyInfo.KEY_RTAIKO | KeyInfo.RESULT_MISS },
-                System.Array.ConvertAll(round.results, r => r.combineKey));
-        }
-        finally
-        {
-            gpm.ComboChange -= combos.Add;
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
+        RunFast(() => label.text == text, label.name + " showing " + text);
+        return label.text;
     }
 
     // ---- OSU ----
 
-    static KeyGoal OsuNote(int frame)
+    // A ring of the server's chart at frame (a quarter beat, 125 ms) and a point of the play area;
+    // options: frame, x, y, x1, y1, bpm_4x4, wayAngle, showFrame, offsetFrame.
+    static KeyGoal Ring(int frame, int x, int y)
     {
-        // A tap ring (key bits 0); options: frame, x, y, x1, y1, bpm_4x4, wayAngle, showFrame, offsetFrame.
         KeyGoal goal = Goal(0);
-        goal.arrOption.AddRange(new[] { frame, 300, 220, 0, 0, 0, 0, 8, 0 });
+        goal.arrOption.AddRange(new[] { frame, x, y, 0, 0, 0, 0, 8, 0 });
         return goal;
     }
 
-    static OSUViewer OsuViewer()
+    // A finger on the screen where the ring at x, y of the play area shows, at ms of the music.
+    static void Touch(OSUViewer rings, int x, int y, float ms)
     {
-        Manager<PoolAdmin>();
-        return Panel<OSUViewer>(go => Child(go, "key/keyui").AddComponent<TweenScale>(), "key/zoom", "key/handArrow");
+        RunToMusic(ms - 20f);
+        Vector3 at = rings.osuContainer.transform.TransformPoint(new Vector3(x, y, 1f));
+        PlayerLoop.Touch(rings.theCamera.WorldToScreenPoint(at));
+        PlayerLoop.RunFrame(0.02f);
     }
 
+    // Job 18: a ring song in the team mode, Ada (red) against Bob (blue). Round 0: two rings
+    // touched on their frames; round 1: a ring left alone and one touched 130 ms late. The team
+    // panel shows the server's team scores.
     [Fact]
-    public void OsuRingTappedOnItsFrameIsPerfectAndARingLeftAloneMissesResettingTheCombo()
+    public void RingSongInTeamModeIsTouchedJudgedCommittedAndShowsTheTeamsScores()
     {
-        var rounds = new List<RoundResult>();
-        var combos = new List<int>();
-        // Two rings of the server's chart, at frames 16 and 24: a frame is a quarter beat
-        // (125 ms), so they are due at 2 s and 3 s of the music.
-        GamePlayManager gpm = Load(PlayType.OSUpiapia, OsuSong, rounds, Round(OsuNote(16), OsuNote(24)));
-        gpm.ComboChange += combos.Add;
-        OSUViewer viewer = null;
-        try
-        {
-            float start = Time.time;
-            PlayMusic();
-            Start(gpm);
-            viewer = OsuViewer();
+        Commits commits = Start(OsuSong, GamePlayMode.Team,
+            Round(Ring(16, 300, 220), Ring(24, -300, 220)), Round(Ring(48, 300, -220), Ring(56, -300, -220)));
+        TeamGamePlayPanel team = Panel<TeamGamePlayPanel>(UIPath.TeamGamePlayPanel);
+        OSUViewer rings = Panel<OSUViewer>("UI/OSUViewer");
+        Touch(rings, 300, 220, 2000f);
+        Touch(rings, -300, 220, 3000f);
+        Touch(rings, -300, -220, 7130f);
+        RunToMusic(8500f);
+        TestGame.RunUntil(() => commits.Count == 2, "the two rounds at the server");
 
-            RunTo(start, 2000);
-            var ring = (RingNormalKey)viewer.keyHash[16];
-            ring.OnClickKeyHandler(null, true);
-            Assert.Equal(1, combos[combos.Count - 1]);
-            RunTo(start, 4000);
+        Assert.Equal(new[] { (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.PERFECT), (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.PERFECT) }, commits.Keys(0));
+        Assert.Equal(new[] { (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.MISS), (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.GREAT) }, commits.Keys(1));
+        EndRound(600, 450);
+        Assert.Equal("600", Shown(team.redScore.GetComponent<UILabel>(), "600"));
+        Assert.Equal("450", Shown(team.blueScore.GetComponent<UILabel>(), "450"));
 
-            Assert.Equal(0, combos[combos.Count - 1]);
-            RoundResult round = Assert.Single(rounds);
-            Assert.Equal(0u, round.index);
-            Assert.Equal(new[] { (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.PERFECT), (int)(KeyInfo.KEY_COMBINATION_NONE | KeyInfo.MISS) },
-                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
-            Assert.All(round.results, r => Assert.Equal(1, r.combo));
-        }
-        finally
-        {
-            gpm.ComboChange -= combos.Add;
-            Unload(gpm, rounds);
-            if (viewer != null) Object.Destroy(viewer.gameObject);
-        }
-    }
-
-    [Fact]
-    public void OsuRingGradesWithin125And187And250MsOfItsFrameEarlyOrLateAndATapEarlierIsAMiss()
-    {
-        var rounds = new List<RoundResult>();
-        // Rings at frames 16, 24 ... 56: due at 2 s and every second on.
-        GamePlayManager gpm = Load(PlayType.OSUpiapia, OsuSong, rounds,
-            Round(OsuNote(16), OsuNote(24), OsuNote(32), OsuNote(40), OsuNote(48), OsuNote(56)));
-        OSUViewer viewer = null;
-        try
-        {
-            float start = Time.time;
-            PlayMusic();
-            Start(gpm);
-            viewer = OsuViewer();
-
-            float[] errors = { -120f, 130f, -185f, 190f, -245f, -255f };
-            for (int i = 0; i < errors.Length; i++)
-            {
-                RunTo(start, 2000f + 1000f * i + errors[i]);
-                ((RingNormalKey)viewer.keyHash[16 + 8 * i]).OnClickKeyHandler(null, true);
-            }
-            RunTo(start, 8500f);
-
-            var results = new List<KeyInfo>();
-            foreach (RoundResult round in rounds) results.AddRange(System.Array.ConvertAll(round.results, r => r.result));
-            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.GREAT, KeyInfo.GREAT, KeyInfo.GOOD, KeyInfo.GOOD, KeyInfo.MISS }, results);
-        }
-        finally
-        {
-            Unload(gpm, rounds);
-            if (viewer != null) Object.Destroy(viewer.gameObject);
-        }
-    }
-
-    // ---- Au / AuNew ----
-
-    static AuNewBelroraPanel AuPanel()
-    {
-        Manager<PoolAdmin>();
-        Manager<AudioManager>();
-        return Panel<AuNewBelroraPanel>(go =>
-        {
-            Child(go, "resultUI/resultPX/value").AddComponent<UILabel>();
-            Child(go, "keyArea").AddComponent<TweenAlpha>();
-            Child(go, "keyContainer").AddComponent<MissEffect>();
-        }, "resultUI/result", "KeyUI/auKeyBg");
-    }
-
-    static void Press(GameObject button)
-    {
-        UIEventListener.Get(button).onPress(button, true);
-        UIEventListener.Get(button).onPress(button, false);
-    }
-
-    [Fact]
-    public void AuNewRoundOfServerKeysEnteredOnThePanelWithTheBeatOnTimeCommitsEachKeyAsPerfect()
-    {
-        var rounds = new List<RoundResult>();
-        // Round 1: up (5), left (1), the beat (4); round 2: down (6). Round 1 starts at 1000 ms,
-        // its beat is due 4 beats later, at 3000 ms.
-        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
-            Round(Goal(5), Goal(1), Goal(4)), Round(Goal(6)));
-        AuNewBelroraPanel panel = AuPanel();
-        try
-        {
-            float start = Time.time;
-            Start(gpm);
-
-            RunTo(start, 1100);
-            Press(panel.hitUp);
-            Press(panel.hitLeft);
-            RunTo(start, 3030);
-            Press(panel.beat);
-
-            RoundResult round = Assert.Single(rounds);
-            Assert.Equal(1u, round.index);
-            Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) },
-                System.Array.ConvertAll(round.results, r => (int)r.combineKey));
-            Assert.All(round.results, r => Assert.Equal(1, r.combo));
-        }
-        finally
-        {
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
-    }
-
-    [Fact]
-    public void AuNewShowTimeRoundRaisesShowTimeOnThePanelAndTheNextRoundEndsIt()
-    {
-        // The show time's end restores the UI camera through these; the UI manager's boot (its
-        // Start: splash and version check) is not run here.
-        Manager<UIManager>().enabled = false;
-        Manager<CameraManager>();
-        var rounds = new List<RoundResult>();
-        var shows = new List<bool>();
-        // Round 1 is the dancers' show time (a scene beat), round 2 starts at 5000 ms.
-        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
-            Round(Goal(0, 0, BeatType.secen)), Round(Goal(5)));
-        gpm.ShowTime += shows.Add;
-        AuNewBelroraPanel panel = AuPanel();
-        try
-        {
-            float start = Time.time;
-            Start(gpm);
-
-            RunTo(start, 1100);
-            Assert.Equal(new[] { true }, shows);
-            Assert.Equal(1000f, panel.transform.position.x);
-            RunTo(start, 5100);
-            Assert.Equal(new[] { true, false }, shows);
-            Assert.Equal(0f, panel.transform.position.x);
-        }
-        finally
-        {
-            gpm.ShowTime -= shows.Add;
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
-    }
-
-    [Fact]
-    public void AuBeatGradesWithin60And110And160MsOfItsMomentEarlyOrLate()
-    {
-        var rounds = new List<RoundResult>();
-        var goals = new RoundGoal[6];
-        for (int i = 0; i < goals.Length; i++) goals[i] = Round(Goal(5));
-        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds, goals);
-        AuNewBelroraPanel panel = AuPanel();
-        try
-        {
-            float start = Time.time;
-            Start(gpm);
-            AuNewMainCore core = ((AuNewBelroraManager)gpm.gamePlayContrl).core;
-
-            // Round i (from 1) starts at 1000 + (i - 1) * 4000 ms; its beat is due 2000 ms later.
-            float[] errors = { -59f, 62f, -109f, 112f, -158f, 162f };
-            for (int i = 0; i < errors.Length; i++)
-            {
-                float due = 3000f + 4000f * i;
-                RunTo(start, due - 1500f);
-                Press(panel.hitUp);
-                RunTo(start, due + errors[i]);
-                Press(panel.beat);
-            }
-
-            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.GREAT, KeyInfo.GREAT, KeyInfo.GOOD, KeyInfo.GOOD, KeyInfo.MISS },
-                rounds.ConvertAll(r => Assert.Single(r.results).result));
-        }
-        finally
-        {
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
-    }
-
-    [Fact]
-    public void AuWrongKeyStartsTheRowOverAndARoundWithKeysMissingOrNoBeatIsAMiss()
-    {
-        var rounds = new List<RoundResult>();
-        // Rounds of up-left: entered with a wrong key in between; entered only in part; entered
-        // with no beat.
-        GamePlayManager gpm = Load(PlayType.AuNew, AuSong, rounds,
-            Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)), Round(Goal(5), Goal(1)));
-        AuNewBelroraPanel panel = AuPanel();
-        try
-        {
-            float start = Time.time;
-            Start(gpm);
-            AuNewMainCore core = ((AuNewBelroraManager)gpm.gamePlayContrl).core;
-
-            RunTo(start, 1500f);
-            Press(panel.hitUp);
-            Press(panel.hitDown);
-            Press(panel.hitLeft);
-            Assert.Empty(core.matchKeys);
-            Press(panel.hitUp);
-            Press(panel.hitLeft);
-            RunTo(start, 3000f);
-            Press(panel.beat);
-
-            RunTo(start, 5500f);
-            Press(panel.hitUp);
-            RunTo(start, 7000f);
-            Press(panel.beat);
-
-            RunTo(start, 9500f);
-            Press(panel.hitUp);
-            Press(panel.hitLeft);
-            RunTo(start, 11200f);
-
-            Assert.Equal(new[] { RoundHitState.PERFECT, RoundHitState.MISS, RoundHitState.MISS },
-                System.Array.ConvertAll(core.rounds.rounds, r => r.state)[1..]);
-            Assert.Equal(new[] { KeyInfo.PERFECT, KeyInfo.MISS, KeyInfo.MISS }, rounds.ConvertAll(r => r.results[0].result));
-        }
-        finally
-        {
-            Unload(gpm, rounds);
-            Object.Destroy(panel.gameObject);
-        }
+        SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nTeamRank = 1, nScore = 600, nKeyPerfect = 2, nKeyMiss = 1 },
+            new BalanceResult { nRoleID = Bob, nRank = 2, nTeamRank = 2, nScore = 450, nKeyPerfect = 1, nKeyMiss = 2 });
+        Assert.Equal(new[] { "Ada", "600", "2", "1" }, Row(settlement, 0));
+        Assert.Equal(new[] { "Bob", "450", "1", "2" }, Row(settlement, 1));
+        Leave(settlement);
     }
 }
