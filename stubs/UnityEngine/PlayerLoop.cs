@@ -127,6 +127,15 @@ namespace UnityEngine
         /// <summary>Lets the left button go where the pointer is, from the next frame on.</summary>
         public static void ReleasePointer() { Input.SetPointer(Input.mousePosition, false); }
 
+        static readonly List<Vector2> s_touches = new List<Vector2>();
+
+        /// <summary>A finger touches the screen at that point (pixels): the touch begins on the next frame and
+        /// ends on the one after (Input.touches).</summary>
+        public static void Touch(Vector2 screenPosition)
+        {
+            s_touches.Add(screenPosition);
+        }
+
         /// <summary>Runs one frame with the real time elapsed since the last one.</summary>
         public static void RunFrame()
         {
@@ -140,6 +149,7 @@ namespace UnityEngine
         {
             s_lastFrameAt = s_clock.Elapsed.TotalSeconds;
             Time.Advance(deltaTime);
+            Input.NextFrame(s_touches);
             int frame = Time.frameCount;
             foreach (MonoBehaviour mb in s_scripts.ToArray())
             {
