@@ -21,8 +21,253 @@ public class GuildProxy : Singleton<GuildProxy>
     /// </summary>
     public int taskNum = -1;
 
+    /// <summary>
+    /// The members in the order the lists show them, and the member lists' sort.
+    /// </summary>
+    List<GuildMemberInfo> m_Members = new List<GuildMemberInfo>();
+    MemberSortType m_SortType = MemberSortType.Level;
+    bool m_SortAscending = false;
+
+    /// <summary>
+    /// Answers the guild panel's events: a tab shows its page's data (the info page the guild and
+    /// its members, the member page the member list), the exit closes it; the member list's rows,
+    /// sorting, a member's menu (chat, add as friend, profile), leaving, disbanding, the guild
+    /// lobby and the mass message; the facility page's task button opens the guild tasks.
+    /// </summary>
     public GuildProxy()
     {
+        GuildPanel.Action_Tab += ShowTab;
+        GuildPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildPanel);
+        GuildInfoPage.Action_ShowMemberItem += ShowInfoMember;
+        GuildMemberList.Action_ShowMemberItem += ShowMember;
+        GuildMemberList.Action_SortTitle += SortMembers;
+        GuildMemberList.Action_SelectMember += SelectMember;
+        GuildMemberList.Action_Leave += Leave;
+        GuildMemberList.Action_Disband += Disband;
+        GuildMemberList.Action_Lobby += () => Singleton<JoinGuildProxy>.instance.PendingShowGuildLobbyPanel();
+        GuildMemberList.Action_GroupMsg += () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.Massmessage);
+        Massmessage.Action_Conform += message => SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(message, RALSAVO.ChatType.Guild, SpeakerSourceType.Common);
+        MemberMenu.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.MemberMenu);
+        MemberMenu.Action_Interactive += Interact;
+        GuildFacilityPage.Action_btnTask += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<GuildTaskPanelProxy>.instance.GetTaskInfo(true));
+    }
+
+    GuildPanel Panel
+    {
+        get { return SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel, false); }
+    }
+
+    /// <summary>
+    /// The guild's members are asked for; once they are in, the info page shows the guild and
+    /// them, the member page its list (the first tab is shown while the panel wakes, so the
+    /// panel is taken once the answer is in).
+    /// </summary>
+    void ShowTab(GuildTab tab)
+    {
+        if (myGuildInfo != null && (tab == GuildTab.Info || tab == GuildTab.Member))
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetMembers(tab));
+        }
+    }
+
+    IEnumerator Req_GetMembers(GuildTab tab)
+    {
+        WaitForResp<RLSGetGuildMemberInfoListReq, RLSGetGuildMemberInfoListResp> net = new WaitForResp<RLSGetGuildMemberInfoListReq, RLSGetGuildMemberInfoListResp>(new RLSGetGuildMemberInfoListReq { guildID = myGuildInfo.guildID });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        GuildPanel panel = Panel;
+        if (net.error != null || net.resp.nErrorCode != 0 || panel == null || myGuildInfo == null)
+        {
+            yield break;
+        }
+        members = new Dictionary<long, GuildMemberInfo>();
+        foreach (GuildMemberInfo member in net.resp.memberInfoList)
+        {
+            members[member.roleID] = member;
+        }
+        m_Members = new List<GuildMemberInfo>(members.Values);
+        SortMembers();
+        if (tab == GuildTab.Info)
+        {
+            panel.infoPage.SetInfoContent(myGuildInfo.guildName, myGuildInfo.guildLevel.ToString(), myGuildInfo.guildID.ToString(), myGuildInfo.creatorID,
+                string.Empty, myGuildInfo.memberNum + "/" + myGuildInfo.memContain, myGuildInfo.declaration);
+            panel.infoPage.SetGuildIcon(myGuildInfo.guildMedal);
+            int online = m_Members.FindAll(m => m.genInfo != null && m.genInfo.onlineState != OnlineState.OS_OUTLINE).Count;
+            panel.infoPage.SetOnlineCount(online + "/" + m_Members.Count);
+            panel.infoPage.RefreshMembers(m_Members.Count);
+        }
+        else
+        {
+            panel.memberList.ResetMembers(m_Members.Count);
+        }
+    }
+
+    void SortMembers()
+    {
+        m_Members.Sort((a, b) =>
+        {
+            long x = SortValue(a), y = SortValue(b);
+            return m_SortAscending ? x.CompareTo(y) : y.CompareTo(x);
+        });
+    }
+
+    long SortValue(GuildMemberInfo m)
+    {
+        switch (m_SortType)
+        {
+            case MemberSortType.Name: return m.roleID;
+            case MemberSortType.Level: return m.genInfo != null && m.genInfo.stRolePublicInfo != null ? m.genInfo.stRolePublicInfo.nLevel : 0;
+            case MemberSortType.Profession: return -m.postIndex;
+            case MemberSortType.Week: return m.weekWealth;
+            case MemberSortType.Now: return m.currWealth;
+            case MemberSortType.History: return m.totalWealth;
+            case MemberSortType.Time: return m.joinTime;
+            default: return m.genInfo != null ? m.genInfo.nOfflineTime : 0;
+        }
+    }
+
+    /// <summary>
+    /// A title sorts by its column, the same title again turns the order round.
+    /// </summary>
+    void SortMembers(MemberSortType type)
+    {
+        m_SortAscending = type == m_SortType && !m_SortAscending;
+        m_SortType = type;
+        SortMembers();
+        GuildPanel panel = Panel;
+        if (panel != null)
+        {
+            panel.memberList.SetSortTagSnap(type, m_SortAscending);
+            panel.memberList.ResetMembers(m_Members.Count, false);
+        }
+    }
+
+    static string Level(GuildMemberInfo m)
+    {
+        return m.genInfo != null && m.genInfo.stRolePublicInfo != null ? m.genInfo.stRolePublicInfo.nLevel.ToString() : string.Empty;
+    }
+
+    void ShowInfoMember(int index, int preIndex)
+    {
+        GuildPanel panel = Panel;
+        if (panel == null || index < 0 || index >= m_Members.Count)
+        {
+            return;
+        }
+        GuildMemberInfo m = m_Members[index];
+        bool online = m.genInfo != null && m.genInfo.onlineState != OnlineState.OS_OUTLINE;
+        panel.infoPage.SetMemberItem(index, m.roleID, Level(m), m.postIndex.ToString(), m.totalWealth.ToString(), online ? Color.white : Color.gray);
+    }
+
+    void ShowMember(int index, int preIndex)
+    {
+        GuildPanel panel = Panel;
+        if (panel == null || index < 0 || index >= m_Members.Count)
+        {
+            return;
+        }
+        GuildMemberInfo m = m_Members[index];
+        string offline = m.genInfo == null || m.genInfo.onlineState == OnlineState.OS_OUTLINE
+            ? (m.genInfo == null || m.genInfo.nOfflineTime == 0 ? Singleton<StringTableReader>.instance.GetItem("guildproxy_12") : DateTimeUtils.TimeFormat(m.genInfo.nOfflineTime, "yyyy-MM-dd"))
+            : Singleton<StringTableReader>.instance.GetItem("online");
+        panel.memberList.SetMemberItem(index, m.roleID, Level(m), m.postIndex.ToString(), m.weekWealth.ToString(), m.currWealth.ToString(),
+            m.totalWealth.ToString(), DateTimeUtils.TimeFormat(m.joinTime, "yyyy-MM-dd"), offline);
+    }
+
+    GuildMemberInfo m_SelectedMember;
+
+    /// <summary>
+    /// Another member's menu: chat, add as friend (when not one), the profile.
+    /// </summary>
+    void SelectMember(int index, Vector3 pos)
+    {
+        if (index < 0 || index >= m_Members.Count || m_Members[index].roleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId || m_Members[index].genInfo == null)
+        {
+            return;
+        }
+        m_SelectedMember = m_Members[index];
+        Dictionary<MemberInteractiveType, string> interactives = new Dictionary<MemberInteractiveType, string>();
+        interactives[MemberInteractiveType.Chat] = Singleton<StringTableReader>.instance.GetItem("Chat");
+        if (!SingletonMonoBehaviour<FriendManager>.instance.isFriend(m_SelectedMember.roleID))
+        {
+            interactives[MemberInteractiveType.AddFriend] = Singleton<StringTableReader>.instance.GetItem("AddFriend");
+        }
+        interactives[MemberInteractiveType.ViewInfo] = Singleton<StringTableReader>.instance.GetItem("ViewInfo");
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.MemberMenu, (GameObject go) =>
+        {
+            go.GetComponent<MemberMenu>().AdjustTargetPosition(interactives, pos, Vector3.zero, m_SelectedMember);
+        });
+    }
+
+    void Interact(MemberInteractiveType type)
+    {
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.MemberMenu);
+        if (m_SelectedMember == null)
+        {
+            return;
+        }
+        long roleId = m_SelectedMember.roleID;
+        switch (type)
+        {
+            case MemberInteractiveType.Chat:
+                SingletonMonoBehaviour<ChatManager>.instance.PrivateChat(roleId);
+                break;
+            case MemberInteractiveType.AddFriend:
+                SingletonMonoBehaviour<FriendManager>.instance.AddFriend(roleId, SourceChannel.enmSourceChannel_None);
+                break;
+            case MemberInteractiveType.ViewInfo:
+                SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(roleId, SourceChannel.enmSourceChannel_None);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Leaving, once confirmed: the player is in no guild and the guild panel closes.
+    /// </summary>
+    void Leave()
+    {
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(Singleton<StringTableReader>.instance.GetItem("guildproxy_leave"), result =>
+        {
+            if (result == MessageBoxManager.Result.OK)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Leave());
+            }
+        }, true);
+    }
+
+    IEnumerator Req_Leave()
+    {
+        WaitForResp<RLSExitGuildReq, RLSExitGuildResp> net = new WaitForResp<RLSExitGuildReq, RLSExitGuildResp>(new RLSExitGuildReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            Clear();
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildPanel);
+        }
+    }
+
+    /// <summary>
+    /// The chief director (the only one shown the button) disbands the guild, once confirmed; the
+    /// guild's state is asked again (the member list counts down the day it stays open).
+    /// </summary>
+    void Disband()
+    {
+        Singleton<MessageBoxManager>.instance.ShowConfirmBox(Singleton<StringTableReader>.instance.GetItem("DisbandGuild1"), result =>
+        {
+            if (result == MessageBoxManager.Result.OK)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Disband());
+            }
+        }, true);
+    }
+
+    IEnumerator Req_Disband()
+    {
+        WaitForResp<RLSDisbandGuildReq, RLSDisbandGuildResp> net = new WaitForResp<RLSDisbandGuildReq, RLSDisbandGuildResp>(new RLSDisbandGuildReq());
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetRoleGuildInfo(0, false));
+        }
     }
 
     /// <summary>
@@ -116,11 +361,18 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// The guild panel for a member, the join panel otherwise.
+    /// The guild panel for a member; otherwise the join panel, which asks for the guilds.
     /// </summary>
     public void PendingShowGuildPanel()
     {
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(myGuildInfo != null ? UIPath.GuildPanel : UIPath.JoinGuildPanel);
+        if (myGuildInfo != null)
+        {
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildPanel);
+        }
+        else
+        {
+            Singleton<JoinGuildProxy>.instance.PendingShowJoinGuildPanel();
+        }
     }
 
     public void PendingShowDonatePanel()

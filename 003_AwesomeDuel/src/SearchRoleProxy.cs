@@ -16,6 +16,11 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
     {
     }
 
+    /// <summary>
+    /// What the last search looks for: a role id or a part of a name; empty keeps every player.
+    /// </summary>
+    private string m_Key = string.Empty;
+
     private void Start()
     {
     }
@@ -25,6 +30,8 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
     /// </summary>
     public void SearchRole(string key)
     {
+        m_Key = key ?? string.Empty;
+        StartCoroutine(SearchRoleNet(Gender.GenderNone, false));
     }
 
     private System.Collections.IEnumerator SearchRoleNet(Gender gender,bool Loverlabel)
@@ -47,10 +54,21 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
         yield return StartCoroutine(net);
 
 
-        // A successful reply is not used yet; only the request is made.
+        // The players found go to the view: those whose id is the key or whose name holds it.
         if (net.error == null)
         {
-
+            List<PlayerPublicInfo> results = new List<PlayerPublicInfo>();
+            foreach (RecommendInfo info in net.resp.recommendFriendList)
+            {
+                if (m_Key.Length > 0 && info.roleID.ToString() != m_Key && (info.roleName == null || !info.roleName.Contains(m_Key)))
+                {
+                    continue;
+                }
+                PlayerPublicInfo player = new PlayerPublicInfo();
+                PlayerData.ParsePublicInfo(new RolePublicInfo { nRoleID = info.roleID, szRoleName = info.roleName, gender = info.gender, nLevel = info.level }, ref player);
+                results.Add(player);
+            }
+            view.AddResult(results.ToArray());
         }
     }
 
@@ -59,6 +77,7 @@ public class SearchRoleProxy : BaseProxy<ISearchRoleProxy>
     /// </summary>
     public void AroundRole()
     {
+        SearchRole(string.Empty);
     }
     void Update()
     {

@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// A row of tab buttons (the object's children, in order) of which one is selected: a click or
-/// ToggleButton(i) selects button i and hands it to the Init callback. onPrevToggleEvent may refuse
-/// the change; while m_bSelectable is false a click goes to onToggleDisableEvent instead.
+/// A row of tab buttons (the object's children, in order) of which one is selected. A click on
+/// button i selects it and hands it to the Init callback; onPrevToggleEvent may refuse the change;
+/// while m_bSelectable is false a click goes to onToggleDisableEvent instead. ToggleButton(i) shows
+/// button i selected, as the owner's code sets it, without calling back.
 /// </summary>
 public class SimpleToggle : MonoBehaviour
 {
@@ -23,13 +24,12 @@ public class SimpleToggle : MonoBehaviour
         for (int i = 0; i < transform.childCount; ++i)
         {
             int index = i;
-            UIEventListener.Get(transform.GetChild(i).gameObject).onClick = delegate(GameObject go) { ToggleButton(index); };
+            UIEventListener.Get(transform.GetChild(i).gameObject).onClick = delegate(GameObject go) { Clicked(index); };
         }
     }
 
-    public void ToggleButton(int index)
+    void Clicked(int index)
     {
-        if (index < 0 || index >= transform.childCount) return;
         GameObject go = transform.GetChild(index).gameObject;
         if (!m_bSelectable)
         {
@@ -37,13 +37,19 @@ public class SimpleToggle : MonoBehaviour
             return;
         }
         if (onPrevToggleEvent != null && !onPrevToggleEvent(go)) return;
+        ToggleButton(index);
+        if (m_OnToggle != null) m_OnToggle(go);
+    }
+
+    public void ToggleButton(int index)
+    {
+        if (index < 0 || index >= transform.childCount) return;
         m_Selected = index;
         for (int i = 0; i < transform.childCount; ++i)
         {
             UIToggle t = transform.GetChild(i).GetComponent<UIToggle>();
             if (t != null) t.value = i == m_Selected;
         }
-        if (m_OnToggle != null) m_OnToggle(go);
     }
 
     public void SetButtonActive(int index, bool active)

@@ -8,18 +8,25 @@ using Xunit;
 [Collection("player loop")]
 public class SocialJobTests
 {
-    // The world map's widget at path.
-    public static GameObject OnMap(string path)
+    // The world map's widget named name.
+    public static GameObject OnMap(string name)
     {
         TestGame.RunUntil(() => TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel) != null, "the world map");
-        return TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel).transform.Find(path).gameObject;
+        return GameUtils.FindGameObjectInChildrenByName(TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel).gameObject, name);
+    }
+
+    // A tap on the world map's building, once the map's scene is in.
+    public static void TapBuilding(WorldMapView.BuildingType building)
+    {
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map's scene");
+        TestGame.TapBuilding(building);
     }
 
     // The chat panel, opened with the world map's chat button.
     static FullScreenChatPanel OpenChat()
     {
         if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null) CloseChat();
-        TestGame.Click(OnMap("UI/ChatBox/ChatBtn"));
+        TestGame.Click(OnMap("ChatBtn"));
         TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null, "the chat panel");
         FullScreenChatPanel chat = TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel);
         TestGame.RunUntil(() => chat.dropDownList.SelectedIndex >= 0, "the chat panel started");
@@ -89,64 +96,185 @@ public class SocialJobTests
         return null;
     }
 
-    // Add friend on another role's card: the server takes the request and the player is told it
-    // was sent.
-    [Fact]
-    public void PlayerAddsAFriendAndIsToldTheRequestWasSent()
+    // The first toast whose text is text, once shown.
+    public static void Toast(string text)
     {
-        TestGame.LogIn();
-        string sent = Singleton<StringTableReader>.instance.GetItem("success_friend_apply");
-        FriendManager.instance.AddFriend(20002, SourceChannel.SOR_ROLE_CARD);
         TestGame.RunUntil(() =>
         {
             MessagePanel toasts = TestGame.Panel<MessagePanel>(UIPath.MessagePanel);
-            return toasts != null && toasts.table.GetComponentsInChildren<UILabel>().Any(l => l.text == sent);
-        }, "the friend request's toast");
+            return toasts != null && toasts.table.GetComponentsInChildren<UILabel>().Any(l => l.text == text);
+        }, "the toast " + text);
     }
 
-    // The inbox holds a system mail with an attachment (the server's data); the mail list loads
-    // it as unread, with the mail red point on; collecting it, as the mail panel's button does,
-    // shows the reward view, empties the attachment and marks the mail read.
+    static T Opened<T>(string path) where T : Component
+    {
+        TestGame.RunUntil(() => TestGame.Panel<T>(path) != null, path);
+        PlayerLoop.RunFrame();
+        return TestGame.Panel<T>(path);
+    }
+
+    static void Closed(string path)
+    {
+        TestGame.RunUntil(() => !SingletonBehaviour<UIManager>.instance.IsPanelActive(path), path + " closed");
+    }
+
+    // The friend building opens the friends panel; its add-friend button the search, which lists
+    // the players the server recommends; a name typed and searched keeps Cy, whose add button asks
+    // Cy to be a friend. Cy agrees (the server's push); Cy's row in the friend list, then the
+    // gift button, offer the gifts: a rose is sent to Cy.
     [Fact]
-    public void PlayerCollectsTheAttachmentOfAMailInTheInbox()
+    public void PlayerFindsAFriendBySearchAddsAndGivesAGift()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<PDBGetMailListResp>(resp => resp.arrMailList.Add(new MailDetail
+        TestGame.Server.AddToAnswers<RLSGetSystemRecommendPlayerResp>(resp =>
         {
-            nMailID = 7001, mailType = MailType.MailType_System, szTitle = "Welcome",
+            resp.recommendFriendList.Add(new RecommendInfo { roleID = 20021, roleName = "Bo", level = 3 });
+            resp.recommendFriendList.Add(new RecommendInfo { roleID = 20022, roleName = "Cy", level = 5 });
+        });
+        LoveJobTests.PutInBag(401, 900104);
+        TapBuilding(WorldMapView.BuildingType.Friend);
+        FriendPanel friends = Opened<FriendPanel>(UIPath.FriendPanel);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(friends.gameObject, "AddFriend"));
+        SearchFriend search = Opened<SearchFriend>(UIPath.SearchFriendPanel);
+        Transform first = search.wrap.transform.Find("0"), second = search.wrap.transform.Find("1");
+        TestGame.RunUntil(() => second.gameObject.activeSelf, "the recommended players");
+        search.searchInput.value = "Cy";
+        TestGame.Click(search.searchBtn.gameObject);
+        TestGame.RunUntil(() => !second.gameObject.activeSelf, "the search's one player");
+        Assert.Equal("Cy", first.Find("RoleName").GetComponent<UILabel>().text);
+        TestGame.Click(first.Find("AddBtn").gameObject);
+        Toast(Singleton<StringTableReader>.instance.GetItem("success_friend_apply"));
+        TestGame.Click(search.transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.SearchFriendPanel);
+
+        TestGame.Server.Push(new RLSAddFriendFinishNoti
+        {
+            answerAddFriend = AnswerResultType.AnswerResultType_Agree, adderID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
+            addeeID = 20022, addeeName = "Cy",
+        });
+        GameObject cy = null;
+        TestGame.RunUntil(() => (cy = friends.friendList.grid.transform.Cast<Transform>().Select(t => t.gameObject)
+            .FirstOrDefault(row => row.activeSelf && UserData.Get(row).obj is RelationVO vo && vo.RoleId == 20022)) != null, "Cy in the friend list");
+        TestGame.Click(cy);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(friends.gameObject, "AddIntimacy"));
+        SelectItemsPanel gifts = Opened<SelectItemsPanel>(UIPath.SelectItemsPanel);
+        Transform rose = gifts.m_DonateList.transform.Find("0");
+        Assert.Equal("Rose", rose.Find("nameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("1", rose.Find("inputbk/selectCount").GetComponent<UILabel>().text);
+        TestGame.Click(gifts.OKBtn.gameObject);
+        Toast(Singleton<StringTableReader>.instance.GetItem("send_ok"));
+        Closed(UIPath.SelectItemsPanel);
+        TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.FriendPanel);
+    }
+
+    // A new mail with an attachment reaches the inbox (the server's push and data); the world
+    // map's mail button opens the mail panel with its row, unread; the row opens the mail (read
+    // now), its collect button collects the attachment: the reward view shows it and the row's
+    // attachment is gone.
+    [Fact]
+    public void PlayerOpensAMailAndCollectsItFromItsRow()
+    {
+        TestGame.LogIn();
+        MailDetail welcome = new MailDetail
+        {
+            nMailID = 7001, mailType = MailType.MailType_System, szTitle = "Welcome", szContent = "A gift for you",
             arrItemBase = { new ItemBase { nItemID = 208, nQuantity = 2 } },
-        }));
-        ChatManager.instance.StartCoroutine(ChatManager.instance.LoadMail());
+        };
+        TestGame.Server.AddToAnswers<PDBGetMailListResp>(resp => resp.arrMailList.Add(welcome));
+        TestGame.Server.AddToAnswers<PDBGetMailDetailResp>(resp =>
+        {
+            resp.stMailDetail = new MailDetail { nMailID = 7001, mailType = MailType.MailType_System, szTitle = "Welcome", szContent = "A gift for you", bBeRead = true };
+            resp.stMailDetail.arrItemBase.Add(new ItemBase { nItemID = 208, nQuantity = 2 });
+        });
+        TestGame.Server.Push(new PDBMailUpdateNoti { arrMailList = { new MailDetail { nMailID = 7001, mailType = MailType.MailType_System } } });
         TestGame.RunUntil(() => ChatManager.instance.GetAllMails().Length == 1, "the mail list");
-        MailVO mail = ChatManager.instance.GetAllMails()[0];
-        Assert.True(mail.IsSystemBox && !mail.readed);
         Assert.Equal(1, RedpointProxy.instance.GetPointNum(2));
 
-        ChatManager.instance.StartCoroutine(ChatManager.instance.ReceiveMail(mail));
-        TestGame.RunUntil(() => mail.readed, "the mail collected");
-        TestGame.RunUntil(() => TestGame.Panel<RewardGiftView>(UIPath.RewardGiftView) != null, "the reward view");
-        Assert.False(mail.IsBox);
+        TestGame.Click(OnMap("MailBtn"));
+        MailPanel mails = Opened<MailPanel>(UIPath.MailPanel);
+        Transform row = mails.wrap.transform.Find("0/dragItem");
+        Assert.Equal("Welcome", row.Find("TitleLabel").GetComponent<UILabel>().text);
+        Assert.Equal("unreadMail", row.Find("readedState").GetComponent<UISprite>().spriteName);
+        TestGame.Click(row.gameObject);
+        Assert.Equal("A gift for you", mails.ContentLabel.text);
+        TestGame.RunUntil(() => row.Find("readedState").GetComponent<UISprite>().spriteName == "readedMail", "the mail read");
+        Assert.True(row.Find("ItemBg").gameObject.activeSelf);
+        TestGame.Click(row.Find("GetBtn").gameObject);
+        RewardGiftView reward = Opened<RewardGiftView>(UIPath.RewardGiftView);
+        TestGame.RunUntil(() => !row.Find("ItemBg").gameObject.activeSelf, "the attachment collected");
         Assert.Equal(0, RedpointProxy.instance.GetPointNum(2));
+        TestGame.Click(reward.transform.Find("root/bg/Sprite").gameObject);
+        TestGame.Click(mails.transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.MailPanel);
+    }
+
+    // The guild building, for a player in no guild, opens the join panel with the server's
+    // guilds; their id searched keeps the one guild; joined, the guild panel shows it on its info
+    // tab with its members, and the member tab lists them; the member list's leave button, once
+    // confirmed, leaves it.
+    [Fact]
+    public void PlayerSearchesJoinsAndLeavesAGuildSeeingItsTabsAndMembers()
+    {
+        TestGame.LogIn();
+        GuildInfo stars = new GuildInfo { guildID = 301, guildName = "Stars", guildLevel = 2, memberNum = 2, memContain = 30, masterName = "Cy", declaration = "Dance every day" };
+        TestGame.Server.AddToAnswers<RLSGetGuildCountResp>(resp => resp.guildCount = 1);
+        TestGame.Server.AddToAnswers<RLSGetGuildInfoListResp>(resp => resp.guildInfoList.Add(stars));
+        TestGame.Server.AddToAnswers<RLSFindGuildResp>(resp => { resp.guildInfo = stars; resp.rank = 1; });
+        TestGame.Server.AddToAnswers<RLSGetRoleGuildInfoResp>(resp => { if (resp.guildInfo != null) resp.guildInfo = stars; });
+        TestGame.Server.AddToAnswers<RLSGetGuildMemberInfoListResp>(resp =>
+        {
+            foreach (long id in new long[] { 20022, SingletonMonoBehaviour<RoleManager>.instance.RoleId })
+                resp.memberInfoList.Add(new GuildMemberInfo { roleID = id, guildID = 301, totalWealth = (uint)id % 100, genInfo = new RoleGeneralInfo { stRolePublicInfo = new RolePublicInfo { nRoleID = id, nLevel = 5 } } });
+        });
+        TapBuilding(WorldMapView.BuildingType.Guild);
+        JoinGuildPanel join = Opened<JoinGuildPanel>(UIPath.JoinGuildPanel);
+        Transform row = join.m_GuildList.transform.Find("0");
+        TestGame.RunUntil(() => row.Find("name").GetComponent<UILabel>().text == "Stars", "the guild list");
+        join.m_Input.text = "301";
+        TestGame.Click(join.m_Search);
+        TestGame.RunUntil(() => !join.m_GuildList.transform.Find("1").gameObject.activeSelf && row.Find("rank").GetComponent<UILabel>().text == "1", "the guild found");
+        TestGame.Click(row.gameObject);
+        Assert.Equal("Dance every day", join.m_DeclTag.text);
+        TestGame.Click(join.m_AutoJoin);
+
+        GuildPanel guild = Opened<GuildPanel>(UIPath.GuildPanel);
+        Assert.Null(TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel));
+        TestGame.RunUntil(() => guild.infoPage.m_NameX.text == "Stars", "the guild's info");
+        Transform info = guild.infoPage.m_MemberList.transform;
+        Assert.True(info.Find("1").gameObject.activeSelf && !info.Find("2").gameObject.activeSelf);
+        Assert.Equal("5", info.Find("0/level").GetComponent<UILabel>().text);
+        TestGame.Click(guild.transform.Find("root/page_tab/member").gameObject);
+        Assert.True(guild.memberList.gameObject.activeInHierarchy && !guild.infoPage.gameObject.activeSelf);
+        Transform members = guild.memberList.m_MemberList.transform;
+        TestGame.RunUntil(() => members.Find("1").gameObject.activeSelf && !members.Find("2").gameObject.activeSelf, "the member list");
+        TestGame.Click(guild.memberList.m_Leave);
+        TestGame.Click(Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        Closed(UIPath.GuildPanel);
+        Assert.Null(Singleton<GuildProxy>.instance.myGuildInfo);
+        TestGame.Server.AddToAnswers<RLSGetRoleGuildInfoResp>(resp => { });
     }
 
     // Create on the join-guild panel, a name and a motto, OK: the create panels close, the guild
-    // panel opens and the player's guild is the one created.
+    // panel opens and the player's guild is the one created; then the player leaves it.
     [Fact]
     public void PlayerCreatesAGuildAndIsInIt()
     {
         TestGame.LogIn();
-        Singleton<JoinGuildProxy>.instance.PendingShowJoinGuildPanel();
-        TestGame.RunUntil(() => TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel) != null, "the join-guild panel");
-        TestGame.Click(TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel).m_Create);
-        TestGame.RunUntil(() => TestGame.Panel<CreateGuildPanel>(UIPath.CreateGuildPanel) != null, "the create-guild panel");
-        CreateGuildPanel create = TestGame.Panel<CreateGuildPanel>(UIPath.CreateGuildPanel);
+        TapBuilding(WorldMapView.BuildingType.Guild);
+        TestGame.Click(Opened<JoinGuildPanel>(UIPath.JoinGuildPanel).m_Create);
+        CreateGuildPanel create = Opened<CreateGuildPanel>(UIPath.CreateGuildPanel);
         create.m_NameInput.value = "Dancers";
         create.m_Declaration.value = "We dance";
         TestGame.Click(create.m_OK);
 
-        TestGame.RunUntil(() => TestGame.Panel<GuildPanel>(UIPath.GuildPanel) != null, "the guild panel");
+        GuildPanel guild = Opened<GuildPanel>(UIPath.GuildPanel);
         Assert.Null(TestGame.Panel<CreateGuildPanel>(UIPath.CreateGuildPanel));
         Assert.Null(TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel));
-        Assert.Equal("Dancers", Singleton<GuildProxy>.instance.myGuildInfo.guildName);
+        TestGame.RunUntil(() => guild.infoPage.m_NameX.text == "Dancers", "the guild's info");
+        TestGame.Click(guild.transform.Find("root/page_tab/member").gameObject);
+        TestGame.Click(guild.memberList.m_Leave);
+        TestGame.Click(Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        Closed(UIPath.GuildPanel);
     }
 }
