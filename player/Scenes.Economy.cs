@@ -6,6 +6,10 @@ public static partial class Scenes
 {
     static void RegisterEconomyPanels()
     {
+        // The clothes' art that the item table names (Avatar/ + the model, which is the icon's
+        // name), installed with the package (no bundle is built).
+        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301" })
+            s_packageFiles.Add(new VersionFileData { file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + cloth), fileLocalType = FileLocationType.StreamingAssets });
         // The store lobby: a button a store under its root, named 1.. in StoreType's order.
         LayOut<StoreLobbyPanel>(go =>
         {
@@ -81,6 +85,50 @@ public static partial class Scenes
             Add<UILabel>(go, "root/NeedMoney", "root/GetGCoin", "root/titleLabel");
             Add<UIButton>(go, "root/Close", "root/OKBtn", "root/CancelBtn");
         });
+        // The bag: its group tabs, the item, filter and beauty rows, a slot per cloth part, the
+        // quick attributes and the top bar.
+        LayOut<BagPanel>(go =>
+        {
+            BagPanel panel = go.GetComponent<BagPanel>();
+            Place(go, "m_TopTypeToggle", "bag/goods/bg/toptype/type");
+            for (int i = 1; i <= (int)BagGroupType.Total; i++)
+                Add<UIToggle>(go, "bag/goods/bg/toptype/type/" + i);
+            Row<ItemItem>(panel.m_ItemPrefab).go = panel.m_ItemPrefab;
+            Row<ItemFilterItem>(panel.m_FilterPrefab);
+            panel.m_TypeFilterPoolCount = 12;
+            Row<WearInfoItem>(panel.m_BeautyPrefab);
+            panel.m_BeautyPoolCount = 8;
+            for (int i = 1; i <= (int)WearAvatarSlot.Body + 1; i++)
+                Bind(Add<WearInfoItem>(go, "bag/wearing/cloth/bk/" + i));
+            panel.m_QuickAttrPrefab = QuickAttr(panel.m_QuickAttrPrefab);
+            TopMenu(go, "TopMenu");
+        });
+        // The sell box: the item's name, prices, icon and rarity under root/itemarea/itemroot.
+        LayOut<DestroyItemPanel>(go =>
+        {
+            Add<UILabel>(go, "root/itemarea/itemroot/name", "root/itemarea/itemroot/moneyvalue", "root/itemarea/itemroot/moneyvalue2");
+            Add<UISprite>(go, "root/itemarea/itemroot/moneytype", "root/itemarea/itemroot/moneytype2", "root/itemarea/itemroot/rarity");
+            Add<UITexture>(go, "root/itemarea/itemroot/icon");
+        });
+        // The first pay: the player shown wearing its prizes, a row a prize in the grid (name,
+        // count, icon), the pay and close buttons.
+        LayOut<FirstPayPanel>(go =>
+        {
+            FirstPayPanel panel = go.GetComponent<FirstPayPanel>();
+            Add<UIShow3D>(go, "AvatarShow/Root");
+            Add<UILabel>(panel.m_FirstPrefab, "name", "count");
+            Add<UITexture>(panel.m_FirstPrefab, "icon");
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // The pay list: a row a recharge (PayItem), six rows in the list, and the close button.
+        LayOut<PayPanel>(go =>
+        {
+            PayPanel panel = go.GetComponent<PayPanel>();
+            Bind(panel.ContentItemView);
+            panel.ContentItemView.Viewer.itemCount = 6;
+            Row<PayItem>(panel.ContentItemView.ChildPrefab);
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
         // SignInPanel finds its chests and progress bar by path and its day items' parts by name.
         LayOut<SignInPanel>(go =>
         {
@@ -104,8 +152,25 @@ public static partial class Scenes
         // The gift-code page: its input's label.
         PanelClass<CdkGift>(UIPath.CdkGift_prefabName);
         LayOut<CdkGift>(go => Add<UILabel>(go, "m_Declaration/Label"));
-        // The try-on panel: its try-on count.
-        LayOut<AvatarStylePanel>(go => Add<UILabel>(go, "style/grade/save/count"));
+        // The try-on panel: the bag's group tabs and item rows, the store's group tabs and goods
+        // rows, their filter rows, the try-on count, the quick attributes and the top bar.
+        LayOut<AvatarStylePanel>(go =>
+        {
+            AvatarStylePanel panel = go.GetComponent<AvatarStylePanel>();
+            Place(go, "m_BagGroupToggle", "style/bagroot/group/type");
+            for (int i = 1; i <= (int)BagGroupType.Total; i++)
+                Add<UIToggle>(go, "style/bagroot/group/type/" + i);
+            Place(go, "m_StoreGroupToggle", "style/storeroot/group/type");
+            Add<UIToggle>(go, "style/storeroot/group/type/1", "style/storeroot/group/type/2");
+            Row<ItemItem>(panel.m_ItemPrefab).go = panel.m_ItemPrefab;
+            GoodsRow(panel.m_GoodsPrefab);
+            Row<ItemFilterItem>(panel.m_BagFilterPrefab);
+            Row<ItemFilterItem>(panel.m_StoreFilterPrefab);
+            panel.m_TypeFilterPoolCount = 12;
+            Add<UILabel>(go, "style/grade/save/count");
+            panel.m_QuickAttrPrefab = QuickAttr(panel.m_QuickAttrPrefab);
+            TopMenu(go, "TopMenu");
+        });
     }
 
     // A list's row template: a T with its own widget fields bound, hidden until its list shows a
@@ -116,6 +181,29 @@ public static partial class Scenes
         Bind(row);
         template.SetActive(false);
         return row;
+    }
+
+    static GameObject s_QuickAttr;
+
+    // The quick attributes' prefab (ItemQuickAttr) that the bag and the style panel copy in place
+    // of their bound child: six attribute labels ("N/state" under its attribute root) and the
+    // skill rows, the first of which is the template itself, in their list.
+    static GameObject QuickAttr(GameObject bound)
+    {
+        Object.DestroyImmediate(bound);
+        return s_QuickAttr ?? (s_QuickAttr = PlayerLoop.BuildPrefab(() =>
+        {
+            GameObject go = new GameObject("QuickAttr");
+            ItemQuickAttr attr = go.AddComponent<ItemQuickAttr>();
+            Bind(attr);
+            for (int i = 1; i <= 6; i++)
+                Add<UILabel>(attr.m_AttrRoot, i + "/state");
+            Place(go, "m_SkillPrefab", "m_SkillList/m_SkillPrefab");
+            Add<UIGrayWidget>(attr.m_SkillPrefab, "icon");
+            Add<UITexture>(attr.m_SkillPrefab, "icon");
+            Add<UISprite>(attr.m_SkillPrefab, "rarity", "tag");
+            return go;
+        }));
     }
 
     // A goods row (GoodsItem), as the store lists them.

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -7,18 +9,39 @@ using Xunit;
 [Collection("player loop")]
 public class ItemJobTests
 {
-    // Job 35: a stamina unit bought as the stamina panel's buy button sends it (PDBBuyAssetReq, one
-    // unit); the answer counts it in today's stamina buys, from which the panel shows the buys left
-    // and the next price.
+    // Job 35: in the store's top bar, the stamina slot's add button opens the stamina buy (two buys
+    // a day at VIP 0, the first for 20 money), which buys one once the spend is confirmed; the
+    // game-coin slot's opens the game-coin buy (5000 coins for 10 money), which buys on its
+    // confirmation panel's OK. Each answer counts in the buys left today.
     [Fact]
-    public void BoughtStaminaCountsInTodaysBuys()
+    public void StaminaAndGameCoinAreBoughtFromTheTopBar()
     {
-        TestGame.LogIn();
-        PhysicalBuyProxy buy = SingletonMonoBehaviour<PhysicalBuyProxy>.instance;
-        buy.curBuyType = AssetType.ASSETTYPE_STAMINA;
-        int bought = buy.getAssetBuyCount();
-        buy.AssetBuyReq(new PDBBuyAssetReq { nRoleID = RoleManager.instance.RoleId, assetType = (int)AssetType.ASSETTYPE_STAMINA, nCount = 1 });
-        TestGame.RunUntil(() => buy.getAssetBuyCount() == bought + 1, "the stamina buy counted");
+        Economy.SetAsset(AssetType.ASSET_MONEY, 100);
+        StorePanel store = Economy.OpenStore(StoreGroupType.New);
+        TopMenuUI bar = store.GetComponentInChildren<TopMenuUI>();
+
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(bar.asset3, "AddBtn"));
+        PhysicalBuyPanel stamina = Economy.Opened<PhysicalBuyPanel>(UIPath.PhysicalBuyPanel);
+        UILabel left = stamina.transform.Find("root/buyCount").GetComponent<UILabel>();
+        Assert.Equal("2", left.text);
+        Assert.Equal("20", stamina.transform.Find("root/buyBtn/LabelCount").GetComponent<UILabel>().text);
+        Economy.Click(stamina, "root/buyBtn");
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => left.text == "1", "the stamina buy counted");
+        Economy.Click(stamina, "root/Close");
+        Economy.Closed(UIPath.PhysicalBuyPanel);
+
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(bar.asset1, "AddBtn"));
+        BuyGCoinPanel coins = Economy.Opened<BuyGCoinPanel>(UIPath.GCoinBuyPanel);
+        Assert.Equal(new[] { "2", "10", "5000" }, new[] { coins.m_BuyCount.text, coins.m_Cost.text, coins.m_GCoin.text });
+        TestGame.Click(coins.m_BuyBtn);
+        BuyGCoinConfirmPanel confirm = Economy.Opened<BuyGCoinConfirmPanel>(UIPath.GCoinBuyConfirmPanel);
+        Assert.Equal("10", confirm.transform.Find("root/NeedMoney").GetComponent<UILabel>().text);
+        Economy.Click(confirm, "root/OKBtn");
+        TestGame.RunUntil(() => coins.m_BuyCount.text == "1", "the game-coin buy counted");
+        TestGame.Click(coins.m_CloseBtn);
+        Economy.Closed(UIPath.GCoinBuyPanel);
+        Economy.CloseStore(store);
     }
 
     // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (ACSCDKeyReq);
@@ -58,28 +81,36 @@ public class ItemJobTests
         Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
     }
 
-    // Job 37: with the style panel open, an owned jacket clicked in its bag list (the row's
-    // Action_ClickedBagItem) is tried on (and the outfit sent to the server for grading); undo (the proxy's
-    // RevertBack) takes it off again, back to the panel's starting outfit. The panel's close
-    // (Action_Exit) ends the try-on.
+    // Job 37: the arena's fitting room (the world map's amusement centre, its arena) opens the
+    // style panel; an owned jacket clicked in its bag list is tried on and graded (the server's
+    // grade shows in the quick attributes); the undo button takes it off again. The top bar's
+    // back button ends the try-on.
     [Fact]
-    public void TriedOnJacketIsTakenOffByUndo()
+    public void TriedOnJacketIsGradedAndTakenOffByUndo()
     {
         TestGame.LogIn();
+        int top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201 : 10101;
         uint now = (uint)Singleton<TimeManager>.instance.GetServerSeconds();
-        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900301, nItemID = 10101, nQuantity = 86400, nOwnTick = now } } });
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900301, nItemID = top, nQuantity = 86400, nOwnTick = now } } });
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900301) != null, "the jacket in the bag");
-        AvatarStyleProxy style = Singleton<AvatarStyleProxy>.instance;
-        style.ShowAvatarStylePanel();
-        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) != null, "the style panel");
-        AvatarStylePanel panel = TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel);
-        PlayerLoop.RunFrame();   // the panel's Start lays out its widgets
+        TestGame.Server.AddToAnswers<PDBGradeAvatarResp>(resp => resp.stAvatarInfo.nScore = 88);
 
-        style.ClickedItem(new System.Collections.Hashtable { { "index", 0 }, { "insId", 900301UL } });
-        Assert.True(ItemProxy.instance.tryAvatars.ContainsKey(900301));
-        style.RevertBack();
-        Assert.Empty(ItemProxy.instance.tryAvatars);
-        panel.Close();
-        TestGame.RunUntil(() => TestGame.Panel<AvatarStylePanel>(UIPath.AvatarStylePanel) == null, "the style panel closed");
+        Economy.Map();
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.Amusement);
+        Economy.Click(Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel), "ArenaBtn");
+        Economy.Click(Economy.Opened<ArenaPanel>(UIPath.ArenaPanel), "FittingRoomBtn");
+        AvatarStylePanel style = Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        Func<ItemItem> jacket = () => style.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900301);
+        TestGame.Click(jacket().root);
+        Assert.True(jacket().onxx.gameObject.activeSelf);
+        TestGame.RunUntil(() => style.QuickAttr().m_Score.text.EndsWith(":88"), "the grade shown");
+
+        TestGame.Click(style.m_Revert);
+        Assert.False(jacket().onxx.gameObject.activeSelf);
+        Economy.Back(style);
+        Economy.Closed(UIPath.AvatarStylePanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.ArenaPanel);
+        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.AmusementCenterPanel);
     }
 }
