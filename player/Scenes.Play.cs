@@ -233,15 +233,11 @@ public static partial class Scenes
         string folder = ("assets/customassets/" + AudioManager.MusicPath).ToLower();
         string shipped = Path.Combine(Application.streamingAssetsPath, "Android/customassets", folder);
         string[] files = Directory.Exists(shipped) ? Directory.GetFiles(shipped, "*.ab") : new string[0];
-        string[] bundles = new string[files.Length];
-        for (int i = 0; i < files.Length; i++)
+        foreach (string file in files)
         {
-            string song = Path.GetFileNameWithoutExtension(files[i]);
-            bundles[i] = folder + song + ".ab";
-            s_packageFiles.Add(new VersionFileData { file = "customassets/" + bundles[i], fileLocalType = FileLocationType.Persistent });
-            PlayerLoop.RegisterAsset(song + ".ab/" + song, () => SilentClip(song));
+            string song = Path.GetFileNameWithoutExtension(file);
+            CustomAsset(folder + song + ".ab", song, () => SilentClip(song));
         }
-        PlayerLoop.RegisterAsset("customassets/AssetBundleManifest", () => new AssetBundleManifest(bundles));
     }
 
     static AudioClip SilentClip(string fileName)

@@ -7,6 +7,8 @@ public static partial class Scenes
 {
     static void RegisterSharedPanels()
     {
+        // The buttons' touch sound (UIManager.LoadDefaultSound), blank.
+        CustomAsset("assets/customassets/sound/effect/touch.ab", "touch", () => AudioClip.Create("touch", 4410, 1, 44100, false));
         // The toast: its label template and the purchase effect's sprite.
         LayOut<MessagePanel>(go =>
         {

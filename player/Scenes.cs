@@ -89,6 +89,17 @@ public static partial class Scenes
 
     // The placeholder bundles the package installs beside those (the area parts add them).
     static readonly List<VersionFileData> s_packageFiles = new List<VersionFileData>();
+    // The custom assets' bundles (each shipped empty under StreamingAssets/Android/customassets and
+    // copied to the data folder with the package), which their manifest lists.
+    static readonly List<string> s_customBundles = new List<string>();
+
+    // The custom-assets bundle (its path under customassets, lower case) holds asset, made by build.
+    static void CustomAsset(string bundle, string asset, Func<UnityEngine.Object> build)
+    {
+        s_customBundles.Add(bundle);
+        s_packageFiles.Add(new VersionFileData { file = "customassets/" + bundle, fileLocalType = FileLocationType.Persistent });
+        PlayerLoop.RegisterAsset(Path.GetFileName(bundle) + "/" + asset, build);
+    }
 
     // Where a prefab's file name is not the name of the class its code gets from it.
     static readonly Dictionary<string, Type> s_panelClasses = new Dictionary<string, Type>();
@@ -129,6 +140,7 @@ public static partial class Scenes
         RegisterSocialPanels();
         RegisterEconomyPanels();
         RegisterProgressPanels();
+        PlayerLoop.RegisterAsset("customassets/AssetBundleManifest", () => new AssetBundleManifest(s_customBundles.ToArray()));
     }
 
     static Type PanelClass(string path)
