@@ -1,5 +1,6 @@
-// The start's part of Unity's assets: the prefabs of the log-in screen, the channels, the hall and
-// the rooms (a part of Scenes).
+// The start's part of Unity's assets: the prefabs of the log-in screen, the channels, the hall, the
+// rooms (normal, leisure and wedding, their settings, head texts and invite lists) and the palace, and
+// the leisure room's placeholder scene (a part of Scenes).
 using UnityEngine;
 
 public static partial class Scenes
