@@ -1,5 +1,6 @@
-// The start's part of Unity's assets: the prefabs of the log-in screen, the channels, the hall and
-// the rooms (a part of Scenes).
+// The start's part of Unity's assets: the prefabs of the log-in screen, the channels, the hall, the
+// rooms (normal, leisure and wedding, their settings, head texts and invite lists) and the palace, and
+// the leisure room's placeholder scene (a part of Scenes).
 using UnityEngine;
 
 public static partial class Scenes
@@ -115,6 +116,99 @@ public static partial class Scenes
             OnClick(go, "CloseBtn", go.GetComponent<WaitringRoomChangePanel>(), "Close");
         });
         LayOut<ModifyRoomInfoPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<ModifyRoomInfoPanel>(), "Close"));
+        // The leisure room: its player rows and its close button.
+        LayOut<LeisureWaitingRoomPanel>(go =>
+        {
+            RoomRows(go.GetComponent<LeisureWaitingRoomPanel>().playerWrap.gameObject, 4);
+            OnClick(go, "CloseBtn", go.GetComponent<LeisureWaitingRoomPanel>(), "Close");
+        });
+        // The wedding room: the couple's and guests' four rows (each shown or blank, with its invite
+        // button), the observers' rows, the gift list's rows and the place a giver's gifts show, the
+        // giver's gift rows, the music box, the start button's label and the close button.
+        LayOut<WeddingWaitingRoomPanel>(go =>
+        {
+            WeddingWaitingRoomPanel room = go.GetComponent<WeddingWaitingRoomPanel>();
+            RoomRows(room.playerWrap.gameObject, 4);
+            for (int i = 0; i < 4; i++)
+            {
+                Child(room.playerWrap.gameObject, "Row" + i + "/showDisplay");
+                Child(room.playerWrap.gameObject, "Row" + i + "/blankDisplay");
+                Add<UILabel>(room.playerWrap.gameObject, "Row" + i + "/AddBtn/Label");
+                Add<UIButton>(room.playerWrap.gameObject, "Row" + i + "/AddBtn");
+                Add<UILabel>(room.giftWrap.gameObject, "Row" + i + "/NameLabel", "Row" + i + "/cashLabel");
+                Add<UITexture>(room.giftWrap.gameObject, "Row" + i + "/PhotoIcon");
+                Child(room.giftWrap.gameObject, "Row" + i + "/detailBtn");
+                Add<UILabel>(room.roleGiftList.gameObject, "Row" + i + "/ItemName", "Row" + i + "/ItemCount");
+                Add<UITexture>(room.roleGiftList.gameObject, "Row" + i + "/ItemIcon");
+                Add<UISprite>(room.roleGiftList.gameObject, "Row" + i + "/bg");
+            }
+            Child(room.giftWrap.gameObject, "detailPos");
+            RoomRows(room.obersverWrap.gameObject, 4);
+            Add<MusicBoxPanel>(go, "MusicBox");
+            Add<UILabel>(go, "StartBtn/Label");
+            OnClick(go, "CloseBtn", room, "Close");
+        });
+        // The ceremony's quick messages: their row template.
+        LayOut<WeddingPanel>(go => Add<UILabel>(go, "QuickBarrageList/item/Label"));
+        // The invite list and the help request's list: the player row template (tick, answer,
+        // level, name, gender, photo, state) copied into the grid that the list wraps, their buttons;
+        // the invite list's tabs.
+        LayOut<InviteFriends>(go =>
+        {
+            InviteList(go, "m_activesList");
+            Add<SimpleToggle>(go, "panel/tab");
+            Child(go, "panel/tab/freeplayer");
+            Child(go, "panel/tab/myfriend");
+            Child(go, "panel/tab/mydance");
+            Child(go, "panel/tab/mylover");
+            Child(go, "panel/bg/btnSelect");
+            Child(go, "panel/bg/btnRand");
+        });
+        LayOut<InviteForAsk>(go =>
+        {
+            InviteList(go, "m_activesList");
+            Add<UIButton>(go, "btnCanel");
+        });
+        // The palace's close button.
+        LayOut<PalacePanel>(go => OnClick(go, "CloseBtn", go.GetComponent<PalacePanel>(), "Close"));
+        // The rooms' head texts: the shared row, with the player's state in its host (or couple),
+        // ready and other colours, and the guild's name.
+        LayOut<RoomHeadTextPanel>(RoomHeadText);
+        LayOut<WeddingRoomHeadTextPanel>(RoomHeadText);
+        RegisterLeisureScene();
+    }
+
+    static void InviteList(GameObject go, string list)
+    {
+        GameObject item = Child(go, "panel/Scroll View/item");
+        Add<UIToggle>(item, "cb");
+        Add<UILabel>(item, "ask", "level", "name", "state");
+        Add<UISprite>(item, "sex");
+        Add<UITexture>(item, "Texture");
+        Place(go, list, "panel/Scroll View/Grid");
+        Add<UIButton>(go, "panel/bg/btnStart");
+        Child(go, "panel/bg/btnclose");
+    }
+
+    static void RoomHeadText(GameObject go)
+    {
+        s_layOuts[typeof(HeadTextPanel)](go);
+        GameObject row = go.GetComponent<HeadTextPanel>().HeadTextTemp;
+        Add<UILabel>(row, "StateLabel").gameObject.AddComponent<ColorStorage>().colors = new[] { Color.yellow, Color.green, Color.white };
+        Add<UILabel>(row, "GuildLabel");
+    }
+
+    // The leisure room's scene (scene 201 of the scene table), in its bundle (shipped empty: the
+    // stand-in's bundle holds this prefab): a blank placeholder whose A* grid the players walk on.
+    static void RegisterLeisureScene()
+    {
+        s_packageFiles.Add(new VersionFileData { file = "scene/scene201.ab", fileLocalType = FileLocationType.StreamingAssets });
+        PlayerLoop.RegisterPrefab("scene201.ab/scene201", () =>
+        {
+            GameObject root = new GameObject("scene201");
+            Add<AstarPath>(root, "AStar");
+            return root;
+        });
     }
 
     // A room's player rows: name, level, photo, the state with its host, ready and busy colours,

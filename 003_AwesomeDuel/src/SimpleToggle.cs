@@ -1,10 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// A row of tab buttons (the object's children, in order) of which one is selected: a click on
-/// button i selects it and hands it to the Init callback; ToggleButton(i) only shows i selected
-/// (its callers report the choice themselves, and a callback may call it back). onPrevToggleEvent
-/// may refuse a click; while m_bSelectable is false a click goes to onToggleDisableEvent instead.
+/// A row of tab buttons (the object's children, in order) of which one is selected. A click on
+/// button i selects it and hands it to the Init callback; onPrevToggleEvent may refuse the change;
+/// while m_bSelectable is false a click goes to onToggleDisableEvent instead. ToggleButton(i) shows
+/// button i selected, as the owner's code sets it, without calling back.
 /// </summary>
 public class SimpleToggle : MonoBehaviour
 {
@@ -24,11 +24,11 @@ public class SimpleToggle : MonoBehaviour
         for (int i = 0; i < transform.childCount; ++i)
         {
             int index = i;
-            UIEventListener.Get(transform.GetChild(i).gameObject).onClick = delegate(GameObject go) { Click(index); };
+            UIEventListener.Get(transform.GetChild(i).gameObject).onClick = delegate(GameObject go) { Clicked(index); };
         }
     }
 
-    void Click(int index)
+    void Clicked(int index)
     {
         GameObject go = transform.GetChild(index).gameObject;
         if (!m_bSelectable)

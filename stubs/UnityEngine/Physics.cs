@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: Physics and colliders. There is no physics world here: colliders and
-// rigidbodies keep their settings; a ray cast hits the enabled box colliders of active objects on the
-// mask's layers (the nearest within the distance), other casts hit nothing.
+// rigidbodies keep their settings; a ray or line cast hits the enabled box colliders of the active
+// objects on the mask's layers (the nearest within the distance).
 namespace UnityEngine
 {
     public struct Ray
@@ -25,56 +25,56 @@ namespace UnityEngine
 
     public static class Physics
     {
+        public const int DefaultRaycastLayers = ~(1 << 2);
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, -1); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, -1); }
-        public static bool Raycast(Ray ray, float maxDistance) { return Raycast(ray, out _, maxDistance, -1); }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return Raycast(ray, out _, maxDistance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(new Ray(origin, direction), out _, float.PositiveInfinity, -1); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Raycast(new Ray(origin, direction), out _, maxDistance, -1); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out _, maxDistance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, -1); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Cast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Cast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(ray, out hitInfo, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, float maxDistance) { return Cast(ray, out _, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return Cast(ray, out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction) { return Cast(new Ray(origin, direction), out _, float.PositiveInfinity, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Cast(new Ray(origin, direction), out _, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return Cast(new Ray(origin, direction), out _, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Cast(new Ray(origin, direction), out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end) { return Linecast(start, end, out _, DefaultRaycastLayers); }
+        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return Linecast(start, end, out _, layerMask); }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { return Linecast(start, end, out hitInfo, DefaultRaycastLayers); }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { return Cast(new Ray(start, end - start), out hitInfo, (end - start).magnitude, layerMask); }
 
-        // The nearest box the ray enters within maxDistance: the ray is taken into each box's own
-        // space and clipped against the box's slabs there.
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        // The nearest enabled box collider of an active object on the mask's layers that the ray
+        // enters within maxDistance (the box in its object's space: its center and size, scaled and turned).
+        static bool Cast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default(RaycastHit);
-            float best = maxDistance;
-            foreach (Object o in PlayerLoop.FindObjects(typeof(BoxCollider)))
+            bool hit = false;
+            foreach (BoxCollider box in Object.FindObjectsOfType<BoxCollider>())
             {
-                BoxCollider box = (BoxCollider)o;
-                if (!box.enabled || box.gameObject.m_asset || !box.gameObject.activeInHierarchy || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
+                if (!box.enabled || box.gameObject.m_asset || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
                 Transform t = box.transform;
-                Vector3 from = t.InverseTransformPoint(ray.origin) - box.center;
-                Vector3 dir = t.InverseTransformPoint(ray.origin + ray.direction) - box.center - from;
-                float enter = 0f, exit = float.PositiveInfinity;
-                for (int axis = 0; axis < 3 && enter <= exit; axis++)
+                Vector3 o = t.InverseTransformPoint(ray.origin) - box.center;
+                Vector3 d = Quaternion.Inverse(t.rotation) * ray.direction;
+                Vector3 s = t.lossyScale;
+                d = new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
+                float near = 0f, far = maxDistance;
+                for (int i = 0; i < 3 && near <= far; i++)
                 {
-                    float half = box.size[axis] * 0.5f;
-                    if (dir[axis] == 0f)
+                    float half = box.size[i] * 0.5f;
+                    if (Mathf.Abs(d[i]) < 1e-9f)
                     {
-                        if (Mathf.Abs(from[axis]) > half) exit = -1f;
+                        if (Mathf.Abs(o[i]) > half) near = float.PositiveInfinity;
                         continue;
                     }
-                    float a = (-half - from[axis]) / dir[axis], b = (half - from[axis]) / dir[axis];
-                    enter = Mathf.Max(enter, Mathf.Min(a, b));
-                    exit = Mathf.Min(exit, Mathf.Max(a, b));
+                    float a = (-half - o[i]) / d[i], b = (half - o[i]) / d[i];
+                    near = Mathf.Max(near, Mathf.Min(a, b));
+                    far = Mathf.Min(far, Mathf.Max(a, b));
                 }
-                if (enter > exit) continue;
-                Vector3 point = t.TransformPoint(box.center + from + dir * enter);
-                float distance = (point - ray.origin).magnitude;
-                if (distance > best) continue;
-                best = distance;
-                hitInfo = new RaycastHit { collider = box, point = point, distance = distance };
+                if (near > far || (hit && near >= hitInfo.distance)) continue;
+                hit = true;
+                hitInfo = new RaycastHit { collider = box, distance = near, point = ray.origin + ray.direction * near };
             }
-            return hitInfo.collider != null;
+            return hit;
         }
-        public static bool Linecast(Vector3 start, Vector3 end) { return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { hitInfo = default(RaycastHit); return false; }
     }
 
     public class Collider : Component
