@@ -266,18 +266,7 @@ public static partial class Scenes
                 Child(row, "btn");
             }
         });
-        LayOut<GiftInfoPanel>(go =>
-        {
-            Add<UIButton>(go, "root/Close", "root/GetBtn");
-            Add<UILabel>(go, "root/Desc");
-            Add<UITable>(go, "root/GameObject");
-            for (int i = 0; i < 4; i++)
-            {
-                Add<UILabel>(go, "root/GameObject/GameObject_" + i + "/Label");
-                Add<UITexture>(go, "root/GameObject/GameObject_" + i + "/Texture");
-                Add<UISprite>(go, "root/GameObject/GameObject_" + i + "/Sprite");
-            }
-        });
+        LayOut<GiftInfoPanel>(go => PrizeBox(go, "root/GameObject"));
         LayOut<WishingStarpanel>(go =>
         {
             for (int i = 0; i < 15; i++)
@@ -437,15 +426,8 @@ public static partial class Scenes
         PanelClass<DailyActiveConfirmPanel>(UIPath.DailyActiveConfirmPanel);
         LayOut<DailyActiveConfirmPanel>(go =>
         {
-            Add<UIButton>(go, "root/Close", "root/GetBtn");
-            Add<UILabel>(go, "root/Desc", "root/Label");
-            Add<UITable>(go, "root/tabel");
-            for (int i = 0; i < 4; i++)
-            {
-                Add<UILabel>(go, "root/tabel/GameObject_" + i + "/Label");
-                Add<UITexture>(go, "root/tabel/GameObject_" + i + "/Texture");
-                Add<UISprite>(go, "root/tabel/GameObject_" + i + "/Sprite");
-            }
+            PrizeBox(go, "root/tabel");
+            Add<UILabel>(go, "root/Label");
         });
         // The lucky draw: the coin and premium draws' item counts, their previews, the count-down
         // labels each in its own box, and the close button.
@@ -584,6 +566,21 @@ public static partial class Scenes
             Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
         }
         return row;
+    }
+
+    // A prize box: its close and get buttons, its text and four prize cells (count, icon, rarity)
+    // "GameObject_N" in the table at path.
+    static void PrizeBox(GameObject go, string table)
+    {
+        Add<UIButton>(go, "root/Close", "root/GetBtn");
+        Add<UILabel>(go, "root/Desc");
+        Add<UITable>(go, table);
+        for (int i = 0; i < 4; i++)
+        {
+            Add<UILabel>(go, table + "/GameObject_" + i + "/Label");
+            Add<UITexture>(go, table + "/GameObject_" + i + "/Texture");
+            Add<UISprite>(go, table + "/GameObject_" + i + "/Sprite");
+        }
     }
 
     // count activity rows "0".. under the list at path.

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -118,11 +119,12 @@ public static class Economy
             && Singleton<ActProxy>.instance.GetActivityInfo(fetched).State == activities[0].state, "the activity list fetched");
     }
 
-    // The buy-success effects the toast panel plays, one a bought answer.
-    public static int BuyEffects()
+    // The buys the server answers from now on.
+    public static Func<int> Buys()
     {
-        MessagePanel toast = TestGame.Panel<MessagePanel>(UIPath.MessagePanel);
-        return toast == null ? 0 : toast.table.GetComponentsInChildren<Transform>().Count(t => t.parent == toast.table.transform);
+        int buys = 0;
+        TestGame.Server.AddToAnswers<PDBBuyResp>(resp => Interlocked.Increment(ref buys));
+        return () => Volatile.Read(ref buys);
     }
 }
 
@@ -143,23 +145,23 @@ public class ShopJobTests
     }
 
     // Job 34: the item tab's gift box (30 money) is refused with 10 money (the recharge prompt,
-    // cancelled) and bought with 100 once the spend is confirmed: the tips close and the buy
-    // effect plays.
+    // cancelled, nothing sent) and bought with 100 once the spend is confirmed: the server answers
+    // the buy and the answer closes the tips.
     [Fact]
     public void StoreGoodsIsRefusedWithTooLittleMoneyAndBoughtWithEnough()
     {
         Economy.SetAsset(AssetType.ASSET_MONEY, 10);
         StorePanel store = Economy.OpenStore(StoreGroupType.Item);
-        int effects = Economy.BuyEffects();
+        Func<int> buys = Economy.Buys();
         Buy(store, "Gift box");
         Assert.Equal(StringTableReader.instance.GetItem("ShowRechangePaneldesc"), Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
         Economy.AnswerBox("CancleBtn");
-        Assert.Equal(effects, Economy.BuyEffects());
+        Assert.Equal(0, buys());
 
         Economy.SetAsset(AssetType.ASSET_MONEY, 100);
         Economy.Click(TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
         Economy.AnswerBox("OKBtn");
-        TestGame.RunUntil(() => Economy.BuyEffects() > effects, "the buy-success effect");
+        TestGame.RunUntil(() => buys() == 1, "the buy answered");
         Economy.Closed(UIPath.ItemTipsPanel);
         Economy.CloseStore(store);
     }
@@ -309,10 +311,10 @@ public class ShopJobTests
     {
         Economy.SetAsset(AssetType.ASSETTYPE_GCOIN, 500);
         StorePanel store = Economy.OpenStore(StoreGroupType.Item);
-        int effects = Economy.BuyEffects();
+        Func<int> buys = Economy.Buys();
         TestGame.Click(store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => row.moneyValue1.text == "100").buy.gameObject);
         Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
-        TestGame.RunUntil(() => Economy.BuyEffects() > effects, "the buy-success effect");
+        TestGame.RunUntil(() => buys() == 1, "the buy answered");
         Economy.Closed(UIPath.ItemTipsPanel);
         Economy.CloseStore(store);
     }
