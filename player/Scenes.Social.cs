@@ -313,6 +313,38 @@ public static partial class Scenes
             Child(go, "btnRefresh");
             Child(go, "giveup");
         });
+        // Asking for help (the guild and lover tasks' invite): the row template (check box, its
+        // answer, level, name, gender, photo, state), the wrap on the scroll view's grid that the
+        // rows are copied into, the tabs (free players, friends, dancers, lover) and the buttons.
+        LayOut<InviteFriends>(go =>
+        {
+            InviteFriends panel = go.GetComponent<InviteFriends>();
+            Add<UIScrollView>(go, "panel/Scroll View").gameObject.AddComponent<UIPanel>();
+            Place(go, "m_activesList", "panel/Scroll View/Grid");
+            GameObject item = Child(go, "panel/Scroll View/item");
+            Add<UIToggle>(item, "cb");
+            Add<UILabel>(item, "ask", "level", "name", "state");
+            Add<UISprite>(item, "sex");
+            Add<UITexture>(item, "Texture");
+            Tabs(go, "panel/tab", "freeplayer", "myfriend", "mydance", "mylover");
+            foreach (string button in new[] { "btnSelect", "btnRand", "btnStart", "btnclose" })
+                Child(go, "panel/bg/" + button);
+        });
+        // The lover task: its close button, the buttons' labels (refresh, complete with its price,
+        // go to), the two prizes' icons and counts, the 3D view of the player.
+        LayOut<LoverTaskPanel>(go =>
+        {
+            LoverTaskPanel panel = go.GetComponent<LoverTaskPanel>();
+            Child(go, "bg/btnclose");
+            Add<UILabel>(panel.btnRefresh, "Label");
+            Add<UILabel>(panel.bnComplete, "Label", "Texture/Label");
+            Add<UILabel>(panel.btnGoto, "Label");
+            for (int i = 0; i < 2; i++) Add<UILabel>(panel.info, "icon" + i + "/Label");
+            Add<UITexture>(panel.info, "icon0", "icon1");
+            Move(go, panel.m_Show3D.transform, "AvatarShow/Root");
+            panel.m_Show3D.gameObject.AddComponent<BoxCollider>();
+            Child(go, "TipPos");
+        });
     }
 
     // A select list's row template, hidden (the list copies it under its grid).

@@ -168,25 +168,9 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
             return;
         }
 
-        ChatType type = GetItemChatType(itemvo.itemId);
-        // U-type messages use the center broadcast request; every other type uses the regular
-        // broadcast request.
-        if (type == ChatType.U)
-        {
-            CHSCenterBroadCastChatReq req = new CHSCenterBroadCastChatReq();
-            req.broadType = ChatManager.instance.GetItemChatType(itemvo.itemId);
-            req.roleID = MyRoleId;
-            req.isUseCard = 1;
-            req.speakerCardID = (int)itemvo.itemId;
-        }
-        else
-        {
-            CHSBroadCastChatReq req = new CHSBroadCastChatReq();
-            req.broadType = ChatManager.instance.GetItemChatType(itemvo.itemId);
-            req.roleID = MyRoleId;
-            req.isUseCard = 1;
-            req.speakerCardID = (int)itemvo.itemId;
-        }
+        // The record goes out as the chat sends a voice horn: uploaded, then broadcast with its
+        // file id and length on the card's channel.
+        SingletonMonoBehaviour<ChatManager>.instance.SendChatMessageToServer(records, len, ChatManager.instance.GetItemChatType(itemvo.itemId));
     }
 
     /// <summary>

@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// A widget showing BBCode rich text (labels, sprites, textures, links) laid out by RichTextFormat
 /// into its content tree. ApplyString and ApplyContentInfo add a box at the end (back) or the start;
 /// with storageText the added text is kept in text. Draw sizes the widget to its content. The
-/// scroll calls move the scroll view it sits in; OnURLClickAction is for the url of a clicked link.
+/// scroll calls move the scroll view it sits in; a click on a link's place (a child of "links",
+/// named by its url) hands its url to OnURLClickAction.
 /// </summary>
 public class UIRichTextAdvanced : UIWidget
 {
@@ -90,7 +92,7 @@ public class UIRichTextAdvanced : UIWidget
         Draw();
     }
 
-    /// <summary>Sizes the widget (and its background) to the laid-out content.</summary>
+    /// <summary>Sizes the widget (and its background) to the laid-out content, and places its links.</summary>
     public void Draw()
     {
         if (overflowMethod == RichTextFormat.Overflow.ResizeFreely) width = Mathf.Max(1, content.borderWidth);
@@ -100,7 +102,63 @@ public class UIRichTextAdvanced : UIWidget
             bg.width = width;
             bg.height = height;
         }
+        DrawLinks();
         MarkAsChanged();
+    }
+
+    /// <summary>
+    /// Each link of the content has a clickable place under "links", named by its url, where the
+    /// link is laid out; a click on it hands the url to OnURLClickAction.
+    /// </summary>
+    void DrawLinks()
+    {
+        Dictionary<string, RichTextFormat.TextSymbolInfo> found = new Dictionary<string, RichTextFormat.TextSymbolInfo>();
+        Dictionary<string, Vector3> places = new Dictionary<string, Vector3>();
+        FindLinks(content, Vector3.zero, found, places);
+        Transform links = transform.Find("links");
+        if (links == null)
+        {
+            if (found.Count == 0) return;
+            links = NGUITools.AddChild(gameObject).transform;
+            links.name = "links";
+        }
+        for (int i = links.childCount - 1; i >= 0; --i)
+        {
+            Transform link = links.GetChild(i);
+            if (found.ContainsKey(link.name)) continue;
+            // Taken out at once: its object goes at the end of the frame.
+            link.SetParent(null, false);
+            NGUITools.Destroy(link.gameObject);
+        }
+        foreach (KeyValuePair<string, RichTextFormat.TextSymbolInfo> pair in found)
+        {
+            Transform link = links.Find(pair.Key);
+            if (link == null)
+            {
+                link = NGUITools.AddChild(links.gameObject).transform;
+                link.name = pair.Key;
+                string url = pair.Key;
+                UIEventListener.Get(link.gameObject).onClick = delegate { if (OnURLClickAction != null) OnURLClickAction(url); };
+            }
+            link.localPosition = places[pair.Key];
+            BoxCollider box = link.GetComponent<BoxCollider>() ?? link.gameObject.AddComponent<BoxCollider>();
+            box.size = new Vector3(pair.Value.borderWidth, pair.Value.borderHeight, 1f);
+        }
+    }
+
+    static void FindLinks(RichTextFormat.TextContentInfo box, Vector3 origin, Dictionary<string, RichTextFormat.TextSymbolInfo> found, Dictionary<string, Vector3> places)
+    {
+        foreach (RichTextFormat.TextLineInfo line in box.lines)
+            foreach (RichTextFormat.TextSymbolInfo symbol in line.symbols)
+            {
+                Vector3 at = origin + symbol.position;
+                if (!string.IsNullOrEmpty(symbol.url) && !found.ContainsKey(symbol.url))
+                {
+                    found[symbol.url] = symbol;
+                    places[symbol.url] = at;
+                }
+                if (symbol is RichTextFormat.TextContentInfo) FindLinks((RichTextFormat.TextContentInfo)symbol, at, found, places);
+            }
     }
 
     UIScrollView scrollView { get { return NGUITools.FindInParents<UIScrollView>(gameObject); } }

@@ -7,8 +7,10 @@
 //   GET /auth/<publisher>?uid=&token=&zoneid=&pfid=&openid= the account (the uid), a session key
 //       and the zone, for RoleManager.Login
 //   POST /chatrecord/upload                                 a voice-chat record (GAME_CHAT_RECORD_URL's
-//       default service): taken, and a new file id answered; the file is not kept
-// Plain: every account is let in; nothing is stored but what the game server holds.
+//       default service; the form's "file" part): kept, and its new file id answered
+//   GET /chatrecord/download/<id>                            the record kept under that id
+// Plain: every account is let in; nothing is stored but what the game server holds and the
+// records, in memory.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -23,6 +25,7 @@ public class Publisher
     int gamePort;
     int port;
     HttpListener listener = new HttpListener();
+    Dictionary<string, byte[]> records = new Dictionary<string, byte[]>();
 
     public Publisher(GameServer server, int zoneId, int gamePort)
     {
@@ -55,9 +58,9 @@ public class Publisher
             string first = path.Trim('/').Split('/')[0];
             object answer = Answer(first, context.Request);
             Console.WriteLine("http " + path + (answer == null ? " (not found)" : ""));
-            byte[] body = Encoding.UTF8.GetBytes(answer == null ? "" : JsonSerializer.Serialize(answer));
+            byte[] body = answer as byte[] ?? Encoding.UTF8.GetBytes(answer == null ? "" : JsonSerializer.Serialize(answer));
             context.Response.StatusCode = answer == null ? 404 : 200;
-            context.Response.ContentType = "application/json";
+            context.Response.ContentType = answer is byte[] ? "application/octet-stream" : "application/json";
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }
@@ -92,9 +95,55 @@ public class Publisher
                     { "time", (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() } };
             case "chatrecord":
                 if (request.HttpMethod == "POST" && request.Url.AbsolutePath.EndsWith("/upload"))
-                    return new Dictionary<string, object> { { "success", 0 }, { "msg", Guid.NewGuid().ToString("N") } };
+                {
+                    byte[] file = FormFile(request, "file");
+                    if (file == null)
+                        return new Dictionary<string, object> { { "success", 1 }, { "msg", "no file" } };
+                    string id = Guid.NewGuid().ToString("N");
+                    lock (records)
+                        records[id] = file;
+                    return new Dictionary<string, object> { { "success", 0 }, { "msg", id } };
+                }
+                string[] parts = request.Url.AbsolutePath.Trim('/').Split('/');
+                if (parts.Length == 3 && parts[1] == "download")
+                    lock (records)
+                        return records.TryGetValue(parts[2], out byte[] kept) ? kept : null;
                 break;
         }
         return null;
+    }
+
+    // The bytes of the multipart form's part named field, or null.
+    static byte[] FormFile(HttpListenerRequest request, string field)
+    {
+        string type = request.ContentType ?? "";
+        int at = type.IndexOf("boundary=");
+        if (at < 0) return null;
+        byte[] boundary = Encoding.UTF8.GetBytes("\r\n--" + type.Substring(at + 9).Trim('"'));
+        System.IO.MemoryStream body = new System.IO.MemoryStream();
+        request.InputStream.CopyTo(body);
+        byte[] data = body.ToArray();
+        byte[] name = Encoding.UTF8.GetBytes("name=\"" + field + "\"");
+        int head = IndexOf(data, name, 0);
+        if (head < 0) return null;
+        int start = IndexOf(data, Encoding.UTF8.GetBytes("\r\n\r\n"), head);
+        if (start < 0) return null;
+        start += 4;
+        int end = IndexOf(data, boundary, start);
+        if (end < 0) return null;
+        byte[] file = new byte[end - start];
+        Array.Copy(data, start, file, 0, file.Length);
+        return file;
+    }
+
+    static int IndexOf(byte[] data, byte[] what, int from)
+    {
+        for (int i = from; i <= data.Length - what.Length; i++)
+        {
+            int j = 0;
+            while (j < what.Length && data[i + j] == what[j]) j++;
+            if (j == what.Length) return i;
+        }
+        return -1;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: audio. AudioClip keeps its samples; AudioSource keeps its settings and
-// plays on the game clock for its clip's length (forever when it loops) without making a sound; there
-// is no microphone here.
+// plays on the game clock for its clip's length (forever when it loops) without making a sound; the
+// one microphone records silence.
 using System;
 
 namespace UnityEngine
@@ -66,14 +66,49 @@ namespace UnityEngine
         public void Pause() { m_startedAt = -1f; }
     }
 
+    /// <summary>
+    /// One recording device, "Microphone", which hears silence: Start gives a clip of lengthSec
+    /// seconds at frequency, whose position moves on with real time until End, or until the clip
+    /// is full when it does not loop.
+    /// </summary>
     public static class Microphone
     {
-        public static string[] devices { get { return new string[0]; } }
+        const string Device = "Microphone";
+        static AudioClip s_clip;
+        static bool s_loop;
+        static float s_startedAt;
+        static bool s_recording;
 
-        // No recording device: nothing starts, as in the engine when there is none.
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) { return false; }
-        public static int GetPosition(string deviceName) { return 0; }
+        public static string[] devices { get { return new[] { Device }; } }
+
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+        {
+            if (deviceName != null && deviceName != Device) return null;
+            s_clip = AudioClip.Create(Device, lengthSec * frequency, 1, frequency, false);
+            s_loop = loop;
+            s_startedAt = Time.realtimeSinceStartup;
+            s_recording = true;
+            return s_clip;
+        }
+
+        public static void End(string deviceName) { s_recording = false; }
+
+        public static bool IsRecording(string deviceName)
+        {
+            if (s_recording && !s_loop && Heard() >= s_clip.samples) s_recording = false;
+            return s_recording;
+        }
+
+        public static int GetPosition(string deviceName)
+        {
+            if (!IsRecording(deviceName)) return 0;
+            long heard = Heard();
+            return (int)(s_loop ? heard % Math.Max(1, s_clip.samples) : heard);
+        }
+
+        static long Heard()
+        {
+            return (long)((Time.realtimeSinceStartup - s_startedAt) * s_clip.frequency);
+        }
     }
 }

@@ -14,16 +14,30 @@ public class LoveJobTests
         TestGame.RunUntil(() => ItemProxy.instance.GetItemCountByItemID(itemId) == owned + 1, "item " + itemId + " in the bag");
     }
 
-    // A small-speaker message as the full-screen chat sends it on the horn channel: with a speaker
-    // card in the bag the broadcast goes out, and once the server has taken it, it is in the sent
-    // history.
+    // The chat panel's auto-horn button opens the auto horn; a message, a count of one and OK,
+    // confirmed, broadcast the message with a big-speaker card from the bag: the count left goes
+    // to 0 and the message (numbered) is in the chat's sent history; once the run is over (a big
+    // horn waits 1.5 s after a send), cancel closes the auto horn.
     [Fact]
-    public void PlayerBroadcastsOnTheSmallSpeakerWithACardInTheBag()
+    public void PlayerSendsAnAutoHornWithASpeakerCard()
     {
         TestGame.LogIn();
-        PutInBag((int)ChatManager.SmallSpeakerCardId, 900101);
-        Assert.True(ChatManager.instance.SendChatMessageToServer("dance tonight", RALSAVO.ChatType.ChatType_Small_Speaker_Task, SpeakerSourceType.Manual));
-        TestGame.RunUntil(() => ChatManager.instance.GetLastChatMessage() == "dance tonight", "the horn message in the sent history");
+        PutInBag((int)ChatManager.BigSpeakerCardId, 900101);
+        FullScreenChatPanel chat = SocialJobTests.OpenChat();
+        TestGame.Click(chat.AutoHornBtn.gameObject);
+        AutoHornPanel horn = SocialJobTests.Opened<AutoHornPanel>(UIPath.AutoHornPanel);
+        Assert.Equal("BigHorn", horn.chatTypeDropDownList.TextLabel.text);
+        Assert.Equal("1", horn.ItemCountLabel.text);
+        horn.chatInput.textInput.value = "party tonight";
+        horn.CountInput.value = "1";
+        TestGame.Click(horn.OkButton.gameObject);
+        TestGame.Click(SocialJobTests.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        TestGame.RunUntil(() => SocialJobTests.LastSent(chat) == "party tonight （1）", "the horn sent");
+        Assert.Equal("0", horn.CountInput.value);
+        TestGame.RunUntil(() => !ChatManager.instance.CurrentAutoHorn.isSending, "the auto horn's run over");
+        TestGame.Click(horn.CancleButton.gameObject);
+        SocialJobTests.Closed(UIPath.AutoHornPanel);
+        SocialJobTests.CloseChat();
     }
 
     // A bottle waits among the player's new bottles (the server's data); opening it (MarkAsSeen,

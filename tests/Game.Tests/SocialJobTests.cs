@@ -12,6 +12,7 @@ public class SocialJobTests
     public static GameObject OnMap(string name)
     {
         TestGame.RunUntil(() => TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel) != null, "the world map");
+        PlayerLoop.RunFrame();
         return GameUtils.FindGameObjectInChildrenByName(TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel).gameObject, name);
     }
 
@@ -23,7 +24,7 @@ public class SocialJobTests
     }
 
     // The chat panel, opened with the world map's chat button.
-    static FullScreenChatPanel OpenChat()
+    public static FullScreenChatPanel OpenChat()
     {
         if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null) CloseChat();
         TestGame.Click(OnMap("ChatBtn"));
@@ -34,7 +35,7 @@ public class SocialJobTests
     }
 
     // What the user typed last, as the last-message button puts it back in the input.
-    static string LastSent(FullScreenChatPanel chat)
+    public static string LastSent(FullScreenChatPanel chat)
     {
         TestGame.Click(chat.LastMessageBtn.gameObject);
         string last = chat.chatInput.textInput.value;
@@ -81,14 +82,14 @@ public class SocialJobTests
         CloseChat();
     }
 
-    static void CloseChat()
+    public static void CloseChat()
     {
         TestGame.Click(TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel).transform.Find("CloseBtn").gameObject);
         TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) == null, "the chat panel closed");
     }
 
     // The shown row of the private roles' strip that stands for roleId.
-    static Transform RowOf(UIWrapContentEx roles, long roleId)
+    public static Transform RowOf(UIWrapContentEx roles, long roleId)
     {
         foreach (Transform row in roles.transform)
             if (row.gameObject.activeSelf && UIEventListener.Get(row.gameObject).parameter is PrivateChatRoleVO vo && vo.roleId == roleId)
@@ -106,14 +107,14 @@ public class SocialJobTests
         }, "the toast " + text);
     }
 
-    static T Opened<T>(string path) where T : Component
+    public static T Opened<T>(string path) where T : Component
     {
         TestGame.RunUntil(() => TestGame.Panel<T>(path) != null, path);
         PlayerLoop.RunFrame();
         return TestGame.Panel<T>(path);
     }
 
-    static void Closed(string path)
+    public static void Closed(string path)
     {
         TestGame.RunUntil(() => !SingletonBehaviour<UIManager>.instance.IsPanelActive(path), path + " closed");
     }
@@ -209,14 +210,9 @@ public class SocialJobTests
         Closed(UIPath.MailPanel);
     }
 
-    // The guild building, for a player in no guild, opens the join panel with the server's
-    // guilds; their id searched keeps the one guild; joined, the guild panel shows it on its info
-    // tab with its members, and the member tab lists them; the member list's leave button, once
-    // confirmed, leaves it.
-    [Fact]
-    public void PlayerSearchesJoinsAndLeavesAGuildSeeingItsTabsAndMembers()
+    // The server's one guild, Stars, with two members (Cy and the player, once in it).
+    static void GuildOnTheServer()
     {
-        TestGame.LogIn();
         GuildInfo stars = new GuildInfo { guildID = 301, guildName = "Stars", guildLevel = 2, memberNum = 2, memContain = 30, masterName = "Cy", declaration = "Dance every day" };
         TestGame.Server.AddToAnswers<RLSGetGuildCountResp>(resp => resp.guildCount = 1);
         TestGame.Server.AddToAnswers<RLSGetGuildInfoListResp>(resp => resp.guildInfoList.Add(stars));
@@ -227,10 +223,46 @@ public class SocialJobTests
             foreach (long id in new long[] { 20022, SingletonMonoBehaviour<RoleManager>.instance.RoleId })
                 resp.memberInfoList.Add(new GuildMemberInfo { roleID = id, guildID = 301, totalWealth = (uint)id % 100, genInfo = new RoleGeneralInfo { stRolePublicInfo = new RolePublicInfo { nRoleID = id, nLevel = 5 } } });
         });
+    }
+
+    // The guild building's join panel, its guild list shown.
+    static JoinGuildPanel JoinPanel()
+    {
         TapBuilding(WorldMapView.BuildingType.Guild);
         JoinGuildPanel join = Opened<JoinGuildPanel>(UIPath.JoinGuildPanel);
+        TestGame.RunUntil(() => join.m_GuildList.transform.Find("0/name").GetComponent<UILabel>().text == "Stars", "the guild list");
+        return join;
+    }
+
+    // Joined the server's guild from the guild building: its panel.
+    public static GuildPanel JoinAGuild()
+    {
+        GuildOnTheServer();
+        TestGame.Click(JoinPanel().m_AutoJoin);
+        return Opened<GuildPanel>(UIPath.GuildPanel);
+    }
+
+    // The member list's leave button, confirmed: the guild panel closes, the player is in none.
+    public static void LeaveTheGuild(GuildPanel guild)
+    {
+        TestGame.Click(guild.transform.Find("root/page_tab/member").gameObject);
+        TestGame.Click(guild.memberList.m_Leave);
+        TestGame.Click(Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
+        Closed(UIPath.GuildPanel);
+        Assert.Null(Singleton<GuildProxy>.instance.myGuildInfo);
+        TestGame.Server.AddToAnswers<RLSGetRoleGuildInfoResp>(resp => { });
+    }
+
+    // The guild building, for a player in no guild, opens the join panel with the server's
+    // guilds; their id searched keeps the one guild; joined, the guild panel shows it on its info
+    // tab with its members, and the member tab lists them; then the player leaves it.
+    [Fact]
+    public void PlayerSearchesJoinsAndLeavesAGuildSeeingItsTabsAndMembers()
+    {
+        TestGame.LogIn();
+        GuildOnTheServer();
+        JoinGuildPanel join = JoinPanel();
         Transform row = join.m_GuildList.transform.Find("0");
-        TestGame.RunUntil(() => row.Find("name").GetComponent<UILabel>().text == "Stars", "the guild list");
         join.m_Input.text = "301";
         TestGame.Click(join.m_Search);
         TestGame.RunUntil(() => !join.m_GuildList.transform.Find("1").gameObject.activeSelf && row.Find("rank").GetComponent<UILabel>().text == "1", "the guild found");
@@ -248,11 +280,7 @@ public class SocialJobTests
         Assert.True(guild.memberList.gameObject.activeInHierarchy && !guild.infoPage.gameObject.activeSelf);
         Transform members = guild.memberList.m_MemberList.transform;
         TestGame.RunUntil(() => members.Find("1").gameObject.activeSelf && !members.Find("2").gameObject.activeSelf, "the member list");
-        TestGame.Click(guild.memberList.m_Leave);
-        TestGame.Click(Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
-        Closed(UIPath.GuildPanel);
-        Assert.Null(Singleton<GuildProxy>.instance.myGuildInfo);
-        TestGame.Server.AddToAnswers<RLSGetRoleGuildInfoResp>(resp => { });
+        LeaveTheGuild(guild);
     }
 
     // Create on the join-guild panel, a name and a motto, OK: the create panels close, the guild
@@ -272,9 +300,6 @@ public class SocialJobTests
         Assert.Null(TestGame.Panel<CreateGuildPanel>(UIPath.CreateGuildPanel));
         Assert.Null(TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel));
         TestGame.RunUntil(() => guild.infoPage.m_NameX.text == "Dancers", "the guild's info");
-        TestGame.Click(guild.transform.Find("root/page_tab/member").gameObject);
-        TestGame.Click(guild.memberList.m_Leave);
-        TestGame.Click(Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
-        Closed(UIPath.GuildPanel);
+        LeaveTheGuild(guild);
     }
 }

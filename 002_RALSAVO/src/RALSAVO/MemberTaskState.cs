@@ -6,11 +6,11 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoContract(Name=@"MemberTaskState", EnumPassthru=true)]
     public enum MemberTaskState
     {
+        [global::ProtoBuf.ProtoEnum(Name=@"MemberTaskState_Init", Value=0)]
+        MemberTaskState_Init = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"MemberTaskState_Taking", Value=1)]
         MemberTaskState_Taking = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"MemberTaskState_Init", Value=2)]
-        MemberTaskState_Init = 2,
-        [global::ProtoBuf.ProtoEnum(Name=@"MemberTaskState_Completing", Value=3)]
-        MemberTaskState_Completing = 3
+        [global::ProtoBuf.ProtoEnum(Name=@"MemberTaskState_Completing", Value=2)]
+        MemberTaskState_Completing = 2
     }
 }

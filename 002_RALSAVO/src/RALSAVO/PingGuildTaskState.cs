@@ -6,10 +6,10 @@ namespace RALSAVO
     [global::ProtoBuf.ProtoContract(Name=@"PingGuildTaskState", EnumPassthru=true)]
     public enum PingGuildTaskState
     {
-        [global::ProtoBuf.ProtoEnum(Name=@"PingGuildTaskStateComplete", Value=1)]
-        PingGuildTaskStateComplete = 1,
-        [global::ProtoBuf.ProtoEnum(Name=@"PingGuildTaskStateIn", Value=2)]
-        PingGuildTaskStateIn = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"PingGuildTaskStateIn", Value=1)]
+        PingGuildTaskStateIn = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"PingGuildTaskStateComplete", Value=2)]
+        PingGuildTaskStateComplete = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"PingGuildTaskStateOut", Value=3)]
         PingGuildTaskStateOut = 3
     }
