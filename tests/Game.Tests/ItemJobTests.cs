@@ -44,41 +44,135 @@ public class ItemJobTests
         Economy.CloseStore(store);
     }
 
-    // Job 41: a gift code typed in the CDKey page and confirmed goes to the server (ACSCDKeyReq);
-    // the answer's items show in the reward view and the page's input is cleared.
-    [Fact]
-    public void UsedGiftCodeShowsItsRewardsAndClearsTheInput()
+    // The world map's Activity button: the activity panel, open on its first activity's page.
+    static ActivityPanel OpenActivities()
     {
-        TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CdkGift_prefabName);
-        TestGame.RunUntil(() => TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName) != null, "the CDKey page");
-        CdkGift page = TestGame.Panel<CdkGift>(UIPath.CdkGift_prefabName);
-        page.m_Declaration.value = "GIFT2026";
-        TestGame.Click(page.m_OK);
-        TestGame.RunUntil(() => TestGame.Panel<RewardView>(UIPath.RewardView_prefabName) != null, "the reward view");
-        Assert.Equal("", page.m_Declaration.value);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(Economy.Map().menuObj, "ActivityBtn"));
+        return Economy.Opened<ActivityPanel>(UIPath.ActivityPanel);
     }
 
-    // Job 39: the activity list holds a gift activity (the server's data); fetching its prize, as
-    // the gift page's receive button does (ActGiftPanel.Action_Reveive), closes the activity and
-    // shows the prize from the activity table (ActConfig) in the reward view.
+    static void CloseActivities(ActivityPanel panel)
+    {
+        Economy.Click(panel, "CloseBtn");
+        Economy.Closed(UIPath.ActivityPanel);
+    }
+
+    // Job 41: with the gift-code activity open, the activity panel shows its page; a code typed
+    // there and confirmed goes to the server, whose answer's items show in the reward view, and
+    // the page's input is cleared.
     [Fact]
-    public void FetchedActivityPrizeClosesItAndShowsThePrize()
+    public void GiftCodeShowsItsRewardsAndClearsTheInput()
+    {
+        Economy.Activities((1001, ActivityState.created));
+        TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
+        ActivityPanel panel = OpenActivities();
+        CdkGift page = Economy.Opened<CdkGift>(UIPath.CdkGift_prefabName);
+        page.m_Declaration.value = "GIFT2026";
+        TestGame.Click(page.m_OK);
+        RewardView reward = Economy.Opened<RewardView>(UIPath.RewardView_prefabName);
+        Assert.Equal("", page.m_Declaration.value);
+        TestGame.RunUntil(() => reward.transform.Find("panel/bg/Sprite").GetComponent<BoxCollider>().enabled, "the rewards shown");
+        Economy.Click(reward, "panel/bg/Sprite");
+        Economy.Closed(UIPath.RewardView_prefabName);
+        CloseActivities(panel);
+    }
+
+    // Job 39: with the gift activity's prize ready, the activity panel (dated today) shows the
+    // gift's page with its row; the row's receive button fetches the prize, which shows in the
+    // reward view, and closes the activity.
+    [Fact]
+    public void ActivityPageFetchesItsPrize()
+    {
+        Economy.Activities((5001, ActivityState.Get));
+        ActivityPanel panel = OpenActivities();
+        Assert.Equal(DateTimeUtils.UnixTimestampToDateTime(Singleton<TimeManager>.instance.GetServerSeconds()).ToString("yyyy-MM-dd"), panel.m_Time.text);
+        ActGiftPanel page = Economy.Opened<ActGiftPanel>(UIPath.ActGiftPanelActive);
+        Transform row = page.m_activesList.transform.Find("0");
+        Assert.Equal("1", row.Find("Scroll View/Grid/0/num").GetComponent<UILabel>().text);
+        TestGame.Click(row.Find("receive").gameObject);
+        RewardGiftView reward = Economy.Opened<RewardGiftView>(UIPath.RewardGiftView);
+        Assert.Equal(ActivityState.AS_State_Close, Singleton<ActProxy>.instance.GetActivityInfo(5001).State);
+        Economy.Click(reward, "root/bg/Sprite");
+        Economy.Closed(UIPath.RewardGiftView);
+        CloseActivities(panel);
+    }
+
+    // Job 40: the sign-in button of the world map's welfare box opens the sign-in panel on the
+    // server's month; clicking today's day signs in, and the answer counts the day on the panel.
+    [Fact]
+    public void SigningInTodayCountsTheDayOnThePanel()
+    {
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(map.welfareToggle.gameObject);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "SignBtn"));
+        SignInPanel panel = Economy.Opened<SignInPanel>(UIPath.SignInPanel);
+        Assert.StartsWith("Signed in 0 days", panel.m_SignCount.text);
+        Transform today = panel.m_SignsList.transform.Find((DateTime.Now.Day - 1).ToString());
+        TestGame.Click(today.Find("icon").gameObject);
+        TestGame.RunUntil(() => panel.m_SignCount.text.StartsWith("Signed in 1 days"), "today counted as signed");
+        TestGame.Click(panel.close);
+        Economy.Closed(UIPath.SignInPanel);
+    }
+
+    // Job 40: with the daily points among the server's activities (30 points reached), the world
+    // map's daily button opens the task panel on its points tab, whose chests show the points
+    // they need; the first chest opens its prize's confirmation, whose get button fetches the
+    // prize into the reward view.
+    [Fact]
+    public void DailyPointsChestGivesItsPrize()
+    {
+        Economy.Activities((2201, ActivityState.ACT_CAN_TAKE), (2202, ActivityState.created), (2203, ActivityState.created),
+            (2204, ActivityState.created), (2101, ActivityState.ACT_TAKEN));
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "DailyActiveBtn"));
+        DailyActivePanel daily = Economy.Opened<DailyActivePanel>(UIPath.DailyActivePanel);
+        Transform chests = daily.transform.Find("rootdaily/treasures");
+        Assert.Equal(new[] { "30", "60", "90", "120" }, Enumerable.Range(0, 4).Select(i => chests.Find("treasure_" + i + "/NeedTxt").GetComponent<UILabel>().text));
+        TestGame.Click(chests.Find("treasure_0").gameObject);
+        DailyActiveConfirmPanel confirm = Economy.Opened<DailyActiveConfirmPanel>(UIPath.DailyActiveConfirmPanel);
+        Assert.Equal("Reach 30 points", confirm.transform.Find("root/Desc").GetComponent<UILabel>().text);
+        Economy.Click(confirm, "root/GetBtn");
+        RewardGiftView reward = Economy.Opened<RewardGiftView>(UIPath.RewardGiftView);
+        Economy.Click(reward, "root/bg/Sprite");
+        Economy.Closed(UIPath.RewardGiftView);
+        Economy.Click(daily, "closebtn");
+        Economy.Closed(UIPath.DailyActivePanel);
+    }
+
+    // Job 41: with the lucky draw open among the server's special activities (one free coin draw),
+    // the world map's lucky-draw building opens the draw; its coin draw button draws, and the
+    // prize the server answers shows in the reward view once the chest has opened.
+    [Fact]
+    public void LuckyDrawDrawsAPrize()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSGetActivityInfoResp>(resp =>
+        TestGame.Server.AddToAnswers<ACSGetSpecialActInfoResp>(resp =>
         {
-            resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)ActBigtype.EActivity, Type = 5 });
-            resp.arrActivityInfo.Add(new ActivityInfo { ID = 5001, BigType = (int)ActBigtype.EActivity, Type = 5, State = ActivityState.Complete });
+            foreach (SpecialActInfo info in resp.arrSpecialActInfo)
+                info.ifOpen = 1;
+            resp.arrSpecialActInfo.Find(info => info.actType == SpecialActType.Action_Pray_CoinRaffle_1_Free).freeTimes = 1;
         });
-        ActProxy acts = Singleton<ActProxy>.instance;
-        CoroutineProvider.instance.StartCoroutine(acts.GetActivityInfoReq());
-        TestGame.RunUntil(() => acts.GetActivityInfo(5001) != null, "the activity list");
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RewardGiftView);
-        CoroutineProvider.instance.StartCoroutine(acts.GetPrizeInfoReq(5001));
-        TestGame.RunUntil(() => TestGame.Panel<RewardGiftView>(UIPath.RewardGiftView) != null, "the reward view");
-        Assert.Equal(ActivityState.AS_State_Close, acts.GetActivityInfo(5001).State);
+        TestGame.Server.AddToAnswers<ACSSpecialActionResp>(resp => resp.stSpecialActInfo = new SpecialActInfo
+        {
+            actType = SpecialActType.Action_Pray_CoinRaffle_1_Free, ifOpen = 1, itemsToGet = { new ItemBase { nItemID = 30001, nQuantity = 1 } },
+        });
+        TestGame.Server.Push(new ACSReGetActNoti());
+        TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.Action_Pray_CoinRaffle_1_Free)?.ifOpen == 1, "the lucky draw open");
+
+        Economy.Map();
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.LuckyDraw);
+        LuckyDrawMng draw = Economy.Opened<LuckyDrawMng>(UIPath.LuckyDrawMng_prefabName);
+        TestGame.Click(draw.generone);
+        RewardView reward = Economy.Opened<RewardView>(UIPath.RewardView_prefabName);
+        TestGame.RunUntil(() => reward.transform.Find("panel/bg/Sprite").GetComponent<BoxCollider>().enabled, "the prize shown");
+        Assert.Contains("Gift box", reward.GetComponentsInChildren<UILabel>().Where(l => l.name == "name").Select(l => l.text));
+        Economy.Click(reward, "panel/bg/Sprite");
+        Economy.Closed(UIPath.RewardView_prefabName);
+        Economy.Click(draw, "CloseBtn");
+        Economy.Closed(UIPath.LuckyDrawMng_prefabName);
     }
 
     // Job 37: the arena's fitting room (the world map's amusement centre, its arena) opens the
