@@ -221,21 +221,20 @@ public static partial class Scenes
 
     // Each song's music bundle of the custom assets (customassets/assets/customassets/sound/music/
     // <file>.ab, copied from the package to the data folder) holds a silent clip as long as the
-    // song, and the custom assets' manifest lists them.
+    // song; the custom assets' manifest lists the custom bundles the package installs.
     static void RegisterSongClips()
     {
         string folder = ("assets/customassets/" + AudioManager.MusicPath).ToLower();
         string shipped = Path.Combine(Application.streamingAssetsPath, "Android/customassets", folder);
         string[] files = Directory.Exists(shipped) ? Directory.GetFiles(shipped, "*.ab") : new string[0];
-        string[] bundles = new string[files.Length];
         for (int i = 0; i < files.Length; i++)
         {
             string song = Path.GetFileNameWithoutExtension(files[i]);
-            bundles[i] = folder + song + ".ab";
-            s_packageFiles.Add(new VersionFileData { file = "customassets/" + bundles[i], fileLocalType = FileLocationType.Persistent });
+            s_packageFiles.Add(new VersionFileData { file = "customassets/" + folder + song + ".ab", fileLocalType = FileLocationType.Persistent });
             PlayerLoop.RegisterAsset(song + ".ab/" + song, () => SilentClip(song));
         }
-        PlayerLoop.RegisterAsset("customassets/AssetBundleManifest", () => new AssetBundleManifest(bundles));
+        PlayerLoop.RegisterAsset("customassets/AssetBundleManifest", () => new AssetBundleManifest(
+            s_packageFiles.FindAll(f => f.file.StartsWith("customassets/assets/")).ConvertAll(f => f.file.Substring("customassets/".Length)).ToArray()));
     }
 
     static AudioClip SilentClip(string fileName)

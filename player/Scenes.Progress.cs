@@ -6,6 +6,7 @@ public static partial class Scenes
 {
     static void RegisterProgressPanels()
     {
+        RegisterMissionLevels();
         // The rank panel: its player row template with the parts RankPanelItem finds by path.
         LayOut<RankPanel>(go =>
         {
@@ -115,7 +116,19 @@ public static partial class Scenes
                 panel.m_Treasures[i] = panel.m_TreasureRotation[i].gameObject;
                 panel.m_TreasureTags[i] = Child(go, "treasures/" + i + "/tag");
             }
-            Add<TopMenuTigger>(go, "TopMenu");
+            TopMenu(go, "TopMenu");
+        });
+        // The stage lobby: its stage row (StageItem: its parts, the slide-in tween on the row) and
+        // the top bar.
+        LayOut<MissionLobbyPanel>(go =>
+        {
+            TopMenu(go, "TopMenu");
+            MissionLobbyPanel panel = go.GetComponent<MissionLobbyPanel>();
+            StageItem row = panel.m_StageItemPrefab.AddComponent<StageItem>();
+            row.tweenPos = panel.m_StageItemPrefab.AddComponent<TweenPosition>();
+            row.tweenPlay = panel.m_StageItemPrefab.AddComponent<UIPlayTween>();
+            Row<StageItem>(panel.m_StageItemPrefab);
+            panel.m_StageItemPoolCount = 4;
         });
         // The level's challenge panel: its three NPC labels, the award template's rarity, icon and
         // count, and the friends' row template.
@@ -126,6 +139,13 @@ public static partial class Scenes
             Add<UISprite>(panel.m_AwardsPrefab, "rarity");
             Add<UITexture>(panel.m_AwardsPrefab, "icon");
             Add<UILabel>(panel.m_AwardsPrefab, "count");
+            // The sweep buttons' lock hints, each in the table of its button.
+            panel.m_Sweep.AddComponent<UITable>();
+            Move(go, panel.m_SweepLock, "m_Sweep/m_SweepLock");
+            panel.m_MultiSweep.AddComponent<UITable>();
+            Move(go, panel.m_MultiSweepLock, "m_MultiSweep/m_MultiSweepLock");
+            panel.m_AwardsPrefab.AddComponent<ItemTipsBridge>();
+            panel.m_AwardsPrefab.AddComponent<PartTipsBridge>();
             panel.m_AwardsPrefab.SetActive(false);
             Bind(panel.m_FriendsPrefab.AddComponent<FriendItem>());
             panel.m_FriendsPrefab.SetActive(false);
@@ -240,6 +260,39 @@ public static partial class Scenes
             Child(go, "bg/btnclose");
             go.GetComponent<GameSetNewPanel>().texture = new UITexture[0];
         });
+    }
+
+    // The stage maps MissionPanel loads (custom assets' UI/Mission/MissionLevel1..4, copied from the
+    // package to the data folder), blank placeholders: the level anchors "1".."10" a row apart, the
+    // level button template (its background, number, three stars, its pop-in tween), the line
+    // template joining two levels (its fade-in tween), the map's slide tween.
+    static void RegisterMissionLevels()
+    {
+        for (int n = 1; n <= 4; n++)
+        {
+            string name = "MissionLevel" + n;
+            string file = PathSetting.ConvertToAssetBundleName("assets/customassets/UI/Mission/" + name);
+            s_packageFiles.Add(new VersionFileData { file = "customassets/" + file, fileLocalType = FileLocationType.Persistent });
+            PlayerLoop.RegisterPrefab(System.IO.Path.GetFileName(file) + "/" + name, () =>
+            {
+                GameObject go = new GameObject(name);
+                MissionLevel map = go.AddComponent<MissionLevel>();
+                map.m_TweenPos = go.AddComponent<TweenPosition>();
+                map.m_TweenPlay = go.AddComponent<UIPlayTween>();
+                Bind(map);
+                for (int i = 1; i <= 10; i++) Child(map.m_LevelRoot, i.ToString()).transform.localPosition = new Vector3(i * 150, 0);
+                GameObject level = map.m_LevelPrefab;
+                level.AddComponent<TweenScale>();
+                level.AddComponent<UIPlayTween>();
+                Add<UISprite>(level, "bk", "1", "2", "3");
+                Add<UILabel>(level, "id");
+                level.SetActive(false);
+                map.m_LinePrefab.AddComponent<UISprite>();
+                map.m_LinePrefab.AddComponent<TweenAlpha>();
+                map.m_LinePrefab.AddComponent<UIPlayTween>();
+                return go;
+            });
+        }
     }
 
     // T on the child at path, with its own widget fields bound.
