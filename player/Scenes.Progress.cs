@@ -92,15 +92,21 @@ public static partial class Scenes
             Add<UITexture>(row, "photoBg/IconTexture");
             Add<UIButton>(row, "StartBtn");
         });
-        // The garden: the pot template (its PotItem's parts) and the places "2".."12" of the other
-        // pots, the seed template (its SeedItem's parts) and the places "2".."4" of the seed page.
+        // The garden: the pot template (its PotItem's parts, the pot itself its clicked root) and
+        // the places "2".."12" of the other pots, the seed template (its SeedItem's parts, the seed
+        // itself its clicked root) and the places "2".."4" of the seed page; the close button.
         LayOut<GardenPanel>(go =>
         {
             GardenPanel garden = go.GetComponent<GardenPanel>();
-            Bind(garden.m_FlowerPrefab.AddComponent<PotItem>());
+            PotItem pot = garden.m_FlowerPrefab.AddComponent<PotItem>();
+            pot.m_Root = pot.gameObject;
+            Bind(pot);
             for (int i = 2; i <= 12; i++) Child(garden.m_FlowerRoot, i.ToString());
-            Bind(garden.m_SeedPrefab.AddComponent<SeedItem>());
+            SeedItem seed = garden.m_SeedPrefab.AddComponent<SeedItem>();
+            seed.m_Root = seed.gameObject;
+            Bind(seed);
             for (int i = 2; i <= 4; i++) Child(garden.m_Grid, i.ToString());
+            OnClick(go, "CloseBtn", garden, "Close");
         });
         // The stage map: its three full-star chests (each with its tag and rotation) and the top bar.
         LayOut<MissionPanel>(go =>

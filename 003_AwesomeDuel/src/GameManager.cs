@@ -240,6 +240,7 @@ public class GameManager : SingletonBehaviour<GameManager>
         Singleton<GuildTaskPanelProxy>.instance.RegisterEvent();
         Singleton<MessengerBottleProxy>.instance.RegisterEvent();
         Singleton<QuestChainProxy>.instance.RegisterEvent();
+        Singleton<GardenProxy>.instance.RegisterEvent();
 
         Singleton<GuideProxy>.instance.RegisterEvent();
         DebugerLog.ErrorLogAction += ErrorActionHandler;
