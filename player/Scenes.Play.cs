@@ -227,7 +227,7 @@ public static partial class Scenes
 
     // Each song's music bundle of the custom assets (customassets/assets/customassets/sound/music/
     // <file>.ab, copied from the package to the data folder) holds a silent clip as long as the
-    // song, and the custom assets' manifest lists them.
+    // song; the custom assets' manifest lists the custom bundles the package installs.
     static void RegisterSongClips()
     {
         string folder = ("assets/customassets/" + AudioManager.MusicPath).ToLower();
