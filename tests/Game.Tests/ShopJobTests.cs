@@ -114,8 +114,9 @@ public static class Economy
             }
         });
         int fetched = activities[0].id;
+        ActivityInfo before = Singleton<ActProxy>.instance.GetActivityInfo(fetched);
         TestGame.Server.Push(new ACSReGetActNoti());
-        TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetActivityInfo(fetched) != null
+        TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetActivityInfo(fetched) != before
             && Singleton<ActProxy>.instance.GetActivityInfo(fetched).State == activities[0].state, "the activity list fetched");
     }
 
