@@ -45,7 +45,7 @@ public class ScreenConsole : MonoBehaviour
         }
         catch (Exception e)
         {
-            Console.WriteLine("> " + e.Message);
+            Console.WriteLine("> " + (e is ArgumentException ? e.Message : (e.InnerException ?? e).ToString()));
         }
     }
 
