@@ -144,7 +144,7 @@ public static partial class Scenes
             }
             Child(room.giftWrap.gameObject, "detailPos");
             RoomRows(room.obersverWrap.gameObject, 4);
-            Add<MusicBoxPanel>(go, "MusicBox");
+            MusicBox(go, "MusicBox");
             Add<UILabel>(go, "StartBtn/Label");
             OnClick(go, "CloseBtn", room, "Close");
         });

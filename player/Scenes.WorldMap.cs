@@ -63,7 +63,7 @@ public static partial class Scenes
     }
 
     // The left menu that the world map and other panels hold under parent: friends and tasks, with
-    // its own MenuBtnProxy behind its buttons, its panel and the music box's place.
+    // its own MenuBtnProxy behind its buttons, its panel and the music box in its place.
     public static GameObject LeftMenuComp(GameObject parent)
     {
         GameObject comp = Child(parent, "LeftMenuComp");
@@ -71,8 +71,14 @@ public static partial class Scenes
         MenuBtnProxy proxy = comp.AddComponent<MenuBtnProxy>();
         OnClick(comp, "FriendBtn", proxy, "OpenFriend");
         OnClick(comp, "TaskBtn", proxy, "OpenTask");
-        Child(comp, "MusicBoxPos");
+        MusicBox(comp, "MusicBoxPos/MusicBox");
         return comp;
+    }
+
+    // The music box at path under parent: the song's name, the previous, next and play buttons.
+    static void MusicBox(GameObject parent, string path)
+    {
+        Bind(Add<MusicBoxPanel>(parent, path));
     }
 
     // The bound child named child of parent, moved and renamed to path.
