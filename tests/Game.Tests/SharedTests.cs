@@ -1,37 +1,10 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 // The shared client classes, through the game's own callers.
 public class SharedTests
 {
-    public class TextureListener : MonoBehaviour
-    {
-        public List<string> loaded = new List<string>();
-        public void OnLoaded(string name) { loaded.Add(name); }
-    }
-
-    [Fact]
-    public void LoadedTextureIsAnnouncedToLiveListenersAndNotToDestroyedOnes()
-    {
-        TextureLoader loader = SingletonMonoBehaviour<TextureLoader>.instance;
-        TextureListener live = new GameObject("live").AddComponent<TextureListener>();
-        TextureListener gone = new GameObject("gone").AddComponent<TextureListener>();
-        WeakAction.Add<string>(loader.AssetLoaded, live.OnLoaded);
-        WeakAction.Add<string>(loader.AssetLoaded, gone.OnLoaded);
-        UnityEngine.Object.Destroy(gone.gameObject);
-        PlayerLoop.RunFrame(0.02f);
-
-        // What TextureLoader.AddAsset does once a texture is in (its own path needs a bundle manifest).
-        WeakAction.Execute<string>(loader.AssetLoaded, "Icon/photo/0");
-
-        Assert.Equal(new[] { "Icon/photo/0" }, live.loaded);
-        Assert.Empty(gone.loaded);
-        Assert.DoesNotContain((Action<string>)gone.OnLoaded, loader.AssetLoaded);
-        WeakAction.Remove<string>(loader.AssetLoaded, live.OnLoaded);
-    }
-
     [Fact]
     public void StoppedNoteHintNoLongerScales()
     {

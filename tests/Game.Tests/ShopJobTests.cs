@@ -95,7 +95,14 @@ public static class Economy
         Closed(UIPath.StorePanel);
         Back(TestGame.Panel<StoreLobbyPanel>(UIPath.StoreLobbyPanel));
         Closed(UIPath.StoreLobbyPanel);
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
+        CloseRightMenu();
+    }
+
+    // The right menu's close button.
+    public static void CloseRightMenu()
+    {
+        Click(TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel), "root/CloseBtn");
+        Closed(UIPath.RightMenuPanel);
     }
 
     // The server's activities from now on, (ID, state) each, in their table's groups with their
@@ -267,7 +274,7 @@ public class ShopJobTests
         Economy.Closed(UIPath.ItemTipsPanel);
         Economy.Back(bag);
         Economy.Closed(UIPath.BagPanel);
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.RightMenuPanel);
+        Economy.CloseRightMenu();
     }
 
     // Job 38: with the first pay and the recharges among the server's activities, the world map's

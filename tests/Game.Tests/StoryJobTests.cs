@@ -69,11 +69,13 @@ public class StoryJobTests
     {
         TestGame.LogIn();
         // Notices wait while a hint (the daily sign-in the log-in opens) is on screen.
-        SignInPanel signIn = TestGame.Panel<SignInPanel>(UIPath.SignInPanel);
-        if (signIn != null) signIn.Close();
+        Economy.CloseHints();
         TestGame.RunUntil(() => Singleton<HintProxy>.instance.CanShowNotice, "no hint on screen");
         if (TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) != null)
-            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.ChatPanel);
+        {
+            Economy.Click(TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel), "CloseBtn");
+            TestGame.RunUntil(() => TestGame.Panel<FullScreenChatPanel>(UIPath.ChatPanel) == null, "the chat closed");
+        }
         TestGame.Server.Push(new TSKAskForHelpNoti
         {
             nFromID = 20007,

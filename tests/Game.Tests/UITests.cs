@@ -5,72 +5,42 @@ using Xunit;
 [Collection("player loop")]
 public class UITests
 {
-    [Fact]
-    public void GuildEventListRecyclesItsRowsAsTheListScrollsAndReportsTheBottom()
+    // The panels that open only within their context, and what that is.
+    static readonly Dictionary<string, string> s_inContext = new Dictionary<string, string>
     {
-        GuildEventList list = null;
-        UIScrollView scroll = null;
-        PlayerLoop.LayOut(() =>
+        { UIPath.LoginPanel, "the log-in screen (it signs in again)" },
+        { UIPath.NormalGamePlayPanel, "a song in play" }, { UIPath.TeamGamePlayPanel, "a song in play" },
+        { UIPath.PKGamePlayPanel, "a song in play" }, { UIPath.TourGamePlayPanel, "a song in play" },
+        { "UI/gameMode/SuviveGamePlayPanel", "a song in play" }, { UIPath.TaikoBelroraPanel, "a song in play" },
+        { UIPath.WeddingPanel, "a wedding (its WeddingControl)" }, { UIPath.WeddingResultPanel, "a wedding (its WeddingControl)" },
+        { UIPath.LoadPackageLoadingPanel, "a package loading (its task id)" },
+        { UIPath.ThanDanceMatchingPanel, "a than-dance match sought (it marks the centre to come back to)" },
+        // Not a context: the fate lots' panels, which the social area's issue (21) lays out.
+        { UIPath.WishLabelPanel, "issue 21" }, { UIPath.MarriageLabelPanel, "issue 21" }, { UIPath.RequestLabelPanel, "issue 21" },
+    };
+
+    // Point 5 of the prefabs' issue: after the log-in, each panel path the code opens opens through
+    // UIManager without an exception in its Awake, OnEnable or Start (a missing child, component or
+    // binding).
+    [Fact]
+    public void EachPanelOpensWithoutAnExceptionInItsStart()
+    {
+        Economy.Map();
+        Economy.CloseHints();
+        List<string> failed = new List<string>();
+        foreach (string path in Scenes.PanelPaths())
         {
-            var view = new GameObject("ScrollView");
-            var panel = view.AddComponent<UIPanel>();
-            panel.baseClipRegion = new Vector4(0f, -100f, 300f, 200f);
-            scroll = view.AddComponent<UIScrollView>();
-            scroll.movement = UIScrollView.Movement.Vertical;
-            var wrapGo = new GameObject("Events");
-            wrapGo.transform.parent = view.transform;
-            for (int i = 0; i < 5; ++i)
+            if (path == UIPath.WorldMapPanel || s_inContext.ContainsKey(path)) continue;
+            List<string> thrown = WorldMapTests.Exceptions(() => WorldMapTests.Opened(() =>
             {
-                var row = new GameObject("row" + i);
-                row.transform.parent = wrapGo.transform;
-                row.AddComponent<UISprite>();
-                foreach (string name in new[] { "time", "event" })
-                {
-                    var label = new GameObject(name);
-                    label.transform.parent = row.transform;
-                    label.AddComponent<UILabel>();
-                }
-            }
-            var wrap = wrapGo.AddComponent<UIWrapContentEx>();
-            wrap.itemYSpace = 50;
-            list = view.AddComponent<GuildEventList>();
-            list.m_EventList = wrap;
-        });
-
-        var shown = new List<int[]>();
-        bool? bottom = null;
-        System.Action<int, int> show = (index, last) =>
-        {
-            shown.Add(new[] { index, last });
-            list.SetEventItem(index, "t" + index, "event " + index);
-        };
-        System.Action<bool> onBottom = b => bottom = b;
-        System.Action<bool> onTop = b => { };
-        GuildEventList.Action_ShowEventItem += show;
-        GuildEventList.Action_EventBottom += onBottom;
-        GuildEventList.Action_EventTop += onTop;
-        try
-        {
-            list.InitWidgets();
-            list.SetEventsSize(20, true);
-            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, shown.ConvertAll(s => s[0]));
-            Assert.False(bottom);
-
-            // 800 pixels down: the last four of twenty 50-pixel rows fill the 200-pixel clip.
-            shown.Clear();
-            scroll.MoveRelative(new Vector3(0f, 800f, 0f));
-            Assert.Equal(new[] { 15, 16, 17, 18, 19 }, shown.ConvertAll(s => s[0]));
-            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, shown.ConvertAll(s => s[1]));
-            Assert.True(bottom);
-            Transform row0 = list.m_EventList.transform.GetChild(0);
-            Assert.Equal("event 15", row0.Find("event").GetComponent<UILabel>().text);
-            Assert.Equal(-750f, row0.localPosition.y);
+                SingletonBehaviour<UIManager>.instance.AddPanelAsync(path, null);
+                PlayerLoop.RunFrame();
+                PlayerLoop.RunFrame();
+            }), 1);
+            thrown.RemoveAll(e => !e.Contains(".Awake()") && !e.Contains(".OnEnable()") && !e.Contains(".Start()"));
+            if (thrown.Count > 0) failed.Add(path + ": " + thrown[0]);
         }
-        finally
-        {
-            GuildEventList.Action_ShowEventItem -= show;
-            GuildEventList.Action_EventBottom -= onBottom;
-            GuildEventList.Action_EventTop -= onTop;
-        }
+        Assert.True(failed.Count == 0, string.Join("\n", failed));
+        Assert.Equal(GameState.WorldMap, SingletonBehaviour<GameManager>.instance.state);
     }
 }

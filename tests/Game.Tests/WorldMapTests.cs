@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static WorldMapManager;
 
 // The world map after log-in: its panel shows the role and a button per menu; the menu button opens
 // the right menu.
@@ -12,6 +15,37 @@ public class WorldMapTests
         TestGame.RunUntil(() => TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel) != null, "the world map panel");
         PlayerLoop.RunFrame();
         return TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel);
+    }
+
+    // The exceptions logged while act runs and then for frames frames, each with its stack.
+    public static List<string> Exceptions(Action act, int frames)
+    {
+        List<string> thrown = new List<string>();
+        Application.LogCallback log = (message, stack, type) => { if (type == LogType.Exception) thrown.Add(message + "\n" + stack); };
+        Application.logMessageReceived += log;
+        try
+        {
+            act();
+            for (int i = 0; i < frames; i++) PlayerLoop.RunFrame();
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+        }
+        return thrown;
+    }
+
+    // The panels that act opens, and closes them after.
+    public static List<string> Opened(Action act)
+    {
+        List<string> opened = new List<string>();
+        Action<string> add = opened.Add;
+        SingletonBehaviour<UIManager>.instance.OnPanelAddAction.Add(add);
+        act();
+        SingletonBehaviour<UIManager>.instance.OnPanelAddAction.Remove(add);
+        foreach (string path in opened)
+            if (path != UIPath.WorldMapPanel) SingletonBehaviour<UIManager>.instance.DestroyPanel(path);
+        return opened;
     }
 
     static string Text(Component panel, string path)
@@ -49,5 +83,29 @@ public class WorldMapTests
         LeftMenuPanel menu = TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel);
         TestGame.Click(menu.transform.Find("root/CloseBtn").gameObject);
         TestGame.RunUntil(() => !SingletonBehaviour<UIManager>.instance.IsPanelActive(UIPath.RightMenuPanel), "the right menu closed");
+    }
+
+    // Job 12: each shown menu button opens its panel without an exception. Recharge opens the
+    // first-pay panel only while the server lists a first-pay activity (the stand-in lists none).
+    [Fact]
+    public void EachMenuButtonOpensItsPanel()
+    {
+        WorldMapPanel map = Map();
+        Economy.CloseHints();
+        Dictionary<MenuType, string> panels = new Dictionary<MenuType, string>
+        {
+            { MenuType.Mail, UIPath.MailPanel }, { MenuType.DailyActive, UIPath.DailyActivePanel }, { MenuType.Compensate, UIPath.MailPanel },
+            { MenuType.Sign, UIPath.SignInPanel }, { MenuType.Menu, UIPath.RightMenuPanel }, { MenuType.CumulativeLogin, UIPath.ActivityCumulativeLogin },
+            { MenuType.WeChat, UIPath.ActivityPanel },
+        };
+        foreach (MenuType type in SingletonMonoBehaviour<WorldMapManager>.instance.CurrentMenus)
+        {
+            GameObject button = GameUtils.FindGameObjectInChildrenByName(map.menuObj, type + "Btn");
+            Assert.True(button.activeInHierarchy || map.welfareGrid == button.transform.parent, type + " shown");
+            List<string> opened = null;
+            List<string> thrown = Exceptions(() => opened = Opened(() => { TestGame.Click(button); PlayerLoop.RunFrame(); PlayerLoop.RunFrame(); }), 2);
+            Assert.True(thrown.Count == 0, type + ": " + string.Join("\n", thrown));
+            if (panels.ContainsKey(type)) Assert.Contains(panels[type], opened);
+        }
     }
 }
