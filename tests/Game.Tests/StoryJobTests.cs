@@ -1,3 +1,4 @@
+using System.IO;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -6,26 +7,34 @@ using Xunit;
 [Collection("player loop")]
 public class StoryJobTests
 {
-    // Job 3: the confirm box every question to the player goes through shows its title and its
-    // buttons in the player's language, from the string table; its Cancel button answers Cancle.
+    // Job 3: a question to the player goes through the confirm box, whose title, text and buttons
+    // come from the string table: the settings' clear-cache button asks first; Cancel keeps the
+    // cache (a screenshot).
     [Fact]
     public void ConfirmBoxShowsItsTextsFromTheStringTable()
     {
         TestGame.LogIn();
-        MessageBoxManager.Result answer = MessageBoxManager.Result.Close;
-        bool answered = false;
-        Singleton<MessageBoxManager>.instance.ShowMessageBox("Leave the room?", result => { answer = result; answered = true; },
-            MessageBoxManager.Style.OKAndCancle);
-        TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the confirm box");
-        MessageBoxPanel box = TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox);
+        Directory.CreateDirectory(TakeScreenShot.GetDirectory());
+        string shot = Path.Combine(TakeScreenShot.GetDirectory(), "kept.png");
+        File.WriteAllBytes(shot, new byte[1]);
+        Economy.CloseHints();
+        Economy.RightMenu("Item2/Setting");
+        GameSetNewPanel settings = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel);
+        TestGame.Click(settings.Clearfile);
+        MessageBoxPanel box = Economy.Opened<MessageBoxPanel>(UIPath.MessageBox);
 
-        Assert.Equal("Notice", box.transform.Find("Title").GetComponent<UILabel>().text);
-        Assert.Equal("Leave the room?", box.transform.Find("Content").GetComponent<UILabel>().text);
-        Assert.Equal("OK", box.transform.Find("OKBtn/Label").GetComponent<UILabel>().text);
-        Assert.Equal("Cancel", box.transform.Find("CancleBtn/Label").GetComponent<UILabel>().text);
-        TestGame.Click(box.transform.Find("CancleBtn").gameObject);
-        TestGame.RunUntil(() => answered, "the box's answer");
-        Assert.Equal(MessageBoxManager.Result.Cancle, answer);
+        Assert.Equal("Clear the cache", RoomJobTests.Text(box.transform, "Title"));
+        Assert.Equal("Delete the voice messages, pictures and screenshots kept on this device?", RoomJobTests.Text(box.transform, "Content"));
+        Assert.Equal("OK", RoomJobTests.Text(box.transform, "OKBtn/Label"));
+        Assert.Equal("Cancel", RoomJobTests.Text(box.transform, "CancleBtn/Label"));
+        Economy.AnswerBox("CancleBtn");
+        Assert.True(File.Exists(shot));
+        // The first time, the settings guide holds the close button back for 3 seconds.
+        GameObject close = settings.transform.Find("bg/btnclose").gameObject;
+        TestGame.RunUntil(() => UIEventListener.Get(close).onClick != null, "the close button");
+        TestGame.Click(close);
+        Economy.Closed(UIPath.GameSetNewPanel);
+        Economy.CloseRightMenu();
     }
 
     // Job 46: a guide's story dialog, as the main-task guide plays it: the dialog panel opens and

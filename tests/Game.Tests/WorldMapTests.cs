@@ -108,4 +108,22 @@ public class WorldMapTests
             if (panels.ContainsKey(type)) Assert.Contains(panels[type], opened);
         }
     }
+
+    // The left menu's music box: its play button starts the background loop (on the music table's
+    // first song) and shows the song's name; pressed again it pauses the music, then resumes it.
+    [Fact]
+    public void MusicBoxPlaysPausesAndResumes()
+    {
+        Transform box = Map().transform.Find("UI/LeftMenuComp/LeftMenuComp/MusicBoxPos/MusicBox");
+        MusicBoxManager music = SingletonMonoBehaviour<MusicBoxManager>.instance;
+        GameObject play = box.Find("playBtn").gameObject;
+        if (music.currentMusicId == -1) TestGame.Click(play);
+        Assert.NotEmpty(Text(box, "musicName"));
+        Assert.Equal(Singleton<MusicInfoManager>.instance.GetSongInfoByMusicId(music.currentMusicId).songName, Text(box, "musicName"));
+        bool paused = music.PauseState;
+        TestGame.Click(play);
+        Assert.Equal(!paused, music.PauseState);
+        TestGame.Click(play);
+        Assert.Equal(paused, music.PauseState);
+    }
 }
