@@ -38,9 +38,19 @@ public static partial class Scenes
     {
         GameManager game = new GameObject("GameManager").AddComponent<GameManager>();
         game.ManagerPrefab = PlayerLoop.BuildPrefab(BuildManagers);
-        game.LuaManagerPrefab = PlayerLoop.BuildPrefab(() => new GameObject("LuaManager"));
+        game.LuaManagerPrefab = PlayerLoop.BuildPrefab(BuildLuaManagers);
         game.ShowLogoMovie = false;
         Debug.Log("player: scene 1 laid out");
+    }
+
+    // The Lua managers' template: a Lua object on the start script (its table: Update, and a function
+    // per message name that GetMessageNameById gives a push) that the server's pushes reach.
+    static GameObject BuildLuaManagers()
+    {
+        GameObject lua = new GameObject("LuaManager");
+        lua.AddComponent<LuaComponet>().LuaPath = LuaManager.StartScript;
+        lua.AddComponent<NetWorkComp>();
+        return lua;
     }
 
     // The managers nothing else creates; GameManager.Start instantiates them as "Managers".

@@ -11,7 +11,7 @@ using Xunit;
 [Collection("player loop")]
 public class GamePlayTests
 {
-    const int TaikoSong = 41001, OsuSong = 51001, AuNewSong = 61001;
+    const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013;
     const long Bob = 90001;
 
     static GameManager Game { get { return SingletonBehaviour<GameManager>.instance; } }

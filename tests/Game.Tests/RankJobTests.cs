@@ -58,4 +58,25 @@ public class RankJobTests
         Assert.Equal("40", Row(panel.m_GuildList, 0).Find("RankValue").GetComponent<UILabel>().text);
         panel.Close();
     }
+
+    // Issue 24: a server answer with a negative code (-2) shows the text of its error.xml row.
+    [Fact]
+    public void RankPageAnsweredWithANegativeCodeShowsItsErrorText()
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.nErrorCode = -2);
+        try
+        {
+            TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+            TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
+            TestGame.RunUntil(() => TestGame.Panel<MessagePanel>(UIPath.MessagePanel) != null && System.Array.Exists(
+                TestGame.Panel<MessagePanel>(UIPath.MessagePanel).table.GetComponentsInChildren<UILabel>(), label => label.text == "Not enough money"), "the error text");
+        }
+        finally
+        {
+            TestGame.Server.AddToAnswers<RASGetRankResp>(resp => { });
+        }
+        TestGame.RunUntil(() => TestGame.Panel<RankPanel>(UIPath.RankPanel) != null, "the rank panel");
+        TestGame.Panel<RankPanel>(UIPath.RankPanel).Close();
+    }
 }

@@ -203,4 +203,13 @@ public class StartTests
         TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
         EnterAsAda();
     }
+
+    // Issue 24: at start every song of the music table has its own music id (the one it is found by).
+    [Fact]
+    public void EverySongHasItsOwnMusicId()
+    {
+        TestGame.Boot();
+        foreach (MusicTableReader.TKey song in Singleton<MusicTableReader>.instance.datas.Keys)
+            Assert.Equal(song.id, Singleton<MusicInfoManager>.instance.GetSongInfoByMusicId(SongInfo.GetMusicIdBySongId(song.id)).songID);
+    }
 }

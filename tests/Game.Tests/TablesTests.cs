@@ -37,7 +37,7 @@ public class TablesTests
     [Fact]
     public void ReplacedTableIsWrittenFromItsXmlAndReadBackThroughTheManager()
     {
-        Assert.Equal("Not enough money", ErrorReader.GetErrorMessage(2));
+        Assert.Equal("Not enough money", ErrorReader.GetErrorMessage(-2));
 
         // Codes are hex; a repeated code keeps its first text; a comment is no row.
         string assets = Path.Combine(Path.GetTempPath(), "game-tests-xml-" + Environment.ProcessId);
