@@ -345,6 +345,104 @@ public static partial class Scenes
             panel.m_Show3D.gameObject.AddComponent<BoxCollider>();
             Child(go, "TipPos");
         });
+
+        // The fate panel (the social building): the lots' rows (hidden until dealt), the read
+        // lot's text, the refresh, send-a-lot and bottle buttons, the close button.
+        LayOut<FatePanel>(go =>
+        {
+            FatePanel panel = go.GetComponent<FatePanel>();
+            foreach (GameObject row in Rows(panel.lotList, 5, 0, 60)) row.SetActive(false);
+            OnClick(go, "RefreshBtn", panel, "OnRefreshClick");
+            OnClick(go, "SendBtn", panel, "OnSendClick");
+            OnClick(go, "BottleBtn", panel, "OnBottleClick");
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // The lot kinds under root: each kind's button (its cool-down mark, hidden, and time)
+        // opens its lot's panel; the close button.
+        LayOut<RequestLabelPanel>(go =>
+        {
+            RequestLabelPanel panel = go.GetComponent<RequestLabelPanel>();
+            foreach (string kind in new[] { "friend", "marriage", "wish", "bleesing" })
+            {
+                Add<UILabel>(go, "root/" + kind + "Btn/timeSp/Label");
+                Child(go, "root/" + kind + "Btn/timeSp").SetActive(false);
+            }
+            OnClick(go, "root/friendBtn", panel, "openFriendHandler");
+            OnClick(go, "root/marriageBtn", panel, "openMarriageHandler");
+            OnClick(go, "root/wishBtn", panel, "openWishHandler");
+            OnClick(go, "root/bleesingBtn", panel, "openBlessingHandler");
+            OnClick(go, "root/closeBtn", panel, "clickCloseHandler");
+        });
+        // The wish lot, under root: the levels' toggles, the text input, the target's name and
+        // picker, the cost's icons and count, the levels' backgrounds; send and close.
+        LayOut<WishLabelPanel>(go =>
+        {
+            WishLabelPanel panel = go.GetComponent<WishLabelPanel>();
+            Move(go, panel.uiToggleGroup, "root/cbGrid");
+            for (int i = 1; i <= 3; i++)
+            {
+                Add<UIToggle>(go, "root/cbGrid/cb" + i).onChange.Add(new EventDelegate(panel, "onChanegType"));
+                Child(go, "root/bg/bg_" + i);
+            }
+            Move(go, panel.infoTxt, "root/infoTxt");
+            panel.infoTxt.label = Add<UILabel>(panel.infoTxt.gameObject, "Label");
+            Move(go, panel.icon_s, "root/icon_s");
+            Move(go, panel.icon_m, "root/icon_m");
+            Move(go, panel.moneyTxt, "root/money");
+            Add<UILabel>(go, "root/roleName");
+            OnClick(go, "root/choseBtn", panel, "openFateFrindPanelHandler");
+            OnClick(go, "root/sendBtn", panel, "sendLabel");
+            OnClick(go, "root/closeBtn", panel, "exit");
+        });
+
+        // The bottle panel: its left menu (a panel of its own, the music box's place), the throw,
+        // pick and my-bottles buttons, the close button.
+        LayOut<MessengerBottleMain>(go =>
+        {
+            MessengerBottleMain panel = go.GetComponent<MessengerBottleMain>();
+            Add<UIPanel>(go, "LeftMenuComp/LeftMenuComp");
+            Child(go, "LeftMenuComp/LeftMenuComp/MusicBoxPos");
+            OnClick(go, "ThrowBtn", panel, "OnThrowClick");
+            OnClick(go, "PickBtn", panel, "OnPickClick");
+            OnClick(go, "MyBottlesBtn", panel, "OnMyBottlesClick");
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // Writing a bottle (the mood bottle): its input's label, the throw button. Answering one:
+        // reply and throw back.
+        PanelClass<WriteBottle>(UIPath.MoodBottle);
+        LayOut<WriteBottle>(go =>
+        {
+            WriteBottle panel = go.GetComponent<WriteBottle>();
+            panel.content.label = Add<UILabel>(panel.content.gameObject, "Label");
+            OnClick(go, "ThrowBtn", panel, "OnThrowClick");
+        });
+        PanelClass<ReplyBottle>(UIPath.ReplyMoodBottle);
+        LayOut<ReplyBottle>(go =>
+        {
+            ReplyBottle panel = go.GetComponent<ReplyBottle>();
+            OnClick(go, "ReplyBtn", panel, "OnReplyClick");
+            OnClick(go, "ThrowBackBtn", panel, "OnThrowBackClick");
+        });
+
+        // A confession's answer, one a card (the confession's hint opens it by the card's id): the
+        // lover proxy with its yes and no buttons. Choosing a confession (the card, which the
+        // game's scripts did): the lover proxy (the role confessed to) and the close button.
+        foreach (uint card in new[] { FriendManager.NormalConfessionCardId, FriendManager.LuxuryConfessionCardId })
+            PlayerLoop.RegisterPrefab("Perfabs/" + FriendManager.GetLoverConfessionConfirmUIPath(card), () =>
+            {
+                GameObject go = BuildPanel(typeof(BasePanel));
+                LoverProxy lover = go.AddComponent<LoverProxy>();
+                OnClick(go, "AcceptBtn", lover, "AcceptConfession");
+                OnClick(go, "RefuseBtn", lover, "RefuseConfession");
+                return go;
+            });
+        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SelectConfessionPanel, () =>
+        {
+            GameObject go = BuildPanel(typeof(BasePanel));
+            go.AddComponent<LoverProxy>();
+            OnClick(go, "CloseBtn", go.GetComponent<BasePanel>(), "Close");
+            return go;
+        });
     }
 
     // A select list's row template, hidden (the list copies it under its grid).

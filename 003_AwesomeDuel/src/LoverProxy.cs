@@ -133,10 +133,11 @@ public class LoverProxy : BaseProxy<ILoverProxy>
         var net = new WaitForResp<RLSAnswerConfessReq, RLSAnswerConfessResp>(req, true);
         yield return StartCoroutine(net);
         // The panel closes only on a successful reply; on error it stays open so the player can
-        // answer again.
+        // answer again. The confession's hint is done then.
         if (!net.error.HasValue)
         {
             Close();
+            Singleton<HintProxy>.instance.ShowNext();
         }
     }
 

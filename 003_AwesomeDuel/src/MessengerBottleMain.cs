@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using RALSAVO;
 using UnityEngine;
 
 /// <summary>
 /// The messenger-bottle main panel. It shows how many bottles are waiting in "my bottles"; the
-/// bottle proxies hand it the server's answers while it is open.
+/// bottle proxies hand it the server's answers while it is open. Its buttons throw, pick and open
+/// the bottles.
 /// </summary>
 public class MessengerBottleMain : BaseDialogPanel
 {
@@ -62,6 +64,34 @@ public class MessengerBottleMain : BaseDialogPanel
     public void AddMyBottlesFromFriendPanel(int count)
     {
         SetMyBottlesCount(myBottlesCount + count);
+    }
+
+    /// <summary>
+    /// The throw button: the panel where the bottle is written.
+    /// </summary>
+    public void OnThrowClick()
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.MoodBottle);
+    }
+
+    /// <summary>
+    /// The pick button: a bottle picked from the sea arrives among the unread ones.
+    /// </summary>
+    public void OnPickClick()
+    {
+        Singleton<MessengerBottleProxy>.instance.GetBottle();
+    }
+
+    /// <summary>
+    /// My bottles: the first unread one opens in the reply panel.
+    /// </summary>
+    public void OnMyBottlesClick()
+    {
+        List<TBBottleInfo> bottles = Singleton<MessengerBottleProxy>.instance.tbBottleInfos;
+        if (bottles.Count > 0)
+        {
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.ReplyMoodBottle, new UIData<TBBottleInfo>(bottles[0]));
+        }
     }
 
     private void SetMyBottlesCount(int count)

@@ -5,7 +5,8 @@
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the sign-in
-// answer lists the days of the server's month, none signed and with no prize, and today; leaving a
+// answer lists the days of the server's month, none signed and with no prize, and today; the role-state
+// answer gives each role asked about a state, offline; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
@@ -231,6 +232,10 @@ public class GameServer
             for (int day = 1; day <= DateTime.DaysInMonth(now.Year, now.Month); day++)
                 sign.arrSignData.Add(new SignData());
         }
+        // The roles whose state is asked: a state for each, offline (the server keeps no one's).
+        COSGetRoleStateResp states = resp as COSGetRoleStateResp;
+        if (states != null)
+            states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.Offline));
         // A created room: its creator is its host and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)

@@ -40,59 +40,99 @@ public class LoveJobTests
         SocialJobTests.CloseChat();
     }
 
-    // A bottle waits among the player's new bottles (the server's data); opening it (MarkAsSeen,
-    // as the bottle panel does) takes it off the list and puts its note in the chat as a private
-    // message from its sender.
+    // The fate panel, from the social building.
+    static FatePanel OpenFate()
+    {
+        SocialJobTests.TapBuilding(WorldMapView.BuildingType.Social);
+        return SocialJobTests.Opened<FatePanel>(UIPath.FatePanel);
+    }
+
+    // The social building's bottle button opens the bottle panel; a bottle written and thrown
+    // (the write panel closes), one picked from the sea (the server's data: the unread count
+    // shows it), opened from my bottles in the reply panel with its note, and replied to: the
+    // note is the sender's private chat and the friend panel opens to answer.
     [Fact]
-    public void PlayerOpensABottleAndReadsItsNoteInTheChat()
+    public void PlayerThrowsPicksAndRepliesToABottle()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<RLSTBMyNewBottleInfoResp>(resp => resp.newBottles.Add(new TBBottleInfo
+        bool picked = false, replied = false;
+        TestGame.Server.AddToAnswers<RLSTBCollectBottleResp>(resp => picked = true);
+        TestGame.Server.AddToAnswers<RLSTBOperaBottleResp>(resp => replied = true);
+        TestGame.Server.AddToAnswers<RLSTBMyNewBottleInfoResp>(resp =>
         {
-            bottleID = 5001, sourceRoleId = 20003, bottle = new TBBottleProp { content = "hello from the sea" },
-        }));
-        MessengerBottleProxy.instance.GetUnreadBottle();
-        TestGame.RunUntil(() => MessengerBottleProxy.instance.GetBottleInfoByBottleID(5001) != null, "the new bottle");
+            if (picked && !replied) resp.newBottles.Add(new TBBottleInfo { bottleID = 5001, sourceRoleId = 20003, bottle = new TBBottleProp { content = "hello from the sea" } });
+        });
+        FatePanel fate = OpenFate();
+        TestGame.Click(fate.transform.Find("BottleBtn").gameObject);
+        MessengerBottleMain bottles = SocialJobTests.Opened<MessengerBottleMain>(UIPath.MessengerBottleMain);
+        TestGame.Click(bottles.transform.Find("ThrowBtn").gameObject);
+        WriteBottle write = SocialJobTests.Opened<WriteBottle>(UIPath.MoodBottle);
+        write.content.value = "anyone out there?";
+        TestGame.Click(write.transform.Find("ThrowBtn").gameObject);
+        SocialJobTests.Closed(UIPath.MoodBottle);
 
-        MessengerBottleProxy.instance.MarkAsSeen(5001);
-        TestGame.RunUntil(() => MessengerBottleProxy.instance.GetBottleInfoByBottleID(5001) == null, "the bottle opened");
+        TestGame.Click(bottles.transform.Find("PickBtn").gameObject);
+        TestGame.RunUntil(() => bottles.myBottlesLabel.text == "1", "the bottle picked");
+        TestGame.Click(bottles.transform.Find("MyBottlesBtn").gameObject);
+        ReplyBottle reply = SocialJobTests.Opened<ReplyBottle>(UIPath.ReplyMoodBottle);
+        Assert.Equal("hello from the sea", reply.content.text);
+        TestGame.Click(reply.transform.Find("ReplyBtn").gameObject);
+        SocialJobTests.Closed(UIPath.ReplyMoodBottle);
+        FriendPanel friends = SocialJobTests.Opened<FriendPanel>(UIPath.FriendPanel);
         ChatVO chat = ChatManager.instance.GetAllChats().Last();
         Assert.Equal(RALSAVO.ChatType.ChatPrivate, chat.chatType);
         Assert.Equal("hello from the sea", chat.message);
         Assert.Equal(20003, chat.RoleId);
+        TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
+        TestGame.Click(bottles.transform.Find("CloseBtn").gameObject);
+        TestGame.Click(fate.transform.Find("CloseBtn").gameObject);
+        SocialJobTests.Closed(UIPath.FatePanel);
     }
 
-    // A free (level 1) fate lot, as the wish-label panel sends it: the server takes it, the fate
-    // data is reloaded (the server's costs) and the panel's callback gets the answer.
+    // The fate panel shows the lot the server deals; clicked, it is read (its text shown). Send
+    // opens the lot kinds, wish the wish lot with the table's text; sent, the player is told so.
     [Fact]
-    public void PlayerSendsAFreeFateLotAndTheFateDataIsReloaded()
+    public void PlayerReadsTheLotsAndSendsAWishLot()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<RLSTLPlayerBaseInfoResp>(resp => { resp.featherConsume = 15; resp.readNum = 2; });
-        FateProxy proxy = new GameObject("FatePanel").AddComponent<FateProxy>();
-        RLSTLSendLotResp answer = null;
-        proxy.sendLabel("looking for a partner", 1, 1, 0, resp => answer = resp);
-        TestGame.RunUntil(() => answer != null, "the lot answer");
-        Assert.Equal(15u, FateManager.featherConsume);
-        Assert.Equal(2u, FateManager.instance.readNum);
+        TLInfo lot = new TLInfo { id = 601, type = 2, level = 1, content = "a dance partner wanted" };
+        TestGame.Server.AddToAnswers<RLSTLGetLotResp>(resp => resp.infos.Add(lot));
+        TestGame.Server.AddToAnswers<RLSTLReadLotResp>(resp => resp.info = lot);
+        FatePanel fate = OpenFate();
+        GameObject row = fate.lotList.transform.Find("0").gameObject;
+        TestGame.RunUntil(() => row.activeSelf, "the lots dealt");
+        TestGame.Click(row);
+        TestGame.RunUntil(() => fate.readLabel.text == "a dance partner wanted", "the lot read");
+
+        TestGame.Click(fate.transform.Find("SendBtn").gameObject);
+        TestGame.Click(SocialJobTests.Opened<RequestLabelPanel>(UIPath.RequestLabelPanel).transform.Find("root/wishBtn").gameObject);
+        WishLabelPanel wish = SocialJobTests.Opened<WishLabelPanel>(UIPath.WishLabelPanel);
+        TestGame.RunUntil(() => wish.infoTxt.value == "May my wish come true this year", "the wish's text");
+        TestGame.Click(wish.transform.Find("root/sendBtn").gameObject);
+        SocialJobTests.Toast(Singleton<StringTableReader>.instance.GetItem("Label_Send_Suc"));
+        SocialJobTests.Closed(UIPath.WishLabelPanel);
+        TestGame.Click(fate.transform.Find("CloseBtn").gameObject);
+        SocialJobTests.Closed(UIPath.FatePanel);
     }
 
-    // A confession to a friend with the confession card in the bag (the confession panel's
-    // send): the server takes it and the player is told it was sent.
+    // A friend's confession arrives (the server's push): the answer panel of its card opens; yes
+    // answers it and closes the panel.
     [Fact]
-    public void PlayerConfessesToAFriendAndIsToldItWasSent()
+    public void PlayerAnswersAConfession()
     {
         TestGame.LogIn();
-        PutInBag(200, 900102);
-        GameObject panel = new GameObject("ConfessionPanel");
-        LoverProxy proxy = panel.AddComponent<LoverProxy>();
-        panel.SendMessage("InitData", new UIData<long>(20002));
-        proxy.ConfessionToTarget("be my partner");
-        string sent = Singleton<StringTableReader>.instance.GetItem("success_onfession");
-        TestGame.RunUntil(() =>
+        Economy.CloseHints();
+        RLSAnswerConfessReq answer = null;
+        TestGame.Server.AddToAnswers<RLSAnswerConfessReq, RLSAnswerConfessResp>((req, resp) => answer = req);
+        TestGame.Server.Push(new RLSConfessNoti
         {
-            MessagePanel toasts = TestGame.Panel<MessagePanel>(UIPath.MessagePanel);
-            return toasts != null && toasts.table.GetComponentsInChildren<UILabel>().Any(l => l.text == sent);
-        }, "the confession's toast");
+            confesserID = 20002, confesserName = "Cy", confesseeID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
+            confessIDCard = FriendManager.NormalConfessionCardId, msg = "be my partner",
+        });
+        string path = FriendManager.GetLoverConfessionConfirmUIPath(FriendManager.NormalConfessionCardId);
+        TestGame.Click(SocialJobTests.Opened<BasePanel>(path).transform.Find("AcceptBtn").gameObject);
+        SocialJobTests.Closed(path);
+        Assert.Equal(20002, answer.confesserID);
+        Assert.Equal(AnswerResultType.ANSWER_RESULT_TYPE_YES, answer.confessResult);
     }
 }

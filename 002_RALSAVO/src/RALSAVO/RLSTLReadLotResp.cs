@@ -1,7 +1,7 @@
 namespace RALSAVO
 {
   /// <summary>
-  /// Reply carrying only its error code (negative is a failure).
+  /// The lot read. nErrorCode negative is a failure.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RLSTLReadLotResp")]
   public class RLSTLReadLotResp : global::ProtoBuf.IExtensible, global::ProtoBuf.IResp
@@ -15,6 +15,15 @@ namespace RALSAVO
     {
       get { return _nErrorCode; }
       set { _nErrorCode = value; }
+    }
+
+    private TLInfo _info = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public TLInfo info
+    {
+      get { return _info; }
+      set { _info = value; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;

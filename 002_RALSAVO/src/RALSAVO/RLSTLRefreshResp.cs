@@ -1,7 +1,7 @@
 namespace RALSAVO
 {
   /// <summary>
-  /// Reply carrying only its error code (negative is a failure).
+  /// The lots dealt anew. nErrorCode negative is a failure.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RLSTLRefreshResp")]
   public class RLSTLRefreshResp : global::ProtoBuf.IExtensible, global::ProtoBuf.IResp
@@ -15,6 +15,13 @@ namespace RALSAVO
     {
       get { return _nErrorCode; }
       set { _nErrorCode = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<TLInfo> _infos = new global::System.Collections.Generic.List<TLInfo>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"infos", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<TLInfo> infos
+    {
+      get { return _infos; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;
