@@ -16,10 +16,13 @@ public class SocialJobTests
         return GameUtils.FindGameObjectInChildrenByName(TestGame.Panel<WorldMapPanel>(UIPath.WorldMapPanel).gameObject, name);
     }
 
-    // A tap on the world map's building, once the map's scene is in.
+    // A tap on the world map's building, once the map's scene is in and no widget (a toast) lies
+    // over the building.
     public static void TapBuilding(WorldMapView.BuildingType building)
     {
-        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map's scene");
+        WorldMapView map = null;
+        TestGame.RunUntil(() => (map = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>()) != null, "the world map's scene");
+        TestGame.RunUntil(() => !UICamera.Raycast(map.ViewCamera.WorldToScreenPoint(map.GetBuildingID(building).transform.position)), "the building clear");
         TestGame.TapBuilding(building);
     }
 
