@@ -15,8 +15,6 @@ public class UITests
         { UIPath.WeddingPanel, "a wedding (its WeddingControl)" }, { UIPath.WeddingResultPanel, "a wedding (its WeddingControl)" },
         { UIPath.LoadPackageLoadingPanel, "a package loading (its task id)" },
         { UIPath.ThanDanceMatchingPanel, "a than-dance match sought (it marks the centre to come back to)" },
-        // Not a context: the fate lots' panels, which the social area's issue (21) lays out.
-        { UIPath.WishLabelPanel, "issue 21" }, { UIPath.MarriageLabelPanel, "issue 21" }, { UIPath.RequestLabelPanel, "issue 21" },
     };
 
     // Point 5 of the prefabs' issue: after the log-in, each panel path the code opens opens through
