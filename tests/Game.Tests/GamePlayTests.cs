@@ -9,7 +9,7 @@ using Xunit;
 // the server (GASCommitOperationReq: nKeyInfo = key | result, arrOption = combo), and after the
 // server's round and match ends the settlement lists its result; closing it leaves the game.
 [Collection("player loop")]
-public class GamePlayTests
+public class GamePlayTests : System.IDisposable
 {
     const int TaikoSong = 41001, OsuSong = 51001, AuNewSong = 61001;
     const long Bob = 90001;
@@ -136,17 +136,29 @@ public class GamePlayTests
         return System.Array.ConvertAll(new[] { "name", "exp", "perfectLabel", "missLabel" }, n => row.Find(n).GetComponent<UILabel>().text);
     }
 
+    // The game's state asked for is set at once, the state it leaves quits when the new one is
+    // entered: a next game started sooner would be quit with it.
+    static void Left(string what)
+    {
+        TestGame.RunUntil(() => Game.state != GameState.GamePlay && !Game.statePending, what);
+    }
+
     static void Leave(SettlementPanel settlement)
     {
         TestGame.Click(settlement.ReceiveBtn.gameObject);
-        TestGame.RunUntil(() => Game.state != GameState.GamePlay && TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the game left");
+        Left("the game left");
+        TestGame.RunUntil(() => TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the settlement closed");
     }
 
-    // The server ends the game early (a forced end): the game is left at once.
-    static void ForceOut()
+    // A test that failed inside a song: the server ends the game early (a forced end), so the
+    // next tests find the game out of it.
+    public void Dispose()
     {
-        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
-        TestGame.RunUntil(() => Game.state != GameState.GamePlay, "the game left");
+        if (Game.state == GameState.GamePlay)
+        {
+            TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
+            Left("the game forced out");
+        }
     }
 
     // ---- Taiko ----
