@@ -13,7 +13,12 @@
 // asked to create or join one is in none). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
-// player, at the next room index. Field names match whatever their case. No game rules are rebuilt.
+// player, at the next room index; its details asked by that index (GASGetRoomDetailReq) are that
+// room; the host's change of its settings (GASSetRoomParamReq) is pushed back to it
+// (GASSetRoomParamNoti). A room's start (GASStartReq) is followed by the loading push of the song, scene and mode
+// its host last set (GASSetRoomParamReq), the client's load at 100% (GASLoadPercentReq) by the
+// push that starts play; a test may add to these pushes as to answers (the round goals). Field
+// names match whatever their case. No game rules are rebuilt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -43,6 +48,8 @@ public class GameServer
     Dictionary<Type, Action<object, object>> additions = new Dictionary<Type, Action<object, object>>();
     List<Stream> clients = new List<Stream>();
     TcpListener listener;
+    // The rooms created, by room index, as their creation answered them.
+    Dictionary<int, RoomDetailInfo> rooms = new Dictionary<int, RoomDetailInfo>();
     long nextRoleId = 10001;
     int lastRoomIndex;
 
@@ -235,6 +242,10 @@ public class GameServer
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
             Host(created.stRoomDetailInfo, ((COSCreateRoomReq)req).nRoleID);
+        GASGetRoomDetailResp detail = resp as GASGetRoomDetailResp;
+        lock (rooms)
+            if (detail != null && rooms.ContainsKey(((GASGetRoomDetailReq)req).nRoomIndex))
+                detail.stRoomDetailInfo = rooms[((GASGetRoomDetailReq)req).nRoomIndex];
         Action<object, object> add;
         lock (additions)
             additions.TryGetValue(respType, out add);
@@ -249,6 +260,43 @@ public class GameServer
             Fill(left, sources, madeUp, 0);
             Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
         }
+        // The room is told what its host changed.
+        GASSetRoomParamReq param = req as GASSetRoomParamReq;
+        if (param != null)
+        {
+            GASSetRoomParamNoti changed = new GASSetRoomParamNoti();
+            changed.arrParamType.AddRange(param.arrParamType);
+            changed.arrParams.AddRange(param.arrParams);
+            Send(stream, respIds[typeof(GASSetRoomParamNoti)], -1, head.roleID, changed);
+        }
+        // The game flow of a room: its start is followed by the loading of the song, scene and mode
+        // its host last set; the client's load at 100% by the start of play.
+        if (req is GASStartReq)
+        {
+            GASStartLoadingNoti loading = new GASStartLoadingNoti { stMatchStartInfo = new MatchStartInfo() };
+            GASSetRoomParamReq set = (GASSetRoomParamReq)earlier.Find(r => r is GASSetRoomParamReq);
+            for (int i = 0; set != null && i < set.arrParamType.Count; i++)
+            {
+                if (set.arrParamType[i] == ParamType.musicId) loading.nMusicID = set.arrParams[i];
+                if (set.arrParamType[i] == ParamType.nSceneID) loading.nSceneID = set.arrParams[i];
+                if (set.arrParamType[i] == ParamType.mode) loading.gameMode = (GameMode)set.arrParams[i];
+            }
+            PushMade(stream, head.roleID, req, loading);
+        }
+        GASLoadPercentReq load = req as GASLoadPercentReq;
+        if (load != null && load.nPercent == 100)
+            PushMade(stream, head.roleID, req, new GASStartPlayNoti());
+    }
+
+    // A push the server makes of a request, with what a test adds to pushes of its type.
+    void PushMade(Stream stream, long roleId, object req, IExtensible push)
+    {
+        Action<object, object> add;
+        lock (additions)
+            additions.TryGetValue(push.GetType(), out add);
+        if (add != null)
+            add(req, push);
+        Send(stream, respIds[push.GetType()], -1, roleId, push);
     }
 
     void Host(RoomDetailInfo room, long roleId)
@@ -268,6 +316,8 @@ public class GameServer
         });
         room.arrRoleLoverInfo.Add(new RoleLoverInfo());
         room.arrRoleGuildInfo.Add(new RoleGuildInfo());
+        lock (rooms)
+            rooms[general.nRoomIndex] = room;
     }
 
     // XReq's response is XResp.

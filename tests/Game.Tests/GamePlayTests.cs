@@ -3,11 +3,12 @@ using RALSAVO;
 using UnityEngine;
 using Xunit;
 
-// Songs played as a user plays them, through the player's prefabs: the server starts the game of
-// a song with its round goals, the mode's and the play type's panels come up, the player presses
+// Songs played as a user plays them, through the player's prefabs: the host of a room made from
+// the hall sets its song and mode and starts it, the server loads the song with its round goals
+// and starts play, the mode's and the play type's panels come up, the player presses
 // the play panel's widgets on the music clock (or touches the screen), each judged round goes to
 // the server (GASCommitOperationReq: nKeyInfo = key | result, arrOption = combo), and after the
-// server's round and match ends the settlement lists its result; closing it leaves the game.
+// server's round and match ends the settlement lists its result; closing it goes back to the room.
 [Collection("player loop")]
 public class GamePlayTests : System.IDisposable
 {
@@ -46,16 +47,36 @@ public class GamePlayTests : System.IDisposable
         public int[] Keys(int i) { return this[i].arrKeyCommit.ConvertAll(k => k.nKeyInfo).ToArray(); }
     }
 
-    // The server starts the game of the song: the player is matched into a room of the mode (in
-    // the versus modes with Bob on the other team) and the song loads; once the client reports it
-    // loaded, the server starts play.
+    static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
+
+    // The item of the room settings' list showing data, clicked.
+    static void Pick(SelectList list, object data)
+    {
+        TestGame.RunUntil(() => list.datas.Contains(data), data + " listed");
+        TestGame.Click(list.transform.Find(list.datas.IndexOf(data).ToString()).gameObject);
+    }
+
+    // The room settings, opened from the room's button, changed by pick and confirmed.
+    static void Settings(WaitingRoomPanel room, System.Action<WaitringRoomChangePanel> pick)
+    {
+        TestGame.Click(room.RoomSettingBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) != null, "the room settings");
+        WaitringRoomChangePanel settings = TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel);
+        pick(settings);
+        TestGame.Click(settings.ComfirmBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) == null, "the settings confirmed");
+    }
+
+    // The player's room, made from the hall (in the versus modes Bob, ready, joins it on the blue
+    // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
+    // button: the server has the room load the song with the round goals, the room counts down
+    // into the game, and once the client reports it loaded the server starts play.
     static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
-        TestGame.LogIn();
+        WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
         var commits = new Commits();
         bool loaded = false;
         TestGame.Server.AddToAnswers<GASLoadPercentReq, GASLoadPercentResp>((req, resp) => loaded |= req.nPercent == 100);
-        var room = new RoomDetailInfo { stRoomGeneralInfo = new RoomGeneralInfo { nRoomIndex = 7, szRoomName = "Dance room", szPassword = "", roomType = RoomType.multi, gameMode = (GameMode)mode } };
         var start = new MatchStartInfo();
         if (mode != GamePlayMode.Normal)
         {
@@ -66,18 +87,31 @@ public class GamePlayTests : System.IDisposable
                     foreach (long id in req.arrRoleID)
                         resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = id, szRoleName = id == Bob ? "Bob" : "" });
             });
-            foreach (RolePublicInfo player in new[] { new RolePublicInfo { nRoleID = Me, szRoleName = "Ada" }, new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob", gender = Gender.enmGender_Male } })
+            TestGame.Server.Push(new COSJoinRoomNoti
             {
-                room.arrPlayerPublicInfo.Add(player);
-                room.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = player.nRoleID } });
-                start.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = player.nRoleID, team = player.nRoleID == Me ? Team.Red : Team.Blue, nMaxMP = 100, nMP = 100 });
-            }
+                stRolePublicInfo = new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob", gender = Gender.enmGender_Male },
+                stRoleRoomDetailInfo = new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = Bob, team = Team.Blue, playerRoomState = PlayerRoomState.Complete } },
+            });
+            TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 2, "Bob in the room");
+            foreach (long id in new[] { Me, Bob })
+                start.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = id, team = id == Me ? Team.Red : Team.Blue, nMaxMP = 100, nMP = 100 });
         }
-        var match = new COSFixupResultNoti { fixupResult = FixupResult.FixupResult_Match, nMusicID = song, nSceneID = 101, stMatchStartInfo = start, stRoomDetailInfo = room };
-        match.arrRoundGoal.AddRange(rounds);
-        TestGame.Server.Push(match);
+        TestGame.Server.AddToAnswers<GASStartLoadingNoti>(loading =>
+        {
+            loading.arrRoundGoal.AddRange(rounds);
+            loading.stMatchStartInfo = start;
+        });
+        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(song)));
+        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(song), "the room's play type");
+        Settings(room, settings =>
+        {
+            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(song));
+            Pick(settings.sceneList, 1);
+            Pick(settings.modeList, mode);
+        });
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == song && Rooms.roomInfo.mode == mode, "the room's song and mode");
+        TestGame.Click(room.StartBtn.gameObject);
         TestGame.RunUntil(() => Game.state == GameState.GamePlay && loaded, "the song loaded");
-        TestGame.Server.Push(new GASStartPlayNoti { nTimeTick = 0 });
         TestGame.RunUntil(() => MusicTime.time > 0, "the music");
         return commits;
     }
@@ -125,7 +159,7 @@ public class GamePlayTests : System.IDisposable
         var end = new GASMatchEndNoti { stMatchEndInfo = new MatchEndInfo() };
         end.stMatchEndInfo.arrBalanceResult.AddRange(results);
         TestGame.Server.Push(end);
-        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me });
+        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, nRoomIndex = Rooms.roomInfo.nRoomIndex });
         return Panel<SettlementPanel>(UIPath.SettlementPanel);
     }
 
@@ -143,11 +177,13 @@ public class GamePlayTests : System.IDisposable
         TestGame.RunUntil(() => Game.state != GameState.GamePlay && !Game.statePending, what);
     }
 
+    // The settlement's button: back in the room, which the player leaves.
     static void Leave(SettlementPanel settlement)
     {
         TestGame.Click(settlement.ReceiveBtn.gameObject);
         Left("the game left");
         TestGame.RunUntil(() => TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the settlement closed");
+        RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
     // A test that failed inside a song: the server ends the game early (a forced end), so the
@@ -159,6 +195,8 @@ public class GamePlayTests : System.IDisposable
             TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
             Left("the game forced out");
         }
+        if (Game.state == GameState.WaitingRoom)
+            RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
     // ---- Taiko ----

@@ -154,26 +154,11 @@ public class RoomJobTests
     [Fact]
     public void RoomMadeFromTheHallIsChangedAPlayerKickedAndLeft()
     {
-        HallPanel hall = Hall();
-        TestGame.Click(hall.transform.Find("HallBox/BtnBox/anchors/CreateRoomBtn").gameObject);
-        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel) != null, "the create-room panel");
-        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
-        TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
-        Assert.Equal("DefaultRoomName", create.RoomNameInput.value);
-        create.RoomNameInput.value = "Ada's room";
-        TestGame.Click(create.transform.Find("root/Buttom/YesBtn").gameObject);
-        WaitingRoomPanel panel = EnteredRoom();
+        WaitingRoomPanel panel = CreateRoom("Ada's room");
         Assert.Equal("Ada's room", panel.RoomNameLabel.text);
         Assert.Equal("room_host", Text(panel.playerWrap.transform.GetChild(0), "StateLabel"));
 
         // The server tells the room what its host changed.
-        TestGame.Server.AddToAnswers<GASSetRoomParamReq, GASSetRoomParamResp>((req, resp) =>
-        {
-            GASSetRoomParamNoti noti = new GASSetRoomParamNoti();
-            noti.arrParamType.AddRange(req.arrParamType);
-            noti.arrParams.AddRange(req.arrParams);
-            TestGame.Server.Push(noti);
-        });
         TestGame.Server.AddToAnswers<GASSetRoomBaseInfoReq, GASSetRoomBaseInfoResp>((req, resp) =>
             TestGame.Server.Push(new GASSetRoomBaseInfoNoti { szRoomName = req.szRoomName, szPassword = req.szPassword }));
         TestGame.Click(panel.RoomSettingBtn.gameObject);
@@ -208,6 +193,20 @@ public class RoomJobTests
         TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 1 && panel.playerWrap.itemCount == 1 && !bobRow.gameObject.activeSelf, "Bob gone from the list");
 
         Leave(panel);
+    }
+
+    // A room made from the hall's create button, named name: its panel once entered.
+    public static WaitingRoomPanel CreateRoom(string name)
+    {
+        HallPanel hall = Hall();
+        TestGame.Click(hall.transform.Find("HallBox/BtnBox/anchors/CreateRoomBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel) != null, "the create-room panel");
+        CreateRoomPanel create = TestGame.Panel<CreateRoomPanel>(UIPath.CreateRoomPanel);
+        TestGame.RunUntil(() => create.list.SelectedData != null, "the panel's scene list");
+        Assert.Equal("DefaultRoomName", create.RoomNameInput.value);
+        create.RoomNameInput.value = name;
+        TestGame.Click(create.transform.Find("root/Buttom/YesBtn").gameObject);
+        return EnteredRoom();
     }
 
     // The room detail the server holds of room: its host and players.
