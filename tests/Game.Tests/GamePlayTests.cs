@@ -116,13 +116,16 @@ public class GamePlayTests : System.IDisposable
         return commits;
     }
 
-    // Frames of the game clock until the music is at ms.
+    // Frames of the game clock until the music is at ms (a frame at least a millisecond long: a
+    // float clock long running loses shorter steps).
     static void RunToMusic(float ms)
     {
+        System.DateTime end = System.DateTime.UtcNow.AddMinutes(1);
         while (MusicTime.time * 1000f < ms - 0.01f)
         {
             Assert.True(SingletonBehaviour<AudioManager>.instance.IsBGPlaying(), "the music stopped before " + ms + " ms");
-            PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - MusicTime.time));
+            Assert.True(System.DateTime.UtcNow < end, "timed out waiting for the music at " + ms + " ms");
+            PlayerLoop.RunFrame(Mathf.Clamp(ms / 1000f - MusicTime.time, 0.001f, 0.02f));
         }
     }
 
@@ -295,6 +298,33 @@ public class GamePlayTests : System.IDisposable
             new BalanceResult { nRoleID = Bob, nRank = 2, nTeamRank = 2, nScore = 450, nKeyPerfect = 1, nKeyMiss = 2 });
         Assert.Equal(new[] { "Ada", "600", "2", "1" }, Row(settlement, 0));
         Assert.Equal(new[] { "Bob", "450", "1", "2" }, Row(settlement, 1));
+        Leave(settlement);
+    }
+
+    // ---- AuNew ----
+
+    // Job 20: an arrow song in the normal mode. Round 1 (from 1000 ms, its beat at 3000 ms, a beat
+    // 500 ms): up and left entered, then the beat on time; round 2 (from 5000 ms, beat at 7000
+    // ms): down, then left for up, and no beat. The settlement counts an arrow song's rounds.
+    [Fact]
+    public void ArrowSongIsPlayedJudgedCommittedAndSettled()
+    {
+        Commits commits = Start(AuNewSong, GamePlayMode.Normal, Round(Goal(5), Goal(1)), Round(Goal(6), Goal(5)));
+        AuNewBelroraPanel arrows = Panel<AuNewBelroraPanel>(AuNewBelroraPanel.ms_PanelName);
+        Drum(arrows.hitUp, 1600f);
+        Drum(arrows.hitLeft, 2100f);
+        Drum(arrows.beat, 3000f);
+        Drum(arrows.hitDown, 5600f);
+        Drum(arrows.hitLeft, 6100f);
+        RunToMusic(9500f);
+        TestGame.RunUntil(() => commits.Count >= 2, "the two rounds at the server");
+        Assert.Equal(1u, commits[0].nRoundIndex);
+        Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) }, commits.Keys(0));
+        Assert.Equal(new[] { (int)(KeyInfo.k2 | KeyInfo.MISS), (int)(KeyInfo.k8 | KeyInfo.MISS) }, commits.Keys(1));
+
+        SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 800, nPerfect = 1, nMiss = 1 });
+        Assert.Equal(new[] { "Ada", "800", "1", "1" }, Row(settlement, 0));
+        Assert.Equal("Arrow Steps", settlement.SongNameLabel.text);
         Leave(settlement);
     }
 }
