@@ -3,13 +3,14 @@ using RALSAVO;
 using UnityEngine;
 using Xunit;
 
-// Songs played as a user plays them, through the player's prefabs: the server starts the game of
-// a song with its round goals, the mode's and the play type's panels come up, the player presses
+// Songs played as a user plays them, through the player's prefabs: the host of a room made from
+// the hall sets its song and mode and starts it, the server loads the song with its round goals
+// and starts play, the mode's and the play type's panels come up, the player presses
 // the play panel's widgets on the music clock (or touches the screen), each judged round goes to
 // the server (GASCommitOperationReq: nKeyInfo = key | result, arrOption = combo), and after the
-// server's round and match ends the settlement lists its result; closing it leaves the game.
+// server's round and match ends the settlement lists its result; closing it goes back to the room.
 [Collection("player loop")]
-public class GamePlayTests
+public class GamePlayTests : System.IDisposable
 {
     const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013;
     const long Bob = 90001;
@@ -46,16 +47,36 @@ public class GamePlayTests
         public int[] Keys(int i) { return this[i].arrKeyCommit.ConvertAll(k => k.nKeyInfo).ToArray(); }
     }
 
-    // The server starts the game of the song: the player is matched into a room of the mode (in
-    // the versus modes with Bob on the other team) and the song loads; once the client reports it
-    // loaded, the server starts play.
+    static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
+
+    // The item of the room settings' list showing data, clicked.
+    static void Pick(SelectList list, object data)
+    {
+        TestGame.RunUntil(() => list.datas.Contains(data), data + " listed");
+        TestGame.Click(list.transform.Find(list.datas.IndexOf(data).ToString()).gameObject);
+    }
+
+    // The room settings, opened from the room's button, changed by pick and confirmed.
+    static void Settings(WaitingRoomPanel room, System.Action<WaitringRoomChangePanel> pick)
+    {
+        TestGame.Click(room.RoomSettingBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) != null, "the room settings");
+        WaitringRoomChangePanel settings = TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel);
+        pick(settings);
+        TestGame.Click(settings.ComfirmBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) == null, "the settings confirmed");
+    }
+
+    // The player's room, made from the hall (in the versus modes Bob, ready, joins it on the blue
+    // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
+    // button: the server has the room load the song with the round goals, the room counts down
+    // into the game, and once the client reports it loaded the server starts play.
     static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
-        TestGame.LogIn();
+        WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
         var commits = new Commits();
         bool loaded = false;
         TestGame.Server.AddToAnswers<GASLoadPercentReq, GASLoadPercentResp>((req, resp) => loaded |= req.nPercent == 100);
-        var room = new RoomDetailInfo { stRoomGeneralInfo = new RoomGeneralInfo { nRoomIndex = 7, szRoomName = "Dance room", szPassword = "", roomType = RoomType.multi, gameMode = (GameMode)mode } };
         var start = new MatchStartInfo();
         if (mode != GamePlayMode.Normal)
         {
@@ -66,29 +87,45 @@ public class GamePlayTests
                     foreach (long id in req.arrRoleID)
                         resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = id, szRoleName = id == Bob ? "Bob" : "" });
             });
-            foreach (RolePublicInfo player in new[] { new RolePublicInfo { nRoleID = Me, szRoleName = "Ada" }, new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob", gender = Gender.enmGender_Male } })
+            TestGame.Server.Push(new COSJoinRoomNoti
             {
-                room.arrPlayerPublicInfo.Add(player);
-                room.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = player.nRoleID } });
-                start.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = player.nRoleID, team = player.nRoleID == Me ? Team.Red : Team.Blue, nMaxMP = 100, nMP = 100 });
-            }
+                stRolePublicInfo = new RolePublicInfo { nRoleID = Bob, szRoleName = "Bob", gender = Gender.enmGender_Male },
+                stRoleRoomDetailInfo = new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = Bob, team = Team.Blue, playerRoomState = PlayerRoomState.Complete } },
+            });
+            TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 2, "Bob in the room");
+            foreach (long id in new[] { Me, Bob })
+                start.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = id, team = id == Me ? Team.Red : Team.Blue, nMaxMP = 100, nMP = 100 });
         }
-        var match = new COSFixupResultNoti { fixupResult = FixupResult.FixupResult_Match, nMusicID = song, nSceneID = 101, stMatchStartInfo = start, stRoomDetailInfo = room };
-        match.arrRoundGoal.AddRange(rounds);
-        TestGame.Server.Push(match);
+        TestGame.Server.AddToAnswers<GASStartLoadingNoti>(loading =>
+        {
+            loading.arrRoundGoal.AddRange(rounds);
+            loading.stMatchStartInfo = start;
+        });
+        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(song)));
+        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(song), "the room's play type");
+        Settings(room, settings =>
+        {
+            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(song));
+            Pick(settings.sceneList, 1);
+            Pick(settings.modeList, mode);
+        });
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == song && Rooms.roomInfo.mode == mode, "the room's song and mode");
+        TestGame.Click(room.StartBtn.gameObject);
         TestGame.RunUntil(() => Game.state == GameState.GamePlay && loaded, "the song loaded");
-        TestGame.Server.Push(new GASStartPlayNoti { nTimeTick = 0 });
         TestGame.RunUntil(() => MusicTime.time > 0, "the music");
         return commits;
     }
 
-    // Frames of the game clock until the music is at ms.
+    // Frames of the game clock until the music is at ms (a frame at least a millisecond long: a
+    // float clock long running loses shorter steps).
     static void RunToMusic(float ms)
     {
+        System.DateTime end = System.DateTime.UtcNow.AddMinutes(1);
         while (MusicTime.time * 1000f < ms - 0.01f)
         {
             Assert.True(SingletonBehaviour<AudioManager>.instance.IsBGPlaying(), "the music stopped before " + ms + " ms");
-            PlayerLoop.RunFrame(Mathf.Min(0.02f, ms / 1000f - MusicTime.time));
+            Assert.True(System.DateTime.UtcNow < end, "timed out waiting for the music at " + ms + " ms");
+            PlayerLoop.RunFrame(Mathf.Clamp(ms / 1000f - MusicTime.time, 0.001f, 0.02f));
         }
     }
 
@@ -125,7 +162,7 @@ public class GamePlayTests
         var end = new GASMatchEndNoti { stMatchEndInfo = new MatchEndInfo() };
         end.stMatchEndInfo.arrBalanceResult.AddRange(results);
         TestGame.Server.Push(end);
-        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me });
+        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, nRoomIndex = Rooms.roomInfo.nRoomIndex });
         return Panel<SettlementPanel>(UIPath.SettlementPanel);
     }
 
@@ -136,17 +173,33 @@ public class GamePlayTests
         return System.Array.ConvertAll(new[] { "name", "exp", "perfectLabel", "missLabel" }, n => row.Find(n).GetComponent<UILabel>().text);
     }
 
+    // The game's state asked for is set at once, the state it leaves quits when the new one is
+    // entered: a next game started sooner would be quit with it.
+    static void Left(string what)
+    {
+        TestGame.RunUntil(() => Game.state != GameState.GamePlay && !Game.statePending, what);
+    }
+
+    // The settlement's button: back in the room, which the player leaves.
     static void Leave(SettlementPanel settlement)
     {
         TestGame.Click(settlement.ReceiveBtn.gameObject);
-        TestGame.RunUntil(() => Game.state != GameState.GamePlay && TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the game left");
+        Left("the game left");
+        TestGame.RunUntil(() => TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) == null, "the settlement closed");
+        RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
-    // The server ends the game early (a forced end): the game is left at once.
-    static void ForceOut()
+    // A test that failed inside a song: the server ends the game early (a forced end), so the
+    // next tests find the game out of it.
+    public void Dispose()
     {
-        TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
-        TestGame.RunUntil(() => Game.state != GameState.GamePlay, "the game left");
+        if (Game.state == GameState.GamePlay)
+        {
+            TestGame.Server.Push(new GASGameEndNoti { nRoleID = Me, reason = GameEndReason.GER_Forceout });
+            Left("the game forced out");
+        }
+        if (Game.state == GameState.WaitingRoom)
+            RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
     // ---- Taiko ----
@@ -245,6 +298,33 @@ public class GamePlayTests
             new BalanceResult { nRoleID = Bob, nRank = 2, nTeamRank = 2, nScore = 450, nKeyPerfect = 1, nKeyMiss = 2 });
         Assert.Equal(new[] { "Ada", "600", "2", "1" }, Row(settlement, 0));
         Assert.Equal(new[] { "Bob", "450", "1", "2" }, Row(settlement, 1));
+        Leave(settlement);
+    }
+
+    // ---- AuNew ----
+
+    // Job 20: an arrow song in the normal mode. Round 1 (from 1000 ms, its beat at 3000 ms, a beat
+    // 500 ms): up and left entered, then the beat on time; round 2 (from 5000 ms, beat at 7000
+    // ms): down, then left for up, and no beat. The settlement counts an arrow song's rounds.
+    [Fact]
+    public void ArrowSongIsPlayedJudgedCommittedAndSettled()
+    {
+        Commits commits = Start(AuNewSong, GamePlayMode.Normal, Round(Goal(5), Goal(1)), Round(Goal(6), Goal(5)));
+        AuNewBelroraPanel arrows = Panel<AuNewBelroraPanel>(AuNewBelroraPanel.ms_PanelName);
+        Drum(arrows.hitUp, 1600f);
+        Drum(arrows.hitLeft, 2100f);
+        Drum(arrows.beat, 3000f);
+        Drum(arrows.hitDown, 5600f);
+        Drum(arrows.hitLeft, 6100f);
+        RunToMusic(9500f);
+        TestGame.RunUntil(() => commits.Count >= 2, "the two rounds at the server");
+        Assert.Equal(1u, commits[0].nRoundIndex);
+        Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) }, commits.Keys(0));
+        Assert.Equal(new[] { (int)(KeyInfo.k2 | KeyInfo.MISS), (int)(KeyInfo.k8 | KeyInfo.MISS) }, commits.Keys(1));
+
+        SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 800, nPerfect = 1, nMiss = 1 });
+        Assert.Equal(new[] { "Ada", "800", "1", "1" }, Row(settlement, 0));
+        Assert.Equal("Arrow Steps", settlement.SongNameLabel.text);
         Leave(settlement);
     }
 }
