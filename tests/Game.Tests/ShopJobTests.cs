@@ -174,6 +174,21 @@ public class ShopJobTests
         Economy.CloseStore(store);
     }
 
+    // A clothes goods' tips read its attributes at strength level 0 before its price: the tips of
+    // the role's jacket or shirt show its 50 money.
+    [Fact]
+    public void ClothesGoodsTipsShowTheirPrice()
+    {
+        StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
+        uint top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201u : 10101u;
+        TestGame.Click(store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(r => (uint)UserData.Get(r.root).obj == top).buy.gameObject);
+        ItemTipsPanel tips = Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel);
+        Assert.Equal("50", tips.transform.Find("root/itemarea/price/value1").GetComponent<UILabel>().text);
+        Economy.Click(tips, "m_Exit");
+        Economy.Closed(UIPath.ItemTipsPanel);
+        Economy.CloseStore(store);
+    }
+
     // Job 34: the role's jacket or shirt (7 days for 50 money, all of it payable in gift money) and
     // the hairpin (7 days for 300 coins) are tried on (a click on their rows) and put in the cart
     // (the row's cart button); the cart lists both with the total of each currency, and its rows'
