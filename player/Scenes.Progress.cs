@@ -157,10 +157,15 @@ public static partial class Scenes
             panel.m_FriendsPrefab.SetActive(false);
         });
         // The own profile: its info, property, skill, lover and keepsake parts (each bound and
-        // found by name), the tabs with the lover tab, the keepsake and lover views and the 3D view.
+        // found by name), the tabs with the lover tab (the skill tab is skillToggle), the keepsake
+        // and lover views and the 3D view; the city button beside the info picks the city; a close button.
         LayOut<MyRoleInfoPanel>(go =>
         {
-            RoleInfoParts(go, go.GetComponent<MyRoleInfoPanel>().toggleGroup, "BaseRoleInfoPanel");
+            MyRoleInfoPanel panel = go.GetComponent<MyRoleInfoPanel>();
+            Place(go, "skillToggle", "toggleGroup/Skill");
+            RoleInfoParts(go, panel.toggleGroup, "BaseRoleInfoPanel");
+            OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/ChangeCityBtn", panel, "ShowSelectedAddress");
+            OnClick(go, "CloseBtn", panel, "Close");
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
             Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
             Child(go, "InfoPanel/root/Menu/List/Lover");

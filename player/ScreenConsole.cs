@@ -7,6 +7,7 @@
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
+//   key <KeyCode>             a key pressed and let go (e.g. Escape, the device's back key)
 //   quit
 using System;
 using System.Collections.Concurrent;
@@ -72,11 +73,14 @@ public class ScreenConsole : MonoBehaviour
                 PlayerLoop.PressPointer(map.ViewCamera.WorldToScreenPoint(building.transform.position));
                 m_Tapping = 1;
                 return "tapped " + words[1];
+            case "key":
+                PlayerLoop.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1]));
+                return "pressed " + words[1];
             case "quit":
                 Application.Quit();
                 return "bye";
         }
-        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | tap <building> | quit";
+        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | tap <building> | key <KeyCode> | quit";
     }
 
     static Transform UIRoot()

@@ -2,7 +2,7 @@
 //   GET /zoneinfo/<publisher>?pfid=&openid=&token=&uid=&vc=  the zone list: one zone, state normal,
 //       at the game server's 127.0.0.1:<port>, and the account's roles the game server holds
 //   GET /news/<publisher>?pfid=&vc=                         no news
-//   GET /share/<publisher>?pfid=                            no share platforms
+//   GET /share/<publisher>?pfid=                            the share platforms: wechat, moments, weibo
 //   GET /cdn/<publisher>?pfid=&vc=                          the CDN address (this service's /cdn-files)
 //   GET /auth/<publisher>?uid=&token=&zoneid=&pfid=&openid= the account (the uid), a session key
 //       and the zone, for RoleManager.Login
@@ -86,7 +86,7 @@ public class Publisher
             case "news":
                 return new Dictionary<string, object> { { "news", new object[0] } };
             case "share":
-                return new Dictionary<string, object> { { "platform", new object[0] } };
+                return new Dictionary<string, object> { { "platform", new[] { "wechat", "moments", "weibo" } } };
             case "cdn":
                 return new Dictionary<string, object> { { "cdn", "http://127.0.0.1:" + port + "/cdn-files" } };
             case "auth":

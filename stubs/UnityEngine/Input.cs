@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine: Input. There is no keyboard or location device here: no key is
-// pressed and location is not enabled. The mouse is the pointer that the player program or a test
+// Stand-in for the Unity engine: Input. There is no location device here: location is not enabled.
+// A key is pressed only where a caller of PlayerLoop.PressKey (the player's console, a test) presses
+// it: down on the next frame, up on the one after. The mouse is the pointer that the player program or a test
 // moves and presses (PlayerLoop.PressPointer, ReleasePointer): its left button is down from the next
 // frame on, and up from the frame after the release. The touch screen is touched only where a caller
 // of PlayerLoop.Touch (a test) touches it: the touch begins on the next frame and ends on the one after.
@@ -33,11 +34,21 @@ namespace UnityEngine
             begun.Clear();
             s_touches = next.ToArray();
         }
-        public static bool GetKey(KeyCode key) { return false; }
+        static KeyCode s_key;
+        static int s_keyFrame = -1;
+
+        // The key goes down on the next frame and up on the one after.
+        internal static void PressKey(KeyCode key)
+        {
+            s_key = key;
+            s_keyFrame = Time.frameCount + 1;
+        }
+
+        public static bool GetKey(KeyCode key) { return key == s_key && s_keyFrame == Time.frameCount; }
         public static bool GetKey(string name) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetKeyDown(KeyCode key) { return GetKey(key); }
         public static bool GetKeyDown(string name) { return false; }
-        public static bool GetKeyUp(KeyCode key) { return false; }
+        public static bool GetKeyUp(KeyCode key) { return key == s_key && s_keyFrame + 1 == Time.frameCount; }
         public static bool GetKeyUp(string name) { return false; }
         public static bool GetMouseButton(int button) { return button == 0 && s_held; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && s_downFrame == Time.frameCount; }

@@ -127,6 +127,9 @@ namespace UnityEngine
         /// <summary>Lets the left button go where the pointer is, from the next frame on.</summary>
         public static void ReleasePointer() { Input.SetPointer(Input.mousePosition, false); }
 
+        /// <summary>Presses the key: down on the next frame (Input.GetKeyDown), up on the one after (GetKeyUp).</summary>
+        public static void PressKey(KeyCode key) { Input.PressKey(key); }
+
         static readonly List<Vector2> s_touches = new List<Vector2>();
 
         /// <summary>A finger touches the screen at that point (pixels): the touch begins on the next frame and

@@ -22,16 +22,20 @@ public class RankJobTests
     }
 
     // Job 43: the rank building opens the rank panel on its first board, whose first page the
-    // server holds; the menu's lover and guild buttons switch to their boards, whose rows show the
-    // couple and the guild.
+    // server holds; each button of the menu asks for its board (the eight rank types), whose rows
+    // show the players, the couple (the lover board) or the guild (the guild board).
     [Fact]
     public void RankBuildingShowsEachBoardFromTheMenu()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.rankInfoList.Add(
-            resp.rankType == RankType.EN_RT_LOVE ? Unit(1, 900, "Bea", "Cal")
-            : resp.rankType == RankType.EN_RT_BANZHU ? Unit(1, 40, "Bea", "Night Owls")
-            : Unit(1, 5200, "Bea")));
+        var asked = new System.Collections.Generic.List<RankType>();
+        TestGame.Server.AddToAnswers<RASGetRankReq, RASGetRankResp>((req, resp) =>
+        {
+            asked.Add(req.rankType);
+            resp.rankInfoList.Add(req.rankType == RankType.EN_RT_LOVE ? Unit(1, 900, "Bea", "Cal")
+                : req.rankType == RankType.EN_RT_BANZHU ? Unit(1, 40, "Bea", "Night Owls")
+                : Unit(1, 5200, "Bea"));
+        });
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
         TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
         TestGame.RunUntil(() => TestGame.Panel<RankPanel>(UIPath.RankPanel) != null, "the rank panel");
@@ -46,16 +50,20 @@ public class RankJobTests
         Assert.Equal("2", row.Find("UpState/RankChangeNum").GetComponent<UILabel>().text);
         Assert.False(Row(panel.m_RoleList, 1).gameObject.activeSelf);
 
-        TestGame.Click(panel.m_MenuGrid.transform.Find("Menu_6").gameObject);
-        TestGame.RunUntil(() => panel.m_LoverList.gameObject.activeSelf && Row(panel.m_LoverList, 0).gameObject.activeSelf, "the lover board");
-        RankPanelLoveItem couple = Row(panel.m_LoverList, 0).GetComponent<RankPanelLoveItem>();
-        Assert.Equal("Bea", couple.upName.text);
-        Assert.Equal("Cal", couple.downName.text);
-
-        TestGame.Click(panel.m_MenuGrid.transform.Find("Menu_4").gameObject);
-        TestGame.RunUntil(() => panel.m_GuildList.gameObject.activeSelf && Row(panel.m_GuildList, 0).gameObject.activeSelf, "the guild board");
-        Assert.Equal("Night Owls", Row(panel.m_GuildList, 0).Find("RoleName").GetComponent<UILabel>().text);
-        Assert.Equal("40", Row(panel.m_GuildList, 0).Find("RankValue").GetComponent<UILabel>().text);
+        for (int menu = 2; menu <= 8; menu++)
+        {
+            TestGame.Click(panel.m_MenuGrid.transform.Find("Menu_" + menu).gameObject);
+            TestGame.RunUntil(() => asked.Count == menu && panel.rankList.Count == 1, "board " + menu);
+            PlayerLoop.RunFrame();
+            UIWrapContentEx list = asked[menu - 1] == RankType.EN_RT_LOVE ? panel.m_LoverList
+                : asked[menu - 1] == RankType.EN_RT_BANZHU ? panel.m_GuildList : panel.m_RoleList;
+            TestGame.RunUntil(() => list.gameObject.activeSelf && Row(list, 0).gameObject.activeSelf, "board " + menu + "'s row");
+            if (list == panel.m_LoverList)
+                Assert.Equal("Cal", Row(list, 0).GetComponent<RankPanelLoveItem>().downName.text);
+            else if (list == panel.m_GuildList)
+                Assert.Equal("Night Owls", Row(list, 0).Find("RoleName").GetComponent<UILabel>().text);
+        }
+        Assert.Equal(8, new System.Collections.Generic.HashSet<RankType>(asked).Count);
         panel.Close();
     }
 }

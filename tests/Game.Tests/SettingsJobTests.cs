@@ -1,0 +1,85 @@
+using UnityEngine;
+using Xunit;
+
+// The settings, quit box, share and number-board jobs from the world map, against the stand-in
+// server and publisher service.
+[Collection("player loop")]
+public class SettingsJobTests
+{
+    // Told when the game quits.
+    class QuitWatch : MonoBehaviour
+    {
+        public bool quit;
+        void OnApplicationQuit() { quit = true; }
+    }
+
+    // Job 48: the settings entry of the world map's right menu opens the settings panel; its
+    // music slider stores the volume and the background music plays at it.
+    [Fact]
+    public void MusicVolumeSetOnTheSettingsPanelIsStoredAndApplied()
+    {
+        Economy.RightMenu("Item2/Setting");
+        GameSetNewPanel panel = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel);
+        TestGame.RunUntil(() => panel.musicBar.onChange.Count > 0, "the settings panel shown");
+        panel.musicBar.value = 0.25f;
+        Assert.Equal(0.25f, GameSetting.GetBGVolume());
+        Assert.Equal(0.25f, SingletonBehaviour<AudioManager>.instance.GetComponents<AudioSource>()[0].volume);
+        Economy.Click(panel, "bg/btnclose");
+        Economy.Click(TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel), "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
+    // Job 48: the back key asks whether to quit; Cancel closes the box and the game goes on, OK
+    // quits the game.
+    [Fact]
+    public void BackKeyQuitBoxCancelledThenConfirmed()
+    {
+        Economy.Map();
+        QuitWatch watch = new GameObject("QuitWatch").AddComponent<QuitWatch>();
+        PlayerLoop.PressKey(KeyCode.Escape);
+        Assert.Equal("Sure_quit_game", Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
+        Economy.AnswerBox("CancleBtn");
+        Assert.False(watch.quit);
+
+        PlayerLoop.PressKey(KeyCode.Escape);
+        Economy.AnswerBox("OKBtn");
+        Assert.True(watch.quit);
+        Object.Destroy(watch.gameObject);
+    }
+
+    // Job 49: the right menu's photo entry takes a screenshot and opens the share view with a
+    // button for each platform of the publisher's share config; the first one shares the shot
+    // through the platform SDK, whose refusal is toasted.
+    [Fact]
+    public void ScreenshotSharedFromTheShareViewsPlatformButton()
+    {
+        Economy.RightMenu("Item2/Photo");
+        ShareView share = Economy.Opened<ShareView>(UIPath.ShareView);
+        Economy.Click(share, "platforms/0");
+        Economy.Closed(UIPath.ShareView);
+        string failed = StringTableReader.instance.GetItem("share_failed");
+        TestGame.RunUntil(() => System.Array.Exists(TestGame.Panel<MessagePanel>(UIPath.MessagePanel).table.GetComponentsInChildren<UILabel>(), l => l.text == failed), "the share's answer toasted");
+        Economy.Click(TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel), "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
+    // Job 49: the count of a store buy's tips opens the number board; its keys type 1, 2, back,
+    // 5, the tips show 15 and their price, and OK closes the board.
+    [Fact]
+    public void NumberBoardTypesTheBuyCount()
+    {
+        StorePanel store = Economy.OpenStore(StoreGroupType.Item);
+        TestGame.Click(store.m_GoodsList.GetComponentInChildren<GoodsItem>().buy.gameObject);
+        ItemTipsPanel tips = Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel);
+        TestGame.Click(tips.m_Input);
+        NumberBoardPanel board = Economy.Opened<NumberBoardPanel>(UIPath.NumberBoardPanel);
+        foreach (string key in new[] { "1", "2", "back", "5" })
+            Economy.Click(board, "bk/grid/" + key);
+        Assert.Equal("15", tips.m_Count.text);
+        Assert.Equal("450", tips.transform.Find("root/itemarea/price/value1").GetComponent<UILabel>().text);
+        Economy.Click(board, "bk/grid/ok");
+        Economy.Closed(UIPath.NumberBoardPanel);
+        Economy.Click(tips, "m_Exit");
+        Economy.CloseStore(store);
+    }
+}
