@@ -7,7 +7,7 @@
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
-//   key <KeyCode>             a key pressed for a frame (LeftArrow, RightArrow: the drums)
+//   key <KeyCode>             a key pressed for a frame (LeftArrow, RightArrow: the drums; Escape: the back key)
 //   quit
 using System;
 using System.Collections.Concurrent;
