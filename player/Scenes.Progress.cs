@@ -77,7 +77,7 @@ public static partial class Scenes
             Child(go, "PlayerList/bg/success");
         });
         // The arena: the 3D view, the try-on and buy buttons, the buy and attack marks, the own
-        // rank, the tips place and the opponent row.
+        // rank, the tips place and the opponent row; the top bar.
         LayOut<ArenaPanel>(go =>
         {
             Add<UIShow3D>(go, "UIShow3D");
@@ -91,6 +91,7 @@ public static partial class Scenes
             Add<UILabel>(row, "RankLabel", "ComprehensiveLabel", "RoleLevelLabel", "RoleNameLabel");
             Add<UITexture>(row, "photoBg/IconTexture");
             Add<UIButton>(row, "StartBtn");
+            TopMenu(go, "TopMenu");
         });
         // The garden: the pot template (its PotItem's parts, the pot itself its clicked root) and
         // the places "2".."12" of the other pots, the seed template (its SeedItem's parts, the seed
@@ -170,10 +171,14 @@ public static partial class Scenes
             Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
             Child(go, "InfoPanel/root/Menu/List/Lover");
         });
-        // Another player's profile: the same parts but the skills and keepsakes.
-        LayOut<RoleInfoPanel>(go => RoleInfoParts(go, go.GetComponent<RoleInfoPanel>().toggleGroup, "BaseOtherRoleInfoPanel"));
+        // Another player's profile: the same parts but the skills and keepsakes; a close button.
+        LayOut<RoleInfoPanel>(go =>
+        {
+            RoleInfoParts(go, go.GetComponent<RoleInfoPanel>().toggleGroup, "BaseOtherRoleInfoPanel");
+            OnClick(go, "CloseBtn", go.GetComponent<RoleInfoPanel>(), "Close");
+        });
         // The league: its grade's three stars, its last record, and the rank button bound in the
-        // inspector to OpenRank.
+        // inspector to OpenRank; the top bar.
         LayOut<ThanDancePanel>(go =>
         {
             ThanDancePanel panel = go.GetComponent<ThanDancePanel>();
@@ -183,6 +188,7 @@ public static partial class Scenes
             Add<UILabel>(go, "LastRecord/Info/LastPKTimeLabel", "LastRecord/Info/LastResultLabel", "LastRecord/Info/LastRecordRoleNaleLabel");
             Add<UITexture>(go, "LastRecord/Info/PhotoIcon");
             panel.RankBtn.onClick.Add(new EventDelegate(panel, "OpenRank"));
+            TopMenu(go, "TopMenu");
         });
         // The league's season ranks: the champion's and the others' rank colours, a season row.
         LayOut<ThanDanceBattleRankPanel>(go =>
@@ -253,7 +259,8 @@ public static partial class Scenes
             }
         });
         // The amusement centre (a plain panel): its buttons run the amusement manager's Open*,
-        // as the inspector binds them.
+        // as the inspector binds them; the top bar's back button closes it, as it closes the arena
+        // and the league, whose code has no close of its own.
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.AmusementCenterPanel, () =>
         {
             GameObject go = BuildPanel(typeof(BasePanel));
@@ -261,6 +268,7 @@ public static partial class Scenes
             OnClick(go, "ArenaBtn", centre, "OpenArena");
             OnClick(go, "ThanDanceBtn", centre, "OpenThanDance");
             OnClick(go, "TourBtn", centre, "OpenTour");
+            TopMenu(go, "TopMenu");
             return go;
         });
         // The settings panel (its prefab's name is not its class's): its close button by path

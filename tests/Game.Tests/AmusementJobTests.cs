@@ -15,12 +15,11 @@ public class AmusementJobTests
         TestGame.RunUntil(() => TestGame.Panel<BasePanel>(UIPath.AmusementCenterPanel) != null, "the amusement centre");
     }
 
-    // Closes the panel at path where it is still open.
+    // Closes the panel at path from its top bar's back button.
     static void Close(string path)
     {
-        BasePanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<BasePanel>(path, false);
-        if (panel != null) panel.Close();
-        PlayerLoop.RunFrame();
+        Economy.Back(SingletonBehaviour<UIManager>.instance.GetPanelComp<BasePanel>(path, false));
+        Economy.Closed(path);
     }
 
     // Job 23: the arena button opens the arena with the server's opponents; an opponent's start

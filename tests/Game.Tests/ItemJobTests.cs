@@ -204,7 +204,10 @@ public class ItemJobTests
         Assert.False(jacket().onxx.gameObject.activeSelf);
         Economy.Back(style);
         Economy.Closed(UIPath.AvatarStylePanel);
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.ArenaPanel);
-        SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.AmusementCenterPanel);
+        foreach (string path in new[] { UIPath.ArenaPanel, UIPath.AmusementCenterPanel })
+        {
+            Economy.Back(TestGame.Panel<BasePanel>(path));
+            Economy.Closed(path);
+        }
     }
 }

@@ -84,8 +84,9 @@ public class ProfileJobTests
         BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
         TestGame.RunUntil(() => profile.nickLabel.text == "Fay", "the other player's profile");
         Assert.Equal("Lv.7", profile.LevelLabel.text);
-        TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).Close();
-        TestGame.Panel<BasePanel>(UIPath.RankPanel).Close();
-        PlayerLoop.RunFrame();
+        Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "CloseBtn");
+        Economy.Closed(UIPath.RoleInfoPanel);
+        TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
+        Economy.Closed(UIPath.RankPanel);
     }
 }

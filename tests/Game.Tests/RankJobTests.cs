@@ -64,7 +64,7 @@ public class RankJobTests
                 Assert.Equal("Night Owls", Row(list, 0).Find("RoleName").GetComponent<UILabel>().text);
         }
         Assert.Equal(8, new System.Collections.Generic.HashSet<RankType>(asked).Count);
-        panel.Close();
+        TestGame.Click(panel.m_Close);
     }
 
     // Issue 24: a server answer with a negative code (-2) shows the text of its error.xml row.
@@ -85,6 +85,6 @@ public class RankJobTests
             TestGame.Server.AddToAnswers<RASGetRankResp>(resp => { });
         }
         TestGame.RunUntil(() => TestGame.Panel<RankPanel>(UIPath.RankPanel) != null, "the rank panel");
-        TestGame.Panel<RankPanel>(UIPath.RankPanel).Close();
+        TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
     }
 }
