@@ -30,6 +30,16 @@ public static partial class Scenes
             Add<EffectTrigger>(go, "redProgress", "blueProgress");
         });
         LayOut<TourGamePlayPanel>(go => VersusPanel(go, null, null));
+        // The dancers' head texts: the shared row, the guild's name, the key result and the rank's
+        // expression (sprites with their tweens).
+        LayOut<DanceHeadTextPanel>(go =>
+        {
+            s_layOuts[typeof(HeadTextPanel)](go);
+            GameObject row = go.GetComponent<HeadTextPanel>().HeadTextTemp;
+            Add<UILabel>(row, "GuildLabel");
+            Add<UIPlayTween>(row, "Result", "expressbg", "expresspic");
+            Add<UISprite>(row, "Result", "expressbg", "expresspic");
+        });
 
         // The drum panel: its box with the labels, the key bar and the judgement container, the
         // combo widgets, the show-time camera, and its key templates (a short key is a sprite; a

@@ -70,9 +70,11 @@ public class GamePlayTests : System.IDisposable
     // The player's room, made from the hall (in the versus modes Bob, ready, joins it on the blue
     // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
     // button: the server has the room load the song with the round goals, the room counts down
-    // into the game, and once the client reports it loaded the server starts play.
+    // into the game, and once the client reports it loaded the server starts play. The room offers
+    // the normal and team modes; the server decides on PK or survival.
     static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
+        GamePlayMode asked = mode == GamePlayMode.Normal ? mode : GamePlayMode.Team;
         WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
         var commits = new Commits();
         bool loaded = false;
@@ -100,6 +102,7 @@ public class GamePlayTests : System.IDisposable
         {
             loading.arrRoundGoal.AddRange(rounds);
             loading.stMatchStartInfo = start;
+            if (mode != asked) loading.gameMode = (GameMode)mode;
         });
         Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(song)));
         TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(song), "the room's play type");
@@ -107,9 +110,9 @@ public class GamePlayTests : System.IDisposable
         {
             Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(song));
             Pick(settings.sceneList, 1);
-            Pick(settings.modeList, mode);
+            Pick(settings.modeList, asked);
         });
-        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == song && Rooms.roomInfo.mode == mode, "the room's song and mode");
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == song && Rooms.roomInfo.mode == asked, "the room's song and mode");
         TestGame.Click(room.StartBtn.gameObject);
         TestGame.RunUntil(() => Game.state == GameState.GamePlay && loaded, "the song loaded");
         TestGame.RunUntil(() => MusicTime.time > 0, "the music");
@@ -250,6 +253,27 @@ public class GamePlayTests : System.IDisposable
     {
         RunFast(() => label.text == text, label.name + " showing " + text);
         return label.text;
+    }
+
+    // The versus modes the server decides on, Ada (red) against Bob (blue) in a drum song: after
+    // the server's round end the PK panel shows the teams' scores, the survival panel the mana
+    // each team has left of its full mana.
+    [Fact]
+    public void PKAndSurvivalPanelsShowTheServersScores()
+    {
+        Start(TaikoSong, GamePlayMode.PK, Round(Goal(1, 16)));
+        PKGamePlayPanel pk = Panel<PKGamePlayPanel>(UIPath.PKGamePlayPanel);
+        EndRound(600, 450);
+        Assert.Equal("600", Shown(pk.redScore.GetComponent<UILabel>(), "600"));
+        Assert.Equal("450", Shown(pk.blueScore.GetComponent<UILabel>(), "450"));
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nTeamRank = 1 }, new BalanceResult { nRoleID = Bob, nTeamRank = 2 }));
+
+        Start(TaikoSong, GamePlayMode.Suvive, Round(Goal(1, 16)));
+        SuviveGamePlayPanel survival = Panel<SuviveGamePlayPanel>("UI/gameMode/SuviveGamePlayPanel");
+        EndRound(600, 450);
+        Assert.Equal("100/100", Shown(survival.redScoreLabel, "100/100"));
+        Assert.Equal("40/100", Shown(survival.blueScoreLabel, "40/100"));
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nTeamRank = 1 }, new BalanceResult { nRoleID = Bob, nTeamRank = 2 }));
     }
 
     // ---- OSU ----
