@@ -7,6 +7,7 @@ using AwesomeDuel;
 public class AuBelroraManager : BasePlayTypeManager<AuBelroraManager>
 {
     public AuMainCore core = new AuMainCore();
+    private IAUViewer mView;
 
     public void RealReadyGo()
     {
@@ -39,26 +40,32 @@ public class AuBelroraManager : BasePlayTypeManager<AuBelroraManager>
         core.init(rounds);
     }
 
+    /// <summary>The arrow panel, added by the mode control, is this play type's viewer too: it drives the core.</summary>
     public override void StartGame()
     {
         core.m_RoundEndAction = RoundEndAction;
+        foreach (AuNewBelroraPanel panel in FindObjectsOfType<AuNewBelroraPanel>())
+        {
+            mView = panel;
+            core.setView(panel);
+            mView.setCore(core);
+        }
         core.startUp();
-    }
-
-    /// <summary>No viewer drives this core, so the manager runs it on the fixed step.</summary>
-    void FixedUpdate()
-    {
-        core.update();
     }
 
     public override void StopGame()
     {
         core.stop();
+        if (mView != null)
+        {
+            mView.hide();
+        }
+        mView = null;
     }
 
     public override string UIName
     {
-        get { return string.Empty; }
+        get { return AuNewBelroraPanel.ms_PanelName; }
     }
 
     public override string HumanName

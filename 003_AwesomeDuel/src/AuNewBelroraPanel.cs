@@ -7,7 +7,7 @@ using UnityEngine;
  * AU 游戏中的界面
  * */
 
-public class AuNewBelroraPanel : BasePanel, IAUNewViewer
+public class AuNewBelroraPanel : BasePanel, IAUNewViewer, IAUViewer
 {
     public static string ms_PanelName = "UI/AuNewBelroraPanel";
     #region gui
@@ -432,6 +432,11 @@ public class AuNewBelroraPanel : BasePanel, IAUNewViewer
     }
 
     public void setCore(AuNewMainCore core)
+    {
+        this._auCore = core;
+    }
+
+    public void setCore(AuMainCore core)
     {
         this._auCore = core;
     }

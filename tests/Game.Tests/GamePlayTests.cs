@@ -12,7 +12,7 @@ using Xunit;
 [Collection("player loop")]
 public class GamePlayTests : System.IDisposable
 {
-    const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013;
+    const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013, AuSong = 21008;
     const long Bob = 90001;
 
     static GameManager Game { get { return SingletonBehaviour<GameManager>.instance; } }
@@ -71,10 +71,12 @@ public class GamePlayTests : System.IDisposable
     // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
     // button: the server has the room load the song with the round goals, the room counts down
     // into the game, and once the client reports it loaded the server starts play. The room offers
-    // the normal and team modes; the server decides on PK or survival.
+    // the normal and team modes and the drum, ring and AuNew songs; the server decides on PK or
+    // survival, and on a (classic) Au song.
     static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
         GamePlayMode asked = mode == GamePlayMode.Normal ? mode : GamePlayMode.Team;
+        int askedSong = song == AuSong ? AuNewSong : song;
         WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
         var commits = new Commits();
         bool loaded = false;
@@ -103,16 +105,17 @@ public class GamePlayTests : System.IDisposable
             loading.arrRoundGoal.AddRange(rounds);
             loading.stMatchStartInfo = start;
             if (mode != asked) loading.gameMode = (GameMode)mode;
+            if (song != askedSong) loading.nMusicID = song;
         });
-        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(song)));
-        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(song), "the room's play type");
+        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(askedSong)));
+        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(askedSong), "the room's play type");
         Settings(room, settings =>
         {
-            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(song));
+            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(askedSong));
             Pick(settings.sceneList, 1);
             Pick(settings.modeList, asked);
         });
-        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == song && Rooms.roomInfo.mode == asked, "the room's song and mode");
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == askedSong && Rooms.roomInfo.mode == asked, "the room's song and mode");
         TestGame.Click(room.StartBtn.gameObject);
         TestGame.RunUntil(() => Game.state == GameState.GamePlay && loaded, "the song loaded");
         TestGame.RunUntil(() => MusicTime.time > 0, "the music");
@@ -325,15 +328,17 @@ public class GamePlayTests : System.IDisposable
         Leave(settlement);
     }
 
-    // ---- AuNew ----
+    // ---- AuNew and Au ----
 
-    // Job 20: an arrow song in the normal mode. Round 1 (from 1000 ms, its beat at 3000 ms, a beat
+    // Job 20: an arrow song (AuNew, and the classic Au on the same panel) in the normal mode. Round 1 (from 1000 ms, its beat at 3000 ms, a beat
     // 500 ms): up and left entered, then the beat on time; round 2 (from 5000 ms, beat at 7000
     // ms): down, then left for up, and no beat. The settlement counts an arrow song's rounds.
-    [Fact]
-    public void ArrowSongIsPlayedJudgedCommittedAndSettled()
+    [Theory]
+    [InlineData(AuNewSong, "Arrow Steps")]
+    [InlineData(AuSong, "Arrow Classic")]
+    public void ArrowSongIsPlayedJudgedCommittedAndSettled(int song, string name)
     {
-        Commits commits = Start(AuNewSong, GamePlayMode.Normal, Round(Goal(5), Goal(1)), Round(Goal(6), Goal(5)));
+        Commits commits = Start(song, GamePlayMode.Normal, Round(Goal(5), Goal(1)), Round(Goal(6), Goal(5)));
         AuNewBelroraPanel arrows = Panel<AuNewBelroraPanel>(AuNewBelroraPanel.ms_PanelName);
         Drum(arrows.hitUp, 1600f);
         Drum(arrows.hitLeft, 2100f);
@@ -348,7 +353,7 @@ public class GamePlayTests : System.IDisposable
 
         SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 800, nPerfect = 1, nMiss = 1 });
         Assert.Equal(new[] { "Ada", "800", "1", "1" }, Row(settlement, 0));
-        Assert.Equal("Arrow Steps", settlement.SongNameLabel.text);
+        Assert.Equal(name, settlement.SongNameLabel.text);
         Leave(settlement);
     }
 }
