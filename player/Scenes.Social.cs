@@ -373,44 +373,20 @@ public static partial class Scenes
             OnClick(go, "root/bleesingBtn", panel, "openBlessingHandler");
             OnClick(go, "root/closeBtn", panel, "clickCloseHandler");
         });
-        // The wish lot, under root: the levels' toggles, the text input, the target's name and
-        // picker, the cost's icons and count, the levels' backgrounds; send and close.
+        // The wish lot (and the lover lot, without the target's name and picker), under root: the
+        // levels' toggles, the text input, the target's name and picker, the cost's icons and
+        // count, the levels' backgrounds; send and close.
         LayOut<WishLabelPanel>(go =>
         {
             WishLabelPanel panel = go.GetComponent<WishLabelPanel>();
-            Move(go, panel.uiToggleGroup, "root/cbGrid");
-            for (int i = 1; i <= 3; i++)
-            {
-                Add<UIToggle>(go, "root/cbGrid/cb" + i).onChange.Add(new EventDelegate(panel, "onChanegType"));
-                Child(go, "root/bg/bg_" + i);
-            }
-            Move(go, panel.infoTxt, "root/infoTxt");
-            panel.infoTxt.label = Add<UILabel>(panel.infoTxt.gameObject, "Label");
-            Move(go, panel.icon_s, "root/icon_s");
-            Move(go, panel.icon_m, "root/icon_m");
-            Move(go, panel.moneyTxt, "root/money");
+            LotPanel(go, panel, panel.uiToggleGroup, panel.infoTxt, panel.icon_s, panel.icon_m, panel.moneyTxt);
             Add<UILabel>(go, "root/roleName");
             OnClick(go, "root/choseBtn", panel, "openFateFrindPanelHandler");
-            OnClick(go, "root/sendBtn", panel, "sendLabel");
-            OnClick(go, "root/closeBtn", panel, "exit");
         });
-        // The lover lot: the wish lot's layout without the target's name and picker.
         LayOut<MarriageLabelPanel>(go =>
         {
             MarriageLabelPanel panel = go.GetComponent<MarriageLabelPanel>();
-            Move(go, panel.uiToggleGroup, "root/cbGrid");
-            for (int i = 1; i <= 3; i++)
-            {
-                Add<UIToggle>(go, "root/cbGrid/cb" + i).onChange.Add(new EventDelegate(panel, "onChanegType"));
-                Child(go, "root/bg/bg_" + i);
-            }
-            Move(go, panel.infoTxt, "root/infoTxt");
-            panel.infoTxt.label = Add<UILabel>(panel.infoTxt.gameObject, "Label");
-            Move(go, panel.icon_s, "root/icon_s");
-            Move(go, panel.icon_m, "root/icon_m");
-            Move(go, panel.moneyTxt, "root/money");
-            OnClick(go, "root/sendBtn", panel, "sendLabel");
-            OnClick(go, "root/closeBtn", panel, "exit");
+            LotPanel(go, panel, panel.uiToggleGroup, panel.infoTxt, panel.icon_s, panel.icon_m, panel.moneyTxt);
         });
 
         // The bottle panel: its left menu (a panel of its own, the music box's place), the throw,
@@ -524,5 +500,23 @@ public static partial class Scenes
         Bind(express);
         express.data.AllCustomNames = new string[0];
         expressTemp.SetActive(false);
+    }
+
+    // A lot panel's parts, the same in the wish and the lover lot.
+    static void LotPanel(GameObject go, MonoBehaviour panel, UIToggleGroup group, UIInput info, UISprite small, UISprite big, UILabel money)
+    {
+        Move(go, group, "root/cbGrid");
+        for (int i = 1; i <= 3; i++)
+        {
+            Add<UIToggle>(go, "root/cbGrid/cb" + i).onChange.Add(new EventDelegate(panel, "onChanegType"));
+            Child(go, "root/bg/bg_" + i);
+        }
+        Move(go, info, "root/infoTxt");
+        info.label = Add<UILabel>(info.gameObject, "Label");
+        Move(go, small, "root/icon_s");
+        Move(go, big, "root/icon_m");
+        Move(go, money, "root/money");
+        OnClick(go, "root/sendBtn", panel, "sendLabel");
+        OnClick(go, "root/closeBtn", panel, "exit");
     }
 }

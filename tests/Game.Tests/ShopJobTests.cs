@@ -145,6 +145,17 @@ public class ShopJobTests
         return store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => row.namex.text.StartsWith(name));
     }
 
+    static GoodsItem Row(StorePanel store, uint id)
+    {
+        return store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => (uint)UserData.Get(row.root).obj == id);
+    }
+
+    // The store's jacket (a woman's) or shirt (a man's), 7 days for 50 money.
+    static uint RoleTop()
+    {
+        return RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201u : 10101u;
+    }
+
     // The goods row's buy button opens its tips; the tips' buy button buys one.
     static void Buy(StorePanel store, string name)
     {
@@ -180,8 +191,7 @@ public class ShopJobTests
     public void ClothesGoodsTipsShowTheirPrice()
     {
         StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
-        uint top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201u : 10101u;
-        TestGame.Click(store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(r => (uint)UserData.Get(r.root).obj == top).buy.gameObject);
+        TestGame.Click(Row(store, RoleTop()).buy.gameObject);
         ItemTipsPanel tips = Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel);
         Assert.Equal("50", tips.transform.Find("root/itemarea/price/value1").GetComponent<UILabel>().text);
         Economy.Click(tips, "m_Exit");
@@ -197,10 +207,10 @@ public class ShopJobTests
     public void TriedOnClothesAreListedInTheCartWithTheirTotal()
     {
         StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
-        uint top = RoleManager.instance.myPlayerData.publicInfo.Gender == GenderPolicy.MALE ? 10201u : 10101u;
+        uint top = RoleTop();
         foreach (uint id in new[] { top, 10301u })
         {
-            GoodsItem row = store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(r => (uint)UserData.Get(r.root).obj == id);
+            GoodsItem row = Row(store, id);
             TestGame.Click(row.root);
             Assert.True(row.onxx.gameObject.activeSelf);
             TestGame.Click(row.addCart.gameObject);
