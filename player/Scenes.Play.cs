@@ -109,6 +109,54 @@ public static partial class Scenes
             Add<TweenScale>(panel.key, "keyui");
         });
 
+        // The 4-key notes' scene, which the note mode instantiates: the notes' camera (orthographic,
+        // a unit a pixel), the two tracks' starts and bends, and the hit target of each key position
+        // (NotePos4Key.Keys, a box on the Notes layer that a touch hits); the note template: the
+        // note's track with its mesh and its hint effect. The note UI: its count-down, combo
+        // digits, auto button, camera and judgement template (a sprite with its tween).
+        PlayerLoop.RegisterPrefab("Game4Key_Root", () =>
+        {
+            GameObject root = new GameObject("NotesRoot");
+            Camera camera = Add<Camera>(root, "Camera");
+            camera.orthographic = true;
+            camera.orthographicSize = Screen.height / 2;
+            camera.nearClipPlane = -10f;
+            NotePos4Key lanes = root.AddComponent<NotePos4Key>();
+            lanes.leftStart = At(root, "leftStart", -200, 400);
+            lanes.rightStart = At(root, "rightStart", 200, 400);
+            lanes.left = At(root, "left", -400, 100);
+            lanes.right = At(root, "right", 400, 100);
+            for (int i = 0; i < lanes.Keys.Length; i++)
+            {
+                lanes.Keys[i] = At(root, "Keys/" + (Key4.KeyPos)i, -525 + 150 * i, -250);
+                lanes.Keys[i].gameObject.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 1f);
+                lanes.Keys[i].gameObject.layer = LayerMask.NameToLayer("Notes");
+            }
+            return root;
+        });
+        PlayerLoop.RegisterPrefab("Game4Key_Note", () =>
+        {
+            GameObject go = new GameObject("Note4Key");
+            Note4Key note = go.AddComponent<Note4Key>(); // with its mesh and check (RequireComponent)
+            note.track = Add<NoteTrack4Key>(go, "track");
+            note.hintEffect = Add<NoteHintEffect4Key>(go, "hintEffect");
+            Add<NoteMesh4Key>(go).trackGo = note.track.gameObject;
+            foreach (GameObject part in new[] { note.track.gameObject, note.hintEffect.gameObject })
+                part.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Diffuse"));
+            return go;
+        });
+        LayOut<NoteUI>(go =>
+        {
+            Add<UISprite>(go, "CountDown");
+            Add<UIPlayTween>(go, "CountDown", "ComboBox/Combo", "ComboBox/ComboNum");
+            for (int i = 0; i < 4; i++)
+                Add<UISprite>(go, "ComboBox/ComboNum/Number" + i);
+            Add<UILabel>(go, "AutoButton/Label");
+            Add<Camera>(go, "Camera");
+            Add<UISprite>(go.GetComponent<NoteUI>().ResultTemp, "Sprite");
+            Add<UIPlayTween>(go.GetComponent<NoteUI>().ResultTemp);
+        });
+
         // The versus loading: the player card template (its own widgets, a skill slot with its
         // icon) and the loading bar template (its progress sprite and value label).
         LayOut<PKGameLoading2Panel>(go =>
@@ -140,6 +188,14 @@ public static partial class Scenes
             Child(go, "expBox");
             Shows(go);
         });
+    }
+
+    // The child at path placed at x, y.
+    static Transform At(GameObject parent, string path, float x, float y)
+    {
+        Transform t = Child(parent, path).transform;
+        t.localPosition = new Vector3(x, y, 0f);
+        return t;
     }
 
     // The rows of a score list: the player's name, photo, rank, score and first-place mark.

@@ -117,7 +117,7 @@ public static partial class Scenes
     static readonly string[] s_literalPanelPaths =
     {
         UIPath.CdkGift_prefabName, "UI/OSUViewer", "UI/AuNewBelroraPanel", "UI/gameMode/SuviveGamePlayPanel",
-        "UI/guide/Guide1Panel",
+        "UI/guide/Guide1Panel", Note4KeyManager.ms_PanelName,
     };
 
     // Every panel path the code opens: UIPath's and the literals.

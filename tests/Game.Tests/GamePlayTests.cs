@@ -12,7 +12,7 @@ using Xunit;
 [Collection("player loop")]
 public class GamePlayTests : System.IDisposable
 {
-    const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013, AuSong = 21008;
+    const int TaikoSong = 41011, OsuSong = 51012, AuNewSong = 61013, AuSong = 21008, NoteSong = 31007;
     const long Bob = 90001;
 
     static GameManager Game { get { return SingletonBehaviour<GameManager>.instance; } }
@@ -72,11 +72,11 @@ public class GamePlayTests : System.IDisposable
     // button: the server has the room load the song with the round goals, the room counts down
     // into the game, and once the client reports it loaded the server starts play. The room offers
     // the normal and team modes and the drum, ring and AuNew songs; the server decides on PK or
-    // survival, and on a (classic) Au song.
+    // survival, and on a (classic) Au or a note song.
     static Commits Start(int song, GamePlayMode mode, params RoundGoal[] rounds)
     {
         GamePlayMode asked = mode == GamePlayMode.Normal ? mode : GamePlayMode.Team;
-        int askedSong = song == AuSong ? AuNewSong : song;
+        int askedSong = song == AuSong || song == NoteSong ? AuNewSong : song;
         WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
         var commits = new Commits();
         bool loaded = false;
@@ -354,6 +354,43 @@ public class GamePlayTests : System.IDisposable
         SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 800, nPerfect = 1, nMiss = 1 });
         Assert.Equal(new[] { "Ada", "800", "1", "1" }, Row(settlement, 0));
         Assert.Equal(name, settlement.SongNameLabel.text);
+        Leave(settlement);
+    }
+
+    // ---- Note ----
+
+    // A finger on the hit target of the key position's lane, at ms of the music.
+    static void Tap(Key4.KeyPos pos, float ms)
+    {
+        RunToMusic(ms - 20f);
+        GameObject root = GameObject.Find("NotesRoot");
+        PlayerLoop.Touch(root.GetComponentInChildren<Camera>().WorldToScreenPoint(root.transform.Find("Keys/" + pos).position));
+        PlayerLoop.RunFrame(0.02f);
+    }
+
+    // Job 21: a 4-key note song, which the server names, in the normal mode (a step 62.5 ms from
+    // the first accent at 1000 ms). Round 0: the L note tapped on its hit at 2000 ms, the R1 note
+    // 45 ms late at 2500 ms; round 1: the L lane tapped at 6000 ms, where the L1 note comes, and
+    // the R note left to pass. The note UI counts the combo.
+    [Fact]
+    public void NoteSongIsTappedJudgedCommittedAndSettled()
+    {
+        Commits commits = Start(NoteSong, GamePlayMode.Normal, Round(Goal(1, 16), Goal(8, 24)), Round(Goal(4, 16), Goal(2, 24)));
+        NoteUI notes = Panel<NoteUI>(Note4KeyManager.ms_PanelName);
+        Tap(Key4.KeyPos.enmKeyPos_01, 2010f);
+        Tap(Key4.KeyPos.enmKeyPos_08, 2545f);
+        Assert.Equal("combo2", notes.transform.Find("ComboBox/ComboNum/Number0").GetComponent<UISprite>().spriteName);
+        Tap(Key4.KeyPos.enmKeyPos_01, 6010f);
+        RunToMusic(7500f);
+        TestGame.RunUntil(() => commits.Count == 2, "the two rounds at the server");
+
+        Assert.Equal(new[] { 1 | (int)KeyInfo.PERFECT, 8 | (int)KeyInfo.GREAT }, commits.Keys(0));
+        Assert.Equal(new[] { 4 | (int)KeyInfo.MISS, 2 | (int)KeyInfo.MISS }, commits.Keys(1));
+        Assert.Equal(1u, commits[1].nRoundIndex);
+
+        SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 1500, nKeyPerfect = 1, nKeyMiss = 2 });
+        Assert.Equal(new[] { "Ada", "1500", "1", "2" }, Row(settlement, 0));
+        Assert.Equal("Note Steps", settlement.SongNameLabel.text);
         Leave(settlement);
     }
 }

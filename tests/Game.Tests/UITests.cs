@@ -12,6 +12,7 @@ public class UITests
         { UIPath.NormalGamePlayPanel, "a song in play" }, { UIPath.TeamGamePlayPanel, "a song in play" },
         { UIPath.PKGamePlayPanel, "a song in play" }, { UIPath.TourGamePlayPanel, "a song in play" },
         { "UI/gameMode/SuviveGamePlayPanel", "a song in play" }, { UIPath.TaikoBelroraPanel, "a song in play" },
+        { Note4KeyManager.ms_PanelName, "a note song in play (its notes' scene)" },
         { UIPath.WeddingPanel, "a wedding (its WeddingControl)" }, { UIPath.WeddingResultPanel, "a wedding (its WeddingControl)" },
         { UIPath.LoadPackageLoadingPanel, "a package loading (its task id)" },
         { UIPath.ThanDanceMatchingPanel, "a than-dance match sought (it marks the centre to come back to)" },
