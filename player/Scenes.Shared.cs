@@ -57,8 +57,16 @@ public static partial class Scenes
         LayOut<SelectDatePanel>(go =>
         {
             SelectDatePanel box = go.GetComponent<SelectDatePanel>();
+            // Each date wheel on a vertical scroll view five rows tall, its rows dragging it.
             foreach (UIWrapContentEx wrap in new[] { box.yearWrap, box.monthWrap, box.dayWrap })
+            {
+                UIScrollView view = Add<UIScrollView>(go, wrap.name.Replace("Wrap", "Scroll"));
+                view.movement = UIScrollView.Movement.Vertical;
+                view.gameObject.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, -200f, 100f, 500f);
+                wrap.transform.SetParent(view.transform, false);
                 Rows(wrap.gameObject, 5, "label");
+                for (int i = 0; i < 5; i++) Add<UIDragScrollView>(wrap.gameObject, i.ToString());
+            }
             OnClick(go, "ConfirmBtn", box, "ConfirmClick");
             OnClick(go, "CloseBtn", box, "Close");
         });

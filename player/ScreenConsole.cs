@@ -6,6 +6,7 @@
 //   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, inputs
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input
+//   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
 //   key <KeyCode>             a key pressed for a frame (LeftArrow, RightArrow: the drums; Escape: the back key)
 //   quit
@@ -66,6 +67,12 @@ public class ScreenConsole : MonoBehaviour
                 words[2] = words[2].Substring(0, eq);
                 Widget(words).GetComponent<UIInput>().value = text;
                 return "typed into " + words[2];
+            case "drag":
+                string[] d = words.Length > 2 ? words[2].Split(' ') : new string[0];
+                if (d.Length < 3) throw new ArgumentException("drag <panel> <widget> <dx> <dy>");
+                words[2] = string.Join(" ", d, 0, d.Length - 2);
+                Drag(Widget(words), new Vector2(float.Parse(d[d.Length - 2]), float.Parse(d[d.Length - 1])));
+                return "dragged " + words[2];
             case "tap":
                 WorldMapView map = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>();
                 if (map == null) return "no world map";
@@ -80,7 +87,19 @@ public class ScreenConsole : MonoBehaviour
                 Application.Quit();
                 return "bye";
         }
-        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | tap <building> | key <KeyCode> | quit";
+        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | drag <panel> <widget> <dx> <dy> | tap <building> | key <KeyCode> | quit";
+    }
+
+    // A drag as NGUI hands it to the widget: pressed, moved by delta (the current touch's), let go.
+    static void Drag(GameObject widget, Vector2 delta)
+    {
+        UICamera.currentTouch = new UICamera.MouseOrTouch { delta = delta, current = widget, dragged = widget, dragStarted = true };
+        widget.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        widget.SendMessage("OnDragStart", SendMessageOptions.DontRequireReceiver);
+        widget.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
+        widget.SendMessage("OnDragEnd", SendMessageOptions.DontRequireReceiver);
+        widget.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+        UICamera.currentTouch = null;
     }
 
     static Transform UIRoot()

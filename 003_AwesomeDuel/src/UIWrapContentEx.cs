@@ -18,8 +18,16 @@ public class UIWrapContentEx : MonoBehaviour
     public int itemYSpace = 100;
     /// <summary>Number of data places; set by ResetContent and RefreshContent.</summary>
     public int itemCount = 0;
-    /// <summary>The data place last moved to the centre, -1 before any.</summary>
-    public int CenterIndex = -1;
+    /// <summary>The data place in the centre, -1 before any; setting it scrolls that place there.</summary>
+    public int CenterIndex
+    {
+        get { return mCenter; }
+        set
+        {
+            mCenter = value;
+            if (value >= 0 && itemCount > 0) offset = value * space - (viewLength - space) * 0.5f;
+        }
+    }
     /// <summary>Set to have the next WrapContent fill every row again.</summary>
     public bool dirty = false;
 
@@ -36,6 +44,7 @@ public class UIWrapContentEx : MonoBehaviour
     bool mHorizontal = false;
     UIPanel mPanel;
     int mTop = -1, mBottom = -1;
+    int mCenter = -1;
 
     int space { get { return Mathf.Max(1, mHorizontal ? itemXSpace : itemYSpace); } }
 
@@ -53,6 +62,7 @@ public class UIWrapContentEx : MonoBehaviour
     void OnDestroy()
     {
         if (mPanel != null) mPanel.onClipMove -= OnMove;
+        if (mScroll != null) mScroll.onDragFinished -= OnDragFinished;
     }
 
     void OnMove(UIPanel panel) { WrapContent(); }
@@ -64,6 +74,13 @@ public class UIWrapContentEx : MonoBehaviour
         mHorizontal = mScroll.movement == UIScrollView.Movement.Horizontal;
         mPanel = mScroll.panel;
         if (mPanel != null) mPanel.onClipMove += OnMove;
+        mScroll.onDragFinished += OnDragFinished;
+    }
+
+    // A wheel (one that reports its centre) centres the place nearest the middle when a drag ends.
+    void OnDragFinished()
+    {
+        if (onChildCenter != null) MoveToCenter(Mathf.RoundToInt((offset + (viewLength - space) * 0.5f) / space), true);
     }
 
     /// <summary>How far the list is scrolled from its first place, along its axis.</summary>
@@ -179,10 +196,8 @@ public class UIWrapContentEx : MonoBehaviour
     public void MoveToCenter(int index, bool animate)
     {
         if (itemCount <= 0) return;
-        index = Mathf.Clamp(index, 0, itemCount - 1);
-        offset = index * space - (viewLength - space) * 0.5f;
-        CenterIndex = index;
-        if (onChildCenter != null) onChildCenter(index);
+        CenterIndex = Mathf.Clamp(index, 0, itemCount - 1);
+        if (onChildCenter != null) onChildCenter(CenterIndex);
     }
 
     /// <summary>Moves the list by delta (as a drag of the content would), kept within its ends.</summary>

@@ -14,15 +14,19 @@ public class ProfileJobTests
     }
 
     // Job 42: the right menu's my-info entry opens the own profile. A sign typed into its sign
-    // box, the birthday picker's date and the city picker's city (address.xml) are each confirmed
-    // and reach the server; the skill list's learn button (gameSkill.xml's skill), confirmed with
-    // the box's OK, learns the skill.
+    // box, the birthday picker's date (its year, month and day wheels dragged from 1970-01-01) and
+    // the city picker's city (address.xml) are each confirmed and reach the server; the skill
+    // list's learn button (gameSkill.xml's skill), confirmed with the box's OK, learns the skill.
     [Fact]
     public void OwnProfileSignBirthdayCityAndSkillFromTheMenu()
     {
         TestGame.LogIn();
         var sent = new List<string>();
-        TestGame.Server.AddToAnswers<PDBUpdateRolePersonReq, PDBUpdateRolePersonResp>((req, resp) => sent.Add(req.szWord + req.nCity));
+        TestGame.Server.AddToAnswers<PDBUpdateRolePersonReq, PDBUpdateRolePersonResp>((req, resp) =>
+        {
+            sent.Add(req.szWord + req.nCity);
+            sent.Add("birthday " + DateTimeUtils.UnixTimestampToDateTime(req.nBirthday).ToString("yyyy-MM-dd"));
+        });
         TestGame.Server.AddToAnswers<TSKPlayerActionReq, TSKPlayerActionResp>((req, resp) => sent.Add(req.actionType.ToString()));
         TestGame.Server.AddToAnswers<PDBLearnSkillReq, PDBLearnSkillResp>((req, resp) => sent.Add("learn " + ((int)req.skillID).ToString("x8")));
         Economy.CloseHints();
@@ -34,8 +38,15 @@ public class ProfileJobTests
         Click(UIPath.TextInputBoxPanel, "ConfirmBtn");
         TestGame.RunUntil(() => sent.Contains("Steps by moonlight0"), "the sign sent");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeBirthdayBtn");
+        Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
+        TestGame.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
+        PlayerLoop.RunFrame();
+        TestGame.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
+        TestGame.Drag(date.Find("dayScroll/dayWrap/0").gameObject, new Vector2(0f, 400f));
         Click(UIPath.SelectDatePanel, "ConfirmBtn");
-        TestGame.RunUntil(() => sent.Contains(PlayerActionDef.A_BIRTHDAY.ToString()), "the birthday sent");
+        TestGame.RunUntil(() => sent.Contains("birthday 1973-03-05") && sent.Contains(PlayerActionDef.A_BIRTHDAY.ToString()), "the birthday sent");
+        BaseRoleInfoPanel profile = TestGame.Panel<BasePanel>(UIPath.MyRoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
+        TestGame.RunUntil(() => profile.birthdayLabel.text == "03-05", "the birthday shown");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeCityBtn");
         Assert.Equal("Harbour Town", Economy.Opened<BasePanel>(UIPath.SelectAddressPanel).transform.Find("regionWrap/0/label").GetComponent<UILabel>().text);
         Click(UIPath.SelectAddressPanel, "ConfirmBtn");
