@@ -39,6 +39,8 @@ public class ProfileJobTests
         TestGame.RunUntil(() => sent.Contains("Steps by moonlight0"), "the sign sent");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeBirthdayBtn");
         Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
+        // The mission lobby (another test's) blocks every scroll view's drag and frees it only under its guide.
+        UIScrollView.ms_bDragable = true;
         TestGame.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
         PlayerLoop.RunFrame();
         TestGame.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
