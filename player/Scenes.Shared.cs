@@ -57,24 +57,14 @@ public static partial class Scenes
         LayOut<SelectDatePanel>(go =>
         {
             SelectDatePanel box = go.GetComponent<SelectDatePanel>();
-            // Each date wheel on a vertical scroll view five rows tall, its rows dragging it.
-            foreach (UIWrapContentEx wrap in new[] { box.yearWrap, box.monthWrap, box.dayWrap })
-            {
-                UIScrollView view = Add<UIScrollView>(go, wrap.name.Replace("Wrap", "Scroll"));
-                view.movement = UIScrollView.Movement.Vertical;
-                view.gameObject.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, -200f, 100f, 500f);
-                wrap.transform.SetParent(view.transform, false);
-                Rows(wrap.gameObject, 5, "label");
-                for (int i = 0; i < 5; i++) Add<UIDragScrollView>(wrap.gameObject, i.ToString());
-            }
+            Wheels(go, box.yearWrap, box.monthWrap, box.dayWrap);
             OnClick(go, "ConfirmBtn", box, "ConfirmClick");
             OnClick(go, "CloseBtn", box, "Close");
         });
         LayOut<SelectAddressPanel>(go =>
         {
             SelectAddressPanel box = go.GetComponent<SelectAddressPanel>();
-            Rows(box.provinceWrap.gameObject, 5, "label");
-            Rows(box.regionWrap.gameObject, 5, "label");
+            Wheels(go, box.provinceWrap, box.regionWrap);
             OnClick(go, "ConfirmBtn", box, "ConfirmClick");
             OnClick(go, "CloseBtn", box, "Close");
         });
@@ -275,6 +265,21 @@ public static partial class Scenes
         Add<UITexture>(row, "Texture");
         row.SetActive(false);
         return row;
+    }
+
+    // Each wheel on a vertical scroll view (its name with Scroll for Wrap) five rows tall, its rows
+    // dragging it.
+    static void Wheels(GameObject go, params UIWrapContentEx[] wraps)
+    {
+        foreach (UIWrapContentEx wrap in wraps)
+        {
+            UIScrollView view = Add<UIScrollView>(go, wrap.name.Replace("Wrap", "Scroll"));
+            view.movement = UIScrollView.Movement.Vertical;
+            view.gameObject.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, -200f, 100f, 500f);
+            wrap.transform.SetParent(view.transform, false);
+            Rows(wrap.gameObject, 5, "label");
+            for (int i = 0; i < 5; i++) Add<UIDragScrollView>(wrap.gameObject, i.ToString());
+        }
     }
 
     // A bound component's object moved to the path where its panel's code looks for it.

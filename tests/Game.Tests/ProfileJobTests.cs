@@ -15,7 +15,7 @@ public class ProfileJobTests
 
     // Job 42: the right menu's my-info entry opens the own profile. A sign typed into its sign
     // box, the birthday picker's date (its year, month and day wheels dragged from 1970-01-01) and
-    // the city picker's city (address.xml) are each confirmed and reach the server; the skill
+    // the city picker's city (address.xml, its city wheel dragged a row) are each confirmed and reach the server; the skill
     // list's learn button (gameSkill.xml's skill), confirmed with the box's OK, learns the skill.
     [Fact]
     public void OwnProfileSignBirthdayCityAndSkillFromTheMenu()
@@ -50,10 +50,12 @@ public class ProfileJobTests
         BaseRoleInfoPanel profile = TestGame.Panel<BasePanel>(UIPath.MyRoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
         TestGame.RunUntil(() => profile.birthdayLabel.text == "03-05", "the birthday shown");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeCityBtn");
-        Assert.Equal("Harbour Town", Economy.Opened<BasePanel>(UIPath.SelectAddressPanel).transform.Find("regionWrap/0/label").GetComponent<UILabel>().text);
+        Transform city = Economy.Opened<BasePanel>(UIPath.SelectAddressPanel).transform;
+        Assert.Equal("Harbour Town", city.Find("regionScroll/regionWrap/0/label").GetComponent<UILabel>().text);
+        TestGame.Drag(city.Find("regionScroll/regionWrap/0").gameObject, new Vector2(0f, 100f));
         Click(UIPath.SelectAddressPanel, "ConfirmBtn");
-        TestGame.RunUntil(() => RoleManager.instance.myPlayerData.privateInfo.address == "Harbour Town", "the city set");
-        Assert.Contains("101", sent);
+        TestGame.RunUntil(() => RoleManager.instance.myPlayerData.privateInfo.address == "Hill Town", "the city set");
+        Assert.Contains("102", sent);
 
         Transform skill = Economy.Opened<BasePanel>(UIPath.MyRoleInfoPanel).transform.Find("InfoPanel/root/RoleSkillListPanel/wrap/0");
         Assert.Equal("Spin", skill.Find("SkillName").GetComponent<UILabel>().text);
