@@ -91,7 +91,7 @@ public class ScreenConsole : MonoBehaviour
     }
 
     // A drag as NGUI hands it to the widget: pressed, moved by delta (the current touch's), let go.
-    static void Drag(GameObject widget, Vector2 delta)
+    public static void Drag(GameObject widget, Vector2 delta)
     {
         UICamera.currentTouch = new UICamera.MouseOrTouch { delta = delta, current = widget, dragged = widget, dragStarted = true };
         widget.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);

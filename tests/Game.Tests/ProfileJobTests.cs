@@ -41,10 +41,10 @@ public class ProfileJobTests
         Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
         // The mission lobby (another test's) blocks every scroll view's drag and frees it only under its guide.
         UIScrollView.ms_bDragable = true;
-        TestGame.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
+        ScreenConsole.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
         PlayerLoop.RunFrame();
-        TestGame.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
-        TestGame.Drag(date.Find("dayScroll/dayWrap/0").gameObject, new Vector2(0f, 400f));
+        ScreenConsole.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
+        ScreenConsole.Drag(date.Find("dayScroll/dayWrap/0").gameObject, new Vector2(0f, 400f));
         Click(UIPath.SelectDatePanel, "ConfirmBtn");
         TestGame.RunUntil(() => sent.Contains("birthday 1973-03-05") && sent.Contains(PlayerActionDef.A_BIRTHDAY.ToString()), "the birthday sent");
         BaseRoleInfoPanel profile = TestGame.Panel<BasePanel>(UIPath.MyRoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
@@ -52,7 +52,7 @@ public class ProfileJobTests
         Click(UIPath.MyRoleInfoPanel, info + "ChangeCityBtn");
         Transform city = Economy.Opened<BasePanel>(UIPath.SelectAddressPanel).transform;
         Assert.Equal("Harbour Town", city.Find("regionScroll/regionWrap/0/label").GetComponent<UILabel>().text);
-        TestGame.Drag(city.Find("regionScroll/regionWrap/0").gameObject, new Vector2(0f, 100f));
+        ScreenConsole.Drag(city.Find("regionScroll/regionWrap/0").gameObject, new Vector2(0f, 100f));
         Click(UIPath.SelectAddressPanel, "ConfirmBtn");
         TestGame.RunUntil(() => RoleManager.instance.myPlayerData.privateInfo.address == "Hill Town", "the city set");
         Assert.Contains("102", sent);

@@ -52,18 +52,6 @@ public static class TestGame
         widget.SendMessage("OnClick");
     }
 
-    // A drag as NGUI hands it to the widget: pressed, moved by delta (the current touch's), let go.
-    public static void Drag(GameObject widget, Vector2 delta)
-    {
-        UICamera.currentTouch = new UICamera.MouseOrTouch { delta = delta, current = widget, dragged = widget, dragStarted = true };
-        widget.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-        widget.SendMessage("OnDragStart", SendMessageOptions.DontRequireReceiver);
-        widget.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
-        widget.SendMessage("OnDragEnd", SendMessageOptions.DontRequireReceiver);
-        widget.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
-        UICamera.currentTouch = null;
-    }
-
     // The log-in job as a user drives it, once for the test run: the zone list's zone, enter, a role
     // named Ada, create; it ends in the WorldMap state with the role data loaded and the connection
     // to the stand-in server open.
