@@ -159,13 +159,16 @@ public static partial class Scenes
         });
         // The own profile: its info, property, skill, lover and keepsake parts (each bound and
         // found by name), the tabs with the lover tab (the skill tab is skillToggle), the keepsake
-        // and lover views and the 3D view; the city button beside the info picks the city; a close button.
+        // and lover views and the 3D view; the city button beside the info picks the city, its sign-out label
+        // signs out; a close button.
         LayOut<MyRoleInfoPanel>(go =>
         {
             MyRoleInfoPanel panel = go.GetComponent<MyRoleInfoPanel>();
             Place(go, "skillToggle", "toggleGroup/Skill");
             RoleInfoParts(go, panel.toggleGroup, "BaseRoleInfoPanel");
             OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/ChangeCityBtn", panel, "ShowSelectedAddress");
+            // The sign-out label (a visitor's bind account) is its button, bound to the info's Logout.
+            OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/logoutText", go.GetComponentInChildren<BaseRoleInfoPanel>(), "Logout");
             OnClick(go, "CloseBtn", panel, "Close");
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
             Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-#if DUPLICATE_DECLARATION_DISABLED // built from GameInterfaces.cs (duplicates.md)
+#if DUPLICATE_DECLARATION_DISABLED // the copy built is GameInterfaces.cs's IGamePlayProxy (README: Left out of the build)
 /// <summary>
 /// Callbacks the gameplay proxy uses to drive panel effects.
 /// </summary>

@@ -7,7 +7,7 @@ using alvatro;
 using RALSAVO;
 using ProtoBuf;
 
-#if DUPLICATE_DECLARATION_DISABLED // built from Enum.cs (duplicates.md)
+#if DUPLICATE_DECLARATION_DISABLED // the copy built is Enum.cs's LoadDataType (README: Left out of the build)
 public enum LoadDataType {
     Task = 0,
     ResetTask = 1,
@@ -30,7 +30,7 @@ public enum LoadDataType {
 }
 #endif
 
-#if DUPLICATE_DECLARATION_DISABLED // built from GameStructs.cs (duplicates.md)
+#if DUPLICATE_DECLARATION_DISABLED // the copy built is GameStructs.cs's RoleKey (README: Left out of the build)
 public struct RoleKey {
     public RoleType type;
     public long roleId;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-#if DUPLICATE_DECLARATION_DISABLED // built from Enum.cs (duplicates.md)
+#if DUPLICATE_DECLARATION_DISABLED // the copy built is Enum.cs's ToolTipType (README: Left out of the build)
 public enum ToolTipType
 {
     /// <summary>

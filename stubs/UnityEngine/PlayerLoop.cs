@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine: the stand-in's own player loop (not a Unity API). It keeps the live
 // objects, sends the engine messages (Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate,
-// OnDisable, OnDestroy), runs coroutines and Invoke, carries out Destroy at the end of the frame and
-// lays out the scenes that the player program registers for Application.LoadLevel.
+// OnDisable, OnDestroy), runs coroutines and Invoke, carries out Destroy at the end of the frame,
+// destroys every object at the end of the frame of Application.Quit and lays out the scenes that the
+// player program registers for Application.LoadLevel.
 // The player program calls Run(); a test steps frames with RunFrame(deltaTime).
 using System;
 using System.Collections;
@@ -179,6 +180,10 @@ namespace UnityEngine
                 if (d.Key) d.Key.DestroyNow();
             }
             if (s_levelToLoad >= 0) LoadPendingLevel();
+            // As Unity's player quits after the frame of Application.Quit, every object is destroyed, those kept on load too.
+            if (s_quit)
+                foreach (GameObject root in Roots())
+                    if (!root.m_destroyed) root.DestroyNow();
         }
 
         /// <summary>Runs frames until <paramref name="done"/> holds (true) or <paramref name="maxFrames"/> have run (false).</summary>
@@ -192,7 +197,8 @@ namespace UnityEngine
             return done();
         }
 
-        /// <summary>The player: runs frames at Application.targetFrameRate (60 when unset) until Application.Quit.</summary>
+        /// <summary>The player: runs frames at Application.targetFrameRate (60 when unset) until Application.Quit, whose frame
+        /// ends with every object destroyed.</summary>
         public static void Run()
         {
             s_quit = false;

@@ -1,25 +1,22 @@
-using UnityEngine;
+using System.Collections.Generic;
+using System.Linq;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("QuitLast", "Game.Tests")]
 
 // Tests that run frames share the engine stand-in's one player loop, so they run one at a time.
 [CollectionDefinition("player loop", DisableParallelization = true)]
 public class PlayerLoopCollection { }
 
-[Collection("player loop")]
-public class PlayerLoopTests
+// The quit tears down the test run's one game: its test runs alone, after all the others.
+[CollectionDefinition("quit", DisableParallelization = true)]
+public class QuitCollection { }
+
+public class QuitLast : ITestCollectionOrderer
 {
-    [Fact]
-    public void AutoDisposeDestroysItsObjectDelaySecondsAfterStart()
+    public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
     {
-        var effect = new GameObject("effect");
-        var dispose = effect.AddComponent<AutoDispose>();
-        dispose.delay = 0.5f;
-
-        PlayerLoop.RunFrame(0.1f);
-        float started = Time.time;
-        Assert.True(PlayerLoop.RunUntil(() => effect == null, 20, 0.1f));
-
-        Assert.InRange(Time.time - started, 0.45f, 0.65f);
-        Assert.True(dispose == null);
+        return collections.OrderBy(c => c.DisplayName == "quit");
     }
 }

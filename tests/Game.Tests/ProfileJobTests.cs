@@ -68,6 +68,27 @@ public class ProfileJobTests
         PlayerLoop.RunFrame();
     }
 
+    // Job 7: the own profile's sign-out label: the guest, a visitor, binds the account through the
+    // SDK, and the label turns to sign-out; then a confirm box, and the SDK's account switch takes
+    // the game back to the log-in screen.
+    [Fact]
+    public void OwnProfileBindsTheVisitorThenSignsOut()
+    {
+        Economy.Map();
+        Economy.CloseHints();
+        Economy.RightMenu("Item/MyInfoBtn");
+        const string logout = "InfoPanel/root/BaseRoleInfoPanel/logoutText";
+        UILabel label = Economy.Opened<BasePanel>(UIPath.MyRoleInfoPanel).transform.Find(logout).GetComponent<UILabel>();
+        Assert.Equal("Bind account", label.text);
+        Click(UIPath.MyRoleInfoPanel, logout);
+        Assert.Equal("Sign out", label.text);
+        Click(UIPath.MyRoleInfoPanel, logout);
+        Assert.Equal("Sign out and switch to another account?", Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.Login && TestGame.Panel<LoginPanel>(UIPath.LoginPanel) != null, "the log-in screen");
+        StartTests.EnterAsAda();
+    }
+
     // Job 42: a player's portrait on the rank board opens the player's card, whose first button
     // opens the player's profile with the server's name and level.
     [Fact]

@@ -6,13 +6,6 @@ using Xunit;
 [Collection("player loop")]
 public class SettingsJobTests
 {
-    // Told when the game quits.
-    class QuitWatch : MonoBehaviour
-    {
-        public bool quit;
-        void OnApplicationQuit() { quit = true; }
-    }
-
     // Job 48: the settings entry of the world map's right menu opens the settings panel; its
     // music slider stores the volume and the background music plays at it.
     [Fact]
@@ -27,24 +20,6 @@ public class SettingsJobTests
         Economy.Click(panel, "bg/btnclose");
         Economy.Click(TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel), "root/CloseBtn");
         PlayerLoop.RunFrame();
-    }
-
-    // Job 48: the back key asks whether to quit; Cancel closes the box and the game goes on, OK
-    // quits the game.
-    [Fact]
-    public void BackKeyQuitBoxCancelledThenConfirmed()
-    {
-        Economy.Map();
-        QuitWatch watch = new GameObject("QuitWatch").AddComponent<QuitWatch>();
-        PlayerLoop.PressKey(KeyCode.Escape);
-        Assert.Equal("Sure_quit_game", Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
-        Economy.AnswerBox("CancleBtn");
-        Assert.False(watch.quit);
-
-        PlayerLoop.PressKey(KeyCode.Escape);
-        Economy.AnswerBox("OKBtn");
-        Assert.True(watch.quit);
-        Object.Destroy(watch.gameObject);
     }
 
     // Job 49: the right menu's photo entry takes a screenshot and opens the share view with a
@@ -81,5 +56,40 @@ public class SettingsJobTests
         Economy.Closed(UIPath.NumberBoardPanel);
         Economy.Click(tips, "m_Exit");
         Economy.CloseStore(store);
+    }
+}
+
+// The quit job, which ends the test run's game: it runs last (the "quit" collection).
+[Collection("quit")]
+public class QuitJobTests
+{
+    // Told when the game quits.
+    class QuitWatch : MonoBehaviour
+    {
+        public bool quit;
+        void OnApplicationQuit() { quit = true; }
+    }
+
+    // Job 48: the back key asks whether to quit; Cancel closes the box and the game goes on, OK
+    // quits the game: at the frame's end its objects are destroyed, and the network manager's net
+    // thread with them closes the connection.
+    [Fact]
+    public void BackKeyQuitBoxCancelledThenConfirmed()
+    {
+        Economy.Map();
+        QuitWatch watch = new GameObject("QuitWatch").AddComponent<QuitWatch>();
+        PlayerLoop.PressKey(KeyCode.Escape);
+        Assert.Equal("Sure_quit_game", Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
+        Economy.AnswerBox("CancleBtn");
+        Assert.False(watch.quit);
+
+        PlayerLoop.PressKey(KeyCode.Escape);
+        NetMessageManager net = NetMessageManager.Instance;
+        Assert.True(net.Connected);
+        Economy.Click(Economy.Opened<MessageBoxPanel>(UIPath.MessageBox), "OKBtn");
+        Assert.True(watch.quit);
+        PlayerLoop.RunFrame();
+        Assert.True(net == null && SingletonBehaviour<GameManager>.instance == null);
+        TestGame.RunUntil(() => !net.Connected, "the connection closed");
     }
 }

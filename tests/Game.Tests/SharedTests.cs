@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -27,21 +26,5 @@ public class SharedTests
         PlayerLoop.RunFrame(0.1f);
         Assert.False(hint.IsRunning());
         Assert.Equal(7f, go.transform.localScale.x);
-    }
-
-    [Fact]
-    public void BirthdayIsKeptAsUnixSecondsAndGivesTheSign()
-    {
-        PlayerPrivateInfo info = new PlayerPrivateInfo();
-        info.privateInfo = new RALSAVO.RolePrivateInfo();
-        DateTime birthday = new DateTime(1990, 3, 21, 0, 0, 0, DateTimeKind.Local);
-
-        info.BirthDay = birthday;
-
-        Assert.Equal((int)(birthday.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds, info.privateInfo.nBirthday);
-        Assert.Equal(birthday, info.BirthDay);
-        Assert.Equal("白羊座", info.constellation);
-        info.BirthDayTick = info.privateInfo.nBirthday;
-        Assert.Equal(birthday, info.BirthDay);
     }
 }

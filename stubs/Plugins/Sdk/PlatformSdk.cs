@@ -2,7 +2,8 @@
 // sign-in, pay, share, photos, push, analytics, device services). Plain: sign-in answers at once
 // with the guest account of the settings, pay answers cancelled unless a test sets PayCode, share
 // and photo-taking answer cancelled, analytics and notifications are only logged; the clipboard
-// and the copying of the app's packed assets work.
+// and the copying of the app's packed assets work. A signed-in account is a visitor until the
+// bind page, which answers at once, binds it.
 //
 // Settings (environment variables):
 //   SDK_GUEST_ACCOUNT  guest account of the sign-in answer (default "guest")
@@ -39,6 +40,8 @@ public static class PlatformSdk
 
     private static Action<string> s_listener;
     private static bool s_logined;
+    private static string s_account;
+    private static readonly HashSet<string> s_bound = new HashSet<string>();
     private static string s_clipboard = string.Empty;
     private static int s_order;
 
@@ -74,6 +77,7 @@ public static class PlatformSdk
             case "login":
             case "switchAccount":
                 s_logined = true;
+                s_account = GuestAccount;
                 Answer(method == "login" ? "login" : "switch_account", 0,
                     "\"token\":" + Quote(GuestAccount) + ",\"publisher\":" + Quote(Publisher) +
                     ",\"platformId\":" + Quote(PlatformId) + ",\"openId\":" + Quote(GuestAccount) +
@@ -116,7 +120,13 @@ public static class PlatformSdk
                 result = string.Empty;
                 break;
             case "IsVisitor":
-                result = s_logined;
+                // A signed-in account not bound to a platform account.
+                result = s_logined && !s_bound.Contains(s_account);
+                break;
+            case "ShowBindAccount":
+                // The bind page: the account is bound at once, as sign-in answers at once.
+                s_bound.Add(s_account);
+                Answer("unityfunc", 0, "\"funcName\":\"platformBindVisitor\"");
                 break;
             case "hasLoginPanel":
             case "hasZonePanel":
