@@ -127,6 +127,7 @@ public class ChangeRoomInfoProxy : BaseProxy<IChangeRoomInfoProxy>
     public void SetPlayType(PlayType type)
     {
         curPlayType = type;
+        SetCurrentMusics();
     }
 
     public void SetMusicId(int musicId)

@@ -14,11 +14,15 @@
 // asked to create or join one is in none). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
-// player, at the next room index; its details asked by that index (GASGetRoomDetailReq) are that
-// room; the host's change of its settings (GASSetRoomParamReq) is pushed back to it
-// (GASSetRoomParamNoti). A room's start (GASStartReq) is followed by the loading push of the song, scene and mode
-// its host last set (GASSetRoomParamReq), the client's load at 100% (GASLoadPercentReq) by the
-// push that starts play; a test may add to these pushes as to answers (the round goals). Field
+// player, at the next room index, with the ring play type when the request names none (the first
+// the room's settings offer); its details asked by that index (GASGetRoomDetailReq) are that
+// room. A connection is in the room it created or joined (COSJoinRoomReq) until it leaves; the
+// host's change of the room's settings (GASSetRoomParamReq), name and password
+// (GASSetRoomBaseInfoReq) and a player's part (GASUpdateGameMeansReq) are pushed to the room's
+// connections (GASSetRoomParamNoti, GASSetRoomBaseInfoNoti, GASUpdateGameMeansNoti). A room's
+// start (GASStartReq) is followed by the loading push of the song, scene and mode its host set in
+// that room (for a song left at Random, the first song of the room's play type in the song
+// table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals). Field
 // names match whatever their case. No game rules are rebuilt.
 using System;
 using System.Collections;
@@ -28,6 +32,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Xml;
 using ProtoBuf;
 using RALSAVO;
 
@@ -51,6 +56,10 @@ public class GameServer
     TcpListener listener;
     // The rooms created, by room index, as their creation answered them.
     Dictionary<int, RoomDetailInfo> rooms = new Dictionary<int, RoomDetailInfo>();
+    // The room each connection is in (the one it created or joined), and each room's settings as
+    // its host set them (GASSetRoomParamReq), by room index.
+    Dictionary<Stream, int> roomOf = new Dictionary<Stream, int>();
+    Dictionary<int, Dictionary<ParamType, int>> roomParams = new Dictionary<int, Dictionary<ParamType, int>>();
     long nextRoleId = 10001;
     int lastRoomIndex;
 
@@ -247,6 +256,18 @@ public class GameServer
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
             Host(created.stRoomDetailInfo, ((COSCreateRoomReq)req).nRoleID);
+        // A room created without a play type has the server's default, the first its settings offer.
+        if (created != null && !((COSCreateRoomReq)req).gamePlaySpecified)
+            created.stRoomDetailInfo.stRoomGeneralInfo.gamePlay = GamePlay.OSUpiapia;
+        lock (roomOf)
+        {
+            if (created != null)
+                roomOf[stream] = created.stRoomDetailInfo.stRoomGeneralInfo.nRoomIndex;
+            if (req is COSJoinRoomReq)
+                roomOf[stream] = ((COSJoinRoomReq)req).nRoomIndex;
+            if (req is COSExitRoomReq)
+                roomOf.Remove(stream);
+        }
         GASGetRoomDetailResp detail = resp as GASGetRoomDetailResp;
         lock (rooms)
             if (detail != null && rooms.ContainsKey(((GASGetRoomDetailReq)req).nRoomIndex))
@@ -265,27 +286,48 @@ public class GameServer
             Fill(left, sources, madeUp, 0);
             Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
         }
-        // The room is told what its host changed.
-        GASSetRoomParamReq param = req as GASSetRoomParamReq;
-        if (param != null)
+        int room;
+        lock (roomOf)
+            roomOf.TryGetValue(stream, out room);
+        Dictionary<ParamType, int> set;
+        lock (roomParams)
         {
-            GASSetRoomParamNoti changed = new GASSetRoomParamNoti();
-            changed.arrParamType.AddRange(param.arrParamType);
-            changed.arrParams.AddRange(param.arrParams);
-            Send(stream, respIds[typeof(GASSetRoomParamNoti)], -1, head.roleID, changed);
+            if (!roomParams.TryGetValue(room, out set))
+                roomParams[room] = set = new Dictionary<ParamType, int>();
+            GASSetRoomParamReq param = req as GASSetRoomParamReq;
+            for (int i = 0; param != null && i < param.arrParamType.Count; i++)
+                set[param.arrParamType[i]] = param.arrParams[i];
+            set = new Dictionary<ParamType, int>(set);
+        }
+        // The room's players are told what its host changed: its settings, its name and password,
+        // a player's part (player or observer).
+        if (req is GASSetRoomParamReq || req is GASSetRoomBaseInfoReq || req is GASUpdateGameMeansReq)
+        {
+            IExtensible changed = (IExtensible)Activator.CreateInstance(reqType.Assembly.GetType(reqType.FullName.Replace("Req", "Noti")));
+            Fill(changed, sources, madeUp, 0);
+            changed.GetType().GetProperty("nRoomIndex").SetValue(changed, room);
+            lock (clients)
+                lock (roomOf)
+                    foreach (Stream player in clients.FindAll(c => c.CanWrite && (c == stream || room != 0 && roomOf.ContainsKey(c) && roomOf[c] == room)))
+                        Send(player, respIds[changed.GetType()], -1, head.roleID, changed);
         }
         // The game flow of a room: its start is followed by the loading of the song, scene and mode
-        // its host last set; the client's load at 100% by the start of play.
+        // its host set; a room left at Random gets the first song of its play type in the song
+        // table; the client's load at 100% by the start of play.
         if (req is GASStartReq)
         {
             GASStartLoadingNoti loading = new GASStartLoadingNoti { stMatchStartInfo = new MatchStartInfo() };
-            GASSetRoomParamReq set = (GASSetRoomParamReq)earlier.Find(r => r is GASSetRoomParamReq);
-            for (int i = 0; set != null && i < set.arrParamType.Count; i++)
-            {
-                if (set.arrParamType[i] == ParamType.musicId) loading.nMusicID = set.arrParams[i];
-                if (set.arrParamType[i] == ParamType.nSceneID) loading.nSceneID = set.arrParams[i];
-                if (set.arrParamType[i] == ParamType.mode) loading.gameMode = (GameMode)set.arrParams[i];
-            }
+            int value;
+            if (set.TryGetValue(ParamType.musicId, out value)) loading.nMusicID = value;
+            if (set.TryGetValue(ParamType.nSceneID, out value)) loading.nSceneID = value;
+            if (set.TryGetValue(ParamType.mode, out value)) loading.gameMode = (GameMode)value;
+            RoomDetailInfo made;
+            lock (rooms)
+                rooms.TryGetValue(room, out made);
+            if (!set.TryGetValue(ParamType.playType, out value) && made != null)
+                value = (int)made.stRoomGeneralInfo.gamePlay;
+            if (loading.nMusicID <= 0)
+                loading.nMusicID = FirstSong(value);
             PushMade(stream, head.roleID, req, loading);
         }
         GASLoadPercentReq load = req as GASLoadPercentReq;
@@ -302,6 +344,17 @@ public class GameServer
         if (add != null)
             add(req, push);
         Send(stream, respIds[push.GetType()], -1, roleId, push);
+    }
+
+    // The first song of the play type in the song table (the game's default language's), else 0.
+    static int FirstSong(int playType)
+    {
+        XmlDocument table = new XmlDocument();
+        table.Load(UnityEngine.Application.dataPath + "/ResXML/" + LanguageEnum.CHT + "/Musics/music.xml");
+        foreach (XmlElement music in table.GetElementsByTagName("music"))
+            if (int.Parse(music.GetAttribute("id")) / 10000 == playType)
+                return int.Parse(music.GetAttribute("id"));
+        return 0;
     }
 
     void Host(RoomDetailInfo room, long roleId)

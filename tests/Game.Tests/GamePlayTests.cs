@@ -49,10 +49,12 @@ public class GamePlayTests : System.IDisposable
 
     static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
 
-    // The item of the room settings' list showing data, clicked.
+    // The item of the room settings' list showing data, clicked (a frame on, when a list drawn
+    // again has dropped its old rows).
     static void Pick(SelectList list, object data)
     {
         TestGame.RunUntil(() => list.datas.Contains(data), data + " listed");
+        PlayerLoop.RunFrame();
         TestGame.Click(list.transform.Find(list.datas.IndexOf(data).ToString()).gameObject);
     }
 
@@ -68,7 +70,8 @@ public class GamePlayTests : System.IDisposable
     }
 
     // The player's room, made from the hall (in the versus modes Bob, ready, joins it on the blue
-    // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
+    // team), set in one visit to the song's play type (which lists its songs), the song, the stage
+    // hall (scene 1) and the mode. Its start
     // button: the server has the room load the song with the round goals, the room counts down
     // into the game, and once the client reports it loaded the server starts play. The room offers
     // the normal and team modes and the drum, ring and AuNew songs; the server decides on PK or
@@ -107,10 +110,9 @@ public class GamePlayTests : System.IDisposable
             if (mode != asked) loading.gameMode = (GameMode)mode;
             if (song != askedSong) loading.nMusicID = song;
         });
-        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(askedSong)));
-        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(askedSong), "the room's play type");
         Settings(room, settings =>
         {
+            Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(askedSong));
             Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(askedSong));
             Pick(settings.sceneList, 1);
             Pick(settings.modeList, asked);
@@ -206,6 +208,30 @@ public class GamePlayTests : System.IDisposable
         }
         if (Game.state == GameState.WaitingRoom)
             RoomJobTests.Leave(RoomJobTests.EnteredRoom());
+    }
+
+    // A room started on its defaults: the server's play type for a room made without one (the
+    // ring, the first the settings offer) and, its song left at Random, the server's ring song, not
+    // the song set in the player's room before.
+    [Fact]
+    public void RoomStartedOnItsDefaultsPlaysTheServersSongOfItsPlayType()
+    {
+        WaitingRoomPanel before = RoomJobTests.CreateRoom("Drum room");
+        Settings(before, settings =>
+        {
+            Pick(settings.playTypeList, PlayType.Taiko);
+            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(TaikoSong));
+        });
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == TaikoSong, "the drum song set");
+        RoomJobTests.Leave(before);
+
+        WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
+        Assert.Equal("OSUpiapiaMode", room.PlayTypeLabel.text);
+        Assert.Equal(0, Rooms.roomInfo.nSongId);
+        TestGame.Click(room.StartBtn.gameObject);
+        TestGame.RunUntil(() => Game.state == GameState.GamePlay && TestGame.Panel<OSUViewer>("UI/OSUViewer") != null, "the ring song");
+        Assert.Equal(OsuSong, SingletonMonoBehaviour<GamePlayManager>.instance.mGameInfo.nSongID);
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }));
     }
 
     // ---- Taiko ----

@@ -150,7 +150,8 @@ public class RoomJobTests
     }
 
     // Job 14: a room made from the hall's create button has its creator as host; the host changes
-    // its play type and its name, kicks a player who joined (gone from the list) and leaves.
+    // its play type and its name (the server tells the room), watches and plays again, kicks a
+    // player who joined (gone from the list) and leaves.
     [Fact]
     public void RoomMadeFromTheHallIsChangedAPlayerKickedAndLeft()
     {
@@ -158,9 +159,6 @@ public class RoomJobTests
         Assert.Equal("Ada's room", panel.RoomNameLabel.text);
         Assert.Equal("room_host", Text(panel.playerWrap.transform.GetChild(0), "StateLabel"));
 
-        // The server tells the room what its host changed.
-        TestGame.Server.AddToAnswers<GASSetRoomBaseInfoReq, GASSetRoomBaseInfoResp>((req, resp) =>
-            TestGame.Server.Push(new GASSetRoomBaseInfoNoti { szRoomName = req.szRoomName, szPassword = req.szPassword }));
         TestGame.Click(panel.RoomSettingBtn.gameObject);
         TestGame.RunUntil(() => TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel) != null, "the room settings");
         WaitringRoomChangePanel settings = TestGame.Panel<WaitringRoomChangePanel>(UIPath.WaitringRoomChangePanel);
@@ -176,6 +174,13 @@ public class RoomJobTests
         modify.RoomNameInput.value = "Ada's party";
         TestGame.Click(modify.ComfirmBtn.gameObject);
         TestGame.RunUntil(() => panel.RoomNameLabel.text == "Ada's party" && TestGame.Panel<ModifyRoomInfoPanel>(UIPath.ModifyRoomInfoPanel) == null, "the room renamed");
+
+        // The observer button: the host watches, then plays again.
+        TestGame.Click(panel.ObserverBtn.gameObject);
+        TestGame.RunUntil(() => Rooms.roomInfo.nRoomObservers.Count == 1 && panel.obersverWrap.transform.GetChild(0).gameObject.activeSelf && Text(panel.obersverWrap.transform.GetChild(0), "NameLabel") == "Ada", "Ada observing");
+        Assert.Empty(Rooms.roomInfo.nRoomPlayers);
+        TestGame.Click(panel.ObserverBtn.gameObject);
+        TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 1 && Rooms.roomInfo.nRoomObservers.Count == 0, "Ada playing again");
 
         // Bob joins; the host kicks him, confirming; the server tells the room.
         TestGame.Server.Push(new COSJoinRoomNoti

@@ -31,10 +31,9 @@ namespace RALSAVO
         GAMEMEANS_COMMON = 11,
         [global::ProtoBuf.ProtoEnum(Name=@"WATCHER", Value=12)]
         WATCHER = 12,
-        [global::ProtoBuf.ProtoEnum(Name=@"BGM_GM_GAMER", Value=13)]
-        BGM_GM_GAMER = 13,
-        [global::ProtoBuf.ProtoEnum(Name=@"BGM_GM_OBSERVER", Value=14)]
-        BGM_GM_OBSERVER = 14,
+        // A room files its players and observers by these: the means the observer button toggles.
+        BGM_GM_GAMER = enmGameMeans_Play,
+        BGM_GM_OBSERVER = Waithing,
         [global::ProtoBuf.ProtoEnum(Name=@"GM_NORMAL", Value=15)]
         GM_NORMAL = 15,
         [global::ProtoBuf.ProtoEnum(Name=@"GM_ONLINE", Value=16)]
