@@ -29,7 +29,7 @@ public static partial class Scenes
             VersusPanel(go, panel.redScoreList, panel.blueScoreList);
             Add<EffectTrigger>(go, "redProgress", "blueProgress");
         });
-        LayOut<TourGamePlayPanel>(go => VersusPanel(go, null, null));
+        LayOut<TourGamePlayPanel>(go => VersusPanel(go, Add<UIGrid>(go, "ScoreList"), null));
         // The dancers' head texts: the shared row, the guild's name, the key result and the rank's
         // expression (sprites with their tweens).
         LayOut<DanceHeadTextPanel>(go =>

@@ -286,9 +286,9 @@ public class GamePlayTests : System.IDisposable
 
     // The versus modes the server decides on, Ada (red) against Bob (blue) in a drum song: after
     // the server's round end the PK panel shows the teams' scores, the survival panel the mana
-    // each team has left of its full mana.
+    // each team has left of its full mana; the tour panel lists the players.
     [Fact]
-    public void PKAndSurvivalPanelsShowTheServersScores()
+    public void PKSurvivalAndTourPanelsShowTheServersScores()
     {
         Start(TaikoSong, GamePlayMode.PK, Round(Goal(1, 16)));
         PKGamePlayPanel pk = Panel<PKGamePlayPanel>(UIPath.PKGamePlayPanel);
@@ -303,6 +303,11 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal("100/100", Shown(survival.redScoreLabel, "100/100"));
         Assert.Equal("40/100", Shown(survival.blueScoreLabel, "40/100"));
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nTeamRank = 1 }, new BalanceResult { nRoleID = Bob, nTeamRank = 2 }));
+
+        Start(TaikoSong, GamePlayMode.Tour, Round(Goal(1, 16)));
+        TourGamePlayPanel tour = Panel<TourGamePlayPanel>(UIPath.TourGamePlayPanel);
+        Assert.Equal("Bob", Shown(tour.transform.Find("ScoreList/1/RoleName").GetComponent<UILabel>(), "Bob"));
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
     // ---- OSU ----
