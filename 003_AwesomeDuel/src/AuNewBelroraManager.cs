@@ -120,8 +120,12 @@ public class AuNewBelroraManager : BasePlayTypeManager<AuNewBelroraManager>
         get { return LanguageManager.Get("AuMode"); }
     }
 
+    /// <summary>
+    /// The dancer's combo effect by the combo's tier, as the ring mode picks it: 30 and up effect
+    /// 5, 20 effect 4, 10 effect 3, below that none (-1).
+    /// </summary>
     public override int GetComboEffectId(int combo)
     {
-        return -1;
+        return combo >= 30 ? 5 : combo >= 20 ? 4 : combo >= 10 ? 3 : -1;
     }
 }

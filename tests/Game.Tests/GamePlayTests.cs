@@ -267,12 +267,13 @@ public class GamePlayTests : System.IDisposable
         Leave(settlement);
     }
 
-    // The server's round end: each player's total score (and in the versus modes its state).
-    static void EndRound(int mine, int bobs)
+    // The server's round end: each player's total score and Bob's combo (and in the versus modes
+    // its state).
+    static void EndRound(int mine, int bobs, int bobsCombo = 0)
     {
         var end = new GASRoundEndNoti { stRoundEndInfo = new RoundEndInfo() };
         end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Me, nTotalScore = mine, nRank = mine >= bobs ? 1 : 2 });
-        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Bob, nTotalScore = bobs, nRank = mine >= bobs ? 2 : 1 });
+        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Bob, nTotalScore = bobs, nRank = mine >= bobs ? 2 : 1, nComb = bobsCombo });
         end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Me, team = Team.Red, nTotalScore = mine, nMaxMP = 100, nMP = 100 });
         end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Bob, team = Team.Blue, nTotalScore = bobs, nMaxMP = 100, nMP = 100 - mine / 10 });
         TestGame.Server.Push(end);
@@ -286,7 +287,8 @@ public class GamePlayTests : System.IDisposable
 
     // The versus modes the server decides on, Ada (red) against Bob (blue) in a drum song: after
     // the server's round end the PK panel shows the teams' scores, the survival panel the mana
-    // each team has left of its full mana; the tour panel lists the players.
+    // each team has left of its full mana; the tour panel (an arrow song) lists the players, and
+    // Bob's combo of 10 plays his dancer's combo effect.
     [Fact]
     public void PKSurvivalAndTourPanelsShowTheServersScores()
     {
@@ -304,9 +306,12 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal("40/100", Shown(survival.blueScoreLabel, "40/100"));
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nTeamRank = 1 }, new BalanceResult { nRoleID = Bob, nTeamRank = 2 }));
 
-        Start(TaikoSong, GamePlayMode.Tour, Round(Goal(1, 16)));
+        Start(AuNewSong, GamePlayMode.Tour, Round(Goal(5), Goal(1)));
         TourGamePlayPanel tour = Panel<TourGamePlayPanel>(UIPath.TourGamePlayPanel);
         Assert.Equal("Bob", Shown(tour.transform.Find("ScoreList/1/RoleName").GetComponent<UILabel>(), "Bob"));
+        EndRound(600, 450, 10);
+        Player bob = SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Bob);
+        RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow, "Bob's combo effect (his shadow off)");
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
