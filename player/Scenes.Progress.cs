@@ -77,7 +77,7 @@ public static partial class Scenes
             Child(go, "PlayerList/bg/success");
         });
         // The arena: the 3D view, the try-on and buy buttons, the buy and attack marks, the own
-        // rank, the tips place and the opponent row; the top bar.
+        // rank, the tips place and the opponent rows (five); the top bar.
         LayOut<ArenaPanel>(go =>
         {
             Add<UIShow3D>(go, "UIShow3D");
@@ -86,11 +86,14 @@ public static partial class Scenes
             Child(go, "CanAttack");
             Add<UILabel>(go, "MyRankLabel");
             Child(go, "tipsPos");
-            GameObject row = Child(go, "wrap/0");
-            Add<UISprite>(row, "RankSprite");
-            Add<UILabel>(row, "RankLabel", "ComprehensiveLabel", "RoleLevelLabel", "RoleNameLabel");
-            Add<UITexture>(row, "photoBg/IconTexture");
-            Add<UIButton>(row, "StartBtn");
+            for (int i = 0; i < 5; i++)
+            {
+                GameObject row = Child(go, "wrap/" + i);
+                Add<UISprite>(row, "RankSprite");
+                Add<UILabel>(row, "RankLabel", "ComprehensiveLabel", "RoleLevelLabel", "RoleNameLabel");
+                Add<UITexture>(row, "photoBg/IconTexture");
+                Add<UIButton>(row, "StartBtn");
+            }
             TopMenu(go, "TopMenu");
         });
         // The garden: the pot template (its PotItem's parts, the pot itself its clicked root) and
@@ -218,8 +221,8 @@ public static partial class Scenes
             {
                 Add<UILabel>(go, own + "/RoleName", own + "/RankValue", own + "/ScoreLabel", own + "/photoBg/Label");
                 Add<UISprite>(go, own + "/myBack");
-                Child(go, own + "/RankNum");
-                Child(go, own + "/RankIcon");
+                Add<UILabel>(go, own + "/RankNum");
+                Add<UISprite>(go, own + "/RankIcon");
                 Add<UITexture>(go, own + "/photoBg/Texture");
             }
             Add<UISprite>(go, "FineSp");

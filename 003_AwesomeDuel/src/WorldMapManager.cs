@@ -146,6 +146,24 @@ public class WorldMapManager : SingletonMonoBehaviour<WorldMapManager>
             mNeedLoadUIAssets.Add(UIPath.WorldMapPanel);
         }
 
+        /// <summary>
+        /// The panels the game marked for restoring come back with the map once it shows: the
+        /// mission map after its match, the amusement centre (and the part of it played) after
+        /// its game.
+        /// </summary>
+        public override void PendingEnter()
+        {
+            base.PendingEnter();
+            if (Singleton<MissionProxy>.instance.isNeedRestorePanel)
+            {
+                subStateList.Add(GameSubState.Mission);
+            }
+            if (SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore)
+            {
+                subStateList.Add(GameSubState.AmusementCenter);
+            }
+        }
+
         protected override void PreLoadAssets()
         {
             base.PreLoadAssets();

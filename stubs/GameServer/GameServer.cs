@@ -28,6 +28,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -252,6 +253,20 @@ public class GameServer
         COSGetRoleStateResp states = resp as COSGetRoleStateResp;
         if (states != null)
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
+        // The roles asked for: each one as the server knows it (one it does not know by its id alone),
+        // with a power each (none kept: 0); the arena's opponents: the other roles it knows, ranked
+        // in the order they were made, each one challengeable.
+        PDBGetRoleListInfoResp listed = resp as PDBGetRoleListInfoResp;
+        if (listed != null)
+            foreach (long id in ((PDBGetRoleListInfoReq)req).arrRoleID)
+                listed.arrRoleGeneralInfo.Add(new RoleGeneralInfo { stRolePublicInfo = PublicInfo(id) });
+        PDBGetRolePowerResp powers = resp as PDBGetRolePowerResp;
+        if (powers != null)
+            ((PDBGetRolePowerReq)req).arrRoleList.ForEach(id => powers.arrRolePower.Add(0));
+        SGSGetOpponentsResp opponents = resp as SGSGetOpponentsResp;
+        if (opponents != null)
+            foreach (Role other in Roles().FindAll(r => r.nRoleID != ((SGSGetOpponentsReq)req).roleID).OrderBy(r => r.nRoleID))
+                opponents.pkPlayerInfo_list.Add(new PKPlayerInfo { roleID = other.nRoleID, rank = opponents.pkPlayerInfo_list.Count + 1, canpk = true, genInfo = new RoleGeneralInfo { stRolePublicInfo = PublicInfo(other.nRoleID) } });
         // A created room: its creator is its host and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
@@ -376,6 +391,16 @@ public class GameServer
         room.arrRoleGuildInfo.Add(new RoleGuildInfo());
         lock (rooms)
             rooms[general.nRoomIndex] = room;
+    }
+
+    // A role's public info as the server knows it (its id alone for a role it does not know).
+    RolePublicInfo PublicInfo(long roleId)
+    {
+        Role role = Roles().Find(r => r.nRoleID == roleId);
+        RolePublicInfo info = new RolePublicInfo { nRoleID = roleId };
+        List<object> sources = role != null ? new List<object> { role, role.create } : new List<object>();
+        Fill(info, sources, sources, 0);
+        return info;
     }
 
     // XReq's response is XResp.

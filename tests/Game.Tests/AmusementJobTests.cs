@@ -22,34 +22,48 @@ public class AmusementJobTests
         Economy.Closed(path);
     }
 
-    // Job 23: the arena button opens the arena with the server's opponents; an opponent's start
-    // button sends the challenge, and the answered challenge marks the arena to come back to; the
-    // buy button, confirmed, buys a further try.
+    static PKPlayerInfo Opponent(long id, string name, int rank)
+    {
+        return new PKPlayerInfo
+        {
+            roleID = id, rank = rank, canpk = true,
+            genInfo = new RoleGeneralInfo { stRolePublicInfo = new RolePublicInfo { nRoleID = id, szRoleName = name, nLevel = 12 } },
+        };
+    }
+
+    // The arena's shown row of the opponent named name, else null.
+    static Transform OpponentRow(ArenaPanel arena, string name)
+    {
+        foreach (Transform row in arena.wrap.transform)
+            if (row.gameObject.activeSelf && row.Find("RoleNameLabel").GetComponent<UILabel>().text == name)
+                return row;
+        return null;
+    }
+
+    // Job 23: the arena button opens the arena with the server's opponents, a row each with its
+    // power; the buy button, confirmed, buys a further try; an opponent's start button sends the
+    // challenge, and once the server's PK is over the world map reopens the centre and the arena.
     [Fact]
     public void ArenaOpponentChallengedFromItsRow()
     {
         OpenAmusementCentre();
         const long rival = 30007;
-        TestGame.Server.AddToAnswers<SGSGetOpponentsResp>(resp => resp.pkPlayerInfo_list.Add(new PKPlayerInfo
+        TestGame.Server.AddToAnswers<SGSGetOpponentsResp>(resp =>
         {
-            roleID = rival, rank = 4, canpk = true,
-            genInfo = new RoleGeneralInfo { stRolePublicInfo = new RolePublicInfo { nRoleID = rival, szRoleName = "Dee", nLevel = 12 } },
-        }));
+            resp.pkPlayerInfo_list.Add(Opponent(rival, "Dee", 4));
+            resp.pkPlayerInfo_list.Add(Opponent(30009, "Fay", 5));
+        });
         long challenged = 0;
         TestGame.Server.AddToAnswers<SGSPKResp>(resp => challenged = rival);
         BasePanel centre = TestGame.Panel<BasePanel>(UIPath.AmusementCenterPanel);
         TestGame.Click(centre.transform.Find("ArenaBtn").gameObject);
         TestGame.RunUntil(() => TestGame.Panel<ArenaPanel>(UIPath.ArenaPanel) != null, "the arena");
         ArenaPanel arena = TestGame.Panel<ArenaPanel>(UIPath.ArenaPanel);
-        Transform row = arena.wrap.transform.Find("0");
-        TestGame.RunUntil(() => row.gameObject.activeSelf && row.Find("RoleNameLabel").GetComponent<UILabel>().text == "Dee", "the opponent's row");
+        TestGame.RunUntil(() => OpponentRow(arena, "Fay") != null && OpponentRow(arena, "Fay").Find("ComprehensiveLabel").GetComponent<UILabel>().text == "0", "the second opponent's row with its power");
+        Transform row = OpponentRow(arena, "Dee");
         Assert.Equal("LV.12", row.Find("RoleLevelLabel").GetComponent<UILabel>().text);
         Assert.Equal("4", row.Find("RankLabel").GetComponent<UILabel>().text);
-
-        TestGame.Click(row.Find("StartBtn").gameObject);
-        TestGame.RunUntil(() => SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore, "the challenge answered");
-        Assert.Equal(rival, challenged);
-        SingletonMonoBehaviour<AmusementCenterManager>.instance.SetRestore(AmusementCenterManager.AmusementType.None);
+        Assert.Equal("0", row.Find("ComprehensiveLabel").GetComponent<UILabel>().text);
 
         // A further try bought from the buy button, confirmed with the box's OK.
         bool bought = false;
@@ -58,16 +72,43 @@ public class AmusementJobTests
         TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null, "the buy confirm box");
         TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
         TestGame.RunUntil(() => bought, "the bought try answered");
+
+        TestGame.Click(row.Find("StartBtn").gameObject);
+        TestGame.RunUntil(() => SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore, "the challenge answered");
+        Assert.Equal(rival, challenged);
+
+        // The server plays the PK (a ring song against Dee) and ends it; the settlement's button
+        // goes back to the world map, which reopens the centre and its arena.
+        GameManager game = SingletonBehaviour<GameManager>.instance;
+        TestGame.Server.Push(new COSFixupResultNoti
+        {
+            fixupResult = FixupResult.FixupResult_Match, nMusicID = 51012, nSceneID = 1, stMatchStartInfo = new MatchStartInfo(),
+            stRoomDetailInfo = RoomJobTests.Detail(new RoomGeneralInfo { gameMode = GameMode.enmGameMode_Normal }, rival, SingletonMonoBehaviour<RoleManager>.instance.RoleId),
+        });
+        TestGame.RunUntil(() => game.state == GameState.GamePlay && !game.statePending, "the PK");
+        var end = new GASMatchEndNoti { stMatchEndInfo = new MatchEndInfo() };
+        end.stMatchEndInfo.arrBalanceResult.Add(new BalanceResult { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, nRank = 1 });
+        TestGame.Server.Push(end);
+        TestGame.Server.Push(new GASGameEndNoti { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        GamePlayTests.RunFast(() => TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) != null, "the settlement");
+        TestGame.Click(TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel).ReceiveBtn.gameObject);
+        TestGame.RunUntil(() => game.state == GameState.WorldMap, "the world map");
+        Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel);
+        Economy.Opened<ArenaPanel>(UIPath.ArenaPanel);
+        Assert.False(SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore);
         Close(UIPath.ArenaPanel);
         Close(UIPath.AmusementCenterPanel);
     }
 
-    // Job 23: the league button opens the league with the player's grade and stars; its rank
-    // button opens the league's rank board with the server's first page.
+    // Job 23: the league button opens the league with the player's grade and stars and its last
+    // fete's rival; its rank button opens the league's rank board with the server's first page and
+    // the player's own rank.
     [Fact]
     public void LeagueShowsTheGradeAndItsRankBoard()
     {
         OpenAmusementCentre();
+        TestGame.Server.AddToAnswers<SGSGetFetePlayerInfoResp>(resp => resp.lastRecord = new FeteRecordInfo { enemyid = 30008, gameRet = 1 });
+        TestGame.Server.AddToAnswers<SGSGetMyFeteRankResp>(resp => resp.info.rank = 7);
         TestGame.Server.AddToAnswers<SGSGetRankListResp>(resp => resp.infoList.Add(new FetePlayerInfo
         {
             roleid = 30008, rank = 1, score = 870, grade = 5,
@@ -81,6 +122,9 @@ public class AmusementJobTests
         TestGame.Click(centre.transform.Find("ThanDanceBtn").gameObject);
         TestGame.RunUntil(() => TestGame.Panel<ThanDancePanel>(UIPath.ThanDancePanel) != null, "the league");
         ThanDancePanel league = TestGame.Panel<ThanDancePanel>(UIPath.ThanDancePanel);
+        Transform record = league.transform.Find("LastRecord/Info");
+        TestGame.RunUntil(() => record.Find("LastResultLabel").GetComponent<UILabel>().text == "Win", "the last fete's result");
+        TestGame.RunUntil(() => record.gameObject.activeSelf, "the last fete's rival");
 
         TestGame.Click(league.RankBtn.gameObject);
         TestGame.RunUntil(() => TestGame.Panel<RankTheDancePanel>(UIPath.RankTheDancePanel) != null, "the league's rank board");
@@ -90,6 +134,7 @@ public class AmusementJobTests
         Transform row = grid.GetChild(1);
         Assert.Equal("Eve", row.Find("RoleName").GetComponent<UILabel>().text);
         Assert.Equal("870", row.Find("ScoreLabel").GetComponent<UILabel>().text);
+        Assert.Equal("7", board.transform.Find("MyTheDanceRank/RankNum").GetComponent<UILabel>().text);
         TestGame.Click(board.transform.Find("Exit").gameObject);
         PlayerLoop.RunFrame();
         Close(UIPath.ThanDancePanel);

@@ -139,7 +139,7 @@ public class GamePlayTests : System.IDisposable
 
     // Frames a tenth of a second of the game clock apart until done (the game's own waits pass
     // sooner than in real time).
-    static void RunFast(System.Func<bool> done, string what)
+    internal static void RunFast(System.Func<bool> done, string what)
     {
         System.DateTime end = System.DateTime.UtcNow.AddMinutes(1);
         while (!done())
