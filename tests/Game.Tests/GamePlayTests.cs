@@ -49,10 +49,12 @@ public class GamePlayTests : System.IDisposable
 
     static WaitingRoomManager Rooms { get { return SingletonMonoBehaviour<WaitingRoomManager>.instance; } }
 
-    // The item of the room settings' list showing data, clicked.
+    // The item of the room settings' list showing data, clicked (a frame on, when a list drawn
+    // again has dropped its old rows).
     static void Pick(SelectList list, object data)
     {
         TestGame.RunUntil(() => list.datas.Contains(data), data + " listed");
+        PlayerLoop.RunFrame();
         TestGame.Click(list.transform.Find(list.datas.IndexOf(data).ToString()).gameObject);
     }
 
@@ -68,7 +70,8 @@ public class GamePlayTests : System.IDisposable
     }
 
     // The player's room, made from the hall (in the versus modes Bob, ready, joins it on the blue
-    // team), set to the song's play type, then to the song, the stage hall (scene 1) and the mode. Its start
+    // team), set in one visit to the song's play type (which lists its songs), the song, the stage
+    // hall (scene 1) and the mode. Its start
     // button: the server has the room load the song with the round goals, the room counts down
     // into the game, and once the client reports it loaded the server starts play. The room offers
     // the normal and team modes and the drum, ring and AuNew songs; the server decides on PK or
@@ -107,10 +110,9 @@ public class GamePlayTests : System.IDisposable
             if (mode != asked) loading.gameMode = (GameMode)mode;
             if (song != askedSong) loading.nMusicID = song;
         });
-        Settings(room, settings => Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(askedSong)));
-        TestGame.RunUntil(() => Rooms.roomInfo.playType == SongInfo.GetPlayTypeBySongId(askedSong), "the room's play type");
         Settings(room, settings =>
         {
+            Pick(settings.playTypeList, SongInfo.GetPlayTypeBySongId(askedSong));
             Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(askedSong));
             Pick(settings.sceneList, 1);
             Pick(settings.modeList, asked);
@@ -137,7 +139,7 @@ public class GamePlayTests : System.IDisposable
 
     // Frames a tenth of a second of the game clock apart until done (the game's own waits pass
     // sooner than in real time).
-    static void RunFast(System.Func<bool> done, string what)
+    internal static void RunFast(System.Func<bool> done, string what)
     {
         System.DateTime end = System.DateTime.UtcNow.AddMinutes(1);
         while (!done())
@@ -208,6 +210,30 @@ public class GamePlayTests : System.IDisposable
             RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
+    // A room started on its defaults: the server's play type for a room made without one (the
+    // ring, the first the settings offer) and, its song left at Random, the server's ring song, not
+    // the song set in the player's room before.
+    [Fact]
+    public void RoomStartedOnItsDefaultsPlaysTheServersSongOfItsPlayType()
+    {
+        WaitingRoomPanel before = RoomJobTests.CreateRoom("Drum room");
+        Settings(before, settings =>
+        {
+            Pick(settings.playTypeList, PlayType.Taiko);
+            Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(TaikoSong));
+        });
+        TestGame.RunUntil(() => Rooms.roomInfo.nSongId == TaikoSong, "the drum song set");
+        RoomJobTests.Leave(before);
+
+        WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
+        Assert.Equal("OSUpiapiaMode", room.PlayTypeLabel.text);
+        Assert.Equal(0, Rooms.roomInfo.nSongId);
+        TestGame.Click(room.StartBtn.gameObject);
+        TestGame.RunUntil(() => Game.state == GameState.GamePlay && TestGame.Panel<OSUViewer>("UI/OSUViewer") != null, "the ring song");
+        Assert.Equal(OsuSong, SingletonMonoBehaviour<GamePlayManager>.instance.mGameInfo.nSongID);
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }));
+    }
+
     // ---- Taiko ----
 
     static void Drum(GameObject button, float ms)
@@ -241,12 +267,13 @@ public class GamePlayTests : System.IDisposable
         Leave(settlement);
     }
 
-    // The server's round end: each player's total score (and in the versus modes its state).
-    static void EndRound(int mine, int bobs)
+    // The server's round end: each player's total score and Bob's combo (and in the versus modes
+    // its state).
+    static void EndRound(int mine, int bobs, int bobsCombo = 0)
     {
         var end = new GASRoundEndNoti { stRoundEndInfo = new RoundEndInfo() };
         end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Me, nTotalScore = mine, nRank = mine >= bobs ? 1 : 2 });
-        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Bob, nTotalScore = bobs, nRank = mine >= bobs ? 2 : 1 });
+        end.stRoundEndInfo.arrRoundResult.Add(new RALSAVO.RoundResult { nRoleID = Bob, nTotalScore = bobs, nRank = mine >= bobs ? 2 : 1, nComb = bobsCombo });
         end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Me, team = Team.Red, nTotalScore = mine, nMaxMP = 100, nMP = 100 });
         end.stRoundEndInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = Bob, team = Team.Blue, nTotalScore = bobs, nMaxMP = 100, nMP = 100 - mine / 10 });
         TestGame.Server.Push(end);
@@ -260,9 +287,10 @@ public class GamePlayTests : System.IDisposable
 
     // The versus modes the server decides on, Ada (red) against Bob (blue) in a drum song: after
     // the server's round end the PK panel shows the teams' scores, the survival panel the mana
-    // each team has left of its full mana.
+    // each team has left of its full mana; the tour panel (an arrow song) lists the players, and
+    // Bob's combo of 10 plays his dancer's combo effect.
     [Fact]
-    public void PKAndSurvivalPanelsShowTheServersScores()
+    public void PKSurvivalAndTourPanelsShowTheServersScores()
     {
         Start(TaikoSong, GamePlayMode.PK, Round(Goal(1, 16)));
         PKGamePlayPanel pk = Panel<PKGamePlayPanel>(UIPath.PKGamePlayPanel);
@@ -277,6 +305,14 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal("100/100", Shown(survival.redScoreLabel, "100/100"));
         Assert.Equal("40/100", Shown(survival.blueScoreLabel, "40/100"));
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nTeamRank = 1 }, new BalanceResult { nRoleID = Bob, nTeamRank = 2 }));
+
+        Start(AuNewSong, GamePlayMode.Tour, Round(Goal(5), Goal(1)));
+        TourGamePlayPanel tour = Panel<TourGamePlayPanel>(UIPath.TourGamePlayPanel);
+        Assert.Equal("Bob", Shown(tour.transform.Find("ScoreList/1/RoleName").GetComponent<UILabel>(), "Bob"));
+        EndRound(600, 450, 10);
+        Player bob = SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Bob);
+        RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow, "Bob's combo effect (his shadow off)");
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
     // ---- OSU ----
