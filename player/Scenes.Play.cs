@@ -1,6 +1,6 @@
 // The start's part of Unity's assets: the prefabs of the play modes, their play panels and the
 // settlement, and the placeholder art a song is played with: the avatar bundles every actor is
-// built from and a silent clip for each song (a part of Scenes).
+// built from, the dancers' combo effects and a silent clip for each song (a part of Scenes).
 using System.IO;
 using UnityEngine;
 
@@ -277,11 +277,20 @@ public static partial class Scenes
             Add<FootShadowController>(go, "Shadow L", "Shadow R");
         });
         AvatarBundle(AvatarTool.CrossShadowName, go => Add<FootShadowController>(go, "Shadow L", "Shadow R"));
+        // The effects of effects.xml (a dancer's combo effects), each in its bundle (effect/<name>.ab):
+        // a blank Effect, with no script and no assets.
+        foreach (string effect in new[] { "combo1", "combo2", "combo3" })
+            Bundle(PathSetting.EffectPath + effect, go => { Effect blank = go.AddComponent<Effect>(); blank.luatext = new TextAsset(); blank.objs = new Object[0]; });
     }
 
     static void AvatarBundle(string name, System.Action<GameObject> layOut)
     {
-        string file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + name);
+        Bundle(PathSetting.AvatarPath + name, layOut);
+    }
+
+    static void Bundle(string path, System.Action<GameObject> layOut)
+    {
+        string name = Path.GetFileName(path), file = PathSetting.ConvertToAssetBundleName(path);
         s_packageFiles.Add(new VersionFileData { file = file, fileLocalType = FileLocationType.StreamingAssets });
         PlayerLoop.RegisterPrefab(Path.GetFileName(file) + "/" + name, () =>
         {

@@ -311,7 +311,7 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal("Bob", Shown(tour.transform.Find("ScoreList/1/RoleName").GetComponent<UILabel>(), "Bob"));
         EndRound(600, 450, 10);
         Player bob = SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Bob);
-        RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow, "Bob's combo effect (his shadow off)");
+        RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow && System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect (effect 3) played, his shadow off");
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
