@@ -266,7 +266,15 @@ public static partial class Scenes
     static void RegisterAvatarBundles()
     {
         foreach (string body in new[] { AvatarTool.DefaultMale, AvatarTool.DefaultFemale })
-            AvatarBundle(body, go => { foreach (string bone in s_bones) Child(go, bone); });
+            AvatarBundle(body, go =>
+            {
+                foreach (string bone in s_bones) Child(go, bone);
+                // What a tap on the dancer hits: a box of its height, whose Overlord's host is the body.
+                BoxCollider pick = Add<BoxCollider>(go, "Pick");
+                pick.center = new Vector3(0f, 0.9f, 0f);
+                pick.size = new Vector3(0.6f, 1.8f, 0.6f);
+                pick.gameObject.AddComponent<Overlord>().Host = go.transform;
+            });
         foreach (string face in new[] { AvatarTool.DefaultMaleFace, AvatarTool.DefaultFemaleFace, AvatarTool.DefaultMaleFaceLow, AvatarTool.DefaultFemaleFaceLow })
             AvatarBundle(face, go => Add<SkinnedMeshRenderer>(go, "face").material = new Material(Shader.Find("Diffuse")));
         AvatarBundle(AvatarTool.SimpleShadowName, go => Add<FollowObject>(go, "Shadow"));
@@ -277,9 +285,9 @@ public static partial class Scenes
             Add<FootShadowController>(go, "Shadow L", "Shadow R");
         });
         AvatarBundle(AvatarTool.CrossShadowName, go => Add<FootShadowController>(go, "Shadow L", "Shadow R"));
-        // The effects of effects.xml (a dancer's combo effects), each in its bundle (effect/<name>.ab):
-        // a blank Effect, with no script and no assets.
-        foreach (string effect in new[] { "combo1", "combo2", "combo3" })
+        // The effects of effects.xml (a dancer's combo effects, an action card's), each in its bundle
+        // (effect/<name>.ab): a blank Effect, with no script and no assets.
+        foreach (string effect in new[] { "combo1", "combo2", "combo3", "action1" })
             Bundle(PathSetting.EffectPath + effect, go => { Effect blank = go.AddComponent<Effect>(); blank.luatext = new TextAsset(); blank.objs = new Object[0]; });
     }
 

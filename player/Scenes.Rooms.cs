@@ -171,6 +171,23 @@ public static partial class Scenes
         });
         // The palace's close button.
         LayOut<PalacePanel>(go => OnClick(go, "CloseBtn", go.GetComponent<PalacePanel>(), "Close"));
+        // The rooms' item panel, from a tapped dancer's action button: a tab a RoomItemGroupType
+        // (each with its selected mark), six cards (the template: icon, rarity, name, count, the
+        // download and selected marks, two price slots) in their list.
+        LayOut<ActionCardPanel>(go =>
+        {
+            ActionCardPanel panel = go.GetComponent<ActionCardPanel>();
+            panel.m_TopTypes = new GameObject[(int)RoomItemGroupType.Total];
+            for (int i = 0; i < panel.m_TopTypes.Length; i++)
+                Child(panel.m_TopTypes[i] = Child(go, "tabs/" + (RoomItemGroupType)i), "select");
+            panel.m_PoolsCount = 6;
+            Add<UITexture>(panel.m_CardPrefab, "icon");
+            Add<UISprite>(panel.m_CardPrefab, "rarity", "desc1", "desc2");
+            Add<UILabel>(panel.m_CardPrefab, "name", "count", "desc1/Label", "desc2/Label");
+            Child(panel.m_CardPrefab, "download");
+            Child(panel.m_CardPrefab, "select");
+            panel.m_CardPrefab.SetActive(false);
+        });
         // The rooms' head texts: the shared row, with the player's state in its host (or couple),
         // ready and other colours, and the guild's name.
         LayOut<RoomHeadTextPanel>(RoomHeadText);
@@ -199,7 +216,9 @@ public static partial class Scenes
     }
 
     // The leisure room's scene (scene 201 of the scene table), in its bundle (shipped empty: the
-    // stand-in's bundle holds this prefab): a blank placeholder whose A* grid the players walk on.
+    // stand-in's bundle holds this prefab): a blank placeholder whose A* grid the players walk on,
+    // with a seat (Seat1, a box a tap picks, tagged as LeisureRoom3DProxy finds seats) of one place:
+    // the spot walked to before it and where the sitter sits.
     static void RegisterLeisureScene()
     {
         s_packageFiles.Add(new VersionFileData { file = "scene/scene201.ab", fileLocalType = FileLocationType.StreamingAssets });
@@ -207,6 +226,12 @@ public static partial class Scenes
         {
             GameObject root = new GameObject("scene201");
             Add<AstarPath>(root, "AStar");
+            SeatData seat = Add<SeatData>(root, "Seat1");
+            seat.tag = LeisureRoom3DProxy.WalkableTag;
+            seat.transform.localPosition = new Vector3(3f, 0.25f, -6f);
+            seat.gameObject.AddComponent<BoxCollider>().size = new Vector3(1f, 0.5f, 1f);
+            seat.Locations = new[] { new SeatData.Location { Path = Child(seat.gameObject, "Path").transform, Dummy = Child(seat.gameObject, "Dummy").transform } };
+            seat.Locations[0].Path.localPosition = new Vector3(0f, -0.25f, -1f);
             return root;
         });
     }

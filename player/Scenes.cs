@@ -61,7 +61,14 @@ public static partial class Scenes
         managers.AddComponent<NetworkManager>();
         managers.AddComponent<NetMessageManager>();
         managers.AddComponent<AudioManager>();
-        managers.AddComponent<CameraManager>();
+        // The main camera (CameraManager's): it renders the scenes' layers but the default one and the
+        // UI's models, as the rooms' taps expect (Room3DProxy, LeisureRoom3DProxy); it looks at the
+        // rooms' floor from behind.
+        Camera camera = Child(managers, "MainCamera").AddComponent<Camera>();
+        camera.cullingMask = ~(1 << 0 | 1 << UILayer.ModelLayer);
+        camera.transform.position = new Vector3(0f, 3f, -16f);
+        camera.transform.rotation = Quaternion.Euler(10f, 0f, 0f);
+        managers.AddComponent<CameraManager>().CameraGo = camera.gameObject;
         managers.AddComponent<EntityManager>();
         managers.AddComponent<PoolAdmin>();
         managers.AddComponent<UILockMngView>();

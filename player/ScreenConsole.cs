@@ -8,6 +8,8 @@
 //   type <panel> <widget> = <text>   the text typed into the widget's input
 //   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
+//   tap <name>                elsewhere, a tap on what the main camera shows: a dancer by its role's name,
+//                             else an object of the scene by its name (a seat)
 //   key <KeyCode>             a key pressed for a frame (LeftArrow, RightArrow: the drums; Escape: the back key)
 //   quit
 using System;
@@ -75,9 +77,10 @@ public class ScreenConsole : MonoBehaviour
                 return "dragged " + words[2];
             case "tap":
                 WorldMapView map = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>();
-                if (map == null) return "no world map";
-                BuildingID building = map.GetBuildingID((WorldMapView.BuildingType)Enum.Parse(typeof(WorldMapView.BuildingType), words[1]));
-                PlayerLoop.PressPointer(map.ViewCamera.WorldToScreenPoint(building.transform.position));
+                Camera camera = map != null ? map.ViewCamera : SingletonBehaviour<CameraManager>.instance.MainCamera;
+                GameObject tapped = map != null ? map.GetBuildingID((WorldMapView.BuildingType)Enum.Parse(typeof(WorldMapView.BuildingType), words[1])).gameObject : SceneObject(words[1]);
+                BoxCollider box = tapped.GetComponentInChildren<BoxCollider>();
+                PlayerLoop.PressPointer(camera.WorldToScreenPoint(box.transform.TransformPoint(box.center)));
                 m_Tapping = 1;
                 return "tapped " + words[1];
             case "key":
@@ -87,7 +90,7 @@ public class ScreenConsole : MonoBehaviour
                 Application.Quit();
                 return "bye";
         }
-        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | drag <panel> <widget> <dx> <dy> | tap <building> | key <KeyCode> | quit";
+        return "look | look <panel> | click <panel> <widget> | type <panel> <widget> = <text> | drag <panel> <widget> <dx> <dy> | tap <building or name> | key <KeyCode> | quit";
     }
 
     // A drag as NGUI hands it to the widget: pressed, moved by delta (the current touch's), let go.
@@ -100,6 +103,23 @@ public class ScreenConsole : MonoBehaviour
         widget.SendMessage("OnDragEnd", SendMessageOptions.DontRequireReceiver);
         widget.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
         UICamera.currentTouch = null;
+    }
+
+    // What the room's camera shows by name: a dancer by its role's name, else an object of the scene.
+    static GameObject SceneObject(string name)
+    {
+        StageManager stage = SingletonMonoBehaviour<StageManager>.instance;
+        RoleManager roles = SingletonMonoBehaviour<RoleManager>.instance;
+        foreach (var dancer in stage.AllPlayers)
+        {
+            long roleId = stage.GetRoleIdByPlayer(dancer);
+            PlayerPublicInfo info = roleId == roles.RoleId ? roles.myPlayerData.publicInfo : roles.GetRoleInfoInCache(roleId);
+            if (info != null && info.Nick == name) return dancer.gameObject;
+        }
+        GameObject scene = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameScene();
+        foreach (Transform t in scene == null ? new Transform[0] : scene.GetComponentsInChildren<Transform>())
+            if (t.name == name) return t.gameObject;
+        throw new ArgumentException("no dancer or scene object " + name);
     }
 
     static Transform UIRoot()

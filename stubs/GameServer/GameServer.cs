@@ -19,7 +19,8 @@
 // room. A connection is in the room it created or joined (COSJoinRoomReq) until it leaves; the
 // host's change of the room's settings (GASSetRoomParamReq), name and password
 // (GASSetRoomBaseInfoReq) and a player's part (GASUpdateGameMeansReq) are pushed to the room's
-// connections (GASSetRoomParamNoti, GASSetRoomBaseInfoNoti, GASUpdateGameMeansNoti). A room's
+// connections (GASSetRoomParamNoti, GASSetRoomBaseInfoNoti, GASUpdateGameMeansNoti), as is a
+// player's action (GASDoActionReq: GASDoActionNoti; a sit on a seat takes its first place). A room's
 // start (GASStartReq) is followed by the loading push of the song, scene and mode its host set in
 // that room (for a song left at Random, the first song of the room's play type in the song
 // table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals). Field
@@ -315,12 +316,15 @@ public class GameServer
             set = new Dictionary<ParamType, int>(set);
         }
         // The room's players are told what its host changed: its settings, its name and password,
-        // a player's part (player or observer).
-        if (req is GASSetRoomParamReq || req is GASSetRoomBaseInfoReq || req is GASUpdateGameMeansReq)
+        // a player's part (player or observer); and what a player does (a move, a sit).
+        if (req is GASSetRoomParamReq || req is GASSetRoomBaseInfoReq || req is GASUpdateGameMeansReq || req is GASDoActionReq)
         {
             IExtensible changed = (IExtensible)Activator.CreateInstance(reqType.Assembly.GetType(reqType.FullName.Replace("Req", "Noti")));
             Fill(changed, sources, madeUp, 0);
             changed.GetType().GetProperty("nRoomIndex").SetValue(changed, room);
+            // A sit on the seat asked for takes its first place.
+            if (changed is GASDoActionNoti sit && sit.actionID == ActionID.OnDoSit)
+                sit.arr32Params.Add(0);
             lock (clients)
                 lock (roomOf)
                     foreach (Stream player in clients.FindAll(c => c.CanWrite && (c == stream || room != 0 && roomOf.ContainsKey(c) && roomOf[c] == room)))
