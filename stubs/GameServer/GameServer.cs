@@ -6,7 +6,9 @@
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
-// states' answer gives each role asked for as offline; leaving a
+// states' answer gives each role asked for as offline; the guild task answers deal the first
+// three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
+// answer gives each theme task the music table's first song; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
@@ -243,6 +245,20 @@ public class GameServer
         COSGetRoleStateResp states = resp as COSGetRoleStateResp;
         if (states != null)
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
+        // The guild's daily tasks (the game always has three): the first three of its guild task
+        // table, none taken, and as many a day; each theme task's theme song is the music table's
+        // first song.
+        List<GuildMemberTask> tasks = resp is RLSGetGuildTaskResp ? ((RLSGetGuildTaskResp)resp).arrTaskInfo
+            : resp is RLSRefreshGuildTaskResp ? ((RLSRefreshGuildTaskResp)resp).arrTaskInfo : null;
+        if (tasks != null)
+            tasks.AddRange(GuildTasks());
+        if (resp is RLSGetTodayGuildTaskCountResp)
+            ((RLSGetTodayGuildTaskCountResp)resp).nTotalCount = GuildTasks().Count;
+        RLSGetGuildThemeMusicResp themes = resp as RLSGetGuildThemeMusicResp;
+        if (themes != null)
+            foreach (GuildMemberTask task in GuildTasks())
+                if (task.nTaskType == (int)GuildTaskType.GuildTask_MusicTheme)
+                    themes.stThemeMusic.Add(new GuildThemeMusic { nIndex = task.nTaskSubType, nMusicID = int.Parse(Table("Musics/music.xml", "music")[0].GetAttribute("id")) });
         // A created room: its creator is its host and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
@@ -323,6 +339,27 @@ public class GameServer
         room.arrRoleGuildInfo.Add(new RoleGuildInfo());
         lock (rooms)
             rooms[general.nRoomIndex] = room;
+    }
+
+    // The rows named row of the game's table file (Assets/ResXML/CHT/<file>).
+    static List<System.Xml.XmlElement> Table(string file, string row)
+    {
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.Load(UnityEngine.Application.dataPath + "/ResXML/CHT/" + file);
+        List<System.Xml.XmlElement> rows = new List<System.Xml.XmlElement>();
+        foreach (System.Xml.XmlElement e in doc.GetElementsByTagName(row))
+            rows.Add(e);
+        return rows;
+    }
+
+    // The first three tasks of guildTask.xml, not taken.
+    static List<GuildMemberTask> GuildTasks()
+    {
+        return Table("guildTask.xml", "RECORD").GetRange(0, 3).ConvertAll(r => new GuildMemberTask
+        {
+            nTaskID = int.Parse(r.GetAttribute("ID")), nTaskType = int.Parse(r.GetAttribute("Type")),
+            nTaskSubType = int.Parse(r.GetAttribute("SubType")), nStdValue = int.Parse(r.GetAttribute("StdValue")),
+        });
     }
 
     // XReq's response is XResp.

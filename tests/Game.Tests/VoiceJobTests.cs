@@ -63,23 +63,21 @@ public class VoiceJobTests
         SocialJobTests.LeaveTheGuild(SocialJobTests.Opened<GuildPanel>(UIPath.GuildPanel));
     }
 
-    // The guild's facility page's task button opens the guild's three daily tasks (the server's
-    // data, the table's names); the first taken, the server tells it finished, and its prize
-    // taken shows the table's prize.
+    // The guild's facility page's task button opens the guild's three daily tasks (the stand-in
+    // server deals the table's first three, the table's names), the theme task's with the theme
+    // song the server gives; the first taken, the server tells it finished, and its prize taken
+    // shows the table's prize.
     [Fact]
     public void PlayerTakesFinishesAGuildTaskAndTakesItsPrize()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<RLSGetGuildTaskResp>(resp =>
-        {
-            for (int id = 910501; id <= 910503; id++)
-                resp.arrTaskInfo.Add(new GuildMemberTask { nTaskID = id, nTaskType = 1, nStdValue = 600 });
-        });
-        TestGame.Server.AddToAnswers<RLSGetTodayGuildTaskCountResp>(resp => resp.nTotalCount = 3);
         GuildPanel guild = SocialJobTests.JoinAGuild();
         TestGame.Click(guild.transform.Find("root/page_tab/facility").gameObject);
         TestGame.Click(guild.facilitypage.btnTask);
         GuildTaskPanel tasks = SocialJobTests.Opened<GuildTaskPanel>(UIPath.GuildTaskPanel);
+        TestGame.Click(tasks.list.transform.Find("1").gameObject);
+        Assert.StartsWith("Dance First Step in ", tasks.desc.text);
+        TestGame.Click(tasks.list.transform.Find("0").gameObject);
         Assert.Equal("Free dance", tasks.list.transform.Find("0/Label").GetComponent<UILabel>().text);
         Assert.Equal("Not taken", tasks.list.transform.Find("0/state").GetComponent<UILabel>().text);
         GameObject take = tasks.transform.Find("giveup").gameObject;
