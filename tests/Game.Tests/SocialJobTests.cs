@@ -257,8 +257,9 @@ public class SocialJobTests
     }
 
     // The guild building, for a player in no guild, opens the join panel with the server's
-    // guilds; their id searched keeps the one guild; joined, the guild panel shows it on its info
-    // tab with its members, and the member tab lists them; then the player leaves it.
+    // guilds; their id typed on the number board that the search box opens and searched keeps the
+    // one guild; joined, the guild panel shows it on its info tab with its members, and the member
+    // tab lists them; then the player leaves it.
     [Fact]
     public void PlayerSearchesJoinsAndLeavesAGuildSeeingItsTabsAndMembers()
     {
@@ -266,7 +267,10 @@ public class SocialJobTests
         GuildOnTheServer();
         JoinGuildPanel join = JoinPanel();
         Transform row = join.m_GuildList.transform.Find("0");
-        join.m_Input.text = "301";
+        TestGame.Click(join.m_Input.gameObject);
+        NumberBoardPanel board = Opened<NumberBoardPanel>(UIPath.NumberBoardPanel);
+        foreach (string key in new[] { "3", "0", "1", "ok" })
+            Economy.Click(board, "bk/grid/" + key);
         TestGame.Click(join.m_Search);
         TestGame.RunUntil(() => !join.m_GuildList.transform.Find("1").gameObject.activeSelf && row.Find("rank").GetComponent<UILabel>().text == "1", "the guild found");
         TestGame.Click(row.gameObject);
