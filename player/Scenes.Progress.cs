@@ -327,16 +327,23 @@ public static partial class Scenes
     static void RoleInfoParts(GameObject go, UIToggleGroup tabs, string info)
     {
         const string root = "InfoPanel/root/";
-        // The info: its name table, a photo slot row, a label row and the two label tabs.
+        // The info: its name table, a photo slot row, six label rows and the two label tabs (own
+        // labels first).
         BaseRoleInfoPanel basic = Part<BaseRoleInfoPanel>(go, root + info);
         Add<UITable>(basic.gameObject, "nameTable");
         GameObject photo = Child(basic.photoWrap.gameObject, "0");
         photo.AddComponent<UIToggle>();
         Add<UILabel>(photo, "yellowBtn/Label", "redBtn/Label", "OpenStateLabel", "VIPStateLabel");
         Add<UITexture>(photo, "texture");
-        Add<UILabel>(basic.labelWrap.gameObject, "0/labelText");
-        Child(basic.labelWrap.gameObject, "0/add");
+        foreach (GameObject label in Rows(basic.labelWrap.gameObject, 6, 0, 100))
+        {
+            Add<UILabel>(label, "labelText");
+            Child(label, "add");
+        }
         Add<UIToggle>(basic.leftTab.gameObject, "person", "adoring");
+        // The own labels' tab is on at the start; a tab change shows its labels.
+        basic.leftTab.transform.Find("person").GetComponent<UIToggle>().startsActive = true;
+        basic.leftTab.OnToggleChange.Add(new EventDelegate(basic, "onChangeLabelTab"));
 
         RoleAvatarPanel avatars = Part<RolePropertyPanel>(go, root + "RolePropertyPanel").roleAvatarPanel;
         Bind(avatars);

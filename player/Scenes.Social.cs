@@ -388,6 +388,18 @@ public static partial class Scenes
             MarriageLabelPanel panel = go.GetComponent<MarriageLabelPanel>();
             LotPanel(go, panel, panel.uiToggleGroup, panel.infoTxt, panel.icon_s, panel.icon_m, panel.moneyTxt);
         });
+        // Adding labels (from the own profile's label rows): the label row template (its toggle
+        // and name, hidden) that the grid copies, OK, and the close button where the fate guide
+        // points.
+        LayOut<AddLabelPanel>(go =>
+        {
+            AddLabelPanel panel = go.GetComponent<AddLabelPanel>();
+            panel.labelPrefab.AddComponent<UIToggle>();
+            Add<UILabel>(panel.labelPrefab, "Label");
+            panel.labelPrefab.SetActive(false);
+            OnClick(go, "root/okBtn", panel, "OnOKClick");
+            OnClick(go, "root/bg/btnclose", panel, "Close");
+        });
 
         // The bottle panel: its left menu (a panel of its own, the music box's place), the throw,
         // pick and my-bottles buttons, the close button.

@@ -68,6 +68,32 @@ public class ProfileJobTests
         PlayerLoop.RunFrame();
     }
 
+    // Issue 30: the own profile's first label row (an empty one, to add to) opens the label
+    // picker on the own labels' tab with labelTable.xml's labels; one chosen and OK sets the
+    // role's labels on the server, and the row shows it.
+    [Fact]
+    public void OwnProfileSetsALabel()
+    {
+        TestGame.LogIn();
+        RLSTLSetLabelReq set = null;
+        TestGame.Server.AddToAnswers<RLSTLSetLabelReq, RLSTLSetLabelResp>((req, resp) => set = req);
+        Economy.CloseHints();
+        Economy.RightMenu("Item/MyInfoBtn");
+        Transform row = Economy.Opened<BasePanel>(UIPath.MyRoleInfoPanel).transform.Find("InfoPanel/root/BaseRoleInfoPanel/labelWrap/0");
+        TestGame.RunUntil(() => row.gameObject.activeSelf, "the label rows");
+        TestGame.Click(row.gameObject);
+        AddLabelPanel labels = Economy.Opened<AddLabelPanel>(UIPath.AddLabelPanel);
+        Assert.Equal("Music lover", labels.labelGrid.transform.Find("2/Label").GetComponent<UILabel>().text);
+        Economy.Click(labels, "labelGrid/2");
+        Economy.Click(labels, "root/okBtn");
+        Economy.Closed(UIPath.AddLabelPanel);
+        TestGame.RunUntil(() => row.Find("labelText").GetComponent<UILabel>().text == "Music lover", "the label shown");
+        Assert.Equal(new uint[] { 2 }, set.myLabels);
+        Click(UIPath.MyRoleInfoPanel, "CloseBtn");
+        Click(UIPath.RightMenuPanel, "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
     // Job 42: a player's portrait on the rank board opens the player's card, whose first button
     // opens the player's profile with the server's name and level.
     [Fact]
