@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Keeps one of the UIToggles under this object on: turning one on (by a click or SelecedIndex)
-/// turns the others off, and each change of the selected one runs OnToggleChange.
+/// turns the others off, and each change of the selected one runs OnToggleChange. The toggles' own
+/// change handlers already read the new selection.
 /// </summary>
 public class UIToggleGroup : MonoBehaviour
 {
@@ -23,7 +24,8 @@ public class UIToggleGroup : MonoBehaviour
                 foreach (UIToggle t in m_Toggles)
                 {
                     UIToggle toggle = t;
-                    toggle.onChange.Add(new EventDelegate(delegate
+                    // First, so that the toggle's other handlers read the group's new selection.
+                    toggle.onChange.Insert(0, new EventDelegate(delegate
                     {
                         if (toggle.value) Select(toggle);
                         else if (toggle == selected && !m_Setting) toggle.value = true;
@@ -55,12 +57,13 @@ public class UIToggleGroup : MonoBehaviour
     {
         if (m_Setting) return;
         m_Setting = true;
+        UIToggle previous = selected;
+        selected = toggle;
         toggle.value = true;
         foreach (UIToggle t in toggles)
             if (t != toggle) t.value = false;
         m_Setting = false;
-        if (selected == toggle) return;
-        selected = toggle;
+        if (previous == toggle) return;
         EventDelegate.Execute(OnToggleChange);
     }
 }

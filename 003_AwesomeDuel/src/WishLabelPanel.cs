@@ -25,6 +25,8 @@ public class WishLabelPanel : BaseDialogPanel
     public UISprite icon_m;
     public UILabel moneyTxt;
     private RALSAVO.TLInfo info;
+    /// <summary>The slip's type; FriendLabelPanel and BlessingLabelPanel are this panel for theirs.</summary>
+    protected virtual RALSAVO.MLotType LotType { get { return RALSAVO.MLotType.WISH_LOT; } }
     void Start()
     {
         if (fateProxy == null)
@@ -34,7 +36,7 @@ public class WishLabelPanel : BaseDialogPanel
         uiToggleGroup = transform.Find("root/cbGrid").gameObject.GetComponent<UIToggleGroup>();
         infoTxt = transform.Find("root/infoTxt").gameObject.GetComponent<UIInput>();
         roleName = transform.Find("root/roleName").gameObject.GetComponent<UILabel>();
-        contentInfo = Singleton<LabelTable>.instance.getRandomInfoByType((int)RALSAVO.MLotType.WISH_LOT);
+        contentInfo = Singleton<LabelTable>.instance.getRandomInfoByType((int)LotType);
         choseBtn = transform.Find("root/choseBtn").gameObject;
         icon_s = transform.Find("root/icon_s").gameObject.GetComponent<UISprite>();
         icon_m = transform.Find("root/icon_m").gameObject.GetComponent<UISprite>();
@@ -161,7 +163,7 @@ public class WishLabelPanel : BaseDialogPanel
 
         if (info == null)
         {
-            fateProxy.sendLabel(sendTxt, (uint)level, (uint)RALSAVO.MLotType.WISH_LOT, id, sendLabelBackHandler);
+            fateProxy.sendLabel(sendTxt, (uint)level, (uint)LotType, id, sendLabelBackHandler);
         }
         else
         {
