@@ -431,8 +431,8 @@ public static partial class Scenes
         });
 
         // A confession's answer, one a card (the confession's hint opens it by the card's id): the
-        // lover proxy with its yes and no buttons. Choosing a confession (the card, which the
-        // game's scripts did): the lover proxy (the role confessed to) and the close button.
+        // lover proxy with its yes and no buttons, who confessed and the words (labels bound to the
+        // proxy's RoleName and Message).
         foreach (uint card in new[] { FriendManager.NormalConfessionCardId, FriendManager.LuxuryConfessionCardId })
             PlayerLoop.RegisterPrefab("Perfabs/" + FriendManager.GetLoverConfessionConfirmUIPath(card), () =>
             {
@@ -440,15 +440,38 @@ public static partial class Scenes
                 LoverProxy lover = go.AddComponent<LoverProxy>();
                 OnClick(go, "AcceptBtn", lover, "AcceptConfession");
                 OnClick(go, "RefuseBtn", lover, "RefuseConfession");
+                ShowProperty(go, "NameLabel", lover, "RoleName");
+                ShowProperty(go, "MsgLabel", lover, "Message");
                 return go;
             });
-        PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.SelectConfessionPanel, () =>
-        {
-            GameObject go = BuildPanel(typeof(BasePanel));
-            go.AddComponent<LoverProxy>();
-            OnClick(go, "CloseBtn", go.GetComponent<BasePanel>(), "Close");
-            return go;
-        });
+        // Writing a confession to a friend: opened for the role (a friend's card, the lover page) with
+        // the proxy's own card, the normal one (SelectConfessionPanel), or for the card given from the
+        // bag (its LoverConfessionPanel): the lover proxy, the name of the role confessed to (bound to
+        // its RoleName), the words' input, the send button (the proxy's ConfessionToTarget with the
+        // words, as the inspector binds it) and the close button.
+        foreach (string path in new[] { UIPath.SelectConfessionPanel, FriendManager.GetConfessionUIPath(FriendManager.NormalConfessionCardId),
+            FriendManager.GetConfessionUIPath(FriendManager.LuxuryConfessionCardId) })
+            PlayerLoop.RegisterPrefab("Perfabs/" + path, () =>
+            {
+                GameObject go = BuildPanel(typeof(BasePanel));
+                LoverProxy lover = go.AddComponent<LoverProxy>();
+                ShowProperty(go, "NameLabel", lover, "RoleName");
+                UIInput words = Add<UIInput>(go, "MsgInput");
+                words.label = Add<UILabel>(words.gameObject, "Label");
+                EventDelegate send = new EventDelegate(lover, "ConfessionToTarget");
+                send.parameters[0] = new EventDelegate.Parameter(words, "value");
+                Add<UIButton>(go, "SendBtn").onClick.Add(send);
+                OnClick(go, "CloseBtn", go.GetComponent<BasePanel>(), "Close");
+                return go;
+            });
+    }
+
+    // The label at path shows source's property, as an inspector's PropertyBinding binds it.
+    static void ShowProperty(GameObject go, string path, Component source, string property)
+    {
+        PropertyBinding binding = Add<PropertyBinding>(go, path);
+        binding.source = new PropertyReference(source, property);
+        binding.target = new PropertyReference(Add<UILabel>(go, path), "text");
     }
 
     // A select list's row template, hidden (the list copies it under its grid).

@@ -13,6 +13,7 @@ public class LoverProxy : BaseProxy<ILoverProxy>
     private bool Accept = false;
     private uint itemid = 200;
     private string mMessage = string.Empty;
+    private bool fromHint = false;
     public LoverProxy()
     {
     }
@@ -72,6 +73,17 @@ public class LoverProxy : BaseProxy<ILoverProxy>
         itemid = Confession.data.ItemId;
         mMessage = Confession.data.Message;
         roleName = Confession.data.RoleName;
+        fromHint = true;
+    }
+
+    /// <summary>
+    /// A panel that a confession's hint opened ends the hint when it goes (sent, answered or closed),
+    /// so the hint queue shows the next one.
+    /// </summary>
+    void OnDestroy()
+    {
+        if (fromHint)
+            Singleton<HintProxy>.instance.ShowNext();
     }
 
 
@@ -133,11 +145,10 @@ public class LoverProxy : BaseProxy<ILoverProxy>
         var net = new WaitForResp<RLSAnswerConfessReq, RLSAnswerConfessResp>(req, true);
         yield return StartCoroutine(net);
         // The panel closes only on a successful reply; on error it stays open so the player can
-        // answer again. The confession's hint is done then.
+        // answer again.
         if (!net.error.HasValue)
         {
             Close();
-            Singleton<HintProxy>.instance.ShowNext();
         }
     }
 

@@ -13,7 +13,7 @@
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
-// asked to create or join one is in none). A test may add to a reply type's answers what the
+// asked to create or join one is in none; a role has no lover). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
 // player, at the next room index; its details asked by that index (GASGetRoomDetailReq) are that
@@ -226,6 +226,10 @@ public class GameServer
             guild.guildInfo = null;
             guild.memberInfo = null;
         }
+        // A role has no lover (the server makes none up; a test adds one to the answers).
+        RLSGetLoverInfoResp lover = resp as RLSGetLoverInfoResp;
+        if (lover != null)
+            lover.loverInfo = null;
         // The special activities: each one the client knows, none of them open.
         ACSGetSpecialActInfoResp special = resp as ACSGetSpecialActInfoResp;
         if (special != null)

@@ -158,8 +158,85 @@ public class LoveJobTests
         SocialJobTests.Closed(UIPath.FatePanel);
     }
 
-    // A friend's confession arrives (the server's push): the answer panel of its card opens; yes
-    // answers it and closes the panel.
+    // Cy becomes a friend, at intimacy level 3 (the server's push and data); Cy's portrait on the
+    // rank board opens Cy's card, whose confession button opens the confession to Cy (Cy's name
+    // shown); the words typed and sent confess them to Cy with the normal card from the bag. Then
+    // the card given from the bag (its tips' confession button, Cy chosen) opens the card's own
+    // confession, sent too; that confession's hint is over, so Cy's confession that arrives next
+    // shows its answer panel, refused.
+    [Fact]
+    public void PlayerConfessesToAFriendFromTheCardAndFromTheBag()
+    {
+        TestGame.LogIn();
+        Economy.CloseHints();
+        PutInBag((int)FriendManager.NormalConfessionCardId, 900105);
+        RLSConfessReq confess = null;
+        TestGame.Server.AddToAnswers<RLSConfessReq, RLSConfessResp>((req, resp) => confess = req);
+        TestGame.Server.AddToAnswers<RLSGetFriendInfoResp>(resp => resp.friendInfo.Add(new FriendInfo { friendID = 20022, friendName = "Cy", intimacyLevel = 3 }));
+        TestGame.Server.AddToAnswers<PDBGetRoleInfoReq, PDBGetRoleInfoResp>((req, resp) =>
+        {
+            if (!req.arrRoleID.Contains(20022)) return;
+            resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = 20022, szRoleName = "Cy", nLevel = 5 });
+            resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
+            resp.arrAvatarInfo.Add(new AvatarInfo());
+        });
+        TestGame.Server.Push(new RLSAddFriendFinishNoti
+        {
+            answerAddFriend = AnswerResultType.AnswerResultType_Agree, adderID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, addeeID = 20022, addeeName = "Cy",
+        });
+        TestGame.RunUntil(() => FriendManager.instance.GetFriendVO(20022)?.friendShip != null, "Cy a friend");
+        TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.rankInfoList.Add(new RankInfoUnit { currRank = 1, roleInfo = new RankRoleUnit { entityID = 20022, name = "Cy" } }));
+        SocialJobTests.TapBuilding(WorldMapView.BuildingType.Rank);
+        Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
+        TestGame.RunUntil(() => row.gameObject.activeSelf, "the rank row");
+        TestGame.Click(row.Find("photoBg/Texture").gameObject);
+        Transform button = SocialJobTests.Opened<BasePanel>(UIPath.SimpleRoleInfoPanel).transform.Find("table/ItemRender1");
+        TestGame.RunUntil(() => button.gameObject.activeSelf, "the card's buttons");
+        Assert.Equal(Singleton<StringTableReader>.instance.GetItem("confession"), button.Find("Label").GetComponent<UILabel>().text);
+        TestGame.Click(button.gameObject);
+        Transform write = SocialJobTests.Opened<BasePanel>(UIPath.SelectConfessionPanel).transform;
+        TestGame.RunUntil(() => write.Find("NameLabel").GetComponent<UILabel>().text == "Cy", "the name of the one confessed to");
+        write.Find("MsgInput").GetComponent<UIInput>().value = "be my partner";
+        TestGame.Click(write.Find("SendBtn").gameObject);
+        SocialJobTests.Closed(UIPath.SelectConfessionPanel);
+        Assert.Equal(20022, confess.confesseeID);
+        Assert.Equal("be my partner", confess.msg);
+        Assert.Equal(FriendManager.NormalConfessionCardId, confess.confessIDCard);
+        TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
+        Economy.Closed(UIPath.RankPanel);
+
+        Economy.RightMenu("Item1/Bag");
+        BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Item + 1));
+        TestGame.Click(bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900105).root);
+        ItemTipsPanel tips = Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel);
+        Assert.Equal("confession_1", tips.transform.Find("root/itemarea/button/button_2_2/Label").GetComponent<UILabel>().text);
+        Economy.Click(tips, "root/itemarea/button/button_2_2");
+        SelectFriendPanel choose = SocialJobTests.Opened<SelectFriendPanel>(UIPath.SelectFriendPanel);
+        Economy.Click(choose, "scrollView/friendList/0/cb");
+        TestGame.Click(choose.OKBtn.gameObject);
+        string path = FriendManager.GetConfessionUIPath(FriendManager.NormalConfessionCardId);
+        write = SocialJobTests.Opened<BasePanel>(path).transform;
+        write.Find("MsgInput").GetComponent<UIInput>().value = "with this card";
+        TestGame.Click(write.Find("SendBtn").gameObject);
+        SocialJobTests.Closed(path);
+        Assert.Equal("with this card", confess.msg);
+        Economy.Click(tips, "m_Exit");
+        Economy.Back(bag);
+        Economy.Closed(UIPath.BagPanel);
+        Economy.CloseRightMenu();
+
+        RLSAnswerConfessReq answer = null;
+        TestGame.Server.AddToAnswers<RLSAnswerConfessReq, RLSAnswerConfessResp>((req, resp) => answer = req);
+        TestGame.Server.Push(new RLSConfessNoti { confesserID = 20022, confesserName = "Cy", confesseeID = RoleManager.instance.RoleId, confessIDCard = FriendManager.NormalConfessionCardId, msg = "me too" });
+        path = FriendManager.GetLoverConfessionConfirmUIPath(FriendManager.NormalConfessionCardId);
+        TestGame.Click(SocialJobTests.Opened<BasePanel>(path).transform.Find("RefuseBtn").gameObject);
+        SocialJobTests.Closed(path);
+        Assert.Equal(AnswerResultType.ANSWER_RESULT_TYPE_NO, answer.confessResult);
+    }
+
+    // A friend's confession arrives (the server's push): the answer panel of its card opens with
+    // who confessed and the words; yes answers it and closes the panel.
     [Fact]
     public void PlayerAnswersAConfession()
     {
@@ -173,7 +250,10 @@ public class LoveJobTests
             confessIDCard = FriendManager.NormalConfessionCardId, msg = "be my partner",
         });
         string path = FriendManager.GetLoverConfessionConfirmUIPath(FriendManager.NormalConfessionCardId);
-        TestGame.Click(SocialJobTests.Opened<BasePanel>(path).transform.Find("AcceptBtn").gameObject);
+        Transform panel = SocialJobTests.Opened<BasePanel>(path).transform;
+        Assert.Equal("Cy", panel.Find("NameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("be my partner", panel.Find("MsgLabel").GetComponent<UILabel>().text);
+        TestGame.Click(panel.Find("AcceptBtn").gameObject);
         SocialJobTests.Closed(path);
         Assert.Equal(20002, answer.confesserID);
         Assert.Equal(AnswerResultType.ANSWER_RESULT_TYPE_YES, answer.confessResult);

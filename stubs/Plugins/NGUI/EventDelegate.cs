@@ -1,7 +1,8 @@
 // Stand-in for NGUI 3.x: EventDelegate, the callback lists that widgets fire (onClick, onChange,
 // onFinished...). A delegate holds a C# callback or a target behaviour and the name of one of its
-// methods (one with parameters gets their defaults); one-shot delegates leave the list after they ran. The target and method are serialized, so
-// a copied prefab's delegate calls the copy's component; a C# callback is not.
+// methods (one with parameters gets each bound parameter's value, as the inspector binds it: a field or property of an
+// object, else the parameter's default); one-shot delegates leave the list after they ran. The target, method and
+// parameters are serialized, so a copied prefab's delegate calls the copy's component; a C# callback is not.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -15,7 +16,57 @@ public class EventDelegate
 
 	[SerializeField] MonoBehaviour mTarget;
 	[SerializeField] string mMethodName;
+	[SerializeField] Parameter[] mParameters;
 	Callback mCachedCallback;
+
+	/// <summary>A method parameter's value: the named field or property of obj (obj itself when none is named).</summary>
+	[System.Serializable]
+	public class Parameter
+	{
+		public Object obj;
+		public string field;
+
+		public Parameter() { }
+
+		public Parameter(Object obj, string field)
+		{
+			this.obj = obj;
+			this.field = field;
+		}
+
+		public object value
+		{
+			get
+			{
+				if (obj == null || string.IsNullOrEmpty(this.field)) return obj;
+				FieldInfo f = obj.GetType().GetField(this.field);
+				if (f != null) return f.GetValue(obj);
+				PropertyInfo p = obj.GetType().GetProperty(this.field);
+				return p != null ? p.GetValue(obj, null) : null;
+			}
+		}
+	}
+
+	/// <summary>The target method's parameters, one a parameter of the method (unbound until set).</summary>
+	public Parameter[] parameters
+	{
+		get
+		{
+			if (mParameters == null)
+			{
+				MethodInfo mi = mTarget != null ? FindMethod() : null;
+				mParameters = new Parameter[mi != null ? mi.GetParameters().Length : 0];
+			}
+			return mParameters;
+		}
+	}
+
+	MethodInfo FindMethod()
+	{
+		foreach (MethodInfo m in mTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			if (m.Name == mMethodName) return m;
+		return null;
+	}
 
 	public EventDelegate() { }
 
@@ -40,14 +91,14 @@ public class EventDelegate
 			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
 		if (mi == null)
 		{
-			// A method with parameters gets each parameter's default (no parameter values are set here).
-			foreach (MethodInfo m in mTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-				if (m.Name == mMethodName) { mi = m; break; }
+			// A method with parameters gets each bound parameter's value, else the parameter's default.
+			mi = FindMethod();
 			if (mi == null) return false;
 			ParameterInfo[] ps = mi.GetParameters();
 			object[] args = new object[ps.Length];
 			for (int i = 0; i < ps.Length; i++)
-				args[i] = ps[i].ParameterType.IsValueType ? System.Activator.CreateInstance(ps[i].ParameterType) : null;
+				args[i] = mParameters != null && i < mParameters.Length && mParameters[i] != null ? mParameters[i].value
+					: ps[i].ParameterType.IsValueType ? System.Activator.CreateInstance(ps[i].ParameterType) : null;
 			mi.Invoke(mTarget, args);
 			return true;
 		}
