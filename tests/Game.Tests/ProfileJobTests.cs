@@ -95,7 +95,8 @@ public class ProfileJobTests
     }
 
     // Job 42: a player's portrait on the rank board opens the player's card, whose first button
-    // opens the player's profile with the server's name and level.
+    // opens the player's profile with the server's name and level; its lover tab shows the
+    // server's lover of the player, the lover level and value by loverValueConfig.xml.
     [Fact]
     public void AnotherPlayersProfileFromTheRankBoard()
     {
@@ -112,7 +113,10 @@ public class ProfileJobTests
             resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
             resp.arrAvatarInfo.Add(new AvatarInfo());
         });
-        TestGame.Server.AddToAnswers<RLSGetLoverInfoResp>(resp => resp.loverInfo = null);
+        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : new LoverInfo
+        {
+            loverID = 20032, totalLoverValue = 150, loverLevel = 2, loverFrindship = new FriendInfo { friendID = 20032, friendName = "Gil", gender = Gender.GENDER_MALE },
+        });
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
         TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
         Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
@@ -125,6 +129,10 @@ public class ProfileJobTests
         BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
         TestGame.RunUntil(() => profile.nickLabel.text == "Fay", "the other player's profile");
         Assert.Equal("Lv.7", profile.LevelLabel.text);
+        Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "toggleGroup/Lover");
+        Transform lover = TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).transform.Find("InfoPanel/root/lover/RoleLoverInfoPanel");
+        TestGame.RunUntil(() => lover.Find("LoverLevelLabel").GetComponent<UILabel>().text == "Lv.2", "the lover's level");
+        Assert.Equal("150/300", lover.Find("LoverExpbar/Label").GetComponent<UILabel>().text);
         Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "CloseBtn");
         Economy.Closed(UIPath.RoleInfoPanel);
         TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
