@@ -1,7 +1,7 @@
 // The start's stand-in for the device's screen and touch: the player reads a user's lines from the
 // console and hands them to the game as its input would, one a frame; nothing is drawn, so `look`
 // prints what a panel shows. Panels are named by their UIPath (e.g. UI/WorldMapPanel), widgets by
-// their path under the panel.
+// their path under the panel (a shown widget before a hidden one of that path).
 //   look                      the open panels
 //   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, inputs
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
@@ -125,8 +125,17 @@ public class ScreenConsole : MonoBehaviour
     static GameObject Widget(string[] words)
     {
         if (words.Length < 3) throw new ArgumentException("which widget?");
-        Transform widget = Panel(words[1]).Find(words[2]);
-        if (widget == null) throw new ArgumentException("no widget " + words[2]);
+        Transform widget = Panel(words[1]);
+        // As the screen shows it: at each step a shown child of the name before a hidden one (a
+        // list's hidden rows may share a shown row's name).
+        foreach (string name in words[2].Split('/'))
+        {
+            Transform next = null;
+            foreach (Transform child in widget)
+                if (child.name == name && (next == null || !next.gameObject.activeSelf)) next = child;
+            if (next == null) throw new ArgumentException("no widget " + words[2]);
+            widget = next;
+        }
         return widget.gameObject;
     }
 

@@ -235,6 +235,30 @@ public class LoveJobTests
         Assert.Equal(AnswerResultType.ANSWER_RESULT_TYPE_NO, answer.confessResult);
     }
 
+    // A wedding invitation in the bag (item.xml's item of the wedding type): its tips' use makes a
+    // wedding room with it (the server's answer is the room made), the game enters it and the
+    // wedding room panel opens; its close button leaves it for the world map.
+    [Fact]
+    public void PlayerMakesAWeddingRoomFromTheBag()
+    {
+        TestGame.LogIn();
+        Economy.CloseHints();
+        PutInBag(209, 900106);
+        COSCreateRoomReq made = null;
+        TestGame.Server.AddToAnswers<COSCreateRoomReq, COSCreateRoomResp>((req, resp) => made = req);
+        Economy.RightMenu("Item1/Bag");
+        BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Item + 1));
+        TestGame.Click(bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900106).root);
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_1");
+        WeddingWaitingRoomPanel room = SocialJobTests.Opened<WeddingWaitingRoomPanel>(UIPath.WeddingWaitingRoomPanel);
+        Assert.Equal(RoomType.wedding, made.roomtype);
+        Assert.Equal(new[] { 209 }, made.arrWedItemID);
+        Assert.True(SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo is WeddingRoomInfo);
+        TestGame.Click(room.transform.Find("CloseBtn").gameObject);
+        TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap, "the world map");
+    }
+
     // A friend's confession arrives (the server's push): the answer panel of its card opens with
     // who confessed and the words; yes answers it and closes the panel.
     [Fact]
