@@ -354,6 +354,8 @@ public static partial class Scenes
         GameObject lover = Part<RoleLoverInfoPanel>(go, root + "lover/RoleLoverInfoPanel").gameObject;
         Child(lover, "viewStack/lover/btn/LoveTokenBtn");
         Add<UILabel>(lover, "ConfessionBtn/Label", "ConfressDateLabel", "MarryDateLabel", "LoverLevelLabel", "LoverExpbar/Label");
+        // The confession button (a friend chosen on the own page).
+        OnClick(lover, "ConfessionBtn", lover.GetComponent<RoleLoverInfoPanel>(), "Confession");
         Add<UIProgressBar>(lover, "LoverExpbar");
         foreach (string side in new[] { "boyInfo", "girlInfo" })
         {
