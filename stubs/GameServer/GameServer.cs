@@ -6,12 +6,14 @@
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
-// states' answer gives each role asked for as offline; leaving a
+// states' answer gives each role asked for as offline; the guild task answers deal the first
+// three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
+// answer gives each theme task the music table's first song; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
-// asked to create or join one is in none). A test may add to a reply type's answers what the
+// asked to create or join one is in none; a role has no lover). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
 // player, at the next room index, with the ring play type when the request names none (the first
@@ -235,6 +237,10 @@ public class GameServer
             guild.guildInfo = null;
             guild.memberInfo = null;
         }
+        // A role has no lover (the server makes none up; a test adds one to the answers).
+        RLSGetLoverInfoResp lover = resp as RLSGetLoverInfoResp;
+        if (lover != null)
+            lover.loverInfo = null;
         // The special activities: each one the client knows, none of them open.
         ACSGetSpecialActInfoResp special = resp as ACSGetSpecialActInfoResp;
         if (special != null)
@@ -268,6 +274,20 @@ public class GameServer
         if (opponents != null)
             foreach (Role other in Roles().FindAll(r => r.nRoleID != ((SGSGetOpponentsReq)req).roleID).OrderBy(r => r.nRoleID))
                 opponents.pkPlayerInfo_list.Add(new PKPlayerInfo { roleID = other.nRoleID, rank = opponents.pkPlayerInfo_list.Count + 1, canpk = true, genInfo = new RoleGeneralInfo { stRolePublicInfo = PublicInfo(other.nRoleID) } });
+        // The guild's daily tasks (the game always has three): the first three of its guild task
+        // table, none taken, and as many a day; each theme task's theme song is the music table's
+        // first song.
+        List<GuildMemberTask> tasks = resp is RLSGetGuildTaskResp ? ((RLSGetGuildTaskResp)resp).arrTaskInfo
+            : resp is RLSRefreshGuildTaskResp ? ((RLSRefreshGuildTaskResp)resp).arrTaskInfo : null;
+        if (tasks != null)
+            tasks.AddRange(GuildTasks());
+        if (resp is RLSGetTodayGuildTaskCountResp)
+            ((RLSGetTodayGuildTaskCountResp)resp).nTotalCount = GuildTasks().Count;
+        RLSGetGuildThemeMusicResp themes = resp as RLSGetGuildThemeMusicResp;
+        if (themes != null)
+            foreach (GuildMemberTask task in GuildTasks())
+                if (task.nTaskType == (int)GuildTaskType.GuildTask_MusicTheme)
+                    themes.stThemeMusic.Add(new GuildThemeMusic { nIndex = task.nTaskSubType, nMusicID = int.Parse(Table("Musics/music.xml", "music")[0].GetAttribute("id")) });
         // A created room: its creator is its host and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)
@@ -405,6 +425,27 @@ public class GameServer
         List<object> sources = role != null ? new List<object> { role, role.create } : new List<object>();
         Fill(info, sources, sources, 0);
         return info;
+    }
+
+    // The rows named row of the game's table file (Assets/ResXML/CHT/<file>).
+    static List<System.Xml.XmlElement> Table(string file, string row)
+    {
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.Load(UnityEngine.Application.dataPath + "/ResXML/CHT/" + file);
+        List<System.Xml.XmlElement> rows = new List<System.Xml.XmlElement>();
+        foreach (System.Xml.XmlElement e in doc.GetElementsByTagName(row))
+            rows.Add(e);
+        return rows;
+    }
+
+    // The first three tasks of guildTask.xml, not taken.
+    static List<GuildMemberTask> GuildTasks()
+    {
+        return Table("guildTask.xml", "RECORD").GetRange(0, 3).ConvertAll(r => new GuildMemberTask
+        {
+            nTaskID = int.Parse(r.GetAttribute("ID")), nTaskType = int.Parse(r.GetAttribute("Type")),
+            nTaskSubType = int.Parse(r.GetAttribute("SubType")), nStdValue = int.Parse(r.GetAttribute("StdValue")),
+        });
     }
 
     // XReq's response is XResp.

@@ -89,8 +89,35 @@ public class ProfileJobTests
         StartTests.EnterAsAda();
     }
 
+    // Issue 30: the own profile's first label row (an empty one, to add to) opens the label
+    // picker on the own labels' tab with labelTable.xml's labels; one chosen and OK sets the
+    // role's labels on the server, and the row shows it.
+    [Fact]
+    public void OwnProfileSetsALabel()
+    {
+        TestGame.LogIn();
+        RLSTLSetLabelReq set = null;
+        TestGame.Server.AddToAnswers<RLSTLSetLabelReq, RLSTLSetLabelResp>((req, resp) => set = req);
+        Economy.CloseHints();
+        Economy.RightMenu("Item/MyInfoBtn");
+        Transform row = Economy.Opened<BasePanel>(UIPath.MyRoleInfoPanel).transform.Find("InfoPanel/root/BaseRoleInfoPanel/labelWrap/0");
+        TestGame.RunUntil(() => row.gameObject.activeSelf, "the label rows");
+        TestGame.Click(row.gameObject);
+        AddLabelPanel labels = Economy.Opened<AddLabelPanel>(UIPath.AddLabelPanel);
+        Assert.Equal("Music lover", labels.labelGrid.transform.Find("2/Label").GetComponent<UILabel>().text);
+        Economy.Click(labels, "labelGrid/2");
+        Economy.Click(labels, "root/okBtn");
+        Economy.Closed(UIPath.AddLabelPanel);
+        TestGame.RunUntil(() => row.Find("labelText").GetComponent<UILabel>().text == "Music lover", "the label shown");
+        Assert.Equal(new uint[] { 2 }, set.myLabels);
+        Click(UIPath.MyRoleInfoPanel, "CloseBtn");
+        Click(UIPath.RightMenuPanel, "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
     // Job 42: a player's portrait on the rank board opens the player's card, whose first button
-    // opens the player's profile with the server's name and level.
+    // opens the player's profile with the server's name and level; its lover tab shows the
+    // server's lover of the player, the lover level and value by loverValueConfig.xml.
     [Fact]
     public void AnotherPlayersProfileFromTheRankBoard()
     {
@@ -107,7 +134,10 @@ public class ProfileJobTests
             resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
             resp.arrAvatarInfo.Add(new AvatarInfo());
         });
-        TestGame.Server.AddToAnswers<RLSGetLoverInfoResp>(resp => resp.loverInfo = null);
+        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : new LoverInfo
+        {
+            loverID = 20032, totalLoverValue = 150, loverLevel = 2, loverFrindship = new FriendInfo { friendID = 20032, friendName = "Gil", gender = Gender.GENDER_MALE },
+        });
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
         TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
         Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
@@ -120,6 +150,10 @@ public class ProfileJobTests
         BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
         TestGame.RunUntil(() => profile.nickLabel.text == "Fay", "the other player's profile");
         Assert.Equal("Lv.7", profile.LevelLabel.text);
+        Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "toggleGroup/Lover");
+        Transform lover = TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).transform.Find("InfoPanel/root/lover/RoleLoverInfoPanel");
+        TestGame.RunUntil(() => lover.Find("LoverLevelLabel").GetComponent<UILabel>().text == "Lv.2", "the lover's level");
+        Assert.Equal("150/300", lover.Find("LoverExpbar/Label").GetComponent<UILabel>().text);
         Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "CloseBtn");
         Economy.Closed(UIPath.RoleInfoPanel);
         TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
