@@ -18,8 +18,8 @@ public static partial class Scenes
                 Add<UIButton>(root, i.ToString());
             TopMenu(go, "TopMenu");
         });
-        // The store: its group tabs, goods and filter rows, the cart and pay buttons with their
-        // counts, the scroll bar, the function buttons and the top bar.
+        // The store: its group tabs, goods and filter rows, the cart and pay buttons (the pay
+        // button its m_PayRoot) with their counts, the scroll bar, the function buttons and the top bar.
         LayOut<StorePanel>(go =>
         {
             StorePanel panel = go.GetComponent<StorePanel>();
@@ -31,6 +31,7 @@ public static partial class Scenes
             panel.m_TypeFilterPoolCount = 12;
             Add<UIScrollBar>(go, "store/goods/bar");
             Child(go, "store/animation");
+            Place(go, "m_PayRoot", "store/pay");
             Add<UIButton>(go, "store/reset", "store/search", "store/shopcart", "store/pay");
             Add<UILabel>(go, "store/shopcart/count", "store/pay/count");
             TopMenuTigger bar = TopMenu(go, "TopMenu");

@@ -231,6 +231,26 @@ public class ShopJobTests
         Economy.CloseStore(store);
     }
 
+    // Job 34: the role's jacket or shirt tried on (a click on its row), the store's pay button
+    // lists it with its price; with 100 money its buy button buys it once the spend is confirmed.
+    [Fact]
+    public void TriedOnClothesArePaidFromTheStoresPayButton()
+    {
+        Economy.SetAsset(AssetType.ASSET_MONEY, 100);
+        StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
+        TestGame.Click(Row(store, RoleTop()).root);
+        Func<int> buys = Economy.Buys();
+        Economy.Click(store, "store/pay");
+        PayGoodsPanel pay = Economy.Opened<PayGoodsPanel>(UIPath.PayGoodsPanel);
+        Assert.Equal(ItemReader.instance.GetItem(RoleTop()).Name, pay.m_GoodsList.GetComponentsInChildren<UILabel>().Single(l => l.name == "name").text);
+        Assert.Equal("50", pay.transform.Find("bottom/price/value1").GetComponent<UILabel>().text);
+        TestGame.Click(pay.m_Buy);
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => buys() == 1, "the buy answered");
+        Economy.Closed(UIPath.PayGoodsPanel);
+        Economy.CloseStore(store);
+    }
+
     // Job 34: a friend's ask-for (the server's push) shows the asked goods and its sender; paying
     // answers it (the asker the friend, the askee the player) and gives the goods, which closes
     // the request.
