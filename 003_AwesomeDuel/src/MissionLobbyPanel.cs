@@ -87,22 +87,15 @@ public class MissionLobbyPanel : BaseDialogPanel
 
     public override void OnDisable()
     {
-        // Dragging is restored only while the mission guide type is active; otherwise the flag
-        // stays as it is.
-        if (GuideProxy.instance.curType == GuideProxy.Type.Mission)
-        {
-            UIScrollView.ms_bDragable = true;
-        }
+        // Dragging is restored when the lobby goes, as after its tween.
+        UIScrollView.ms_bDragable = true;
     }
 
     IEnumerator ReleaseDragEvent(float delay)
     {
         yield return new WaitForSeconds(delay);
 
-        if (GuideProxy.instance.curType == GuideProxy.Type.Mission)
-        {
-            UIScrollView.ms_bDragable = true;
-        }
+        UIScrollView.ms_bDragable = true;
     }
 
     protected override void Awake()

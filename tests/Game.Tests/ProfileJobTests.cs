@@ -13,7 +13,7 @@ public class ProfileJobTests
         Economy.Click(Economy.Opened<BasePanel>(panel), widget);
     }
 
-    // Job 42: the right menu's my-info entry opens the own profile. A sign typed into its sign
+    // Job 42: after a visit to the mission lobby, the right menu's my-info entry opens the own profile. A sign typed into its sign
     // box, the birthday picker's date (its year, month and day wheels dragged from 1970-01-01) and
     // the city picker's city (address.xml, its city wheel dragged a row) are each confirmed and reach the server; the skill
     // list's learn button (gameSkill.xml's skill), confirmed with the box's OK, learns the skill.
@@ -30,6 +30,10 @@ public class ProfileJobTests
         TestGame.Server.AddToAnswers<TSKPlayerActionReq, TSKPlayerActionResp>((req, resp) => sent.Add(req.actionType.ToString()));
         TestGame.Server.AddToAnswers<PDBLearnSkillReq, PDBLearnSkillResp>((req, resp) => sent.Add("learn " + ((int)req.skillID).ToString("x8")));
         Economy.CloseHints();
+        // A visit to the mission lobby first (its stages' slide-in holds every scroll view's drag).
+        SocialJobTests.TapBuilding(WorldMapView.BuildingType.Adventure);
+        Economy.Click(Economy.Opened<MissionLobbyPanel>(UIPath.MissionLobbyPanel), "TopMenu/TopMenu/BackBtn");
+        Economy.Closed(UIPath.MissionLobbyPanel);
         Economy.RightMenu("Item/MyInfoBtn");
         const string info = "InfoPanel/root/BaseRoleInfoPanel/";
 
@@ -39,8 +43,6 @@ public class ProfileJobTests
         TestGame.RunUntil(() => sent.Contains("Steps by moonlight0"), "the sign sent");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeBirthdayBtn");
         Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
-        // The mission lobby (another test's) blocks every scroll view's drag and frees it only under its guide.
-        UIScrollView.ms_bDragable = true;
         ScreenConsole.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
         PlayerLoop.RunFrame();
         ScreenConsole.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
