@@ -271,13 +271,16 @@ public static partial class Scenes
             TopMenu(go, "TopMenu");
             return go;
         });
-        // The settings panel (its prefab's name is not its class's): its close button by path
-        // and no header textures.
+        // The settings panel (its prefab's name is not its class's): its close button by path,
+        // no header textures, and each volume slider's bar, 180 wide.
         PanelClass<GameSetNewPanel>(UIPath.GameSetNewPanel);
         LayOut<GameSetNewPanel>(go =>
         {
             Child(go, "bg/btnclose");
-            go.GetComponent<GameSetNewPanel>().texture = new UITexture[0];
+            GameSetNewPanel panel = go.GetComponent<GameSetNewPanel>();
+            panel.texture = new UITexture[0];
+            foreach (UISlider slider in new[] { panel.soundBar, panel.musicBar, panel.hitSoungBar })
+                (slider.foregroundWidget = Add<UISprite>(slider.gameObject, "Foreground")).width = 180;
         });
     }
 

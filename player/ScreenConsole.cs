@@ -3,7 +3,7 @@
 // prints what a panel shows. Panels are named by their UIPath (e.g. UI/WorldMapPanel), widgets by
 // their path under the panel.
 //   look                      the open panels
-//   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, inputs
+//   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, sliders, inputs
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input
 //   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
@@ -147,6 +147,7 @@ public class ScreenConsole : MonoBehaviour
             if (label != null) text.Append("\n  ").Append(childPath).Append(": \"").Append(label.text).Append('"');
             else if (child.GetComponent<UIInput>() != null) text.Append("\n  ").Append(childPath).Append(" [input]");
             else if (child.GetComponent<UIToggle>() != null) text.Append("\n  ").Append(childPath).Append(child.GetComponent<UIToggle>().value ? " [on]" : " [off]");
+            else if (child.GetComponent<UISlider>() != null) text.Append("\n  ").Append(childPath).Append(" [").Append(child.GetComponent<UISlider>().value.ToString("0.00")).Append(']');
             else if (child.GetComponent<UIButton>() != null || child.GetComponent<UIEventListener>() != null) text.Append("\n  ").Append(childPath).Append(" [button]");
             Widgets(child, childPath + "/", text);
         }

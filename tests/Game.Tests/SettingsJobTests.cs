@@ -14,14 +14,15 @@ public class SettingsJobTests
     }
 
     // Job 48: the settings entry of the world map's right menu opens the settings panel; its
-    // music slider stores the volume and the background music plays at it.
+    // music slider, dragged from full to a quarter of its bar, stores the volume and the
+    // background music plays at it.
     [Fact]
     public void MusicVolumeSetOnTheSettingsPanelIsStoredAndApplied()
     {
         Economy.RightMenu("Item2/Setting");
         GameSetNewPanel panel = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel);
         TestGame.RunUntil(() => panel.musicBar.onChange.Count > 0, "the settings panel shown");
-        panel.musicBar.value = 0.25f;
+        ScreenConsole.Drag(panel.musicBar.gameObject, new Vector2(-120f, 0f));
         Assert.Equal(0.25f, GameSetting.GetBGVolume());
         Assert.Equal(0.25f, SingletonBehaviour<AudioManager>.instance.GetComponents<AudioSource>()[0].volume);
         Economy.Click(panel, "bg/btnclose");
