@@ -386,9 +386,9 @@ public static partial class Scenes
             Add<UILabel>(panel.m_FirstPrefab, "name", "count");
             Add<UITexture>(panel.m_FirstPrefab, "icon");
         });
-        // The task panel: its three tabs, the main tasks' and the daily list's grids, the link task,
-        // the close button, and the daily points (RootDaily): its task rows, four chests, the bar
-        // and the score.
+        // The task panel: its three tabs, the main tasks' (with their row) and the daily list's
+        // grids, the link task, the close button, and the daily points (RootDaily): its task rows,
+        // four chests, the bar and the score.
         LayOut<DailyActivePanel>(go =>
         {
             Add<UITable>(go, "type");
@@ -399,18 +399,13 @@ public static partial class Scenes
             RootDaily daily = Add<RootDaily>(go, "rootdaily");
             Bind(daily);
             for (int i = 0; i < 5; i++)
-            {
-                GameObject row = Child(daily.m_activesList.gameObject, i.ToString());
-                Add<UILabel>(row, "titleTxt", "progressTxt", "prizeContainer/title/scoreTxt", "completeword", "Sprite/Label (1)", "getBtn/Label");
-                Add<UISprite>(row, "getBtn");
-                Add<UIButton>(row, "getBtn");
-                Add<UILabelStyles>(row, "getBtn/Label").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style() };
-                for (int n = 1; n <= 4; n++)
-                {
-                    Add<UITexture>(row, "prizeContainer/gift/Texture" + n);
-                    Add<UILabel>(row, "prizeContainer/gift/moneyTxt" + n);
-                }
-            }
+                TaskRow(Child(daily.m_activesList.gameObject, i.ToString()));
+            // The main tasks' row (DailyActiveItem), the grid's first child, hidden: a task row with
+            // its prize title's label.
+            GameObject task = TaskRow(Child(go, "mainTask/list/grid/task"));
+            task.AddComponent<DailyActiveItem>();
+            Child(task, "prizeContainer/title/Label");
+            task.SetActive(false);
             for (int i = 0; i < 4; i++)
             {
                 GameObject treasure = Child(go, "rootdaily/treasures/treasure_" + i);
@@ -565,6 +560,22 @@ public static partial class Scenes
         {
             Add<UILabel>(row, "Scroll View/Grid/" + cell + "/num");
             Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
+        }
+        return row;
+    }
+
+    // A task row: its title, progress, score and completion labels, the get button with its label
+    // (two label styles), four prize cells (icon and count).
+    static GameObject TaskRow(GameObject row)
+    {
+        Add<UILabel>(row, "titleTxt", "progressTxt", "prizeContainer/title/scoreTxt", "completeword", "Sprite/Label (1)", "getBtn/Label");
+        Add<UISprite>(row, "getBtn");
+        Add<UIButton>(row, "getBtn");
+        Add<UILabelStyles>(row, "getBtn/Label").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style() };
+        for (int n = 1; n <= 4; n++)
+        {
+            Add<UITexture>(row, "prizeContainer/gift/Texture" + n);
+            Add<UILabel>(row, "prizeContainer/gift/moneyTxt" + n);
         }
         return row;
     }

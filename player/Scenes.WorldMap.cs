@@ -93,7 +93,8 @@ public static partial class Scenes
 
     // The map's scene, in its bundle (shipped empty: no bundle is built; the stand-in's bundle holds
     // this prefab). The camera looks down on the ground from the south; the buildings stand in a
-    // row of four, 6 units apart, each a 4-unit box.
+    // row of four, 6 units apart, each a 4-unit box whose model (its Bone, where the guides point)
+    // plays the click tween.
     static void RegisterWorldMapScene()
     {
         PlayerLoop.RegisterPrefab(System.IO.Path.GetFileName(WorldMapSceneBundle) + "/worldmap", () =>
@@ -107,8 +108,10 @@ public static partial class Scenes
             view.m_WeddingConstruct = Child(view.WorldMapScene, "WeddingConstruct");
             view.m_LeftBorder = Border(view.WorldMapScene, "LeftBorder", new Vector3(-15f, 0f, 0f));
             view.m_RightBorder = Border(view.WorldMapScene, "RightBorder", new Vector3(15f, 0f, 0f));
-            view.m_FarBorder = Border(view.WorldMapScene, "FarBorder", new Vector3(0f, 0f, 10f));
-            view.m_NearBorder = Border(view.WorldMapScene, "NearBorder", new Vector3(0f, 0f, -10f));
+            // The map moves sideways only: its near and far limits (the upper and lower bounds of
+            // its depth) are its own, so the rows of buildings keep clear of each other.
+            view.m_FarBorder = Border(view.WorldMapScene, "FarBorder", Vector3.zero);
+            view.m_NearBorder = Border(view.WorldMapScene, "NearBorder", Vector3.zero);
             int layer = LayerMask.NameToLayer("WorldMap");
             int i = 0;
             foreach (WorldMapView.BuildingType type in Enum.GetValues(typeof(WorldMapView.BuildingType)))
@@ -119,13 +122,14 @@ public static partial class Scenes
                 building.transform.localPosition = new Vector3((i % 4) * 6f - 9f, 2f, (i / 4) * 6f - 6f);
                 i++;
                 building.AddComponent<BoxCollider>().size = new Vector3(4f, 4f, 4f);
-                TweenScale click = building.AddComponent<TweenScale>();
+                TweenScale click = Child(building, "Bone").AddComponent<TweenScale>();
                 click.from = Vector3.one;
                 click.to = new Vector3(1.1f, 1.1f, 1.1f);
                 click.duration = 0.1f;
                 click.enabled = false;
                 BuildingID id = building.AddComponent<BuildingID>();
                 id.ID = type;
+                id.Bone = click.gameObject;
                 id.BulidnName = Child(building, "Name");
             }
             return root;

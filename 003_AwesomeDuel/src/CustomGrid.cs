@@ -4,8 +4,9 @@ using UnityEngine;
 
 /// <summary>
 /// A grid of CustomBaseItem cells, one per CustomData: replaceItemList shows a list (cells are made
-/// from cellPrefab, or from the grid's first child, and reused), a clicked cell's data becomes
-/// curClickData and goes to onClickItem, and onScrollBottom runs when a drag ends at the bottom.
+/// from cellPrefab, or from the grid's first child, named by their place from 0, and reused), a
+/// clicked cell's data becomes curClickData and goes to onClickItem, and onScrollBottom runs when a
+/// drag ends at the bottom.
 /// </summary>
 public class CustomGrid : MonoBehaviour
 {
@@ -54,6 +55,7 @@ public class CustomGrid : MonoBehaviour
     {
         GameObject t = template;
         GameObject go = t != null ? NGUITools.AddChild(gameObject, t) : NGUITools.AddChild(gameObject);
+        go.name = m_Cells.Count.ToString();
         CustomBaseItem cell = go.GetComponent<CustomBaseItem>();
         if (cell == null) cell = go.AddComponent<CustomBaseItem>();
         cell.grid = this;

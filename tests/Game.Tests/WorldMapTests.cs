@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using RALSAVO;
 using UnityEngine;
 using Xunit;
 using static WorldMapManager;
@@ -107,6 +109,34 @@ public class WorldMapTests
             Assert.True(thrown.Count == 0, type + ": " + string.Join("\n", thrown));
             if (panels.ContainsKey(type)) Assert.Contains(panels[type], opened);
         }
+    }
+
+    // Issue 31: a main task's guide centres the map on its building. The server's word that a
+    // task is done lists the next main task, to find a guild (taskInfos.xml, its guide); the task
+    // panel's main tab lists it and its row's button starts the guide: the map's guild building
+    // slides to the screen's centre and the guide points at it; the building's tap opens the guild
+    // search and ends the guide.
+    [Fact]
+    public void MainTaskGuideCentresTheMapOnItsBuilding()
+    {
+        WorldMapPanel map = Map();
+        Economy.CloseHints();
+        TestGame.Server.Push(new TSKCompleteTaskNoti { nTaskID = 20200007, nTaskStar = 3, arrTaskList = { new TaskInfo { taskID = 20200008, taskType = TaskType.TT_Chapter } } });
+        TestGame.RunUntil(() => Singleton<MissionProxy>.instance.HasMainTask(20200008), "the guild task");
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "DailyActiveBtn"));
+        DailyActivePanel daily = Economy.Opened<DailyActivePanel>(UIPath.DailyActivePanel);
+        Economy.Click(daily, "type/tab_0");
+        DailyActiveItem task = daily.GetComponentsInChildren<DailyActiveItem>().Single(row => ((DailyActiveData)row.customData).taskinfo.taskID == 20200008);
+        Assert.Equal("Visit the guild building.", task.transform.Find("titleTxt").GetComponent<UILabel>().text);
+        Economy.Click(task, "getBtn");
+        SuperiorGuidePanel guide = Economy.Opened<SuperiorGuidePanel>(UIPath.SuperiorGuidePanel);
+        TestGame.RunUntil(() => guide.transform.Find("point0") != null && guide.transform.Find("point0").gameObject.activeSelf, "the guide's pointer");
+        WorldMapView view = SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>();
+        Assert.Equal(Screen.width / 2f, view.GetBuildingIDDummyScreenPos(WorldMapView.BuildingType.Guild).x, 1);
+        SocialJobTests.TapBuilding(WorldMapView.BuildingType.Guild);
+        Economy.Click(Economy.Opened<JoinGuildPanel>(UIPath.JoinGuildPanel), "m_Exit");
+        Economy.Closed(UIPath.JoinGuildPanel);
+        Assert.Equal(GuideType.TypeNull, Singleton<GuideProxy>.instance.curType);
     }
 
     // The left menu's music box: its play button starts the background loop (on the music table's
