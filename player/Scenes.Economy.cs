@@ -206,6 +206,8 @@ public static partial class Scenes
             Row<PayItem>(panel.ContentItemView.ChildPrefab);
             OnClick(go, "CloseBtn", panel, "Close");
         });
+        // The VIP panel's close button.
+        LayOut<VipPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<VipPanel>(), "Close"));
         // The activity panel: five activity rows (button, icon, name, tip) in its list and its close
         // button.
         LayOut<ActivityPanel>(go =>
@@ -284,7 +286,7 @@ public static partial class Scenes
         });
         LayOut<CardGift>(go =>
         {
-            Add<UILabel>(go, "panel/bmleftdesc", "panel/bmrightdesc", "panel/icon1Texture/Label", "panel/icon2Texture/Label");
+            Add<UILabel>(go, "panel/bmleftdesc", "panel/bmrightdesc", "panel/icon1Texture/Label", "panel/icon2Texture/Label", "panel/leftbtn/receive", "panel/rightbtn/receive");
             Add<UIButton>(go, "panel/leftbtn", "panel/rightbtn");
         });
         LayOut<OpenGift>(go =>

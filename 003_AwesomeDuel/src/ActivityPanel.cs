@@ -45,8 +45,11 @@ public class ActivityPanel : BaseDialogPanel
         base.Close();
     }
 
+    // The pages go with the panel, out of the UI manager's panels too (so a later open loads them again).
     void OnDestroy()
     {
+        foreach (BasePanel page in m_PageRoot.GetComponentsInChildren<BasePanel>(true))
+            UIManager.instance.DestroyPanel(page.panelName, true);
         if (Action_Destroy != null) Action_Destroy();
     }
 

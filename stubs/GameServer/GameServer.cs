@@ -4,7 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the sign-in
+// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
+// activities' answer lists the pay activities (the first pay, closed; the cards and recharges); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
 // states' answer gives each role asked for as offline; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
@@ -230,6 +231,20 @@ public class GameServer
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
+        // The pay activities, which a server always lists: the first pay (5101 of the client's
+        // activity table), closed, and the pay list: the month and year cards (3101, 3102) and the
+        // four recharges (5301-5304), each open.
+        ACSGetActivityInfoResp acts = resp as ACSGetActivityInfoResp;
+        if (acts != null)
+        {
+            foreach (int[] frame in new[] { new[] { 5, 1 }, new[] { 5, 3 }, new[] { 3, 1 } })
+                acts.arrFrameInfo.Add(new ActivityFrameInfo { BigType = frame[0], Type = frame[1], Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
+            acts.arrActivityInfo.Add(new ActivityInfo { ID = 5101, BigType = 5, Type = 1, State = ActivityState.AS_State_Close });
+            foreach (int id in new[] { 3101, 3102 })
+                acts.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = 3, Type = 1, State = ActivityState.created });
+            foreach (int id in new[] { 5301, 5302, 5303, 5304 })
+                acts.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = 5, Type = 3, State = ActivityState.created });
+        }
         // The sign-in calendar: this month's days, none signed, no prizes.
         ACSGetSignInfoResp sign = resp as ACSGetSignInfoResp;
         if (sign != null)

@@ -44,11 +44,14 @@ public class ItemJobTests
         Economy.CloseStore(store);
     }
 
-    // The world map's Activity button: the activity panel, open on its first activity's page.
-    static ActivityPanel OpenActivities()
+    // The world map's Activity button: the activity panel, open on the page of the activity named
+    // name (its row in the list).
+    static ActivityPanel OpenActivities(string name)
     {
         TestGame.Click(GameUtils.FindGameObjectInChildrenByName(Economy.Map().menuObj, "ActivityBtn"));
-        return Economy.Opened<ActivityPanel>(UIPath.ActivityPanel);
+        ActivityPanel panel = Economy.Opened<ActivityPanel>(UIPath.ActivityPanel);
+        TestGame.Click(panel.m_ActivityList.GetComponentsInChildren<UILabel>().First(l => l.name == "value" && l.text == name).transform.parent.gameObject);
+        return panel;
     }
 
     static void CloseActivities(ActivityPanel panel)
@@ -65,7 +68,7 @@ public class ItemJobTests
     {
         Economy.Activities((1001, ActivityState.created));
         TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
-        ActivityPanel panel = OpenActivities();
+        ActivityPanel panel = OpenActivities("Gift code");
         CdkGift page = Economy.Opened<CdkGift>(UIPath.CdkGift_prefabName);
         page.m_Declaration.value = "GIFT2026";
         TestGame.Click(page.m_OK);
@@ -84,7 +87,7 @@ public class ItemJobTests
     public void ActivityPageFetchesItsPrize()
     {
         Economy.Activities((5001, ActivityState.Get));
-        ActivityPanel panel = OpenActivities();
+        ActivityPanel panel = OpenActivities("Gift");
         Assert.Equal(DateTimeUtils.UnixTimestampToDateTime(Singleton<TimeManager>.instance.GetServerSeconds()).ToString("yyyy-MM-dd"), panel.m_Time.text);
         ActGiftPanel page = Economy.Opened<ActGiftPanel>(UIPath.ActGiftPanelActive);
         Transform row = page.m_activesList.transform.Find("0");

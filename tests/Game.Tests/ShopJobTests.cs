@@ -105,8 +105,9 @@ public static class Economy
         Closed(UIPath.RightMenuPanel);
     }
 
-    // The server's activities from now on, (ID, state) each, in their table's groups with their
-    // target, open with no end: the server tells the client to fetch the list again, which it does.
+    // The server's activities from now on, (ID, state) each (in place of the stand-in's own entry
+    // of that ID), in their table's groups with their target, open with no end: the server tells
+    // the client to fetch the list again, which it does.
     public static void Activities(params (int id, ActivityState state)[] activities)
     {
         TestGame.LogIn();
@@ -117,6 +118,7 @@ public static class Economy
                 ActVo act = Singleton<ActConfigTable>.instance.GetItem((uint)id);
                 if (!resp.arrFrameInfo.Exists(f => f.BigType == act.BigType && f.Type == act.Type))
                     resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)act.BigType, Type = (int)act.Type, Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
+                resp.arrActivityInfo.RemoveAll(a => a.ID == id);
                 resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state, StdValue_1 = (int)act.StdValue_1 });
             }
         });
@@ -164,17 +166,20 @@ public class ShopJobTests
     }
 
     // Job 34: the item tab's gift box (30 money) is refused with 10 money (the recharge prompt,
-    // cancelled, nothing sent) and bought with 100 once the spend is confirmed: the server answers
-    // the buy and the answer closes the tips.
+    // whose OK opens the pay list, closed; nothing sent) and bought with 100 once the spend is
+    // confirmed: the server answers the buy and the answer closes the tips.
     [Fact]
     public void StoreGoodsIsRefusedWithTooLittleMoneyAndBoughtWithEnough()
     {
+        Economy.Activities((5101, ActivityState.AS_State_Close));
         Economy.SetAsset(AssetType.ASSET_MONEY, 10);
         StorePanel store = Economy.OpenStore(StoreGroupType.Item);
         Func<int> buys = Economy.Buys();
         Buy(store, "Gift box");
         Assert.Equal(StringTableReader.instance.GetItem("ShowRechangePaneldesc"), Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
-        Economy.AnswerBox("CancleBtn");
+        Economy.AnswerBox("OKBtn");
+        Economy.Click(Economy.Opened<PayPanel>(UIPath.PayPanel), "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
         Assert.Equal(0, buys());
 
         Economy.SetAsset(AssetType.ASSET_MONEY, 100);
@@ -355,6 +360,33 @@ public class ShopJobTests
         Economy.Closed(UIPath.PayPanel);
         Economy.Click(first, "CloseBtn");
         Economy.Closed(UIPath.FirstPayPanel);
+    }
+
+    // Job 38: with the first pay closed (as the stand-in lists it), the world map's recharge
+    // button opens the pay list, whose recharge's buy button reaches the SDK, which answers
+    // cancelled; the VIP panel's pay button opens the pay list too, and its close button closes it.
+    [Fact]
+    public void RechargeButtonAndVipPayOpenThePayList()
+    {
+        Economy.Activities((5101, ActivityState.AS_State_Close));
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "RechargeBtn"));
+        PayPanel pay = Economy.Opened<PayPanel>(UIPath.PayPanel);
+        int calls = PlatformSdk.PayCalls;
+        TestGame.Click(pay.ContentItemView.Viewer.GetComponentsInChildren<PayItem>().Single(r => r.RealIndex == 3).OnBuy.gameObject);
+        Assert.Equal(calls + 1, PlatformSdk.PayCalls);
+        Assert.Contains("\"productId\":\"5304\"", PlatformSdk.LastPay);
+        Economy.Click(pay, "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+
+        Economy.Click(map, "UI/RoleInfo/VipBtn");
+        VipPanel vip = Economy.Opened<VipPanel>(UIPath.VipPanel);
+        TestGame.Click(vip.m_Pay);
+        Economy.Click(Economy.Opened<PayPanel>(UIPath.PayPanel), "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+        Economy.Click(vip, "CloseBtn");
+        Economy.Closed(UIPath.VipPanel);
     }
 
     // Job 34: a game-coin goods (the action card, 100 coins) is bought with 500 coins, with no

@@ -18,6 +18,7 @@ namespace RALSAVO
         created = 5,
         [global::ProtoBuf.ProtoEnum(Name=@"AS_State_Close", Value=6)]
         AS_State_Close = 6,
+        end = AS_State_Close,
         [global::ProtoBuf.ProtoEnum(Name=@"BOUGHT", Value=7)]
         BOUGHT = 7,
         [global::ProtoBuf.ProtoEnum(Name=@"ACT_CAN_TAKE", Value=8)]
@@ -26,8 +27,6 @@ namespace RALSAVO
         ACTIVITY_STATED_SIGN_UP = 9,
         [global::ProtoBuf.ProtoEnum(Name=@"completed", Value=10)]
         completed = 10,
-        [global::ProtoBuf.ProtoEnum(Name=@"end", Value=11)]
-        end = 11,
         [global::ProtoBuf.ProtoEnum(Name=@"ALLOWGET", Value=12)]
         ALLOWGET = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"Not_Receive", Value=13)]
