@@ -7,7 +7,7 @@
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
 // activities' answer lists the pay activities (the first pay, closed; the cards and recharges); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
-// states' answer gives each role asked for as offline; leaving a
+// states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
@@ -258,6 +258,22 @@ public class GameServer
         COSGetRoleStateResp states = resp as COSGetRoleStateResp;
         if (states != null)
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
+        // The friends' info asked for: each one asked about as a friend, named and levelled as the
+        // server holds the role (a role it did not make has no name, level 1).
+        RLSGetFriendInfoReq asked = req as RLSGetFriendInfoReq;
+        if (asked != null)
+            foreach (long id in asked.friendID)
+            {
+                FriendInfo info = new FriendInfo { roleID = asked.roleID, friendID = id, friendType = (int)FriendType.FriendType_Normal, level = 1 };
+                Role friend = Roles().Find(r => r.nRoleID == id);
+                if (friend != null)
+                {
+                    info.friendName = friend.create.szRoleName;
+                    info.gender = friend.create.gender;
+                    info.level = friend.nLevel;
+                }
+                ((RLSGetFriendInfoResp)resp).friendInfo.Add(info);
+            }
         // A created room: its creator is its host and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
         if (created != null)

@@ -300,6 +300,7 @@ public class ShopJobTests
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900402) != null, "the items in the bag");
         Economy.RightMenu("Item1/Bag");
         BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Cloth + 1));
         Func<ulong, ItemItem> item = insId => bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == insId);
         Func<ulong, GameObject> row = insId => item(insId).root;
         foreach (bool worn in new[] { true, false })

@@ -125,7 +125,9 @@ public class SocialJobTests
     // The friend building opens the friends panel; its add-friend button the search, which lists
     // the players the server recommends; a name typed and searched keeps Cy, whose add button asks
     // Cy to be a friend. Cy agrees (the server's push); Cy's row in the friend list, then the
-    // gift button, offer the gifts: a rose is sent to Cy.
+    // gift button, offer the gifts: a rose is sent to Cy. The rose's send button in the bag lists
+    // the friends to pick, Cy with the name and level of the server's friend info; Cy picked, the
+    // rose goes to Cy.
     [Fact]
     public void PlayerFindsAFriendBySearchAddsAndGivesAGift()
     {
@@ -151,6 +153,7 @@ public class SocialJobTests
         TestGame.Click(search.transform.Find("CloseBtn").gameObject);
         Closed(UIPath.SearchFriendPanel);
 
+        TestGame.Server.AddToAnswers<RLSGetFriendInfoResp>(resp => resp.friendInfo.ForEach(f => { f.friendName = "Cy"; f.level = 5; }));
         TestGame.Server.Push(new RLSAddFriendFinishNoti
         {
             answerAddFriend = AnswerResultType.AnswerResultType_Agree, adderID = SingletonMonoBehaviour<RoleManager>.instance.RoleId,
@@ -170,6 +173,25 @@ public class SocialJobTests
         Closed(UIPath.SelectItemsPanel);
         TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
         Closed(UIPath.FriendPanel);
+
+        long sentTo = 0;
+        TestGame.Server.AddToAnswers<RLSSendGiftToFriendReq, RLSSendGiftToFriendResp>((req, resp) => sentTo = req.friendID);
+        Economy.RightMenu("Item1/Bag");
+        BagPanel bag = Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Item + 1));
+        TestGame.Click(bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900104).root);
+        Economy.Click(Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_2");
+        SelectFriendPanel pick = Opened<SelectFriendPanel>(UIPath.SelectFriendPanel);
+        Transform row = pick.friendList.GetComponentsInChildren<UILabel>().First(l => l.name == "name" && l.text == "Cy").transform.parent;
+        Assert.Equal("LV.5", row.Find("level").GetComponent<UILabel>().text);
+        TestGame.Click(row.Find("cb").gameObject);
+        TestGame.Click(pick.OKBtn.gameObject);
+        TestGame.RunUntil(() => sentTo == 20022, "the rose sent to Cy");
+        Closed(UIPath.SelectFriendPanel);
+        Economy.Click(TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel), "m_Exit");
+        Economy.Back(bag);
+        Closed(UIPath.BagPanel);
+        Economy.CloseRightMenu();
     }
 
     // A new mail with an attachment reaches the inbox (the server's push and data); the world
