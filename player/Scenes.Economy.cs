@@ -8,7 +8,7 @@ public static partial class Scenes
     {
         // The clothes' art that the item table names (Avatar/ + the model, which is the icon's
         // name), installed with the package (no bundle is built).
-        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301" })
+        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301", "icon_10401" })
             s_packageFiles.Add(new VersionFileData { file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + cloth), fileLocalType = FileLocationType.StreamingAssets });
         // The store lobby: a button a store under its root, named 1.. in StoreType's order.
         LayOut<StoreLobbyPanel>(go =>

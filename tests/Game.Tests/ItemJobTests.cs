@@ -44,6 +44,100 @@ public class ItemJobTests
         Economy.CloseStore(store);
     }
 
+    // An item the server puts in the bag (its push): count of item (for clothes, seconds left; for
+    // a permanent one int.MaxValue), at rank.
+    static void InBag(ulong insId, int item, uint count, int rank = 1)
+    {
+        TestGame.LogIn();
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = insId, nItemID = item, nQuantity = count,
+            nOwnTick = (uint)Singleton<TimeManager>.instance.GetServerSeconds(), nRank = rank } } });
+        TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(insId) != null, "item " + item + " in the bag");
+    }
+
+    // The bag (the right menu's Bag entry) on its group tab, and the row of the item insId there.
+    static BagPanel OpenBag(BagGroupType group)
+    {
+        Economy.RightMenu("Item1/Bag");
+        BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)group + 1));
+        return bag;
+    }
+
+    static ItemItem BagRow(BagPanel bag, ulong insId)
+    {
+        return bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == insId);
+    }
+
+    static void CloseBag(BagPanel bag)
+    {
+        Economy.Back(bag);
+        Economy.Closed(UIPath.BagPanel);
+        Economy.CloseRightMenu();
+    }
+
+    // Job 36: a rank-2 hairpin's details offer its recycling, which opens its breakdown: what it
+    // gives back (its chips, and the feathers of its rank-up of itemRankUp.xml) for the coins of
+    // its rank's row (decom.xml); confirmed, the breakdown reaches the server, whose answer closes it.
+    [Fact]
+    public void ClothesAreBrokenDownForTheirMaterials()
+    {
+        Economy.SetAsset(AssetType.ASSETTYPE_GCOIN, 1000);
+        InBag(900501, 10301, 7 * 86400, 2);
+        ulong broken = 0;
+        TestGame.Server.AddToAnswers<PDBDecomItemReq, PDBDecomItemResp>((req, resp) => broken = (ulong)req.nItemInsID);
+        BagPanel bag = OpenBag(BagGroupType.Cloth);
+        TestGame.Click(BagRow(bag, 900501).root);
+        TestGame.Click(BagRow(bag, 900501).op1);
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_3_3");
+        DestroyItemExPanel breakdown = Economy.Opened<DestroyItemExPanel>(UIPath.DestroyItemExPanel);
+        Assert.Equal("200", breakdown.m_NeedMoney.text);
+        // 20 chips of the hairpin's 7 days at its rarity, 2 feathers of its rank-up from rank 1.
+        Assert.Equal(new[] { "20", "2" }, breakdown.m_MaterialList.GetComponentsInChildren<UILabel>().Where(l => l.name == "count").Select(l => l.text));
+        TestGame.Click(breakdown.m_OK);
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => broken == 900501, "the breakdown answered");
+        Economy.Closed(UIPath.DestroyItemExPanel);
+        CloseBag(bag);
+    }
+
+    // Job 36: a permanent pair of wings (item.xml) in the bag offers its flight upgrade (its
+    // itemAdvance.xml row: five feathers); with the feathers owned, the upgrade confirmed reaches
+    // the server, whose answer is told.
+    [Fact]
+    public void WingsAreAdvancedWithTheirFeathers()
+    {
+        InBag(900502, 10401, int.MaxValue);
+        InBag(900503, 3601, 5);
+        ulong advanced = 0;
+        TestGame.Server.AddToAnswers<PDBAdvanceItemReq, PDBAdvanceItemResp>((req, resp) => advanced = (ulong)req.nItemInsID);
+        BagPanel bag = OpenBag(BagGroupType.Beauty);
+        TestGame.Click(BagRow(bag, 900502).root);
+        ItemItem wings = BagRow(bag, 900502);
+        Assert.True(wings.op2.activeSelf);
+        Assert.Equal(StringTableReader.instance.GetItem("up_fly"), wings.opValue2.text);
+        TestGame.Click(wings.op2);
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => advanced == 900502, "the upgrade answered");
+        SocialJobTests.Toast(StringTableReader.instance.GetItem("levelup_success"));
+        CloseBag(bag);
+    }
+
+    // Job 36: a hairpin chip (item.xml: its compose button and the hairpin it makes) is composed
+    // from its details: the server is asked for it and the composition is told.
+    [Fact]
+    public void ChipsAreComposedFromTheirDetails()
+    {
+        InBag(900504, 10311, 10);
+        int composed = 0;
+        TestGame.Server.AddToAnswers<PDBSynthItemReq, PDBSynthItemResp>((req, resp) => composed = req.nItemID);
+        BagPanel bag = OpenBag(BagGroupType.Clip);
+        TestGame.Click(BagRow(bag, 900504).root);
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
+        TestGame.RunUntil(() => composed == 10311, "the composition answered");
+        SocialJobTests.Toast(StringTableReader.instance.GetItem("composition_ok"));
+        CloseBag(bag);
+    }
+
     // The world map's Activity button: the activity panel, open on the page of the activity named
     // name (its row in the list).
     static ActivityPanel OpenActivities(string name)
