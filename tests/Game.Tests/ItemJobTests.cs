@@ -75,14 +75,14 @@ public class ItemJobTests
         Economy.CloseRightMenu();
     }
 
-    // Job 36: a rank-2 hairpin's details offer its recycling, which opens its breakdown: what it
+    // Job 36: a permanent rank-2 hairpin's details offer its recycling, which opens its breakdown: what it
     // gives back (its chips, and the feathers of its rank-up of itemRankUp.xml) for the coins of
     // its rank's row (decom.xml); confirmed, the breakdown reaches the server, whose answer closes it.
     [Fact]
     public void ClothesAreBrokenDownForTheirMaterials()
     {
         Economy.SetAsset(AssetType.ASSETTYPE_GCOIN, 1000);
-        InBag(900501, 10301, 7 * 86400, 2);
+        InBag(900501, 10301, int.MaxValue, 2);
         ulong broken = 0;
         TestGame.Server.AddToAnswers<PDBDecomItemReq, PDBDecomItemResp>((req, resp) => broken = (ulong)req.nItemInsID);
         BagPanel bag = OpenBag(BagGroupType.Cloth);
@@ -91,8 +91,8 @@ public class ItemJobTests
         Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_3_3");
         DestroyItemExPanel breakdown = Economy.Opened<DestroyItemExPanel>(UIPath.DestroyItemExPanel);
         Assert.Equal("200", breakdown.m_NeedMoney.text);
-        // 20 chips of the hairpin's 7 days at its rarity, 2 feathers of its rank-up from rank 1.
-        Assert.Equal(new[] { "20", "2" }, breakdown.m_MaterialList.GetComponentsInChildren<UILabel>().Where(l => l.name == "count").Select(l => l.text));
+        // 100 chips of a permanent hairpin at its rarity, 2 feathers of its rank-up from rank 1.
+        Assert.Equal(new[] { "100", "2" }, breakdown.m_MaterialList.GetComponentsInChildren<UILabel>().Where(l => l.name == "count").Select(l => l.text));
         TestGame.Click(breakdown.m_OK);
         Economy.AnswerBox("OKBtn");
         TestGame.RunUntil(() => broken == 900501, "the breakdown answered");
