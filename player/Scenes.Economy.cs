@@ -8,7 +8,7 @@ public static partial class Scenes
     {
         // The clothes' art that the item table names (Avatar/ + the model, which is the icon's
         // name), installed with the package (no bundle is built).
-        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301" })
+        foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301", "icon_10401" })
             s_packageFiles.Add(new VersionFileData { file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + cloth), fileLocalType = FileLocationType.StreamingAssets });
         // The store lobby: a button a store under its root, named 1.. in StoreType's order.
         LayOut<StoreLobbyPanel>(go =>
@@ -18,8 +18,8 @@ public static partial class Scenes
                 Add<UIButton>(root, i.ToString());
             TopMenu(go, "TopMenu");
         });
-        // The store: its group tabs, goods and filter rows, the cart and pay buttons with their
-        // counts, the scroll bar, the function buttons and the top bar.
+        // The store: its group tabs, goods and filter rows, the cart and pay buttons (the pay
+        // button its m_PayRoot) with their counts, the scroll bar, the function buttons and the top bar.
         LayOut<StorePanel>(go =>
         {
             StorePanel panel = go.GetComponent<StorePanel>();
@@ -31,6 +31,7 @@ public static partial class Scenes
             panel.m_TypeFilterPoolCount = 12;
             Add<UIScrollBar>(go, "store/goods/bar");
             Child(go, "store/animation");
+            Place(go, "m_PayRoot", "store/pay");
             Add<UIButton>(go, "store/reset", "store/search", "store/shopcart", "store/pay");
             Add<UILabel>(go, "store/shopcart/count", "store/pay/count");
             TopMenuTigger bar = TopMenu(go, "TopMenu");
@@ -205,6 +206,8 @@ public static partial class Scenes
             Row<PayItem>(panel.ContentItemView.ChildPrefab);
             OnClick(go, "CloseBtn", panel, "Close");
         });
+        // The VIP panel's close button.
+        LayOut<VipPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<VipPanel>(), "Close"));
         // The activity panel: five activity rows (button, icon, name, tip) in its list and its close
         // button.
         LayOut<ActivityPanel>(go =>
@@ -283,7 +286,7 @@ public static partial class Scenes
         });
         LayOut<CardGift>(go =>
         {
-            Add<UILabel>(go, "panel/bmleftdesc", "panel/bmrightdesc", "panel/icon1Texture/Label", "panel/icon2Texture/Label");
+            Add<UILabel>(go, "panel/bmleftdesc", "panel/bmrightdesc", "panel/icon1Texture/Label", "panel/icon2Texture/Label", "panel/leftbtn/receive", "panel/rightbtn/receive");
             Add<UIButton>(go, "panel/leftbtn", "panel/rightbtn");
         });
         LayOut<OpenGift>(go =>
@@ -385,9 +388,9 @@ public static partial class Scenes
             Add<UILabel>(panel.m_FirstPrefab, "name", "count");
             Add<UITexture>(panel.m_FirstPrefab, "icon");
         });
-        // The task panel: its three tabs, the main tasks' and the daily list's grids, the link task,
-        // the close button, and the daily points (RootDaily): its task rows, four chests, the bar
-        // and the score.
+        // The task panel: its three tabs, the main tasks' (with their row) and the daily list's
+        // grids, the link task, the close button, and the daily points (RootDaily): its task rows,
+        // four chests, the bar and the score.
         LayOut<DailyActivePanel>(go =>
         {
             Add<UITable>(go, "type");
@@ -398,18 +401,13 @@ public static partial class Scenes
             RootDaily daily = Add<RootDaily>(go, "rootdaily");
             Bind(daily);
             for (int i = 0; i < 5; i++)
-            {
-                GameObject row = Child(daily.m_activesList.gameObject, i.ToString());
-                Add<UILabel>(row, "titleTxt", "progressTxt", "prizeContainer/title/scoreTxt", "completeword", "Sprite/Label (1)", "getBtn/Label");
-                Add<UISprite>(row, "getBtn");
-                Add<UIButton>(row, "getBtn");
-                Add<UILabelStyles>(row, "getBtn/Label").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style() };
-                for (int n = 1; n <= 4; n++)
-                {
-                    Add<UITexture>(row, "prizeContainer/gift/Texture" + n);
-                    Add<UILabel>(row, "prizeContainer/gift/moneyTxt" + n);
-                }
-            }
+                TaskRow(Child(daily.m_activesList.gameObject, i.ToString()));
+            // The main tasks' row (DailyActiveItem), the grid's first child, hidden: a task row with
+            // its prize title's label.
+            GameObject task = TaskRow(Child(go, "mainTask/list/grid/task"));
+            task.AddComponent<DailyActiveItem>();
+            Child(task, "prizeContainer/title/Label");
+            task.SetActive(false);
             for (int i = 0; i < 4; i++)
             {
                 GameObject treasure = Child(go, "rootdaily/treasures/treasure_" + i);
@@ -564,6 +562,22 @@ public static partial class Scenes
         {
             Add<UILabel>(row, "Scroll View/Grid/" + cell + "/num");
             Add<UITexture>(row, "Scroll View/Grid/" + cell + "/iconsmall");
+        }
+        return row;
+    }
+
+    // A task row: its title, progress, score and completion labels, the get button with its label
+    // (two label styles), four prize cells (icon and count).
+    static GameObject TaskRow(GameObject row)
+    {
+        Add<UILabel>(row, "titleTxt", "progressTxt", "prizeContainer/title/scoreTxt", "completeword", "Sprite/Label (1)", "getBtn/Label");
+        Add<UISprite>(row, "getBtn");
+        Add<UIButton>(row, "getBtn");
+        Add<UILabelStyles>(row, "getBtn/Label").styles = new[] { new UILabelStyles.Style(), new UILabelStyles.Style() };
+        for (int n = 1; n <= 4; n++)
+        {
+            Add<UITexture>(row, "prizeContainer/gift/Texture" + n);
+            Add<UILabel>(row, "prizeContainer/gift/moneyTxt" + n);
         }
         return row;
     }

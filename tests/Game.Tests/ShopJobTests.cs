@@ -105,8 +105,9 @@ public static class Economy
         Closed(UIPath.RightMenuPanel);
     }
 
-    // The server's activities from now on, (ID, state) each, in their table's groups with their
-    // target, open with no end: the server tells the client to fetch the list again, which it does.
+    // The server's activities from now on, (ID, state) each (in place of the stand-in's own entry
+    // of that ID), in their table's groups with their target, open with no end: the server tells
+    // the client to fetch the list again, which it does.
     public static void Activities(params (int id, ActivityState state)[] activities)
     {
         TestGame.LogIn();
@@ -117,6 +118,7 @@ public static class Economy
                 ActVo act = Singleton<ActConfigTable>.instance.GetItem((uint)id);
                 if (!resp.arrFrameInfo.Exists(f => f.BigType == act.BigType && f.Type == act.Type))
                     resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)act.BigType, Type = (int)act.Type, Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
+                resp.arrActivityInfo.RemoveAll(a => a.ID == id);
                 resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state, StdValue_1 = (int)act.StdValue_1 });
             }
         });
@@ -164,17 +166,20 @@ public class ShopJobTests
     }
 
     // Job 34: the item tab's gift box (30 money) is refused with 10 money (the recharge prompt,
-    // cancelled, nothing sent) and bought with 100 once the spend is confirmed: the server answers
-    // the buy and the answer closes the tips.
+    // whose OK opens the pay list, closed; nothing sent) and bought with 100 once the spend is
+    // confirmed: the server answers the buy and the answer closes the tips.
     [Fact]
     public void StoreGoodsIsRefusedWithTooLittleMoneyAndBoughtWithEnough()
     {
+        Economy.Activities((5101, ActivityState.AS_State_Close));
         Economy.SetAsset(AssetType.ASSET_MONEY, 10);
         StorePanel store = Economy.OpenStore(StoreGroupType.Item);
         Func<int> buys = Economy.Buys();
         Buy(store, "Gift box");
         Assert.Equal(StringTableReader.instance.GetItem("ShowRechangePaneldesc"), Economy.Opened<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text);
-        Economy.AnswerBox("CancleBtn");
+        Economy.AnswerBox("OKBtn");
+        Economy.Click(Economy.Opened<PayPanel>(UIPath.PayPanel), "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
         Assert.Equal(0, buys());
 
         Economy.SetAsset(AssetType.ASSET_MONEY, 100);
@@ -231,6 +236,26 @@ public class ShopJobTests
         Economy.CloseStore(store);
     }
 
+    // Job 34: the role's jacket or shirt tried on (a click on its row), the store's pay button
+    // lists it with its price; with 100 money its buy button buys it once the spend is confirmed.
+    [Fact]
+    public void TriedOnClothesArePaidFromTheStoresPayButton()
+    {
+        Economy.SetAsset(AssetType.ASSET_MONEY, 100);
+        StorePanel store = Economy.OpenStore(StoreGroupType.Cloth);
+        TestGame.Click(Row(store, RoleTop()).root);
+        Func<int> buys = Economy.Buys();
+        Economy.Click(store, "store/pay");
+        PayGoodsPanel pay = Economy.Opened<PayGoodsPanel>(UIPath.PayGoodsPanel);
+        Assert.Equal(ItemReader.instance.GetItem(RoleTop()).Name, pay.m_GoodsList.GetComponentsInChildren<UILabel>().Single(l => l.name == "name").text);
+        Assert.Equal("50", pay.transform.Find("bottom/price/value1").GetComponent<UILabel>().text);
+        TestGame.Click(pay.m_Buy);
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => buys() == 1, "the buy answered");
+        Economy.Closed(UIPath.PayGoodsPanel);
+        Economy.CloseStore(store);
+    }
+
     // Job 34: a friend's ask-for (the server's push) shows the asked goods and its sender; paying
     // answers it (the asker the friend, the askee the player) and gives the goods, which closes
     // the request.
@@ -275,6 +300,7 @@ public class ShopJobTests
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900402) != null, "the items in the bag");
         Economy.RightMenu("Item1/Bag");
         BagPanel bag = Economy.Opened<BagPanel>(UIPath.BagPanel);
+        Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Cloth + 1));
         Func<ulong, ItemItem> item = insId => bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == insId);
         Func<ulong, GameObject> row = insId => item(insId).root;
         foreach (bool worn in new[] { true, false })
@@ -335,6 +361,33 @@ public class ShopJobTests
         Economy.Closed(UIPath.PayPanel);
         Economy.Click(first, "CloseBtn");
         Economy.Closed(UIPath.FirstPayPanel);
+    }
+
+    // Job 38: with the first pay closed (as the stand-in lists it), the world map's recharge
+    // button opens the pay list, whose recharge's buy button reaches the SDK, which answers
+    // cancelled; the VIP panel's pay button opens the pay list too, and its close button closes it.
+    [Fact]
+    public void RechargeButtonAndVipPayOpenThePayList()
+    {
+        Economy.Activities((5101, ActivityState.AS_State_Close));
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "RechargeBtn"));
+        PayPanel pay = Economy.Opened<PayPanel>(UIPath.PayPanel);
+        int calls = PlatformSdk.PayCalls;
+        TestGame.Click(pay.ContentItemView.Viewer.GetComponentsInChildren<PayItem>().Single(r => r.RealIndex == 3).OnBuy.gameObject);
+        Assert.Equal(calls + 1, PlatformSdk.PayCalls);
+        Assert.Contains("\"productId\":\"5304\"", PlatformSdk.LastPay);
+        Economy.Click(pay, "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+
+        Economy.Click(map, "UI/RoleInfo/VipBtn");
+        VipPanel vip = Economy.Opened<VipPanel>(UIPath.VipPanel);
+        TestGame.Click(vip.m_Pay);
+        Economy.Click(Economy.Opened<PayPanel>(UIPath.PayPanel), "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+        Economy.Click(vip, "CloseBtn");
+        Economy.Closed(UIPath.VipPanel);
     }
 
     // Job 34: a game-coin goods (the action card, 100 coins) is bought with 500 coins, with no
