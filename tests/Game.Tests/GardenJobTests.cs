@@ -54,7 +54,7 @@ public class GardenJobTests
     {
         GameObject button = GardenButton();
         int now = Singleton<TimeManager>.instance.GetServerSeconds();
-        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900401, nItemID = 3522, nQuantity = 1 } } });
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900701, nItemID = 3522, nQuantity = 1 } } });
         TestGame.RunUntil(() => Singleton<ItemProxy>.instance.GetItemCountByItemID(3522) == 1, "the seed in the bag");
         Pots(new PotInfo { id = 0 });
         var sent = new List<string>();

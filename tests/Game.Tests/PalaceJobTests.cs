@@ -40,8 +40,8 @@ public class PalaceJobTests
 
         bool used = false;
         TestGame.Server.AddToAnswers<PDBUseItemReq, PDBUseItemResp>((req, resp) => used |= req.nTargetID == Me && req.arrOperateItemInfo[0].nItemID == 20001);
-        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900501, nItemID = 20001, nQuantity = 1 } } });
-        TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900501) != null, "the action card in the bag");
+        TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = 900601, nItemID = 20001, nQuantity = 1 } } });
+        TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900601) != null, "the action card in the bag");
         ActionCardPanel items = ItemPanelOfTappedDancer();
         Assert.Equal("Action card", items.m_CardList.transform.Find("0/name").GetComponent<UILabel>().text);
         TestGame.Click(items.m_CardList.transform.Find("0").gameObject);
