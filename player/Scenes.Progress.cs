@@ -96,6 +96,21 @@ public static partial class Scenes
             }
             TopMenu(go, "TopMenu");
         });
+        // The tour map: its points "point1".."point5", the point template (its name's background
+        // and label, a collider) and its rows (four), each opening the gate; the top bar.
+        LayOut<TourPanel>(go =>
+        {
+            GameObject point = go.GetComponent<TourPanel>().PointRenderTemp;
+            point.AddComponent<UISprite>();
+            point.AddComponent<BoxCollider>();
+            Add<UISprite>(point, "nameBg");
+            Add<UILabel>(point, "nameLabel");
+            for (int i = 1; i <= 5; i++) Child(go, "point" + i);
+            for (int i = 0; i < 4; i++) Child(go, "wrap/" + i);
+            TopMenu(go, "TopMenu");
+        });
+        // A tour point's gate: its start button (bound) and the top bar.
+        LayOut<TourGatePanel>(go => TopMenu(go, "TopMenu"));
         // The garden: the pot template (its PotItem's parts, the pot itself its clicked root) and
         // the places "2".."12" of the other pots, the seed template (its SeedItem's parts, the seed
         // itself its clicked root) and the places "2".."4" of the seed page; the close button.

@@ -403,6 +403,35 @@ public class GameServer
         GASLoadPercentReq load = req as GASLoadPercentReq;
         if (load != null && load.nPercent == 100)
             PushMade(stream, head.roleID, req, new GASStartPlayNoti());
+        // The games the server matches at once, outside a room: the arena's challenge is a PK of
+        // the challenger (red) against the challenged (blue); a match application is a game of the
+        // mode and song asked for, the applicant alone. Its play starts as a room's does.
+        Role me = earlier.Select(RoleOf).FirstOrDefault(r => r != null);
+        if (req is SGSPKReq && me != null)
+            PushMade(stream, head.roleID, req, Matched((GameMode)GamePlayMode.PK, 0, me.nRoleID, ((SGSPKReq)req).oppoID));
+        COSFixupApplyReq apply = req as COSFixupApplyReq;
+        if (apply != null && apply.stFixupApply != null)
+            PushMade(stream, head.roleID, req, Matched((GameMode)apply.stFixupApply.nGameModeFixup, apply.stFixupApply.nMusicID, apply.nRoleID));
+    }
+
+    // A matched game (COSFixupResultNoti) of the mode, on the stage hall (scene 1), with the song
+    // (none asked: the first ring song of the song table, the play type of a room made without
+    // one); the players as the server knows them, the first on the red team, the others on the blue.
+    COSFixupResultNoti Matched(GameMode mode, int song, params long[] players)
+    {
+        COSFixupResultNoti match = new COSFixupResultNoti
+        {
+            fixupResult = FixupResult.FixupResult_Match, nSceneID = 1, nMusicID = song > 0 ? song : FirstSong((int)GamePlay.OSUpiapia),
+            stMatchStartInfo = new MatchStartInfo(), stRoomDetailInfo = new RoomDetailInfo { stRoomGeneralInfo = new RoomGeneralInfo { gameMode = mode } },
+        };
+        foreach (long id in players)
+        {
+            Team team = id == players[0] ? Team.Red : Team.Blue;
+            match.stRoomDetailInfo.arrPlayerPublicInfo.Add(PublicInfo(id));
+            match.stRoomDetailInfo.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = id, team = team } });
+            match.stMatchStartInfo.arrRoleMatchStatus.Add(new RoleMatchStatus { nRoleID = id, team = team });
+        }
+        return match;
     }
 
     // A push the server makes of a request, with what a test adds to pushes of its type.

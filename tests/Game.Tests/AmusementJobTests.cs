@@ -77,26 +77,43 @@ public class AmusementJobTests
         TestGame.RunUntil(() => SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore, "the challenge answered");
         Assert.Equal(rival, challenged);
 
-        // The server plays the PK (a ring song against Dee) and ends it; the settlement's button
+        // The server plays the PK against Dee (a ring song); at its end the settlement's button
         // goes back to the world map, which reopens the centre and its arena.
+        GameInfo pk = BackToTheCentre<PKGamePlayPanel>(UIPath.PKGamePlayPanel, UIPath.ArenaPanel);
+        Assert.Equal(new[] { SingletonMonoBehaviour<RoleManager>.instance.RoleId, rival }, System.Array.ConvertAll(pk.playerInfos, p => p.RoleID));
+        Close(UIPath.ArenaPanel);
+        Close(UIPath.AmusementCenterPanel);
+    }
+
+    // The game the server started, shown on its mode's play panel, played to its song's end (the
+    // game's clock run fast once nothing waits for the server); the settlement's button goes back
+    // to the world map, which reopens the centre and the panel the game was started from. The
+    // game's info.
+    static GameInfo BackToTheCentre<TPlay>(string play, string from) where TPlay : Component
+    {
         GameManager game = SingletonBehaviour<GameManager>.instance;
-        TestGame.Server.Push(new COSFixupResultNoti
-        {
-            fixupResult = FixupResult.FixupResult_Match, nMusicID = 51012, nSceneID = 1, stMatchStartInfo = new MatchStartInfo(),
-            stRoomDetailInfo = RoomJobTests.Detail(new RoomGeneralInfo { gameMode = GameMode.enmGameMode_Normal }, rival, SingletonMonoBehaviour<RoleManager>.instance.RoleId),
-        });
-        TestGame.RunUntil(() => game.state == GameState.GamePlay && !game.statePending, "the PK");
-        var end = new GASMatchEndNoti { stMatchEndInfo = new MatchEndInfo() };
-        end.stMatchEndInfo.arrBalanceResult.Add(new BalanceResult { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, nRank = 1 });
-        TestGame.Server.Push(end);
-        TestGame.Server.Push(new GASGameEndNoti { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId });
+        TestGame.RunUntil(() => TestGame.Panel<TPlay>(play) != null && MusicTime.time > 0, play);
+        GameInfo played = SingletonMonoBehaviour<GamePlayManager>.instance.mGameInfo;
         GamePlayTests.RunFast(() => TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel) != null, "the settlement");
         TestGame.Click(TestGame.Panel<SettlementPanel>(UIPath.SettlementPanel).ReceiveBtn.gameObject);
-        TestGame.RunUntil(() => game.state == GameState.WorldMap, "the world map");
+        GamePlayTests.RunFast(() => game.state == GameState.WorldMap, "the world map");
         Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel);
-        Economy.Opened<ArenaPanel>(UIPath.ArenaPanel);
+        Economy.Opened<BasePanel>(from);
         Assert.False(SingletonMonoBehaviour<AmusementCenterManager>.instance.CanRestore);
-        Close(UIPath.ArenaPanel);
+        return played;
+    }
+
+    // Job 23: the tour button opens the tour map, whose row opens its gate; the gate's start has
+    // the server start a tour game, and after it the world map reopens the centre and the gate.
+    [Fact]
+    public void TourGameStartedFromItsGate()
+    {
+        OpenAmusementCentre();
+        TestGame.Click(TestGame.Panel<BasePanel>(UIPath.AmusementCenterPanel).transform.Find("TourBtn").gameObject);
+        TestGame.Click(Economy.Opened<TourPanel>(UIPath.TourPanel).transform.Find("wrap/0").gameObject);
+        TestGame.Click(Economy.Opened<TourGatePanel>(UIPath.TourGatePanel).StartBtn.gameObject);
+        Assert.Equal(GamePlayMode.Tour, BackToTheCentre<TourGamePlayPanel>(UIPath.TourGamePlayPanel, UIPath.TourGatePanel).gameMode);
+        Close(UIPath.TourGatePanel);
         Close(UIPath.AmusementCenterPanel);
     }
 
