@@ -285,9 +285,9 @@ public static partial class Scenes
             Add<FootShadowController>(go, "Shadow L", "Shadow R");
         });
         AvatarBundle(AvatarTool.CrossShadowName, go => Add<FootShadowController>(go, "Shadow L", "Shadow R"));
-        // The effects of effects.xml (a dancer's combo effects, an action card's), each in its bundle
-        // (effect/<name>.ab): a blank Effect, with no script and no assets.
-        foreach (string effect in new[] { "combo1", "combo2", "combo3", "action1" })
+        // The effects of effects.xml (a dancer's combo effects, an action card's, the PK loading's
+        // dancers), each in its bundle (effect/<name>.ab): a blank Effect, with no script and no assets.
+        foreach (string effect in new[] { "combo1", "combo2", "combo3", "action1", "pkBlue", "pkRed" })
             Bundle(PathSetting.EffectPath + effect, go => { Effect blank = go.AddComponent<Effect>(); blank.luatext = new TextAsset(); blank.objs = new Object[0]; });
     }
 

@@ -448,12 +448,8 @@ public class GameServer
     // The first song of the play type in the song table (the game's default language's), else 0.
     static int FirstSong(int playType)
     {
-        XmlDocument table = new XmlDocument();
-        table.Load(UnityEngine.Application.dataPath + "/ResXML/" + LanguageEnum.CHT + "/Musics/music.xml");
-        foreach (XmlElement music in table.GetElementsByTagName("music"))
-            if (int.Parse(music.GetAttribute("id")) / 10000 == playType)
-                return int.Parse(music.GetAttribute("id"));
-        return 0;
+        XmlElement music = Table("Musics/music.xml", "music").Find(m => int.Parse(m.GetAttribute("id")) / 10000 == playType);
+        return music != null ? int.Parse(music.GetAttribute("id")) : 0;
     }
 
     void Host(RoomDetailInfo room, long roleId)
@@ -488,14 +484,11 @@ public class GameServer
     }
 
     // The rows named row of the game's table file (Assets/ResXML/CHT/<file>).
-    static List<System.Xml.XmlElement> Table(string file, string row)
+    static List<XmlElement> Table(string file, string row)
     {
-        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        XmlDocument doc = new XmlDocument();
         doc.Load(UnityEngine.Application.dataPath + "/ResXML/CHT/" + file);
-        List<System.Xml.XmlElement> rows = new List<System.Xml.XmlElement>();
-        foreach (System.Xml.XmlElement e in doc.GetElementsByTagName(row))
-            rows.Add(e);
-        return rows;
+        return doc.GetElementsByTagName(row).Cast<XmlElement>().ToList();
     }
 
     // The first three tasks of guildTask.xml, not taken.

@@ -18,9 +18,6 @@ public class PropertyReference
 		mName = fieldName;
 	}
 
-	public Component target { get { return mTarget; } }
-	public string name { get { return mName; } }
-
 	public object Get()
 	{
 		if (mTarget == null) return null;
