@@ -486,6 +486,9 @@ public static partial class Scenes
             Row<ItemFilterItem>(panel.m_StoreFilterPrefab);
             panel.m_TypeFilterPoolCount = 12;
             Add<UILabel>(go, "style/grade/save/count");
+            // The store and settings buttons (the panel's GotoStore, GotoSetting).
+            OnClick(go, "style/GotoStoreBtn", panel, "GotoStore");
+            OnClick(go, "style/GotoSettingBtn", panel, "GotoSetting");
             panel.m_QuickAttrPrefab = QuickAttr(panel.m_QuickAttrPrefab);
             TopMenu(go, "TopMenu");
         });

@@ -186,16 +186,37 @@ public static partial class Scenes
             RoleInfoParts(go, panel.toggleGroup, "BaseRoleInfoPanel");
             OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/ChangeCityBtn", panel, "ShowSelectedAddress");
             // The sign-out label (a visitor's bind account) is its button, bound to the info's Logout.
-            OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/logoutText", go.GetComponentInChildren<BaseRoleInfoPanel>(), "Logout");
+            BaseRoleInfoPanel info = go.GetComponentInChildren<BaseRoleInfoPanel>();
+            OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/logoutText", info, "Logout");
+            // The VIP badge opens the VIP panel; the info's menu: bag, store, mail, guild, daily
+            // tasks, and an entry not open yet.
+            OnClick(info.gameObject, "VIPSprite", info, "OpenVIP");
+            OnClick(info.gameObject, "Menu/BagBtn", info, "MyBagClick");
+            OnClick(info.gameObject, "Menu/StoreBtn", info, "StoreClick");
+            OnClick(info.gameObject, "Menu/MailBtn", info, "MyMailClick");
+            OnClick(info.gameObject, "Menu/GuildBtn", info, "MyGuildClick");
+            OnClick(info.gameObject, "Menu/TaskBtn", info, "TaskClick");
+            OnClick(info.gameObject, "Menu/MoreBtn", info, "NoOpen");
             OnClick(go, "CloseBtn", panel, "Close");
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
             Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            // The keepsakes' back button returns to the lover page.
+            OnClick(go, "InfoPanel/root/loveToken/BackBtn", panel, "backLoverHandler");
             Child(go, "InfoPanel/root/Menu/List/Lover");
         });
         // Another player's profile: the same parts but the skills and keepsakes; a close button.
         LayOut<RoleInfoPanel>(go =>
         {
             RoleInfoParts(go, go.GetComponent<RoleInfoPanel>().toggleGroup, "BaseOtherRoleInfoPanel");
+            // The info's buttons: add as a friend, private chat (also the chat icon beside the
+            // name), the block label, track, and the clothes worn to buy.
+            BaseRoleInfoPanel info = go.GetComponentInChildren<BaseRoleInfoPanel>();
+            OnClick(info.gameObject, "AddFriendBtn", info, "AddFriendClick");
+            OnClick(info.gameObject, "PrivateChatBtn", info, "PrivateChatClick");
+            OnClick(info.gameObject, "nameTable/PrivateChatBtn", info, "PrivateChatBtnHandler");
+            OnClick(info.gameObject, "AddBlankListLabel", info, "JoinBlankListClick");
+            OnClick(info.gameObject, "TrackBtn", info, "TrackClick");
+            OnClick(info.gameObject, "SeeAvatarBtn", info, "SeeAvatarClick");
             OnClick(go, "CloseBtn", go.GetComponent<RoleInfoPanel>(), "Close");
         });
         // The league: its grade's three stars, its last record, and the rank button bound in the
@@ -368,6 +389,8 @@ public static partial class Scenes
         // The own labels' tab is on at the start; a tab change shows its labels.
         basic.leftTab.transform.Find("person").GetComponent<UIToggle>().startsActive = true;
         basic.leftTab.OnToggleChange.Add(new EventDelegate(basic, "onChangeLabelTab"));
+        // The labels' help button.
+        OnClick(basic.gameObject, "LabelInfoBtn", basic, "clickInfoButtonHandler");
 
         RoleAvatarPanel avatars = Part<RolePropertyPanel>(go, root + "RolePropertyPanel").roleAvatarPanel;
         Bind(avatars);
@@ -375,11 +398,23 @@ public static partial class Scenes
         Add<UITexture>(avatars.otherList.itemPrefab, "Icon");
         avatars.otherList.itemPrefab.SetActive(false);
 
-        GameObject lover = Part<RoleLoverInfoPanel>(go, root + "lover/RoleLoverInfoPanel").gameObject;
-        Child(lover, "viewStack/lover/btn/LoveTokenBtn");
+        // The lover page: its own buttons (MyBtns, grey on another's page): the keepsakes, the lover
+        // tasks, a wedding made, the wedding records, a gift to the lover.
+        RoleLoverInfoPanel loverInfo = Add<RoleLoverInfoPanel>(go, root + "lover/RoleLoverInfoPanel");
+        GameObject lover = loverInfo.gameObject;
+        loverInfo.MyBtns = Child(lover, "viewStack/lover/btn");
+        Bind(loverInfo);
+        OnClick(lover, "viewStack/lover/btn/LoveTokenBtn", loverInfo, "showLoveToken");
+        OnClick(lover, "viewStack/lover/btn/TaskBtn", loverInfo, "NotOpen");
+        OnClick(lover, "viewStack/lover/btn/WeddingBtn", loverInfo, "OpenCreateWedding");
+        OnClick(lover, "viewStack/lover/btn/WeddingRecordBtn", loverInfo, "OpenWeddingRecord");
+        OnClick(lover, "viewStack/lover/btn/GiftBtn", loverInfo, "SendGift");
         Add<UILabel>(lover, "ConfessionBtn/Label", "ConfressDateLabel", "MarryDateLabel", "LoverLevelLabel", "LoverExpbar/Label");
-        // The confession button (a friend chosen on the own page).
-        OnClick(lover, "ConfessionBtn", lover.GetComponent<RoleLoverInfoPanel>(), "Confession");
+        // The confession button (a friend chosen on the own page), a confession card to buy, the
+        // lover level's help.
+        OnClick(lover, "ConfessionBtn", loverInfo, "Confession");
+        OnClick(lover, "BuyConfessionBtn", loverInfo, "BuyConfession");
+        OnClick(lover, "LoverTipsBtn", loverInfo, "ShowLoverTips");
         Add<UIProgressBar>(lover, "LoverExpbar");
         foreach (string side in new[] { "boyInfo", "girlInfo" })
         {

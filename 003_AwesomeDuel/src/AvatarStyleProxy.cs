@@ -71,6 +71,8 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 		AvatarStylePanel.Action_ClickedGoodsItem += new Action<Hashtable>(ClickedGoods);
 		AvatarStylePanel.Action_ShowGoodsItem += new Action<int, int>(AvatarStyleShowGoodsItem);
 		AvatarStylePanel.Action_GoodsBuy += new Action<Hashtable>(ClickBuyStoreGoods);
+		AvatarStylePanel.Action_GotoStore += new Action(Singleton<StoreLobbyProxy>.instance.ShowStoreLobbyPanel);
+		AvatarStylePanel.Action_GotoSetting += new Action(Singleton<GameSetProxy>.instance.ShowNewGameSetPanel);
 		AvatarFilterPanel.Action_Exit = (Action)Delegate.Combine(AvatarFilterPanel.Action_Exit, new Action(ExitAvatarFilterPanel));
 		AvatarFilterPanel.Action_LabelClicked = (Action<int>)Delegate.Combine(AvatarFilterPanel.Action_LabelClicked, new Action<int>(ClickAvatarLabel));
 		AvatarFilterPanel.Action_ShowLabelItem = (Action<int, int>)Delegate.Combine(AvatarFilterPanel.Action_ShowLabelItem, new Action<int, int>(ShowLabelItem));

@@ -282,6 +282,16 @@ public class GameServer
         if (listed != null)
             foreach (long id in ((PDBGetRoleListInfoReq)req).arrRoleID)
                 listed.arrRoleGeneralInfo.Add(new RoleGeneralInfo { stRolePublicInfo = PublicInfo(id) });
+        // A profile's roles asked for, when the server knows them all: each one as it knows it, its
+        // private and avatar info blank.
+        PDBGetRoleInfoResp profiles = resp as PDBGetRoleInfoResp;
+        if (profiles != null && ((PDBGetRoleInfoReq)req).arrRoleID.TrueForAll(id => Roles().Exists(r => r.nRoleID == id)))
+            foreach (long id in ((PDBGetRoleInfoReq)req).arrRoleID)
+            {
+                profiles.arrRolePublicInfo.Add(PublicInfo(id));
+                profiles.arrRolePrivateInfo.Add(new RolePrivateInfo());
+                profiles.arrAvatarInfo.Add(new AvatarInfo());
+            }
         PDBGetRolePowerResp powers = resp as PDBGetRolePowerResp;
         if (powers != null)
             ((PDBGetRolePowerReq)req).arrRoleList.ForEach(id => powers.arrRolePower.Add(0));

@@ -307,4 +307,31 @@ public class ItemJobTests
             Economy.Closed(path);
         }
     }
+
+    // Issue 36: the try-on panel's settings button opens the settings, its store button the store
+    // lobby.
+    [Fact]
+    public void TryOnPanelOpensTheSettingsAndTheStore()
+    {
+        Economy.Map();
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.Amusement);
+        Economy.Click(Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel), "ArenaBtn");
+        Economy.Click(Economy.Opened<ArenaPanel>(UIPath.ArenaPanel), "FittingRoomBtn");
+        AvatarStylePanel style = Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        Economy.Click(style, "style/GotoSettingBtn");
+        // The first time, the settings guide holds the close button back for 3 seconds.
+        GameObject close = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel).transform.Find("bg/btnclose").gameObject;
+        TestGame.RunUntil(() => UIEventListener.Get(close).onClick != null, "the close button");
+        TestGame.Click(close);
+        Economy.Closed(UIPath.GameSetNewPanel);
+        Economy.Click(style, "style/GotoStoreBtn");
+        Economy.Back(Economy.Opened<StoreLobbyPanel>(UIPath.StoreLobbyPanel));
+        Economy.Closed(UIPath.StoreLobbyPanel);
+        foreach (string path in new[] { UIPath.AvatarStylePanel, UIPath.ArenaPanel, UIPath.AmusementCenterPanel })
+        {
+            Economy.Back(TestGame.Panel<BasePanel>(path));
+            Economy.Closed(path);
+        }
+    }
 }

@@ -161,4 +161,99 @@ public class ProfileJobTests
         TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
         Economy.Closed(UIPath.RankPanel);
     }
+
+    // Issue 36: the own profile's buttons: an entry not open yet toasts so, the mail button opens
+    // the mail; on the lover tab the keepsake button shows the keepsakes, whose back button returns
+    // to the lover page, and the lover level's help opens its rule.
+    [Fact]
+    public void OwnProfileButtonsAndLoverPage()
+    {
+        TestGame.LogIn();
+        Economy.CloseHints();
+        Economy.RightMenu("Item/MyInfoBtn");
+        BasePanel profile = Economy.Opened<BasePanel>(UIPath.MyRoleInfoPanel);
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/BaseRoleInfoPanel/Menu/MoreBtn");
+        SocialJobTests.Toast("Not open yet");
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/BaseRoleInfoPanel/Menu/MailBtn");
+        Click(UIPath.MailPanel, "CloseBtn");
+        Economy.Closed(UIPath.MailPanel);
+
+        Click(UIPath.MyRoleInfoPanel, "toggleGroup/Lover");
+        GameObject loverPage = profile.transform.Find("InfoPanel/root/lover").gameObject, keepsakes = profile.transform.Find("InfoPanel/root/loveToken").gameObject;
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/lover/btn/LoveTokenBtn");
+        Assert.True(keepsakes.activeSelf && !loverPage.activeSelf);
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/loveToken/BackBtn");
+        Assert.True(loverPage.activeSelf && !keepsakes.activeSelf);
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/lover/RoleLoverInfoPanel/LoverTipsBtn");
+        Assert.Equal("Lover level", Economy.Opened<CommonRulePanel>(UIPath.CommonRulePanel).m_Title.text);
+        TestGame.Click(TestGame.Panel<CommonRulePanel>(UIPath.CommonRulePanel).m_Exit);
+        Economy.Closed(UIPath.CommonRulePanel);
+        Click(UIPath.MyRoleInfoPanel, "CloseBtn");
+        Click(UIPath.RightMenuPanel, "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
+    // Issue 36: another player's profile (from the rank board): its add-friend button asks the
+    // server, its block label, confirmed, blocks the player and turns to unblock; on its lover tab
+    // the gift button offers the gifts for the player's lover (the server's, a friend): a rose is sent.
+    [Fact]
+    public void AnotherPlayersProfileButtons()
+    {
+        TestGame.LogIn();
+        const long other = 20041, hal = 20042;
+        var sent = new List<string>();
+        TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.rankInfoList.Add(new RankInfoUnit
+        {
+            currRank = 1, showRankValue = 10, roleInfo = new RankRoleUnit { entityID = other, name = "Gwen" },
+        }));
+        TestGame.Server.AddToAnswers<PDBGetRoleInfoReq, PDBGetRoleInfoResp>((req, resp) =>
+        {
+            if (!req.arrRoleID.Contains(other)) return;
+            resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = other, szRoleName = "Gwen", nLevel = 4 });
+            resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
+            resp.arrAvatarInfo.Add(new AvatarInfo());
+        });
+        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : new LoverInfo
+        {
+            loverID = hal, loverFrindship = new FriendInfo { friendID = hal, friendName = "Hal", gender = Gender.GENDER_MALE },
+        });
+        TestGame.Server.AddToAnswers<RLSAddFriendReq, RLSAddFriendResp>((req, resp) => sent.Add("friend " + req.addeeID));
+        TestGame.Server.AddToAnswers<RLSAddBlackListReq, RLSAddBlackListResp>((req, resp) => sent.Add("block"));
+        TestGame.Server.Push(new RLSAddFriendFinishNoti
+        {
+            answerAddFriend = AnswerResultType.AnswerResultType_Agree, adderID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, addeeID = hal, addeeName = "Hal",
+        });
+        TestGame.RunUntil(() => FriendManager.instance.isFriend(hal), "Hal a friend");
+        LoveJobTests.PutInBag(401, 900111);
+        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
+        TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
+        Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
+        TestGame.RunUntil(() => row.gameObject.activeSelf, "the rank row");
+        TestGame.Click(row.Find("photoBg/Texture").gameObject);
+        Transform card = Economy.Opened<BasePanel>(UIPath.SimpleRoleInfoPanel).transform;
+        TestGame.RunUntil(() => card.Find("table/ItemRender0").gameObject.activeSelf, "the card's buttons");
+        TestGame.Click(card.Find("table/ItemRender0").gameObject);
+        BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
+        TestGame.RunUntil(() => profile.nickLabel.text == "Gwen", "the other player's profile");
+
+        const string info = "InfoPanel/root/BaseOtherRoleInfoPanel/";
+        Click(UIPath.RoleInfoPanel, info + "AddFriendBtn");
+        TestGame.RunUntil(() => sent.Contains("friend " + other), "the friend request sent");
+        Assert.Equal("Block", profile.AddBlankListLabel.text);
+        Click(UIPath.RoleInfoPanel, info + "AddBlankListLabel");
+        Economy.AnswerBox("OKBtn");
+        TestGame.RunUntil(() => profile.AddBlankListLabel.text == "Unblock", "the player blocked");
+        Assert.Contains("block", sent);
+
+        Click(UIPath.RoleInfoPanel, "toggleGroup/Lover");
+        TestGame.RunUntil(() => profile.loverLabel.text == "Hal", "the player's lover");
+        Click(UIPath.RoleInfoPanel, "InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/lover/btn/GiftBtn");
+        TestGame.Click(Economy.Opened<SelectItemsPanel>(UIPath.SelectItemsPanel).OKBtn.gameObject);
+        SocialJobTests.Toast(Singleton<StringTableReader>.instance.GetItem("send_ok"));
+        Economy.Closed(UIPath.SelectItemsPanel);
+        Click(UIPath.RoleInfoPanel, "CloseBtn");
+        Economy.Closed(UIPath.RoleInfoPanel);
+        TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
+        Economy.Closed(UIPath.RankPanel);
+    }
 }
