@@ -7,7 +7,7 @@
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
 // activities' answer lists the pay activities (the first pay, closed; the cards and recharges); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
-// states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend; the guild task answers deal the first
+// states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the guild task answers deal the first
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
 // answer gives each theme task the music table's first song; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
