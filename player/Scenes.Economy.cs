@@ -19,7 +19,8 @@ public static partial class Scenes
             TopMenu(go, "TopMenu");
         });
         // The store: its group tabs, goods and filter rows, the cart and pay buttons (the pay
-        // button its m_PayRoot) with their counts, the scroll bar, the function buttons and the top bar.
+        // button its m_PayRoot) with their counts, the scroll bar (its bar sprite; a change of its
+        // value runs BarValueChanged), the function buttons and the top bar.
         LayOut<StorePanel>(go =>
         {
             StorePanel panel = go.GetComponent<StorePanel>();
@@ -29,7 +30,9 @@ public static partial class Scenes
             GoodsRow(panel.m_GoodsPrefab);
             Row<ItemFilterItem>(panel.m_FilterPrefab);
             panel.m_TypeFilterPoolCount = 12;
-            Add<UIScrollBar>(go, "store/goods/bar");
+            UIScrollBar goodsBar = Add<UIScrollBar>(go, "store/goods/bar");
+            goodsBar.foregroundWidget = Add<UISprite>(goodsBar.gameObject, "Foreground");
+            goodsBar.onChange.Add(new EventDelegate(panel, "BarValueChanged"));
             Child(go, "store/animation");
             Place(go, "m_PayRoot", "store/pay");
             Add<UIButton>(go, "store/reset", "store/search", "store/shopcart", "store/pay");
@@ -84,7 +87,7 @@ public static partial class Scenes
             Add<UITexture>(go, "root/itemroot/icon");
         });
         // Refining: the level-up and rank-up pages with their six attribute rows, the rank-up's
-        // four materials, the two tabs.
+        // four materials, the two tabs, the close button.
         LayOut<RefinePanel>(go =>
         {
             RefinePanel panel = go.GetComponent<RefinePanel>();
@@ -101,6 +104,7 @@ public static partial class Scenes
             }
             Child(panel.m_Tabs.gameObject, "levelup");
             Child(panel.m_Tabs.gameObject, "rankup");
+            OnClick(go, "CloseBtn", panel, "Close");
         });
         // Breaking down or selling clothes: the decompose and sell tabs, the material slots (the
         // template the first of them, in their list).

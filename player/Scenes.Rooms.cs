@@ -29,7 +29,7 @@ public static partial class Scenes
         });
         // The create-room panel: its tabs (the normal room, on, and the leisure room); its scene
         // list draws each scene on a copy of the list's first child, a texture with a name label and
-        // a not-downloaded mask; the create button.
+        // a not-downloaded mask; the create button; the mask around it, which closes it.
         LayOut<CreateRoomPanel>(go =>
         {
             Add<UIToggle>(go, "tabGroup/NormalTab").startsActive = true;
@@ -39,6 +39,7 @@ public static partial class Scenes
             Add<UILabel>(item, "Label");
             Child(item, "localNoneMask");
             OnClick(go, "root/Buttom/YesBtn", go.GetComponent<CreateRoomPanel>(), "CreateRoomBtnHandler");
+            OnClick(go, "Mask", go.GetComponent<CreateRoomPanel>(), "MaskClose");
         });
         // The hall: the mode filter's five entries, the room wrap with six rows (an item and its
         // reflection, each with the room's labels and its lock and playing marks), the 3D avatar
@@ -124,7 +125,9 @@ public static partial class Scenes
         });
         // The wedding room: the couple's and guests' four rows (each shown or blank, with its invite
         // button), the observers' rows, the gift list's rows and the place a giver's gifts show, the
-        // giver's gift rows, the music box, the start button's label and the close button.
+        // giver's gift rows, the music box, the chat box (ChatBoxControl: the lines' rich text and
+        // its background, the horn's place, the chat and filter buttons), the start button's label
+        // and the close button.
         LayOut<WeddingWaitingRoomPanel>(go =>
         {
             WeddingWaitingRoomPanel room = go.GetComponent<WeddingWaitingRoomPanel>();
@@ -145,6 +148,11 @@ public static partial class Scenes
             Child(room.giftWrap.gameObject, "detailPos");
             RoomRows(room.obersverWrap.gameObject, 4);
             MusicBox(go, "MusicBox");
+            ChatBoxControl chat = Add<ChatBoxControl>(go, "ChatBox");
+            Bind(chat);
+            chat.chatText.bg = Add<UISprite>(chat.chatText.gameObject, "bg");
+            Add<UIButton>(chat.gameObject, "ChatBtn");
+            OnClick(chat.gameObject, "FilterBtn", chat, "ShowFileterPanel");
             Add<UILabel>(go, "StartBtn/Label");
             OnClick(go, "CloseBtn", room, "Close");
         });

@@ -16,8 +16,8 @@ public static partial class Scenes
             Add<UITexture>(go, "SuccessBuyPrefab/sprite");
         });
         // The message box: title, content and its three buttons with their labels, each bound to
-        // its handler. The big box and the timed box hold the same panel; the timed one counts its
-        // time down on a label.
+        // its handler, and the mask behind it, bound to its mask handler. The big box and the
+        // timed box hold the same panel; the timed one counts its time down on a label.
         PanelClass<MessageBoxPanel>(UIPath.MessageBoxBig);
         PanelClass<MessageBoxPanel>(UIPath.TimeMessageBoxPanel);
         LayOut<MessageBoxPanel>(go =>
@@ -27,6 +27,7 @@ public static partial class Scenes
             OnClick(go, "OKBtn", box, "OKBtnHandler");
             OnClick(go, "CancleBtn", box, "CancleHandler");
             OnClick(go, "CloseBtn", box, "CloseHandler");
+            OnClick(go, "Mask", box, "MaskCloseHandler");
             Add<UILabel>(go, "OKBtn/Label", "CancleBtn/Label", "CloseBtn/Label");
         });
         PlayerLoop.RegisterPrefab("Perfabs/" + UIPath.TimeMessageBoxPanel, () =>

@@ -42,13 +42,16 @@ public static partial class Scenes
             LayOutExpress(panel.chatInput.textInput, panel.chatInput.expressPanelTemp);
             DropDown(panel.chatTypeDropDownList, "BigHorn", "UltimateHorn");
         });
+        // The chat filter (a toggle a channel, bound): its close button, which keeps the filters.
+        LayOut<ChatFilterPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<ChatFilterPanel>(), "Close"));
 
         // The friends panel (UIPath.FriendPanel's prefab is NewFriendPanel): the chat's row
         // templates (each a ChatBox) and tables in their scroll views, the input, the lists' row
         // templates (photo, name, gender, level, the role and stamina buttons; a mail's title,
         // time, icon and deletion time; the stamina count; the playmates' list is its own grid),
         // the stamina records' wrap, the mail's text (no emoticons) and attachments wrap, the
-        // named buttons and tabs, the close button.
+        // named buttons and tabs, the clear-chat button, the bottle friends' header (its list
+        // refreshed from the bottles), the close button.
         PanelClass<FriendPanel>(UIPath.FriendPanel);
         LayOut<FriendPanel>(go =>
         {
@@ -108,6 +111,8 @@ public static partial class Scenes
             panel.mailContent.CustomData.AllCustomNames = new string[0];
             Add<UILabel>(go, "MailCountLabel");
             Add<UIToggle>(go, "playmateTab", "friendTab");
+            OnClick(go, "ClearChatBtn", panel, "ClearChatBtnHandler");
+            OnClick(panel.BottleFriendViewer.gameObject, "ShowToggle", panel, "RefreshBottleInfo");
             OnClick(go, "CloseBtn", panel, "Close");
         });
 
@@ -125,8 +130,39 @@ public static partial class Scenes
             }
             OnClick(go, "CloseBtn", panel, "Close");
         });
+        // The friend requests: the list's page of the stack (the other: none) with the requests'
+        // wrap, a row a request (name, level, photo, the role button with its tips place, accept
+        // and refuse), the close button.
+        LayOut<AddFriendRecordPanel>(go =>
+        {
+            AddFriendRecordPanel panel = go.GetComponent<AddFriendRecordPanel>();
+            panel.wrap.transform.SetParent(Child(panel.stackView.gameObject, "List").transform, false);
+            Child(panel.stackView.gameObject, "Empty");
+            foreach (GameObject row in Rows(panel.wrap.gameObject, 5, 0, 100))
+            {
+                Add<UILabel>(row, "RoleName", "Desc");
+                Add<UITexture>(row, "Photo");
+                Child(row, "ControlBtn/tipsPos");
+                Add<UIButton>(row, "ControlBtn", "AcceptBtn", "RefuseBtn");
+            }
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
+        // The people nearby: the filters (all, male, female), one on at a time; the close button.
+        LayOut<Neighbours>(go =>
+        {
+            Neighbours panel = go.GetComponent<Neighbours>();
+            foreach (string filter in new[] { "FilterAll", "FilterMale", "FilterFemale" })
+            {
+                UIToggle toggle = Add<UIToggle>(go, "Filters/" + filter);
+                toggle.group = 1;
+                toggle.startsActive = filter == "FilterAll";
+                toggle.onChange.Add(new EventDelegate(panel, filter));
+            }
+            OnClick(go, "CloseBtn", panel, "Close");
+        });
         // Picking a friend: the OK button's label, the friends' wrap in its scroll view with a row
-        // (check box, level, name, state, gender, photo, intimacy, the gift button).
+        // (check box, level, name, state, gender, photo, intimacy, the gift button), the close
+        // button (the opener's close call-back).
         LayOut<SelectFriendPanel>(go =>
         {
             SelectFriendPanel panel = go.GetComponent<SelectFriendPanel>();
@@ -141,6 +177,7 @@ public static partial class Scenes
                 Add<UITexture>(row, "Texture");
                 Child(row, "GiveBtn");
             }
+            OnClick(go, "CloseBtn", panel, "CloseEx");
         });
         // The VIP customer service: the contacts shown to each gender.
         LayOut<VIPCustomerPanel>(go =>
@@ -167,7 +204,7 @@ public static partial class Scenes
         // The mail panel: the mail wrap with a row (the swiped item with its title, content,
         // attachment frame, icon and count, deletion time and read mark; the collect button with
         // its label, the delete button under it), the two views of its stack (no mail, the list),
-        // the close button.
+        // the open mail's close button, the close button.
         LayOut<MailPanel>(go =>
         {
             MailPanel panel = go.GetComponent<MailPanel>();
@@ -182,6 +219,7 @@ public static partial class Scenes
             }
             Child(panel.stackView.gameObject, "Empty");
             Child(panel.stackView.gameObject, "List");
+            OnClick(panel.mailContentPanel, "CloseBtn", panel, "CloseContentPanel");
             OnClick(go, "CloseBtn", panel, "Close");
         });
 

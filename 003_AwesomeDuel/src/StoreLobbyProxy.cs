@@ -135,6 +135,8 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
         StoreSpecPanel.Action_Refresh += DoRefreshSaleList;
         StoreSpecPanel.Action_AvatarSort += ShowAvatarSort;
         StoreSpecPanel.Action_Destroy += DestroyStoreSpecPanel;
+        StoreSpecPanel.Action_Exit += ExitLobbyPanel;
+        StoreSpecPanel.Action_Destroy += DestroyLobbyPanel;
         //----协议-----
         SingletonBehaviour<NetworkManager>.instance.Register(
             Convert.ToUInt16(RALSAVO.MSGID_PLAYERDBSERVER.MSGID_PLAYERDBSERVER_REQ_PDBGETSALELIST), Resp_GetSaleList);

@@ -45,12 +45,12 @@ public class ItemJobTests
     }
 
     // An item the server puts in the bag (its push): count of item (for clothes, seconds left; for
-    // a permanent one int.MaxValue), at rank.
+    // a permanent one int.MaxValue), at rank, with its attributes.
     static void InBag(ulong insId, int item, uint count, int rank = 1)
     {
         TestGame.LogIn();
         TestGame.Server.Push(new PDBItemUpdateNoti { arrAddedItemUnit = { new ItemUnit { nItemInsID = insId, nItemID = item, nQuantity = count,
-            nOwnTick = (uint)Singleton<TimeManager>.instance.GetServerSeconds(), nRank = rank } } });
+            nOwnTick = (uint)Singleton<TimeManager>.instance.GetServerSeconds(), nRank = rank, stItemAttr = new AttrInfo() } } });
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(insId) != null, "item " + item + " in the bag");
     }
 
@@ -97,6 +97,23 @@ public class ItemJobTests
         Economy.AnswerBox("OKBtn");
         TestGame.RunUntil(() => broken == 900501, "the breakdown answered");
         Economy.Closed(UIPath.DestroyItemExPanel);
+        CloseBag(bag);
+    }
+
+    // A permanent hairpin's details offer its refining, which opens; the refine panel's close
+    // button leaves it for the details.
+    [Fact]
+    public void RefiningIsLeftByItsCloseButton()
+    {
+        InBag(936001, 10301, int.MaxValue, 2);
+        BagPanel bag = OpenBag(BagGroupType.Cloth);
+        TestGame.Click(BagRow(bag, 936001).root);
+        TestGame.Click(BagRow(bag, 936001).op1);
+        ItemTipsPanel tips = Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel);
+        Economy.Click(tips, "root/itemarea/button/button_3_2");
+        Economy.Click(Economy.Opened<RefinePanel>(UIPath.RefinePanel), "CloseBtn");
+        Economy.Closed(UIPath.RefinePanel);
+        Economy.Click(tips, "m_Exit");
         CloseBag(bag);
     }
 

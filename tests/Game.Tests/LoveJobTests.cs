@@ -89,6 +89,30 @@ public class LoveJobTests
         SocialJobTests.Closed(UIPath.FatePanel);
     }
 
+    // A bottle of my bottles (the server's data, fetched as the bottle panel opens): the friends
+    // panel's bottle friends' header lists its thrower, a row named by the bottle.
+    [Fact]
+    public void PlayersBottleFriendsAreTheirBottles()
+    {
+        TestGame.LogIn();
+        TestGame.Server.AddToAnswers<RLSTBMyNewBottleInfoResp>(resp => resp.newBottles.Add(new TBBottleInfo { bottleID = 9361, sourceRoleId = 20362, bottle = new TBBottleProp() }));
+        FatePanel fate = OpenFate();
+        TestGame.Click(fate.transform.Find("BottleBtn").gameObject);
+        MessengerBottleMain bottles = SocialJobTests.Opened<MessengerBottleMain>(UIPath.MessengerBottleMain);
+        TestGame.RunUntil(() => bottles.myBottlesLabel.text == "1", "my bottle");
+        TestGame.Server.AddToAnswers<RLSTBMyNewBottleInfoResp>(resp => { });
+        TestGame.Click(bottles.transform.Find("CloseBtn").gameObject);
+        TestGame.Click(fate.transform.Find("CloseBtn").gameObject);
+        SocialJobTests.Closed(UIPath.FatePanel);
+        SocialJobTests.TapBuilding(WorldMapView.BuildingType.Friend);
+        FriendPanel friends = SocialJobTests.Opened<FriendPanel>(UIPath.FriendPanel);
+        TestGame.Click(friends.BottleFriendViewer.ShowToggle.gameObject);
+        Transform row = friends.BottleFriendList.grid.transform.Find("9361");
+        Assert.True(row != null && row.gameObject.activeSelf);
+        TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
+        SocialJobTests.Closed(UIPath.FriendPanel);
+    }
+
     // The fate panel shows the lot the server deals; clicked, it is read (its text shown). Send
     // opens the lot kinds, wish the wish lot with the table's text; sent, the player is told so.
     [Fact]
@@ -237,7 +261,8 @@ public class LoveJobTests
 
     // A wedding invitation in the bag (item.xml's item of the wedding type): its tips' use makes a
     // wedding room with it (the server's answer is the room made), the game enters it and the
-    // wedding room panel opens; its close button leaves it for the world map.
+    // wedding room panel opens; its chat box's filter button opens the chat filter, which its close
+    // button closes; the room's close button leaves it for the world map.
     [Fact]
     public void PlayerMakesAWeddingRoomFromTheBag()
     {
@@ -255,6 +280,9 @@ public class LoveJobTests
         Assert.Equal(RoomType.wedding, made.roomtype);
         Assert.Equal(new[] { 209 }, made.arrWedItemID);
         Assert.True(SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo is WeddingRoomInfo);
+        TestGame.Click(room.transform.Find("ChatBox/FilterBtn").gameObject);
+        TestGame.Click(SocialJobTests.Opened<ChatFilterPanel>(UIPath.ChatFilterPanel).transform.Find("CloseBtn").gameObject);
+        SocialJobTests.Closed(UIPath.ChatFilterPanel);
         TestGame.Click(room.transform.Find("CloseBtn").gameObject);
         TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.WorldMap, "the world map");
     }

@@ -190,6 +190,18 @@ public class ShopJobTests
         Economy.CloseStore(store);
     }
 
+    // A special store (the lobby's welfare store): its back button leaves it and the lobby.
+    [Fact]
+    public void ASpecialStoreIsLeftWithItsLobby()
+    {
+        Economy.RightMenu("Item1/Store");
+        TestGame.Click(Economy.Opened<StoreLobbyPanel>(UIPath.StoreLobbyPanel).m_StoreRoot.transform.Find("2").gameObject);
+        Economy.Back(Economy.Opened<StoreSpecPanel>(UIPath.StoreSpecPanel));
+        Economy.Closed(UIPath.StoreSpecPanel);
+        Economy.Closed(UIPath.StoreLobbyPanel);
+        Economy.CloseRightMenu();
+    }
+
     // A clothes goods' tips read its attributes at strength level 0 before its price: the tips of
     // the role's jacket or shirt show its 50 money.
     [Fact]

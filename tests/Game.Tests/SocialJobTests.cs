@@ -125,9 +125,10 @@ public class SocialJobTests
     // The friend building opens the friends panel; its add-friend button the search, which lists
     // the players the server recommends; a name typed and searched keeps Cy, whose add button asks
     // Cy to be a friend. Cy agrees (the server's push); Cy's row in the friend list, then the
-    // gift button, offer the gifts: a rose is sent to Cy. The rose's send button in the bag lists
-    // the friends to pick, Cy with the name and level of the server's friend info; Cy picked, the
-    // rose goes to Cy.
+    // gift button, offer the gifts: a rose is sent to Cy. Cy's message, read on Cy's row, is gone
+    // once the clear-chat button's question is answered OK. The rose's send button in the bag
+    // lists the friends to pick (the list's close button leaves it), Cy with the name and level of
+    // the server's friend info; Cy picked, the rose goes to Cy.
     [Fact]
     public void PlayerFindsAFriendBySearchAddsAndGivesAGift()
     {
@@ -163,6 +164,15 @@ public class SocialJobTests
         TestGame.RunUntil(() => (cy = friends.friendList.grid.transform.Cast<Transform>().Select(t => t.gameObject)
             .FirstOrDefault(row => row.activeSelf && UserData.Get(row).obj is RelationVO vo && vo.RoleId == 20022)) != null, "Cy in the friend list");
         TestGame.Click(cy);
+        TestGame.Server.Push(new CHSChatNoti
+        {
+            chatType = RALSAVO.ChatType.ChatType_RoleChat, content = "thanks",
+            srcRoleInfo = new ChatRoleInfo { roleID = 20022, rolename = "Cy" }, dstRoleInfo = new ChatRoleInfo { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId },
+        });
+        TestGame.RunUntil(() => friends.chatTable.GetComponentsInChildren<ChatBox>().Length == 1, "Cy's message");
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(friends.gameObject, "ClearChatBtn"));
+        Economy.AnswerBox("OKBtn");
+        Assert.Empty(friends.chatTable.GetComponentsInChildren<ChatBox>());
         TestGame.Click(GameUtils.FindGameObjectInChildrenByName(friends.gameObject, "AddIntimacy"));
         SelectItemsPanel gifts = Opened<SelectItemsPanel>(UIPath.SelectItemsPanel);
         Transform rose = gifts.m_DonateList.transform.Find("0");
@@ -181,6 +191,9 @@ public class SocialJobTests
         Economy.Click(bag, "bag/goods/bg/toptype/type/" + ((int)BagGroupType.Item + 1));
         TestGame.Click(bag.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900104).root);
         Economy.Click(Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_2");
+        TestGame.Click(Opened<SelectFriendPanel>(UIPath.SelectFriendPanel).transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.SelectFriendPanel);
+        Economy.Click(TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_2_2");
         SelectFriendPanel pick = Opened<SelectFriendPanel>(UIPath.SelectFriendPanel);
         Transform row = pick.friendList.GetComponentsInChildren<UILabel>().First(l => l.name == "name" && l.text == "Cy").transform.parent;
         Assert.Equal("LV.5", row.Find("level").GetComponent<UILabel>().text);
@@ -197,7 +210,7 @@ public class SocialJobTests
     // A new mail with an attachment reaches the inbox (the server's push and data); the world
     // map's mail button opens the mail panel with its row, unread; the row opens the mail (read
     // now), its collect button collects the attachment: the reward view shows it and the row's
-    // attachment is gone.
+    // attachment is gone; the open mail's close button hides it.
     [Fact]
     public void PlayerOpensAMailAndCollectsItFromItsRow()
     {
@@ -231,8 +244,36 @@ public class SocialJobTests
         TestGame.RunUntil(() => !row.Find("ItemBg").gameObject.activeSelf, "the attachment collected");
         Assert.Equal(0, RedpointProxy.instance.GetPointNum(2));
         TestGame.Click(reward.transform.Find("root/bg/Sprite").gameObject);
+        Assert.True(mails.mailContentPanel.activeSelf);
+        TestGame.Click(mails.mailContentPanel.transform.Find("CloseBtn").gameObject);
+        Assert.False(mails.mailContentPanel.activeSelf);
         TestGame.Click(mails.transform.Find("CloseBtn").gameObject);
         Closed(UIPath.MailPanel);
+    }
+
+    // Fay asks to be a friend (the server's push): the friends panel's requests button lists Fay's
+    // row, whose accept answers Fay; no request is left.
+    [Fact]
+    public void PlayerAcceptsAFriendRequestFromItsRow()
+    {
+        TestGame.LogIn();
+        RLSAnswerAddFriendReq answer = null;
+        TestGame.Server.AddToAnswers<RLSAnswerAddFriendReq, RLSAnswerAddFriendResp>((req, resp) => answer = req);
+        TestGame.Server.Push(new RLSAddFriendNoti { adderID = 20361, adderName = "Fay" });
+        TestGame.RunUntil(() => FriendManager.instance.AddFriendRecords.Length == 1, "Fay's request");
+        TapBuilding(WorldMapView.BuildingType.Friend);
+        FriendPanel friends = Opened<FriendPanel>(UIPath.FriendPanel);
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(friends.gameObject, "PersonalSpace"));
+        AddFriendRecordPanel requests = Opened<AddFriendRecordPanel>(UIPath.AddFriendRecordPanel);
+        Transform row = requests.wrap.transform.Find("0");
+        Assert.Equal("Fay", row.Find("RoleName").GetComponent<UILabel>().text);
+        TestGame.Click(row.Find("AcceptBtn").gameObject);
+        TestGame.RunUntil(() => answer != null && requests.stackView.transform.Find("Empty").gameObject.activeSelf, "Fay answered");
+        Assert.Equal((20361, AnswerResultType.ART_ACCEPT), (answer.adderID, answer.answerAddFriend));
+        TestGame.Click(requests.transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.AddFriendRecordPanel);
+        TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
+        Closed(UIPath.FriendPanel);
     }
 
     // The server's one guild, Stars, with two members (Cy and the player, once in it).

@@ -1,4 +1,4 @@
-// Stand-in for NGUI 3.x: UIScrollBar, a progress bar that shows and sets a scroll position (state and events as UIProgressBar).
-public class UIScrollBar : UIProgressBar
+// Stand-in for NGUI 3.x: UIScrollBar, a slider that shows and sets a scroll position (state, events and drag as UISlider).
+public class UIScrollBar : UISlider
 {
 }
