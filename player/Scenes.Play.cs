@@ -63,8 +63,9 @@ public static partial class Scenes
             Add<UIPlayTween>(panel.PrefectUI);
         });
 
-        // The arrow panel: the keys' bar, the running ball with its run and run-to-the-end tweens,
-        // the judgement, the key template (a widget with its background sprite) and the effect
+        // The arrow panel: the keys' bar, the running ball with its run and run-to-the-end tweens
+        // (the guide's: a normal run of 2.4 s and the slowed run of 7.2 s to the end; each one's end
+        // runs its handler), the judgement, the key template (a widget with its background sprite) and the effect
         // templates of its pools.
         LayOut<AuNewBelroraPanel>(go =>
         {
@@ -76,8 +77,17 @@ public static partial class Scenes
             Add<UIPlayTween>(panel.runningContainer);
             Add<UIPlayTween>(panel.levelValue.gameObject);
             Add<InteractController>(panel.main_ui);
-            panel.runningBall.AddComponent<UIPlayTween>().tweenGroup = 0;
-            panel.runningBall.AddComponent<UIPlayTween>().tweenGroup = 1;
+            string[] runEnds = { "OnRunningBallFinished", "OnRunningBallToEndFinished" };
+            for (int group = 0; group < 2; group++)
+            {
+                UIPlayTween run = panel.runningBall.AddComponent<UIPlayTween>();
+                run.tweenGroup = group;
+                run.onFinished.Add(new EventDelegate(panel, runEnds[group]));
+                TweenPosition move = panel.runningBall.AddComponent<TweenPosition>();
+                move.tweenGroup = group;
+                move.duration = group == 0 ? 2.4f : 7.2f;
+                move.enabled = false;
+            }
             Add<TweenAlpha>(panel.keyArea);
             Add<TweenAlpha>(panel.hitLeft);
             Add<MissEffect>(panel.keyContainer);

@@ -429,4 +429,20 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal("Note Steps", settlement.SongNameLabel.text);
         Leave(settlement);
     }
+
+    // The arrow guide's step 7 (its Lua script's calls): the keys and the beat left alone, the
+    // running ball's slowed run reaches the end and the step's round is reported missed.
+    [Fact]
+    public void ArrowGuidesRoundLeftAloneIsMissedAtTheBallsEnd()
+    {
+        TestGame.LogIn();
+        LuaOutputInterface.ShowAUGuidePanel();
+        TestGame.RunUntil(() => TestGame.Panel<AuNewBelroraPanel>(AuNewBelroraPanel.ms_PanelName) != null && TestGame.Panel<AUGuidePanel>(UIPath.AUGuidePanel) != null, "the guide's panels");
+        PlayerLoop.RunFrame();
+        (int step, int hit)? done = null;
+        LuaOutputInterface.AUGuideLoadKey(7, true, true, null, (step, hit) => done = (step, hit));
+        TestGame.RunUntil(() => done != null, "the step's round");
+        Assert.Equal((7, 0), done);
+        LuaOutputInterface.AUGuideOver();
+    }
 }
