@@ -189,7 +189,21 @@ public static partial class Scenes
             OnClick(go, "InfoPanel/root/BaseRoleInfoPanel/logoutText", go.GetComponentInChildren<BaseRoleInfoPanel>(), "Logout");
             OnClick(go, "CloseBtn", panel, "Close");
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
-            Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            // The lover page's keepsake button opens the keepsake page: its badge row (icon, frame,
+            // name, the previewed mark; its preview, wear and take-off buttons bound to the row's
+            // handlers), told of the couple's chosen effect as the server pushes it.
+            OnClick(go, "InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/lover/btn/LoveTokenBtn", go.GetComponentInChildren<RoleLoverInfoPanel>(), "showLoveToken");
+            LoveTokenPanel token = Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            GameObject badge = Child(token.badgeGrid.gameObject, "badge");
+            BadgeItem item = badge.AddComponent<BadgeItem>();
+            badge.AddComponent<NetWorkComp>();
+            Add<UISprite>(badge, "icon", "bg");
+            Add<UILabel>(badge, "adornText", "nameLabel");
+            OnClick(badge, "showBtn", item, "onClickShowHandler");
+            OnClick(badge, "adornBtn", item, "onClickAdornHandler");
+            OnClick(badge, "takeOffBtn", item, "takeOffHandler");
+            token.badgeGrid.cellPrefab = badge;
+            badge.SetActive(false);
             Child(go, "InfoPanel/root/Menu/List/Lover");
         });
         // Another player's profile: the same parts but the skills and keepsakes; a close button.

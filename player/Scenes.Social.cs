@@ -290,8 +290,29 @@ public static partial class Scenes
             Add<UILabel>(go, "root/ownCount", "root/buyCount", "root/buyBtn/LabelCount");
             Add<UISprite>(go, "root/border");
             Add<UITexture>(go, "root/border/Texture");
+            Add<UIButton>(go, "root/buyBtn");
             Child(go, "root/useBtn");
             Child(go, "root/Close");
+        });
+        // The guild's donate panel: the task bar's value, the donation table's rows (name, icon,
+        // count held, the count picked on its box, add and delete).
+        LayOut<DonatePanel>(go =>
+        {
+            DonatePanel panel = go.GetComponent<DonatePanel>();
+            Add<UILabel>(panel.bar2.gameObject, "value");
+            foreach (GameObject row in Rows(panel.m_DonateList.gameObject, 4, 0, 100))
+            {
+                Add<UILabel>(row, "name", "count", "inputbk/count");
+                Add<UITexture>(row, "icon");
+                Add<UIButton>(row, "add", "delete", "inputbk");
+            }
+        });
+        // The guild's emblem picker: the medals' row (its icon), the OK button bound to ConfirmClick.
+        LayOut<SelectGuildEmblemPanel>(go =>
+        {
+            SelectGuildEmblemPanel panel = go.GetComponent<SelectGuildEmblemPanel>();
+            Add<UITexture>(ListRow(panel.normalList), "Icon");
+            OnClick(go, "OkBtn", panel, "ConfirmClick");
         });
         // The guild task panel: the three tasks' entries (button, background, icon, name, state,
         // taken mark), the complete button (its VIP label, its price), refresh, give up and go to,

@@ -50,6 +50,22 @@ public class GuildProxy : Singleton<GuildProxy>
         MemberMenu.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.MemberMenu);
         MemberMenu.Action_Interactive += Interact;
         GuildFacilityPage.Action_btnTask += () => SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Singleton<GuildTaskPanelProxy>.instance.GetTaskInfo(true));
+
+        // The facility page's data and buttons: donate, the guild stone's buy box, the guild
+        // money's rules, the facility's level, the guild store; the donate panel's rows, counts,
+        // number board, donation and exit; the manage page's emblem edit (the guild's medals).
+        GuildPanel.Action_Tab += tab => { if (tab == GuildTab.Facility) ShowFacility(); };
+        GuildFacilityPage.Action_Donate += (remain, taskSubType, taskType, desc) => PendingShowDonatePanel(remain, taskSubType, taskType, desc);
+        GuildFacilityPage.Action_Buystone += ShowBuyStone;
+        GuildFacilityPage.Action_moneyDetail += () => Singleton<SystemProxy>.instance.ShowCommonRule("guildmoney_desc");
+        GuildFacilityPage.Action_btn1 += ShowFacilitiesUp;
+        GuildFacilityPage.Action_btnStore += () => Singleton<StoreLobbyProxy>.instance.SelectStore(StoreType.Guild);
+        DonatePanel.Action_ShowDonateItem += ShowDonateItem;
+        DonatePanel.Action_NumberChanged += (index, count) => SetDonateCount(index, DonateCount(index) + count);
+        DonatePanel.Action_BegingInput += BeginInputDonate;
+        DonatePanel.Action_Conform += Donate;
+        DonatePanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.DonatePanel);
+        GuildManagePage.Action_Edit += PendingShowGuildEmblemPanel;
     }
 
     GuildPanel Panel
@@ -377,17 +393,212 @@ public class GuildProxy : Singleton<GuildProxy>
 
     public void PendingShowDonatePanel()
     {
-        taskNum = -1;
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.DonatePanel);
+        PendingShowDonatePanel(-1, 0, 0, string.Empty);
     }
 
     /// <summary>
-    /// Opened from a guild task: remain is what the task still needs.
+    /// Opened from a guild task: remain is what the task still needs, desc the task's text (the
+    /// facility page's donate button passes -1: no task).
     /// </summary>
     public void PendingShowDonatePanel(long remain, long taskSubType, long taskType, string desc)
     {
         taskNum = (int)remain;
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.DonatePanel);
+        m_DonateDesc = desc;
+        m_Donates = new List<GuildDonateReader.TInfo>(Singleton<GuildDonateReader>.instance.datas.Values);
+        m_DonateCounts = new int[m_Donates.Count];
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.DonatePanel, go => RefreshDonates(go.GetComponent<DonatePanel>()));
+    }
+
+    /// <summary>
+    /// The donate panel's rows are the donation table's items, each with the count the player
+    /// holds and the count picked; the bar shows what was given today of the guild level's limit.
+    /// </summary>
+    List<GuildDonateReader.TInfo> m_Donates = new List<GuildDonateReader.TInfo>();
+    int[] m_DonateCounts = new int[0];
+    string m_DonateDesc = string.Empty;
+
+    DonatePanel Donates
+    {
+        get { return SingletonBehaviour<UIManager>.instance.GetPanelComp<DonatePanel>(UIPath.DonatePanel, false); }
+    }
+
+    void RefreshDonates(DonatePanel panel)
+    {
+        panel.RefreshDonates(m_Donates.Count, taskNum, m_DonateDesc);
+        panel.SetBar(m_MemberInfo != null ? (int)m_MemberInfo.todayWealth : 0, GetTodayMaxDayLimit());
+    }
+
+    int DonateCount(int index)
+    {
+        return index >= 0 && index < m_DonateCounts.Length ? m_DonateCounts[index] : 0;
+    }
+
+    void ShowDonateItem(int index, int preIndex)
+    {
+        DonatePanel panel = Donates;
+        if (panel == null || index < 0 || index >= m_Donates.Count)
+        {
+            return;
+        }
+        int itemId = (int)m_Donates[index].key.id;
+        ItemData item = Singleton<ItemReader>.instance.GetItem((uint)itemId);
+        panel.SetDonateItem(index, item != null ? item.Name : string.Empty, item != null ? StoreProxy.GetItemIconPath(item) : string.Empty,
+            Singleton<ItemProxy>.instance.GetItemCountByItemID(itemId).ToString(), m_DonateCounts[index].ToString());
+    }
+
+    /// <summary>
+    /// A row's count picked (none below 0); the panel shows the wealth the picked items give.
+    /// </summary>
+    void SetDonateCount(int index, int count)
+    {
+        DonatePanel panel = Donates;
+        if (panel == null || index < 0 || index >= m_Donates.Count)
+        {
+            return;
+        }
+        m_DonateCounts[index] = Mathf.Max(0, count);
+        ShowDonateItem(index, index);
+        panel.SetCur(DonateValue());
+    }
+
+    int DonateValue()
+    {
+        int value = 0;
+        for (int i = 0; i < m_Donates.Count; i++)
+        {
+            value += m_DonateCounts[i] * m_Donates[i].value;
+        }
+        return value;
+    }
+
+    void BeginInputDonate(int index, Vector3 pos)
+    {
+        Singleton<NumberBoardProxy>.instance.BeginNumber(3, string.Empty, pos, new Vector3(30f, 30f, 0f), (string count) =>
+        {
+            int value;
+            int.TryParse(count, out value);
+            SetDonateCount(index, value);
+        });
+    }
+
+    /// <summary>
+    /// The picked items are donated; for a guild task (task) the wealth they give is then counted
+    /// to the task by force. The panel shows the day's donation from the answer, the counts back
+    /// at 0.
+    /// </summary>
+    void Donate(bool task)
+    {
+        RLSDonateReq req = new RLSDonateReq { Type = GuildDoanteType.enmGuildDonateType_commom };
+        for (int i = 0; i < m_Donates.Count; i++)
+        {
+            if (m_DonateCounts[i] > 0)
+            {
+                req.donateItemList.Add(new ItemBase { nItemID = (int)m_Donates[i].key.id, nQuantity = (uint)m_DonateCounts[i] });
+            }
+        }
+        if (req.donateItemList.Count > 0)
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Donate(req, task ? DonateValue() : 0));
+        }
+    }
+
+    IEnumerator Req_Donate(RLSDonateReq req, int taskValue)
+    {
+        WaitForResp<RLSDonateReq, RLSDonateResp> net = new WaitForResp<RLSDonateReq, RLSDonateResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error != null || net.resp.nErrorCode != 0)
+        {
+            yield break;
+        }
+        if (m_MemberInfo != null)
+        {
+            m_MemberInfo.todayWealth += (uint)net.resp.nWealth;
+        }
+        if (taskValue > 0)
+        {
+            WaitForResp<RLSUpdateGuildDonateByForceReq, RLSUpdateGuildDonateByForceResp> force = new WaitForResp<RLSUpdateGuildDonateByForceReq, RLSUpdateGuildDonateByForceResp>(
+                new RLSUpdateGuildDonateByForceReq { nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, nValue = taskValue });
+            yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(force);
+        }
+        m_DonateCounts = new int[m_Donates.Count];
+        DonatePanel panel = Donates;
+        if (panel != null)
+        {
+            RefreshDonates(panel);
+            panel.SetCur(0);
+        }
+    }
+
+    /// <summary>
+    /// The guild's wealth of what its level needs, and the guild stones the player holds.
+    /// </summary>
+    void ShowFacility()
+    {
+        GuildPanel panel = Panel;
+        if (panel != null && myGuildInfo != null)
+        {
+            panel.facilitypage.SetBar(myGuildInfo.totalWealth, LevelWealth());
+            panel.facilitypage.SetGuildXinNUm((uint)Singleton<ItemProxy>.instance.GetItemCountByItemID(GuildStoneId));
+        }
+    }
+
+    int LevelWealth()
+    {
+        GuildLevelVo level = myGuildInfo == null ? null : Singleton<GuildlevelTable>.instance.GetItem((uint)myGuildInfo.guildLevel);
+        return level == null ? 0 : (int)level.Wealth;
+    }
+
+    void ShowFacilitiesUp()
+    {
+        if (myGuildInfo == null)
+        {
+            return;
+        }
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildFacilitiesUp, go =>
+        {
+            GuildFacilitiesUp up = go.GetComponent<GuildFacilitiesUp>();
+            up.SetInfo("Lv." + myGuildInfo.guildLevel);
+            up.SetBar(myGuildInfo.totalWealth, LevelWealth());
+        });
+    }
+
+    /// <summary>
+    /// The guild stone (its buys counted by the role's nTodayStoneCnt), bought on the daily
+    /// item's buy box.
+    /// </summary>
+    const int GuildStoneId = 1351;
+
+    void ShowBuyStone()
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildBuyPanel, go =>
+        {
+            ItemData stone = Singleton<ItemReader>.instance.GetItem((uint)GuildStoneId);
+            go.GetComponent<GuildBuyPanel>().SetInfo(GuildStoneId, stone != null ? stone.Name : string.Empty, stone != null ? stone.Desc : string.Empty,
+                SingletonMonoBehaviour<RoleManager>.instance.RoleVipLevel, VIPConfigType.VIP_CONFIG_TYPE_FAMILY_HAS);
+        });
+    }
+
+    /// <summary>
+    /// The guild's medals are asked for, then its emblem picker shows them (SetPhoto sets the one
+    /// chosen).
+    /// </summary>
+    public void PendingShowGuildEmblemPanel()
+    {
+        if (myGuildInfo != null)
+        {
+            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildMedalList());
+        }
+    }
+
+    IEnumerator Req_GetGuildMedalList()
+    {
+        WaitForResp<RLSGetGuildMedalListReq, RLSGetGuildMedalListResp> net = new WaitForResp<RLSGetGuildMedalListReq, RLSGetGuildMedalListResp>(new RLSGetGuildMedalListReq { nGuildID = (int)myGuildInfo.guildID });
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0 && myGuildInfo != null)
+        {
+            GuildMedalList = net.resp.arrGuildMedal;
+            SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.SelectGuildEmblemPanel);
+        }
     }
 
     /// <summary>
@@ -404,7 +615,7 @@ public class GuildProxy : Singleton<GuildProxy>
 
     /// <summary>
     /// Sets the guild's emblem; nothing is sent with no medal chosen. The guild info takes the
-    /// medal id from the answer.
+    /// medal id from the answer, and the guild panel shows it.
     /// </summary>
     public void SetPhoto(GuildMedal medal)
     {
@@ -421,6 +632,10 @@ public class GuildProxy : Singleton<GuildProxy>
         if (net.error == null && net.resp.nErrorCode == 0 && myGuildInfo != null)
         {
             myGuildInfo.guildMedal = net.resp.nNewMedalID;
+            if (Panel != null)
+            {
+                Panel.SetGuildMedal(myGuildInfo.guildMedal);
+            }
         }
     }
 

@@ -11,10 +11,12 @@
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
 // answer gives each theme task the music table's first song; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
-// from the request). A message the server makes up inside an answer (one no source gives) is
+// from the request), choosing the keepsake's effect by the effect's push (RLSChooseKeepsakeSENoti).
+// A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
-// asked to create or join one is in none; a role has no lover). A test may add to a reply type's answers what the
+// asked to create or join one is in none; one it created is at level 1 with its creator its chief,
+// its medals emblems 1-3; a role has no lover). A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
 // player, at the next room index, with the ring play type when the request names none (the first
@@ -238,6 +240,19 @@ public class GameServer
             guild.guildInfo = null;
             guild.memberInfo = null;
         }
+        // A guild the role created (its last guild request) is at its first level with its creator
+        // as its chief; a guild's medals are its three first emblems, and the one set is the
+        // guild's new medal.
+        if (guild != null && guild.guildInfo != null && earlier.Find(r => r is RLSCreateGuildReq || r is RLSJoinGuildReq) is RLSCreateGuildReq)
+        {
+            guild.guildInfo.guildLevel = 1;
+            guild.memberInfo.postIndex = (uint)GuildPostType.ChiefDirector;
+        }
+        RLSGetGuildMedalListResp medals = resp as RLSGetGuildMedalListResp;
+        for (int id = 1; medals != null && id <= 3; id++)
+            medals.arrGuildMedal.Add(new GuildMedal { nGuildID = ((RLSGetGuildMedalListReq)req).nGuildID, nMedalID = id });
+        if (resp is RLSSetGuildMedalResp)
+            ((RLSSetGuildMedalResp)resp).nNewMedalID = ((RLSSetGuildMedalReq)req).nMedalID;
         // A role has no lover (the server makes none up; a test adds one to the answers).
         RLSGetLoverInfoResp lover = resp as RLSGetLoverInfoResp;
         if (lover != null)
@@ -346,12 +361,13 @@ public class GameServer
             add(req, resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
-        // Leaving a room: the leaver is then told it has left.
-        if (req is COSExitRoomReq)
+        // Leaving a room: the leaver is then told it has left; choosing the keepsake's effect: the
+        // chooser is told the couple's effect.
+        IExtensible told = req is COSExitRoomReq ? new COSExitRoomNoti() : req is RLSChooseKeepsakeSEReq ? new RLSChooseKeepsakeSENoti() : null;
+        if (told != null)
         {
-            COSExitRoomNoti left = new COSExitRoomNoti();
-            Fill(left, sources, madeUp, 0);
-            Send(stream, respIds[typeof(COSExitRoomNoti)], -1, head.roleID, left);
+            Fill(told, sources, madeUp, 0);
+            Send(stream, respIds[told.GetType()], -1, head.roleID, told);
         }
         int room;
         lock (roomOf)

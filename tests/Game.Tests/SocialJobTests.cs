@@ -312,20 +312,25 @@ public class SocialJobTests
         LeaveTheGuild(guild);
     }
 
-    // Create on the join-guild panel, a name and a motto, OK: the create panels close, the guild
-    // panel opens and the player's guild is the one created; then the player leaves it.
-    [Fact]
-    public void PlayerCreatesAGuildAndIsInIt()
+    // Created from the guild building's join panel, a name and a motto, OK: its panel.
+    public static GuildPanel CreateAGuild()
     {
-        TestGame.LogIn();
         TapBuilding(WorldMapView.BuildingType.Guild);
         TestGame.Click(Opened<JoinGuildPanel>(UIPath.JoinGuildPanel).m_Create);
         CreateGuildPanel create = Opened<CreateGuildPanel>(UIPath.CreateGuildPanel);
         create.m_NameInput.value = "Dancers";
         create.m_Declaration.value = "We dance";
         TestGame.Click(create.m_OK);
+        return Opened<GuildPanel>(UIPath.GuildPanel);
+    }
 
-        GuildPanel guild = Opened<GuildPanel>(UIPath.GuildPanel);
+    // Create on the join-guild panel, a name and a motto, OK: the create panels close, the guild
+    // panel opens and the player's guild is the one created; then the player leaves it.
+    [Fact]
+    public void PlayerCreatesAGuildAndIsInIt()
+    {
+        TestGame.LogIn();
+        GuildPanel guild = CreateAGuild();
         Assert.Null(TestGame.Panel<CreateGuildPanel>(UIPath.CreateGuildPanel));
         Assert.Null(TestGame.Panel<JoinGuildPanel>(UIPath.JoinGuildPanel));
         TestGame.RunUntil(() => guild.infoPage.m_NameX.text == "Dancers", "the guild's info");
