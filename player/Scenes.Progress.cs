@@ -191,7 +191,8 @@ public static partial class Scenes
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
             // The lover page's keepsake button opens the keepsake page: its badge row (icon, frame,
             // name, the previewed mark; its preview, wear and take-off buttons bound to the row's
-            // handlers), told of the couple's chosen effect as the server pushes it.
+            // handlers, take-off hidden until a badge is worn), told of the couple's chosen effect
+            // as the server pushes it.
             OnClick(go, "InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/lover/btn/LoveTokenBtn", go.GetComponentInChildren<RoleLoverInfoPanel>(), "showLoveToken");
             LoveTokenPanel token = Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
             GameObject badge = Child(token.badgeGrid.gameObject, "badge");
@@ -201,7 +202,7 @@ public static partial class Scenes
             Add<UILabel>(badge, "adornText", "nameLabel");
             OnClick(badge, "showBtn", item, "onClickShowHandler");
             OnClick(badge, "adornBtn", item, "onClickAdornHandler");
-            OnClick(badge, "takeOffBtn", item, "takeOffHandler");
+            OnClick(badge, "takeOffBtn", item, "takeOffHandler").gameObject.SetActive(false);
             token.badgeGrid.cellPrefab = badge;
             badge.SetActive(false);
             Child(go, "InfoPanel/root/Menu/List/Lover");
