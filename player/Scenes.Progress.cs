@@ -199,7 +199,20 @@ public static partial class Scenes
             OnClick(info.gameObject, "Menu/MoreBtn", info, "NoOpen");
             OnClick(go, "CloseBtn", panel, "Close");
             SkillListPart(go, "InfoPanel/root/RoleSkillListPanel");
-            Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            // The keepsake page: its badge row (icon, frame, name, the previewed mark; its preview,
+            // wear and take-off buttons bound to the row's handlers, take-off hidden until a badge is
+            // worn), told of the couple's chosen effect as the server pushes it.
+            LoveTokenPanel token = Part<LoveTokenPanel>(go, "InfoPanel/root/loveToken/LoveTokenPanel");
+            GameObject badge = Child(token.badgeGrid.gameObject, "badge");
+            BadgeItem item = badge.AddComponent<BadgeItem>();
+            badge.AddComponent<NetWorkComp>();
+            Add<UISprite>(badge, "icon", "bg");
+            Add<UILabel>(badge, "adornText", "nameLabel");
+            OnClick(badge, "showBtn", item, "onClickShowHandler");
+            OnClick(badge, "adornBtn", item, "onClickAdornHandler");
+            OnClick(badge, "takeOffBtn", item, "takeOffHandler").gameObject.SetActive(false);
+            token.badgeGrid.cellPrefab = badge;
+            badge.SetActive(false);
             // The keepsakes' back button returns to the lover page.
             OnClick(go, "InfoPanel/root/loveToken/BackBtn", panel, "backLoverHandler");
             Child(go, "InfoPanel/root/Menu/List/Lover");
