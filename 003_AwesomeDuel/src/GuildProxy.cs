@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using RALSAVO;
@@ -36,6 +37,46 @@ public class GuildProxy : Singleton<GuildProxy>
     /// </summary>
     public GuildProxy()
     {
+        // The pages' management: the info page's sort, declaration, brief and trainees (the
+        // applications), the member page's tabs and its description, the manage page's tabs,
+        // emblem, name and declaration, the posts' rows, powers and names, the applications and the
+        // join setting, the events; the panels these open.
+        GuildInfoPage.Action_SortTitle += SortInfoMembers;
+        GuildInfoPage.Action_EditDecl += () => { if (IsHavePower(GuildPowerType.GP_EDITNOTICE, true)) EditDeclaration(); };
+        GuildInfoPage.Action_GuildBrief += () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildBriefPanel, (GameObject go) =>
+            go.GetComponent<GuildBriefPanel>().SetInfo(myGuildInfo.guildName, myGuildInfo.creatorID, myGuildInfo.creatorID.ToString(), myGuildInfo.lastGuildName));
+        GuildInfoPage.Action_TraineeDetail += () => { Panel.SetRightToggle(GuildTab.Member); Panel.memberPage.SetMemberToggle(MemberPage.Apply); };
+        GuildMemberPage.Action_MemberTab += ShowMemberTab;
+        GuildMemberList.Action_PanelDesc += () => Singleton<SystemProxy>.instance.ShowCommonRule("guild_desc");
+        GuildManagePage.Action_ManageTab += tab => { if (tab == ManagePage.PostSetting) GetPosts(null); };
+        GuildManagePage.Action_Edit += () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.SelectGuildEmblemPanel);
+        GuildManagePage.Action_EditName += () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.EditGuildName, (GameObject go) => go.GetComponent<EditGuildName>().SetDeclText(myGuildInfo.guildName));
+        GuildManagePage.Action_EditContent += EditDeclaration;
+        EditGuildName.Action_Conform += SetGuildName;
+        GuildDeclarationPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
+        GuildDeclarationPanel.Action_Conform += SetDeclaration;
+        GuildDeclarationPanel.Action_InputDeclarationChanged += count => SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildDeclarationPanel>(UIPath.GuildDeclarationPanel).SetDeclTag(count + "/50");
+        GuildBriefPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildBriefPanel);
+        GuildPostList.Action_ShowPostItem += ShowPost;
+        GuildPostList.Action_SelectPost += SelectPost;
+        GuildPostList.Action_ShowPowerItem += ShowPower;
+        GuildPostList.Action_SelectPower += SetPower;
+        GuildPostList.Action_ChangeName += index => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.Customjob, (GameObject go) =>
+        {
+            go.GetComponent<Customjob>().Init(index);
+            go.GetComponent<Customjob>().SetDeclText(m_Posts[index].postName);
+        });
+        Customjob.Action_Conform += SetPostName;
+        GuildApplyList.Action_Refresh += GetApplies;
+        GuildApplyList.Action_RejectAll += () => HandleApplies(Answer.Reject, m_Applies.FindAll(a => !m_ApplyStates.ContainsKey(a.stRolePublicInfo.nRoleID)));
+        GuildApplyList.Action_GuildSet += () => SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildSet, (GameObject go) => go.GetComponent<GuildSet>().Init(m_JoinType > 0, m_JoinType));
+        GuildApplyList.Action_ShowApplyItem += ShowApply;
+        GuildApplyList.Action_SelectApply += (index, pos) => SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(m_Applies[index].stRolePublicInfo.nRoleID, SourceChannel.enmSourceChannel_None);
+        GuildApplyList.Action_PassApply += index => HandleApplies(Answer.enmAnswer_Agree, m_Applies.GetRange(index, 1));
+        GuildSet.Action_Exit += level => Send<RLSSetGuildJoinTypeReq, RLSSetGuildJoinTypeResp>(new RLSSetGuildJoinTypeReq { nJoinType = level }, resp => m_JoinType = resp.nNewJoinType);
+        GuildEventList.Action_ShowEventItem += ShowEvent;
+        GuildEventList.Action_EventBottom += reached => { if (reached && m_Events.Count > 0 && m_Events.Count % ms_EventPage == 0) GetEvents(m_Events.Count); };
+        GuildEventList.Action_EventTop += reached => { if (reached && m_Events.Count > 0) GetEvents(0); };
         GuildPanel.Action_Tab += ShowTab;
         GuildPanel.Action_Exit += () => SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildPanel);
         GuildInfoPage.Action_ShowMemberItem += ShowInfoMember;
@@ -192,6 +233,11 @@ public class GuildProxy : Singleton<GuildProxy>
             interactives[MemberInteractiveType.AddFriend] = Singleton<StringTableReader>.instance.GetItem("AddFriend");
         }
         interactives[MemberInteractiveType.ViewInfo] = Singleton<StringTableReader>.instance.GetItem("ViewInfo");
+        if (IsHavePower(GuildPowerType.GuildPowerType_ChangeGuildMemberDuty, false))
+        {
+            interactives[MemberInteractiveType.Promotion] = Singleton<StringTableReader>.instance.GetItem("Promotion");
+            interactives[MemberInteractiveType.Demotion] = Singleton<StringTableReader>.instance.GetItem("Demotion");
+        }
         SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.MemberMenu, (GameObject go) =>
         {
             go.GetComponent<MemberMenu>().AdjustTargetPosition(interactives, pos, Vector3.zero, m_SelectedMember);
@@ -217,7 +263,311 @@ public class GuildProxy : Singleton<GuildProxy>
             case MemberInteractiveType.ViewInfo:
                 SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(roleId, SourceChannel.enmSourceChannel_None);
                 break;
+            case MemberInteractiveType.Promotion:
+                SetMemberPost(m_SelectedMember, -1);
+                break;
+            case MemberInteractiveType.Demotion:
+                SetMemberPost(m_SelectedMember, 1);
+                break;
         }
+    }
+
+    // The guild's posts (the manage page's rows, the post selected there), the applications
+    // (applicant, time, and once answered the answer's text), the events as far as listed, and the
+    // join setting as last set (the least level to join; -1: none).
+    List<PostInfo> m_Posts = new List<PostInfo>();
+    int m_SelectedPost = -1;
+    List<RoleGeneralInfo> m_Applies = new List<RoleGeneralInfo>();
+    List<uint> m_ApplyTimes = new List<uint>();
+    Dictionary<long, string> m_ApplyStates = new Dictionary<long, string>();
+    List<GuildEvent> m_Events = new List<GuildEvent>();
+    int m_JoinType = -1;
+    const int ms_EventPage = 10;
+
+    /// <summary>
+    /// Sends req; once answered with success, answered gets the answer.
+    /// </summary>
+    void Send<TReq, TResp>(TReq req, Action<TResp> answered) where TReq : ProtoBuf.IReq where TResp : ProtoBuf.IResp
+    {
+        SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_Send(req, answered));
+    }
+
+    IEnumerator Req_Send<TReq, TResp>(TReq req, Action<TResp> answered) where TReq : ProtoBuf.IReq where TResp : ProtoBuf.IResp
+    {
+        WaitForResp<TReq, TResp> net = new WaitForResp<TReq, TResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
+        if (net.error == null && net.resp.nErrorCode == 0)
+        {
+            answered(net.resp);
+        }
+    }
+
+    /// <summary>
+    /// The info page's titles sort its members as the member list's do.
+    /// </summary>
+    void SortInfoMembers(MemberSortType type, int index)
+    {
+        SortMembers(type);
+        Panel.infoPage.SetSortTagSnap(type, index, m_SortAscending);
+        Panel.infoPage.RefreshMembers(m_Members.Count);
+    }
+
+    /// <summary>
+    /// The member page's applications tab asks for the applications, its events tab for the
+    /// latest events (the list tab's members come with the member tab).
+    /// </summary>
+    void ShowMemberTab(MemberPage page)
+    {
+        if (page == MemberPage.Apply)
+        {
+            GetApplies();
+        }
+        else if (page == MemberPage.Event)
+        {
+            GetEvents(0);
+        }
+    }
+
+    void EditDeclaration()
+    {
+        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.GuildDeclarationPanel, (GameObject go) => go.GetComponent<GuildDeclarationPanel>().SetDeclText(myGuildInfo.declaration));
+    }
+
+    /// <summary>
+    /// The new declaration, once the server has it, closes its panel and shows on the info and
+    /// manage pages.
+    /// </summary>
+    void SetDeclaration(string declaration)
+    {
+        Send<RLSSetDeclarationReq, RLSSetDeclarationResp>(new RLSSetDeclarationReq { declaration = declaration }, resp =>
+        {
+            myGuildInfo.declaration = declaration;
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.GuildDeclarationPanel);
+            if (Panel != null)
+            {
+                Panel.infoPage.m_Decl.text = declaration;
+                Panel.managepage.UpdateInfo();
+            }
+        });
+    }
+
+    /// <summary>
+    /// The guild's new name, as the server answers it; the former one is its last name.
+    /// </summary>
+    void SetGuildName(string name)
+    {
+        Send<RLSSetGuildNameReq, RLSSetGuildNameResp>(new RLSSetGuildNameReq { szGuildName = name }, resp =>
+        {
+            myGuildInfo.lastGuildName = myGuildInfo.guildName;
+            myGuildInfo.guildName = resp.szGuildName;
+            if (Panel != null)
+            {
+                Panel.infoPage.m_NameX.text = resp.szGuildName;
+                Panel.managepage.UpdateInfo();
+            }
+        });
+    }
+
+    /// <summary>
+    /// The guild's posts: the manage page lists them, shows the player's own and selects it;
+    /// then shown goes on (a member's post set from the member menu).
+    /// </summary>
+    void GetPosts(Action shown)
+    {
+        Send<RLSGetPostListReq, RLSGetPostListResp>(new RLSGetPostListReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, guildID = myGuildInfo.guildID }, resp =>
+        {
+            m_Posts = resp.postInfoList;
+            GuildPanel panel = Panel;
+            if (panel != null)
+            {
+                PostInfo mine = m_Posts.Find(p => m_MemberInfo != null && p.postIndex == m_MemberInfo.postIndex);
+                panel.postList.SetMyPro(mine != null ? mine.postName : string.Empty);
+                panel.postList.ResetPosts(m_Posts.Count, true);
+                SetClickedPostItem();
+            }
+            if (shown != null)
+            {
+                shown();
+            }
+        });
+    }
+
+    void ShowPost(int index, int preIndex)
+    {
+        PostInfo post = m_Posts[index];
+        Panel.postList.SetPostItem(index, post.postLevel.ToString(), post.postNum + "/" + post.postContain, post.postName, index == m_SelectedPost);
+    }
+
+    /// <summary>
+    /// A post selected shows its powers and asks for its members, whose count its row shows.
+    /// </summary>
+    void SelectPost(int index)
+    {
+        m_SelectedPost = index;
+        PostInfo post = m_Posts[index];
+        Panel.postList.ResetPowers(Singleton<GuildPostPowerReader>.instance.datas.Count, true);
+        Send<RLSGetPostMemberListReq, RLSGetPostMemberListResp>(new RLSGetPostMemberListReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, guildID = myGuildInfo.guildID, postIndex = (uint)post.postIndex }, resp =>
+        {
+            post.postNum = (uint)resp.memberInfoList.Count;
+            if (Panel != null)
+            {
+                Panel.postList.ResetPosts(m_Posts.Count, false);
+            }
+        });
+    }
+
+    GuildPostPowerReader.TInfo Power(int index)
+    {
+        return new List<GuildPostPowerReader.TInfo>(Singleton<GuildPostPowerReader>.instance.datas.Values)[index];
+    }
+
+    /// <summary>
+    /// The selected post's power row: ticked when the post holds it; only one who may set posts
+    /// changes it.
+    /// </summary>
+    void ShowPower(int index, int preIndex)
+    {
+        GuildPostPowerReader.TInfo power = Power(index);
+        bool holds = m_SelectedPost >= 0 && (m_Posts[m_SelectedPost].postPower & power.key.maskId) != 0;
+        Panel.postList.SetPowerItem(index, power.title, power.desc, holds, IsHavePower(GuildPowerType.GuildPowerType_ChangeGuildMemberDuty, false));
+    }
+
+    /// <summary>
+    /// A power row's click gives the selected post the power or takes it away.
+    /// </summary>
+    void SetPower(int index)
+    {
+        PostInfo post = m_Posts[m_SelectedPost];
+        uint powers = post.postPower ^ Power(index).key.maskId;
+        Send<RLSSetPostPowerReq, RLSSetPostPowerResp>(new RLSSetPostPowerReq { postIndex = (uint)post.postIndex, postPower = (int)powers }, resp =>
+        {
+            post.postPower = powers;
+            if (Panel != null)
+            {
+                Panel.postList.ResetPowers(Singleton<GuildPostPowerReader>.instance.datas.Count, false);
+            }
+        });
+    }
+
+    void SetPostName(int index, string name)
+    {
+        PostInfo post = m_Posts[index];
+        Send<RLSSetPostNameReq, RLSSetPostNameResp>(new RLSSetPostNameReq { postIndex = (uint)post.postIndex, postName = name }, resp =>
+        {
+            post.postName = name;
+            if (Panel != null)
+            {
+                Panel.postList.ResetPosts(m_Posts.Count, false);
+                if (m_MemberInfo != null && post.postIndex == m_MemberInfo.postIndex)
+                {
+                    Panel.postList.SetMyPro(name);
+                }
+            }
+        });
+    }
+
+    /// <summary>
+    /// The member menu's promotion (step -1) and demotion (1): the member put in the post listed
+    /// before or after its own, if there is one (the chief's post is not given so); the member
+    /// lists show the member's new post.
+    /// </summary>
+    void SetMemberPost(GuildMemberInfo member, int step)
+    {
+        GetPosts(() =>
+        {
+            int index = m_Posts.FindIndex(p => p.postIndex == member.postIndex) + step;
+            if (index < 0 || index >= m_Posts.Count || m_Posts[index].postIndex == (int)GuildPostType.ChiefDirector)
+            {
+                return;
+            }
+            PostInfo post = m_Posts[index];
+            RLSSetPostMemberReq req = new RLSSetPostMemberReq { roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId, guildID = myGuildInfo.guildID, postIndex = (uint)post.postIndex };
+            req.roleList.Add(member.roleID);
+            Send<RLSSetPostMemberReq, RLSSetPostMemberResp>(req, resp =>
+            {
+                member.postIndex = (uint)post.postIndex;
+                if (Panel != null)
+                {
+                    Panel.memberList.ResetMembers(m_Members.Count, false);
+                    Panel.infoPage.RefreshMembers(m_Members.Count);
+                }
+            });
+        });
+    }
+
+    void GetApplies()
+    {
+        Send<RLSGetApplyListReq, RLSGetApplyListResp>(new RLSGetApplyListReq { guildID = myGuildInfo.guildID }, resp =>
+        {
+            m_Applies = resp.roleGenInfo;
+            m_ApplyTimes = resp.applyTime;
+            m_ApplyStates.Clear();
+            if (Panel != null)
+            {
+                Panel.applyList.SetApplysSize(m_Applies.Count);
+            }
+        });
+    }
+
+    void ShowApply(int index, int preIndex)
+    {
+        RolePublicInfo role = m_Applies[index].stRolePublicInfo;
+        string state;
+        m_ApplyStates.TryGetValue(role.nRoleID, out state);
+        string time = index < m_ApplyTimes.Count ? DateTimeUtils.TimeFormat(m_ApplyTimes[index], "yyyy-MM-dd") : string.Empty;
+        Panel.applyList.SetApplyItem(index, role.nRoleID, role.nLevel.ToString(), time, role.nRoleID.ToString(), state ?? string.Empty);
+    }
+
+    /// <summary>
+    /// The applications passed or rejected: once answered, their rows show the answer.
+    /// </summary>
+    void HandleApplies(Answer answer, List<RoleGeneralInfo> applies)
+    {
+        if (applies.Count == 0)
+        {
+            return;
+        }
+        RLSHandleJoinReq req = new RLSHandleJoinReq { roleID = applies[0].stRolePublicInfo.nRoleID, guildID = myGuildInfo.guildID, answerType = answer };
+        applies.ForEach(a => req.dealList.Add(a.stRolePublicInfo.nRoleID));
+        Send<RLSHandleJoinReq, RLSHandleJoinResp>(req, resp =>
+        {
+            string state = Singleton<StringTableReader>.instance.GetItem(answer == Answer.enmAnswer_Agree ? "guildproxy_pass" : "guildproxy_reject");
+            req.dealList.ForEach(id => m_ApplyStates[id] = state);
+            if (Panel != null)
+            {
+                Panel.applyList.SetApplysSize(m_Applies.Count, false);
+            }
+        });
+    }
+
+    /// <summary>
+    /// The events from the from-th on, a page of them (the first page anew).
+    /// </summary>
+    void GetEvents(int from)
+    {
+        Send<RLSGetGuildEventReq, RLSGetGuildEventResp>(new RLSGetGuildEventReq { fromID = (uint)from, toID = (uint)(from + ms_EventPage) }, resp =>
+        {
+            if (from == 0)
+            {
+                m_Events.Clear();
+            }
+            m_Events.AddRange(resp.guildEvent);
+            if (Panel != null)
+            {
+                Panel.eventList.SetEventsSize(m_Events.Count, from == 0);
+            }
+        });
+    }
+
+    /// <summary>
+    /// An event's row: its time and its text (the event table's for its type, with the event's
+    /// own text in it, else that text).
+    /// </summary>
+    void ShowEvent(int index, int preIndex)
+    {
+        GuildEvent e = m_Events[index];
+        GuildEventReader.TInfo info = Singleton<GuildEventReader>.instance.GetItem(new GuildEventReader.TKey((uint)e.eventType));
+        Panel.eventList.SetEventItem(index, DateTimeUtils.TimeFormat(e.time, "yyyy-MM-dd HH:mm"), info != null ? string.Format(info.desc, e.events) : e.events);
     }
 
     /// <summary>
@@ -391,14 +741,14 @@ public class GuildProxy : Singleton<GuildProxy>
     }
 
     /// <summary>
-    /// Selects the player's own post in the guild panel.
+    /// Selects the player's own post's row in the guild panel, once the posts are listed.
     /// </summary>
     public void SetClickedPostItem()
     {
         GuildPanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<GuildPanel>(UIPath.GuildPanel);
-        if (panel != null && m_MemberInfo != null)
+        if (panel != null && m_MemberInfo != null && m_Posts.Count > 0)
         {
-            panel.SetClickedPostItem((int)m_MemberInfo.postIndex);
+            panel.SetClickedPostItem(m_Posts.FindIndex(p => p.postIndex == m_MemberInfo.postIndex));
         }
     }
 

@@ -14,7 +14,9 @@
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
 // latest first), so a guild the client created is the one it is told it is in (a role that has not
-// asked to create or join one is in none; a role has no lover). A test may add to a reply type's answers what the
+// asked to create or join one is in none; a role has no lover); its creator is its chief, it has a
+// guild's posts, and the others' applications to join it are listed until answered, those agreed to
+// being its members. A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
 // player, at the next room index, with the ring play type when the request names none (the first
@@ -65,6 +67,14 @@ public class GameServer
     // its host set them (GASSetRoomParamReq), by room index.
     Dictionary<Stream, int> roomOf = new Dictionary<Stream, int>();
     Dictionary<int, Dictionary<ParamType, int>> roomParams = new Dictionary<int, Dictionary<ParamType, int>>();
+    // The guild's applications to join (each applicant's time of asking) until they are answered,
+    // and the applicants agreed to: its members besides its founder, each with its post.
+    Dictionary<long, uint> applications = new Dictionary<long, uint>();
+    Dictionary<long, uint> admitted = new Dictionary<long, uint>();
+    // The posts a guild has: post i + 1 is s_posts[i] with room for s_postRoom[i] members; the
+    // first is its chief's, with both powers.
+    static readonly string[] s_posts = { "Chief", "Vice chief", "Elite", "Member" };
+    static readonly uint[] s_postRoom = { 1, 2, 5, 50 };
     long nextRoleId = 10001;
     int lastRoomIndex;
 
@@ -276,12 +286,16 @@ public class GameServer
         if (states != null)
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
         // The roles asked for: each one as the server knows it (one it does not know by its id alone),
-        // with a power each (none kept: 0); the arena's opponents: the other roles it knows, ranked
-        // in the order they were made, each one challengeable.
+        // with a power each (none kept: 0), and their public info when it knows each one; the
+        // arena's opponents: the other roles it knows, ranked in the order they were made, each one
+        // challengeable.
         PDBGetRoleListInfoResp listed = resp as PDBGetRoleListInfoResp;
         if (listed != null)
             foreach (long id in ((PDBGetRoleListInfoReq)req).arrRoleID)
                 listed.arrRoleGeneralInfo.Add(new RoleGeneralInfo { stRolePublicInfo = PublicInfo(id) });
+        PDBGetRoleInfoResp infos = resp as PDBGetRoleInfoResp;
+        if (infos != null && ((PDBGetRoleInfoReq)req).arrRoleID.All(id => Roles().Exists(r => r.nRoleID == id)))
+            ((PDBGetRoleInfoReq)req).arrRoleID.ForEach(id => infos.arrRolePublicInfo.Add(PublicInfo(id)));
         PDBGetRolePowerResp powers = resp as PDBGetRolePowerResp;
         if (powers != null)
             ((PDBGetRolePowerReq)req).arrRoleList.ForEach(id => powers.arrRolePower.Add(0));
@@ -303,6 +317,12 @@ public class GameServer
             foreach (GuildMemberTask task in GuildTasks())
                 if (task.nTaskType == (int)GuildTaskType.GuildTask_MusicTheme)
                     themes.stThemeMusic.Add(new GuildThemeMusic { nIndex = task.nTaskSubType, nMusicID = int.Parse(Table("Musics/music.xml", "music")[0].GetAttribute("id")) });
+        // A guild the role created: the role is its chief, and its members and posts are as the
+        // others' applications and their answers made them; the applications are listed until
+        // answered.
+        bool founded = earlier.Find(r => r is RLSCreateGuildReq || r is RLSJoinGuildReq) is RLSCreateGuildReq;
+        lock (applications)
+            GuildOf(founded ? earlier.Select(RoleOf).FirstOrDefault(r => r != null) : null, earlier.Find(r => r is RLSCreateGuildReq || r is RLSSetDeclarationReq), req, resp);
         // The friends' info asked for: each one asked about as a friend, named and levelled as the
         // server holds the role (a role it did not make has no name, level 1).
         RLSGetFriendInfoReq asked = req as RLSGetFriendInfoReq;
@@ -412,6 +432,60 @@ public class GameServer
         COSFixupApplyReq apply = req as COSFixupApplyReq;
         if (apply != null && apply.stFixupApply != null)
             PushMade(stream, head.roleID, req, Matched((GameMode)apply.stFixupApply.nGameModeFixup, apply.stFixupApply.nMusicID, apply.nRoleID));
+    }
+
+    // An application (JT_IDSPEC) is kept until answered; an answer's agreement makes the applicant a
+    // member in the last post, until it is set to another. A new join setting is the one asked for.
+    // The founder's guild: its info and own membership (chief), its declaration (the founding one
+    // until another is set since), its members, a post's members, its posts (each post's members
+    // counted); the applications.
+    void GuildOf(Role founder, object declared, object req, object resp)
+    {
+        RLSJoinGuildReq join = req as RLSJoinGuildReq;
+        if (join != null && join.joinType == JoinType.JT_IDSPEC)
+            applications[join.roleID] = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        RLSHandleJoinReq answer = req as RLSHandleJoinReq;
+        if (answer != null)
+            foreach (long id in answer.dealList.Append(answer.roleID))
+                if (applications.Remove(id) && answer.answerType == Answer.enmAnswer_Agree)
+                    admitted[id] = (uint)s_posts.Length;
+        RLSSetPostMemberReq appointed = req as RLSSetPostMemberReq;
+        if (appointed != null)
+            foreach (long id in appointed.roleList.Where(admitted.ContainsKey))
+                admitted[id] = appointed.postIndex;
+        RLSGetApplyListResp applied = resp as RLSGetApplyListResp;
+        if (applied != null)
+            foreach (KeyValuePair<long, uint> application in applications)
+            {
+                applied.roleGenInfo.Add(new RoleGeneralInfo { stRolePublicInfo = PublicInfo(application.Key) });
+                applied.applyTime.Add(application.Value);
+            }
+        if (resp is RLSSetGuildJoinTypeResp)
+            ((RLSSetGuildJoinTypeResp)resp).nNewJoinType = ((RLSSetGuildJoinTypeReq)req).nJoinType;
+        if (founder == null)
+            return;
+        List<GuildMemberInfo> members = admitted.Prepend(new KeyValuePair<long, uint>(founder.nRoleID, (uint)GuildPostType.ChiefDirector)).Select(m =>
+            new GuildMemberInfo { roleID = m.Key, postIndex = m.Value, genInfo = new RoleGeneralInfo { stRolePublicInfo = PublicInfo(m.Key) } }).ToList();
+        RLSGetRoleGuildInfoResp mine = resp as RLSGetRoleGuildInfoResp;
+        if (mine != null && mine.guildInfo != null && (((RLSGetRoleGuildInfoReq)req).roleid == 0 || ((RLSGetRoleGuildInfoReq)req).roleid == founder.nRoleID))
+        {
+            mine.guildInfo.creatorID = founder.nRoleID;
+            mine.guildInfo.memberNum = members.Count;
+            mine.guildInfo.declaration = declared is RLSSetDeclarationReq ? ((RLSSetDeclarationReq)declared).declaration : ((RLSCreateGuildReq)declared).decalaration;
+            mine.memberInfo = members[0];
+        }
+        if (resp is RLSGetGuildMemberInfoListResp)
+            ((RLSGetGuildMemberInfoListResp)resp).memberInfoList.AddRange(members);
+        if (resp is RLSGetPostMemberListResp)
+            ((RLSGetPostMemberListResp)resp).memberInfoList.AddRange(members.FindAll(m => m.postIndex == ((RLSGetPostMemberListReq)req).postIndex));
+        RLSGetPostListResp posts = resp as RLSGetPostListResp;
+        for (int i = 0; posts != null && i < s_posts.Length; i++)
+            posts.postInfoList.Add(new PostInfo
+            {
+                postIndex = i + 1, postLevel = (uint)i + 1, postName = s_posts[i], postContain = s_postRoom[i],
+                postNum = (uint)members.Count(m => m.postIndex == i + 1),
+                postPower = i == 0 ? (uint)(GuildPowerType.GP_EDITNOTICE | GuildPowerType.GuildPowerType_ChangeGuildMemberDuty) : 0,
+            });
     }
 
     // A matched game (COSFixupResultNoti) of the mode, on the stage hall (scene 1), with the song
