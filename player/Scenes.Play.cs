@@ -286,8 +286,9 @@ public static partial class Scenes
         });
         AvatarBundle(AvatarTool.CrossShadowName, go => Add<FootShadowController>(go, "Shadow L", "Shadow R"));
         // The effects of effects.xml (a dancer's combo effects, an action card's, the PK loading's
-        // dancers), each in its bundle (effect/<name>.ab): a blank Effect, with no script and no assets.
-        foreach (string effect in new[] { "combo1", "combo2", "combo3", "action1", "pkBlue", "pkRed" })
+        // dancers, the lovers' on a lover's page), each in its bundle (effect/<name>.ab): a blank
+        // Effect, with no script and no assets.
+        foreach (string effect in new[] { "combo1", "combo2", "combo3", "action1", "pkBlue", "pkRed", "lovers" })
             Bundle(PathSetting.EffectPath + effect, go => { Effect blank = go.AddComponent<Effect>(); blank.luatext = new TextAsset(); blank.objs = new Object[0]; });
     }
 

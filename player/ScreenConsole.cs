@@ -5,7 +5,7 @@
 //   look                      the open panels
 //   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, sliders, inputs
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
-//   type <panel> <widget> = <text>   the text typed into the widget's input
+//   type <panel> <widget> = <text>   the text typed into the widget's input (none after =: emptied)
 //   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
 //   tap <name>                elsewhere, a tap on what the main camera shows: a dancer by its role's name,
@@ -63,11 +63,14 @@ public class ScreenConsole : MonoBehaviour
                 Widget(words).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                 return "clicked " + words[2];
             case "type":
-                int eq = words.Length > 2 ? words[2].IndexOf(" = ") : -1;
+                // The line is trimmed: "= " at its end is an empty text.
+                int eq = words.Length > 2 ? (words[2] + " ").IndexOf(" = ") : -1;
                 if (eq < 0) throw new ArgumentException("type <panel> <widget> = <text>");
-                string text = words[2].Substring(eq + 3);
+                string text = words[2].Substring(Math.Min(eq + 3, words[2].Length));
                 words[2] = words[2].Substring(0, eq);
-                Widget(words).GetComponent<UIInput>().value = text;
+                UIInput input = Widget(words).GetComponent<UIInput>();
+                if (input == null) throw new ArgumentException("no input " + words[2]);
+                input.value = text;
                 return "typed into " + words[2];
             case "drag":
                 string[] d = words.Length > 2 ? words[2].Split(' ') : new string[0];

@@ -40,7 +40,7 @@ public class AddLabelPanel : BasePanel
         foreach (KeyValuePair<uint, UIToggle> label in labels)
             if (label.Value.value) chosen.Add(label.Key);
         FateManager fate = FateManager.instance;
-        fate.setLabel(tab == 0 ? chosen : fate.myList, tab == 1 ? chosen : fate.loverList);
+        fate.setLabel(tab == 0 ? chosen : new List<uint>(fate.myList), tab == 1 ? chosen : new List<uint>(fate.loverList));
         Close();
     }
 }

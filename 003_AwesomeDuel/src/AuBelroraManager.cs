@@ -44,6 +44,7 @@ public class AuBelroraManager : BasePlayTypeManager<AuBelroraManager>
     public override void StartGame()
     {
         core.m_RoundEndAction = RoundEndAction;
+        core.m_ComboAction = ComboChangeAction;
         foreach (AuNewBelroraPanel panel in FindObjectsOfType<AuNewBelroraPanel>())
         {
             mView = panel;

@@ -86,6 +86,7 @@ public class AuNewBelroraManager : BasePlayTypeManager<AuNewBelroraManager>
         {
             core.m_RoundEndAction = SendKeysResultToServer;
         }
+        core.m_ComboAction = ComboChangeAction;
         // The play panel, already added by the mode control or the guide, takes the core (AuStart).
         foreach (AuNewBelroraPanel panel in FindObjectsOfType<AuNewBelroraPanel>())
         {

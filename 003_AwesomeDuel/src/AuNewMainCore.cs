@@ -32,11 +32,14 @@ public class AuNewMainCore
     public Action<RoundHitState> m_HitResultAction;
     /// <summary>Receives each judged round (the play type manager sends it on).</summary>
     public Action<RoundResult> m_RoundEndAction;
+    /// <summary>Receives the player's combo after each judged round (the play type manager raises it).</summary>
+    public Action<int> m_ComboAction;
 
     private IAUNewViewer _viewer;
     private RoundCollector _rounds;
     private float _beginTime;
     private bool _running;
+    private int _combo;
 
     public RoundCollector rounds
     {
@@ -222,6 +225,9 @@ public class AuNewMainCore
         {
             round.state = state;
         }
+        // The combo counts the rounds judged since the last MISS, as the panel counts it.
+        _combo = state == RoundHitState.MISS ? 0 : _combo + 1;
+        if (m_ComboAction != null) m_ComboAction(_combo);
         if (_viewer != null)
         {
             if (state == RoundHitState.MISS)

@@ -126,7 +126,9 @@ public class ChangeRoomInfoProxy : BaseProxy<IChangeRoomInfoProxy>
 
     public void SetPlayType(PlayType type)
     {
+        // The songs listed are the new type's: the song picked before is none of them (Random).
         curPlayType = type;
+        currentMusicId = 0;
         SetCurrentMusics();
     }
 

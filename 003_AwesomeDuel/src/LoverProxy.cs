@@ -14,6 +14,7 @@ public class LoverProxy : BaseProxy<ILoverProxy>
     private uint itemid = 200;
     private string mMessage = string.Empty;
     private bool fromHint = false;
+    private bool quitting = false;
     public LoverProxy()
     {
     }
@@ -78,12 +79,17 @@ public class LoverProxy : BaseProxy<ILoverProxy>
 
     /// <summary>
     /// A panel that a confession's hint opened ends the hint when it goes (sent, answered or closed),
-    /// so the hint queue shows the next one.
+    /// so the hint queue shows the next one; when the game quits, the next one stays queued.
     /// </summary>
     void OnDestroy()
     {
         if (fromHint)
-            Singleton<HintProxy>.instance.ShowNext();
+            Singleton<HintProxy>.instance.ShowNext(!quitting);
+    }
+
+    void OnApplicationQuit()
+    {
+        quitting = true;
     }
 
 

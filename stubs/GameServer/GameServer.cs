@@ -5,11 +5,11 @@
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
-// activities' answer lists the pay activities (the first pay, closed; the cards and recharges); the sign-in
+// activities' answer lists the pay activities of the game's ActConfig.xml (the first pay, closed; the cards and recharges); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
 // states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend; the guild task answers deal the first
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
-// answer gives each theme task the music table's first song; leaving a
+// answer gives each theme task the first ring song of the music table; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
 // from the request). A message the server makes up inside an answer (one no source gives) is
 // filled from the request, then from the connection's earlier requests (the latest of each type,
@@ -27,7 +27,9 @@
 // start (GASStartReq) is followed by the loading push of the song, scene and mode its host set in
 // that room (for a song left at Random, the first song of the room's play type in the song
 // table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals). Field
-// names match whatever their case. No game rules are rebuilt.
+// names match whatever their case. Where the game's rules would decide, it decides plainly: the
+// arena's opponents are ranked in the order the roles were made, a PK's challenger is red and the
+// challenged blue, a sit takes the seat's first place and a Random song is its play type's first.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -248,20 +250,17 @@ public class GameServer
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
                     special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
-        // The pay activities, which a server always lists: the first pay (5101 of the client's
-        // activity table), closed, and the pay list: the month and year cards (3101, 3102) and the
-        // four recharges (5301-5304), each open.
+        // The pay activities, which a server always lists, each of the client's activity table
+        // (ActConfig.xml) by its big type and type: the first pay (5, 1), closed, and the pay list:
+        // the cards (3, 1) and the recharges (5, 3), each open.
         ACSGetActivityInfoResp acts = resp as ACSGetActivityInfoResp;
         if (acts != null)
-        {
             foreach (int[] frame in new[] { new[] { 5, 1 }, new[] { 5, 3 }, new[] { 3, 1 } })
+            {
                 acts.arrFrameInfo.Add(new ActivityFrameInfo { BigType = frame[0], Type = frame[1], Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
-            acts.arrActivityInfo.Add(new ActivityInfo { ID = 5101, BigType = 5, Type = 1, State = ActivityState.AS_State_Close });
-            foreach (int id in new[] { 3101, 3102 })
-                acts.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = 3, Type = 1, State = ActivityState.created });
-            foreach (int id in new[] { 5301, 5302, 5303, 5304 })
-                acts.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = 5, Type = 3, State = ActivityState.created });
-        }
+                foreach (XmlElement act in Table("ActConfig.xml", "RECORD").FindAll(r => int.Parse(r.GetAttribute("BigType")) == frame[0] && int.Parse(r.GetAttribute("Type")) == frame[1]))
+                    acts.arrActivityInfo.Add(new ActivityInfo { ID = int.Parse(act.GetAttribute("ID")), BigType = frame[0], Type = frame[1], State = frame[0] == 5 && frame[1] == 1 ? ActivityState.AS_State_Close : ActivityState.created });
+            }
         // The sign-in calendar: this month's days, none signed, no prizes.
         ACSGetSignInfoResp sign = resp as ACSGetSignInfoResp;
         if (sign != null)
@@ -290,8 +289,8 @@ public class GameServer
             foreach (Role other in Roles().FindAll(r => r.nRoleID != ((SGSGetOpponentsReq)req).roleID).OrderBy(r => r.nRoleID))
                 opponents.pkPlayerInfo_list.Add(new PKPlayerInfo { roleID = other.nRoleID, rank = opponents.pkPlayerInfo_list.Count + 1, canpk = true, genInfo = new RoleGeneralInfo { stRolePublicInfo = PublicInfo(other.nRoleID) } });
         // The guild's daily tasks (the game always has three): the first three of its guild task
-        // table, none taken, and as many a day; each theme task's theme song is the music table's
-        // first song.
+        // table, none taken, and as many a day; each theme task's theme song is the first ring song
+        // (the play type of a room made without one).
         List<GuildMemberTask> tasks = resp is RLSGetGuildTaskResp ? ((RLSGetGuildTaskResp)resp).arrTaskInfo
             : resp is RLSRefreshGuildTaskResp ? ((RLSRefreshGuildTaskResp)resp).arrTaskInfo : null;
         if (tasks != null)
@@ -302,7 +301,7 @@ public class GameServer
         if (themes != null)
             foreach (GuildMemberTask task in GuildTasks())
                 if (task.nTaskType == (int)GuildTaskType.GuildTask_MusicTheme)
-                    themes.stThemeMusic.Add(new GuildThemeMusic { nIndex = task.nTaskSubType, nMusicID = int.Parse(Table("Musics/music.xml", "music")[0].GetAttribute("id")) });
+                    themes.stThemeMusic.Add(new GuildThemeMusic { nIndex = task.nTaskSubType, nMusicID = FirstSong((int)GamePlay.OSUpiapia) });
         // The friends' info asked for: each one asked about as a friend, named and levelled as the
         // server holds the role (a role it did not make has no name, level 1).
         RLSGetFriendInfoReq asked = req as RLSGetFriendInfoReq;

@@ -43,12 +43,13 @@ namespace UnityEngine
         public void CancelInvoke() { PlayerLoop.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { PlayerLoop.CancelInvoke(this, methodName); }
 
-        internal static MethodInfo FindMethod(Type type, string name)
+        // A method of the name with at most parameters parameters (a message takes one, Invoke none).
+        internal static MethodInfo FindMethod(Type type, string name, int parameters = 1)
         {
             for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
             {
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (m.Name == name && m.GetParameters().Length <= 1) return m;
+                    if (m.Name == name && m.GetParameters().Length <= parameters) return m;
             }
             return null;
         }

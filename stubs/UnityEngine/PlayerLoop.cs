@@ -25,7 +25,7 @@ namespace UnityEngine
         static readonly Dictionary<int, KeyValuePair<string, Action>> s_scenes = new Dictionary<int, KeyValuePair<string, Action>>();
         static readonly Dictionary<string, Func<Object>> s_prefabBuilders = new Dictionary<string, Func<Object>>();
         static readonly Dictionary<string, Object> s_prefabs = new Dictionary<string, Object>();
-        static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> s_messages = new Dictionary<(Type, string, int), MethodInfo>();
         static readonly HashSet<MonoBehaviour> s_awoken = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_enabled = new HashSet<MonoBehaviour>();
         static readonly HashSet<MonoBehaviour> s_started = new HashSet<MonoBehaviour>();
@@ -168,7 +168,7 @@ namespace UnityEngine
             {
                 if (inv.At > Time.time || !s_invokes.Contains(inv)) continue;
                 if (inv.Repeat > 0f) inv.At += inv.Repeat; else s_invokes.Remove(inv);
-                if (inv.Owner.gameObject.activeInHierarchy) Send(inv.Owner, inv.Method);
+                if (inv.Owner.gameObject.activeInHierarchy) Send(inv.Owner, inv.Method, null, 0);
             }
             Resume(frame, false);
             Pass("LateUpdate");
@@ -367,20 +367,20 @@ namespace UnityEngine
                 if (!mb.m_destroyed && mb.gameObject.activeInHierarchy) Send(mb, message, value);
         }
 
-        static MethodInfo Message(Type type, string name)
+        static MethodInfo Message(Type type, string name, int parameters)
         {
-            var key = (type, name);
+            var key = (type, name, parameters);
             if (!s_messages.TryGetValue(key, out MethodInfo m))
             {
-                m = MonoBehaviour.FindMethod(type, name);
+                m = MonoBehaviour.FindMethod(type, name, parameters);
                 s_messages[key] = m;
             }
             return m;
         }
 
-        static object Send(MonoBehaviour mb, string message, object value = null)
+        static object Send(MonoBehaviour mb, string message, object value = null, int parameters = 1)
         {
-            MethodInfo m = Message(mb.GetType(), message);
+            MethodInfo m = Message(mb.GetType(), message, parameters);
             if (m == null || mb.m_destroyed) return null;
             try
             {

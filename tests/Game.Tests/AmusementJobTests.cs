@@ -53,17 +53,23 @@ public class AmusementJobTests
             resp.pkPlayerInfo_list.Add(Opponent(rival, "Dee", 4));
             resp.pkPlayerInfo_list.Add(Opponent(30009, "Fay", 5));
         });
+        // Each role's power as the server's data holds it: a hundred times its id's last two digits.
+        TestGame.Server.AddToAnswers<PDBGetRolePowerReq, PDBGetRolePowerResp>((req, resp) =>
+        {
+            for (int i = 0; i < req.arrRoleList.Count; i++)
+                resp.arrRolePower[i] = (int)(req.arrRoleList[i] % 100) * 100;
+        });
         long challenged = 0;
         TestGame.Server.AddToAnswers<SGSPKResp>(resp => challenged = rival);
         BasePanel centre = TestGame.Panel<BasePanel>(UIPath.AmusementCenterPanel);
         TestGame.Click(centre.transform.Find("ArenaBtn").gameObject);
         TestGame.RunUntil(() => TestGame.Panel<ArenaPanel>(UIPath.ArenaPanel) != null, "the arena");
         ArenaPanel arena = TestGame.Panel<ArenaPanel>(UIPath.ArenaPanel);
-        TestGame.RunUntil(() => OpponentRow(arena, "Fay") != null && OpponentRow(arena, "Fay").Find("ComprehensiveLabel").GetComponent<UILabel>().text == "0", "the second opponent's row with its power");
+        TestGame.RunUntil(() => OpponentRow(arena, "Fay") != null && OpponentRow(arena, "Fay").Find("ComprehensiveLabel").GetComponent<UILabel>().text == "900", "the second opponent's row with its power");
         Transform row = OpponentRow(arena, "Dee");
         Assert.Equal("LV.12", row.Find("RoleLevelLabel").GetComponent<UILabel>().text);
         Assert.Equal("4", row.Find("RankLabel").GetComponent<UILabel>().text);
-        Assert.Equal("0", row.Find("ComprehensiveLabel").GetComponent<UILabel>().text);
+        Assert.Equal("700", row.Find("ComprehensiveLabel").GetComponent<UILabel>().text);
 
         // A further try bought from the buy button, confirmed with the box's OK.
         bool bought = false;

@@ -210,22 +210,20 @@ public class GamePlayTests : System.IDisposable
             RoomJobTests.Leave(RoomJobTests.EnteredRoom());
     }
 
-    // A room started on its defaults: the server's play type for a room made without one (the
-    // ring, the first the settings offer) and, its song left at Random, the server's ring song, not
-    // the song set in the player's room before.
+    // A room set to the drum song whose play type a later visit changes to the ring, its song not
+    // picked: the room shows the ring and Random, and its start plays the server's ring song.
     [Fact]
-    public void RoomStartedOnItsDefaultsPlaysTheServersSongOfItsPlayType()
+    public void RoomWhosePlayTypeIsChangedPlaysTheServersSongOfTheNewType()
     {
-        WaitingRoomPanel before = RoomJobTests.CreateRoom("Drum room");
-        Settings(before, settings =>
+        WaitingRoomPanel room = RoomJobTests.CreateRoom("Drum room");
+        Settings(room, settings =>
         {
             Pick(settings.playTypeList, PlayType.Taiko);
             Pick(settings.musicList, Singleton<MusicInfoManager>.instance.GetSongInfo(TaikoSong));
         });
         TestGame.RunUntil(() => Rooms.roomInfo.nSongId == TaikoSong, "the drum song set");
-        RoomJobTests.Leave(before);
-
-        WaitingRoomPanel room = RoomJobTests.CreateRoom("Dance room");
+        Settings(room, settings => Pick(settings.playTypeList, PlayType.OSUpiapia));
+        TestGame.RunUntil(() => Rooms.roomInfo.playType == PlayType.OSUpiapia, "the ring play type set");
         Assert.Equal("OSUpiapiaMode", room.PlayTypeLabel.text);
         Assert.Equal(0, Rooms.roomInfo.nSongId);
         TestGame.Click(room.StartBtn.gameObject);
@@ -288,7 +286,7 @@ public class GamePlayTests : System.IDisposable
     // The versus modes the server decides on, Ada (red) against Bob (blue) in a drum song: after
     // the server's round end the PK panel shows the teams' scores, the survival panel the mana
     // each team has left of its full mana; the tour panel (an arrow song) lists the players, and
-    // Bob's combo of 10 plays his dancer's combo effect.
+    // Bob's combo of 10 plays his dancer's combo effect, gone when his combo breaks.
     [Fact]
     public void PKSurvivalAndTourPanelsShowTheServersScores()
     {
@@ -312,6 +310,9 @@ public class GamePlayTests : System.IDisposable
         EndRound(600, 450, 10);
         Player bob = SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Bob);
         RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow && System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect (effect 3) played, his shadow off");
+        EndRound(900, 450);
+        RunFast(() => bob.shadowType != Actor.ShadowType.NoShadow && !System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect gone after his combo broke");
+        Assert.True(SingletonBehaviour<AudioManager>.instance.IsBGPlaying(), "Bob's combo effect gone before the song's end");
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
@@ -368,13 +369,16 @@ public class GamePlayTests : System.IDisposable
 
     // Job 20: an arrow song (AuNew, and the classic Au on the same panel) in the normal mode. Round 1 (from 1000 ms, its beat at 3000 ms, a beat
     // 500 ms): up and left entered, then the beat on time; round 2 (from 5000 ms, beat at 7000
-    // ms): down, then left for up, and no beat. The settlement counts an arrow song's rounds.
+    // ms): down, then left for up, and no beat: the player's combo 1, then 0. The settlement counts
+    // an arrow song's rounds.
     [Theory]
     [InlineData(AuNewSong, "Arrow Steps")]
     [InlineData(AuSong, "Arrow Classic")]
     public void ArrowSongIsPlayedJudgedCommittedAndSettled(int song, string name)
     {
         Commits commits = Start(song, GamePlayMode.Normal, Round(Goal(5), Goal(1)), Round(Goal(6), Goal(5)));
+        var combos = new List<int>();
+        ((IGameEvent)SingletonMonoBehaviour<GamePlayManager>.instance.gamePlayContrl).ComboChange += combos.Add;
         AuNewBelroraPanel arrows = Panel<AuNewBelroraPanel>(AuNewBelroraPanel.ms_PanelName);
         Drum(arrows.hitUp, 1600f);
         Drum(arrows.hitLeft, 2100f);
@@ -386,6 +390,7 @@ public class GamePlayTests : System.IDisposable
         Assert.Equal(1u, commits[0].nRoundIndex);
         Assert.Equal(new[] { (int)(KeyInfo.k8 | KeyInfo.PERFECT), (int)(KeyInfo.k4 | KeyInfo.PERFECT) }, commits.Keys(0));
         Assert.Equal(new[] { (int)(KeyInfo.k2 | KeyInfo.MISS), (int)(KeyInfo.k8 | KeyInfo.MISS) }, commits.Keys(1));
+        Assert.Equal(new[] { 1, 0 }, combos);
 
         SettlementPanel settlement = EndMatch(new BalanceResult { nRoleID = Me, nRank = 1, nScore = 800, nPerfect = 1, nMiss = 1 });
         Assert.Equal(new[] { "Ada", "800", "1", "1" }, Row(settlement, 0));

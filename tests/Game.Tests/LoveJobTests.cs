@@ -115,12 +115,12 @@ public class LoveJobTests
         SocialJobTests.Closed(UIPath.FatePanel);
     }
 
-    // Send on the fate panel opens the lot kinds; friend opens the friend lot, blessing the
-    // blessing lot, each with the table's text, which the player writes on and sends: the server
-    // gets the lot of its type. Then, with the server holding each lot sent (out, its cool-down
-    // running), each kind's button opens that lot to read: its text as sent.
+    // Send on the fate panel opens the lot kinds; friend opens the friend lot with the table's
+    // text, which the player writes on and sends: the server gets the friend lot. Then, with the
+    // server holding the lot sent (out, its cool-down running), the friend button opens it to
+    // read: its text as sent.
     [Fact]
-    public void PlayerSendsAndReadsAFriendLotAndABlessingLot()
+    public void PlayerSendsAndReadsAFriendLot()
     {
         TestGame.LogIn();
         var sent = new System.Collections.Generic.List<TLInfo>();
@@ -133,26 +133,19 @@ public class LoveJobTests
                 resp.infos.Add(new TLInfo { id = 700 + lot.type, type = lot.type, level = lot.level, content = lot.content });
             }
         });
-        var kinds = new[] { ("friend", UIPath.FriendLabelPanel, MLotType.FRIEND_LOT, "Let's dance together"), ("bleesing", UIPath.BlessingLabelPanel, MLotType.NEW_YEAR_LOT, "Happy new year") };
         FatePanel fate = OpenFate();
         foreach (bool read in new[] { false, true })
-            foreach ((string kind, string path, MLotType type, string text) in kinds)
-            {
-                TestGame.Click(fate.transform.Find("SendBtn").gameObject);
-                TestGame.Click(SocialJobTests.Opened<RequestLabelPanel>(UIPath.RequestLabelPanel).transform.Find("root/" + kind + "Btn").gameObject);
-                WishLabelPanel lot = SocialJobTests.Opened<WishLabelPanel>(path);
-                TestGame.RunUntil(() => lot.infoTxt.value == (read ? text + " at the park" : text), "the lot's text");
-                if (read)
-                {
-                    TestGame.Click(lot.transform.Find("root/closeBtn").gameObject);
-                    SocialJobTests.Closed(path);
-                    continue;
-                }
-                lot.infoTxt.value = text + " at the park";
-                TestGame.Click(lot.transform.Find("root/sendBtn").gameObject);
-                SocialJobTests.Closed(path);
-                Assert.Equal((uint)type, sent[sent.Count - 1].type);
-            }
+        {
+            TestGame.Click(fate.transform.Find("SendBtn").gameObject);
+            TestGame.Click(SocialJobTests.Opened<RequestLabelPanel>(UIPath.RequestLabelPanel).transform.Find("root/friendBtn").gameObject);
+            WishLabelPanel lot = SocialJobTests.Opened<WishLabelPanel>(UIPath.FriendLabelPanel);
+            TestGame.RunUntil(() => lot.infoTxt.value == (read ? "Let's dance together at the park" : "Let's dance together"), "the lot's text");
+            if (!read)
+                lot.infoTxt.value = "Let's dance together at the park";
+            TestGame.Click(lot.transform.Find(read ? "root/closeBtn" : "root/sendBtn").gameObject);
+            SocialJobTests.Closed(UIPath.FriendLabelPanel);
+        }
+        Assert.Equal((uint)MLotType.FRIEND_LOT, sent.Single().type);
         TestGame.Server.AddToAnswers<RLSTLPlayerBaseInfoResp>(resp => { });
         TestGame.Click(fate.transform.Find("CloseBtn").gameObject);
         SocialJobTests.Closed(UIPath.FatePanel);

@@ -112,6 +112,16 @@ public class ProfileJobTests
         Economy.Closed(UIPath.AddLabelPanel);
         TestGame.RunUntil(() => row.Find("labelText").GetComponent<UILabel>().text == "Music lover", "the label shown");
         Assert.Equal(new uint[] { 2 }, set.myLabels);
+        // The adoring tab's label set after it keeps the own labels (shown and sent).
+        BaseRoleInfoPanel basic = row.GetComponentInParent<BaseRoleInfoPanel>();
+        TestGame.Click(basic.leftTab.transform.Find("adoring").gameObject);
+        TestGame.Click(row.gameObject);
+        Economy.Click(Economy.Opened<AddLabelPanel>(UIPath.AddLabelPanel), "labelGrid/3");
+        Economy.Click(Economy.Opened<AddLabelPanel>(UIPath.AddLabelPanel), "root/okBtn");
+        TestGame.RunUntil(() => row.Find("labelText").GetComponent<UILabel>().text == "Gentle", "the adoring label shown");
+        Assert.Equal(new uint[] { 2 }, set.myLabels);
+        TestGame.Click(basic.leftTab.transform.Find("person").gameObject);
+        Assert.Equal("Music lover", row.Find("labelText").GetComponent<UILabel>().text);
         Click(UIPath.MyRoleInfoPanel, "CloseBtn");
         Click(UIPath.RightMenuPanel, "root/CloseBtn");
         PlayerLoop.RunFrame();
@@ -119,7 +129,8 @@ public class ProfileJobTests
 
     // Job 42: a player's portrait on the rank board opens the player's card, whose first button
     // opens the player's profile with the server's name and level; its lover tab shows the
-    // server's lover of the player, the lover level and value by loverValueConfig.xml.
+    // server's lover of the player, the lover level and value by loverValueConfig.xml, and the
+    // lovers' effect.
     [Fact]
     public void AnotherPlayersProfileFromTheRankBoard()
     {
@@ -156,6 +167,7 @@ public class ProfileJobTests
         Transform lover = TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).transform.Find("InfoPanel/root/lover/RoleLoverInfoPanel");
         TestGame.RunUntil(() => lover.Find("LoverLevelLabel").GetComponent<UILabel>().text == "Lv.2", "the lover's level");
         Assert.Equal("150/300", lover.Find("LoverExpbar/Label").GetComponent<UILabel>().text);
+        TestGame.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("lovers")), "the lovers' effect");
         Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "CloseBtn");
         Economy.Closed(UIPath.RoleInfoPanel);
         TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);

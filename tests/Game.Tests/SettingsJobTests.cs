@@ -72,7 +72,8 @@ public class QuitJobTests
     }
 
     // Job 48: the back key asks whether to quit; Cancel closes the box and the game goes on, OK
-    // quits the game: at the frame's end its objects are destroyed, and the network manager's net
+    // quits the game: at the frame's end its objects are destroyed (a confession's answer panel
+    // open and another's hint queued, without an exception), and the network manager's net
     // thread with them closes the connection.
     [Fact]
     public void BackKeyQuitBoxCancelledThenConfirmed()
@@ -84,12 +85,15 @@ public class QuitJobTests
         Economy.AnswerBox("CancleBtn");
         Assert.False(watch.quit);
 
+        Economy.CloseHints();
+        foreach (long confesser in new[] { 20031L, 20032L })
+            TestGame.Server.Push(new RALSAVO.RLSConfessNoti { confesserID = confesser, confesseeID = RoleManager.instance.RoleId, confessIDCard = FriendManager.NormalConfessionCardId });
+        SocialJobTests.Opened<BasePanel>(FriendManager.GetLoverConfessionConfirmUIPath(FriendManager.NormalConfessionCardId));
         PlayerLoop.PressKey(KeyCode.Escape);
         NetMessageManager net = NetMessageManager.Instance;
         Assert.True(net.Connected);
-        Economy.Click(Economy.Opened<MessageBoxPanel>(UIPath.MessageBox), "OKBtn");
+        Assert.Empty(WorldMapTests.Exceptions(() => Economy.Click(Economy.Opened<MessageBoxPanel>(UIPath.MessageBox), "OKBtn"), 1));
         Assert.True(watch.quit);
-        PlayerLoop.RunFrame();
         Assert.True(net == null && SingletonBehaviour<GameManager>.instance == null);
         TestGame.RunUntil(() => !net.Connected, "the connection closed");
     }

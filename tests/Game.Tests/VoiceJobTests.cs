@@ -76,7 +76,7 @@ public class VoiceJobTests
         TestGame.Click(guild.facilitypage.btnTask);
         GuildTaskPanel tasks = SocialJobTests.Opened<GuildTaskPanel>(UIPath.GuildTaskPanel);
         TestGame.Click(tasks.list.transform.Find("1").gameObject);
-        Assert.StartsWith("Dance First Step in ", tasks.desc.text);
+        Assert.StartsWith("Dance Ring Steps in ", tasks.desc.text);
         TestGame.Click(tasks.list.transform.Find("0").gameObject);
         Assert.Equal("Free dance", tasks.list.transform.Find("0/Label").GetComponent<UILabel>().text);
         Assert.Equal("Not taken", tasks.list.transform.Find("0/state").GetComponent<UILabel>().text);

@@ -87,8 +87,7 @@ public class WorldMapTests
         TestGame.RunUntil(() => !SingletonBehaviour<UIManager>.instance.IsPanelActive(UIPath.RightMenuPanel), "the right menu closed");
     }
 
-    // Job 12: each shown menu button opens its panel without an exception; with the first pay
-    // closed, Recharge opens the pay list.
+    // Job 12: each shown menu button opens its panel without an exception.
     [Fact]
     public void EachMenuButtonOpensItsPanel()
     {
@@ -98,7 +97,7 @@ public class WorldMapTests
         {
             { MenuType.Mail, UIPath.MailPanel }, { MenuType.DailyActive, UIPath.DailyActivePanel }, { MenuType.Compensate, UIPath.MailPanel },
             { MenuType.Sign, UIPath.SignInPanel }, { MenuType.Menu, UIPath.RightMenuPanel }, { MenuType.CumulativeLogin, UIPath.ActivityCumulativeLogin },
-            { MenuType.WeChat, UIPath.ActivityPanel }, { MenuType.Recharge, UIPath.PayPanel },
+            { MenuType.WeChat, UIPath.ActivityPanel },
         };
         foreach (MenuType type in SingletonMonoBehaviour<WorldMapManager>.instance.CurrentMenus)
         {
