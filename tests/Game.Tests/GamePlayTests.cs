@@ -311,8 +311,9 @@ public class GamePlayTests : System.IDisposable
         Player bob = SingletonMonoBehaviour<StageManager>.instance.GetPlayer(Bob);
         RunFast(() => bob.shadowType == Actor.ShadowType.NoShadow && System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect (effect 3) played, his shadow off");
         EndRound(900, 450);
-        RunFast(() => bob.shadowType != Actor.ShadowType.NoShadow && !System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect gone after his combo broke");
-        Assert.True(SingletonBehaviour<AudioManager>.instance.IsBGPlaying(), "Bob's combo effect gone before the song's end");
+        float broke = Time.time;
+        TestGame.RunUntil(() => bob.shadowType != Actor.ShadowType.NoShadow && !System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("combo1")), "Bob's combo effect gone after his combo broke");
+        Assert.True(Time.time - broke < 2f, "Bob's combo effect gone a second after his combo broke");
         Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }, new BalanceResult { nRoleID = Bob, nRank = 2 }));
     }
 
