@@ -158,6 +158,8 @@ public static partial class Scenes
         });
         // The ceremony's quick messages: their row template.
         LayOut<WeddingPanel>(go => Add<UILabel>(go, "QuickBarrageList/item/Label"));
+        // The wedding records (the lover page's records button): the close button.
+        LayOut<MyWeddingRecordPanel>(go => OnClick(go, "CloseBtn", go.GetComponent<MyWeddingRecordPanel>(), "Close"));
         // The invite list and the help request's list: the player row template (tick, answer,
         // level, name, gender, photo, state) copied into the grid that the list wraps, their buttons;
         // the invite list's tabs.

@@ -196,6 +196,10 @@ public class ProfileJobTests
         Assert.True(keepsakes.activeSelf && !loverPage.activeSelf);
         Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/loveToken/BackBtn");
         Assert.True(loverPage.activeSelf && !keepsakes.activeSelf);
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/lover/RoleLoverInfoPanel/viewStack/lover/btn/WeddingRecordBtn");
+        Economy.Opened<MyWeddingRecordPanel>(UIPath.MyWeddingRecordPanel);
+        Click(UIPath.MyWeddingRecordPanel, "CloseBtn");
+        Economy.Closed(UIPath.MyWeddingRecordPanel);
         Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/lover/RoleLoverInfoPanel/LoverTipsBtn");
         Assert.Equal("Lover level", Economy.Opened<CommonRulePanel>(UIPath.CommonRulePanel).m_Title.text);
         TestGame.Click(TestGame.Panel<CommonRulePanel>(UIPath.CommonRulePanel).m_Exit);
