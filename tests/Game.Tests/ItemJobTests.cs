@@ -303,12 +303,7 @@ public class ItemJobTests
         TestGame.RunUntil(() => ItemProxy.instance.GetItemUnit(900301) != null, "the jacket in the bag");
         TestGame.Server.AddToAnswers<PDBGradeAvatarResp>(resp => resp.stAvatarInfo.nScore = 88);
 
-        Economy.Map();
-        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
-        TestGame.TapBuilding(WorldMapView.BuildingType.Amusement);
-        Economy.Click(Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel), "ArenaBtn");
-        Economy.Click(Economy.Opened<ArenaPanel>(UIPath.ArenaPanel), "FittingRoomBtn");
-        AvatarStylePanel style = Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        AvatarStylePanel style = OpenTryOn();
         Func<ItemItem> jacket = () => style.m_ItemsList.GetComponentsInChildren<ItemItem>().First(r => UserData.Get(r.root).obj is ulong id && id == 900301);
         TestGame.Click(jacket().root);
         Assert.True(jacket().onxx.gameObject.activeSelf);
@@ -325,17 +320,23 @@ public class ItemJobTests
         }
     }
 
-    // Issue 36: the try-on panel's settings button opens the settings, its store button the store
-    // lobby.
-    [Fact]
-    public void TryOnPanelOpensTheSettingsAndTheStore()
+    // The try-on panel, from the arena's fitting room.
+    static AvatarStylePanel OpenTryOn()
     {
         Economy.Map();
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
         TestGame.TapBuilding(WorldMapView.BuildingType.Amusement);
         Economy.Click(Economy.Opened<BasePanel>(UIPath.AmusementCenterPanel), "ArenaBtn");
         Economy.Click(Economy.Opened<ArenaPanel>(UIPath.ArenaPanel), "FittingRoomBtn");
-        AvatarStylePanel style = Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+        return Economy.Opened<AvatarStylePanel>(UIPath.AvatarStylePanel);
+    }
+
+    // The try-on panel's settings button opens the settings, its store button the store
+    // lobby.
+    [Fact]
+    public void TryOnPanelOpensTheSettingsAndTheStore()
+    {
+        AvatarStylePanel style = OpenTryOn();
         Economy.Click(style, "style/GotoSettingBtn");
         // The first time, the settings guide holds the close button back for 3 seconds.
         GameObject close = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel).transform.Find("bg/btnclose").gameObject;

@@ -174,9 +174,9 @@ public class ProfileJobTests
         Economy.Closed(UIPath.RankPanel);
     }
 
-    // Issue 36: the own profile's buttons: an entry not open yet toasts so, the mail button opens
+    // The own profile's buttons: an entry not open yet toasts so, the mail button opens
     // the mail; on the lover tab the keepsake button shows the keepsakes, whose back button returns
-    // to the lover page, and the lover level's help opens its rule.
+    // to the lover page, the wedding records open and close, and the lover level's help opens its rule.
     [Fact]
     public void OwnProfileButtonsAndLoverPage()
     {
@@ -209,7 +209,7 @@ public class ProfileJobTests
         PlayerLoop.RunFrame();
     }
 
-    // Issue 36: another player's profile (from the rank board): its add-friend button asks the
+    // Another player's profile (from the rank board): its add-friend button asks the
     // server, its block label, confirmed, blocks the player and turns to unblock; on its lover tab
     // the gift button offers the gifts for the player's lover (the server's, a friend): a rose is sent.
     [Fact]
