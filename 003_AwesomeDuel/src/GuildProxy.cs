@@ -935,18 +935,11 @@ public class GuildProxy : Singleton<GuildProxy>
     {
         if (myGuildInfo != null)
         {
-            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(Req_GetGuildMedalList());
-        }
-    }
-
-    IEnumerator Req_GetGuildMedalList()
-    {
-        WaitForResp<RLSGetGuildMedalListReq, RLSGetGuildMedalListResp> net = new WaitForResp<RLSGetGuildMedalListReq, RLSGetGuildMedalListResp>(new RLSGetGuildMedalListReq { nGuildID = (int)myGuildInfo.guildID });
-        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
-        if (net.error == null && net.resp.nErrorCode == 0 && myGuildInfo != null)
-        {
-            GuildMedalList = net.resp.arrGuildMedal;
-            SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.SelectGuildEmblemPanel);
+            Send<RLSGetGuildMedalListReq, RLSGetGuildMedalListResp>(new RLSGetGuildMedalListReq { nGuildID = (int)myGuildInfo.guildID }, resp =>
+            {
+                GuildMedalList = resp.arrGuildMedal;
+                SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.SelectGuildEmblemPanel);
+            });
         }
     }
 

@@ -251,14 +251,7 @@ public class GameServer
             guild.guildInfo = null;
             guild.memberInfo = null;
         }
-        // A guild the role created (its last guild request) is at its first level with its creator
-        // as its chief; a guild's medals are its three first emblems, and the one set is the
-        // guild's new medal.
-        if (guild != null && guild.guildInfo != null && earlier.Find(r => r is RLSCreateGuildReq || r is RLSJoinGuildReq) is RLSCreateGuildReq)
-        {
-            guild.guildInfo.guildLevel = 1;
-            guild.memberInfo.postIndex = (uint)GuildPostType.ChiefDirector;
-        }
+        // A guild's medals are its three first emblems, and the one set is the guild's new medal.
         RLSGetGuildMedalListResp medals = resp as RLSGetGuildMedalListResp;
         for (int id = 1; medals != null && id <= 3; id++)
             medals.arrGuildMedal.Add(new GuildMedal { nGuildID = ((RLSGetGuildMedalListReq)req).nGuildID, nMedalID = id });
@@ -457,7 +450,7 @@ public class GameServer
 
     // An application (JT_IDSPEC) is kept until answered; an answer's agreement makes the applicant a
     // member in the last post, until it is set to another. A new join setting is the one asked for.
-    // The founder's guild: its info and own membership (chief), its declaration (the founding one
+    // The founder's guild: its info (at its first level) and own membership (chief), its declaration (the founding one
     // until another is set since), its members, a post's members, its posts (each post's members
     // counted); the applications.
     void GuildOf(Role founder, object declared, object req, object resp)
@@ -491,6 +484,7 @@ public class GameServer
         if (mine != null && mine.guildInfo != null && (((RLSGetRoleGuildInfoReq)req).roleid == 0 || ((RLSGetRoleGuildInfoReq)req).roleid == founder.nRoleID))
         {
             mine.guildInfo.creatorID = founder.nRoleID;
+            mine.guildInfo.guildLevel = 1;
             mine.guildInfo.memberNum = members.Count;
             mine.guildInfo.declaration = declared is RLSSetDeclarationReq ? ((RLSSetDeclarationReq)declared).declaration : ((RLSCreateGuildReq)declared).decalaration;
             mine.memberInfo = members[0];

@@ -135,22 +135,35 @@ public class ProfileJobTests
     public void AnotherPlayersProfileFromTheRankBoard()
     {
         TestGame.LogIn();
-        const long other = 20031;
+        BaseRoleInfoPanel profile = OthersProfile(20031, "Fay", new LoverInfo
+        {
+            loverID = 20032, totalLoverValue = 150, loverLevel = 2, loverFrindship = new FriendInfo { friendID = 20032, friendName = "Gil", gender = Gender.GENDER_MALE },
+        });
+        Assert.Equal("Lv.7", profile.LevelLabel.text);
+        Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "toggleGroup/Lover");
+        Transform lover = TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).transform.Find("InfoPanel/root/lover/RoleLoverInfoPanel");
+        TestGame.RunUntil(() => lover.Find("LoverLevelLabel").GetComponent<UILabel>().text == "Lv.2", "the lover's level");
+        Assert.Equal("150/300", lover.Find("LoverExpbar/Label").GetComponent<UILabel>().text);
+        TestGame.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("lovers")), "the lovers' effect");
+        CloseOthersProfile();
+    }
+
+    // The profile of a player of the rank board (its server's name, level 7 and lover), from its
+    // portrait's card's first button.
+    static BaseRoleInfoPanel OthersProfile(long other, string name, LoverInfo lover)
+    {
         TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.rankInfoList.Add(new RankInfoUnit
         {
-            currRank = 1, showRankValue = 10, roleInfo = new RankRoleUnit { entityID = other, name = "Fay" },
+            currRank = 1, showRankValue = 10, roleInfo = new RankRoleUnit { entityID = other, name = name },
         }));
         TestGame.Server.AddToAnswers<PDBGetRoleInfoReq, PDBGetRoleInfoResp>((req, resp) =>
         {
             if (!req.arrRoleID.Contains(other)) return;
-            resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = other, szRoleName = "Fay", nLevel = 7 });
+            resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = other, szRoleName = name, nLevel = 7 });
             resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
             resp.arrAvatarInfo.Add(new AvatarInfo());
         });
-        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : new LoverInfo
-        {
-            loverID = 20032, totalLoverValue = 150, loverLevel = 2, loverFrindship = new FriendInfo { friendID = 20032, friendName = "Gil", gender = Gender.GENDER_MALE },
-        });
+        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : lover);
         TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
         TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
         Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
@@ -159,15 +172,13 @@ public class ProfileJobTests
         Transform card = Economy.Opened<BasePanel>(UIPath.SimpleRoleInfoPanel).transform;
         TestGame.RunUntil(() => card.Find("table/ItemRender0").gameObject.activeSelf, "the card's buttons");
         TestGame.Click(card.Find("table/ItemRender0").gameObject);
-
         BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
-        TestGame.RunUntil(() => profile.nickLabel.text == "Fay", "the other player's profile");
-        Assert.Equal("Lv.7", profile.LevelLabel.text);
-        Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "toggleGroup/Lover");
-        Transform lover = TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel).transform.Find("InfoPanel/root/lover/RoleLoverInfoPanel");
-        TestGame.RunUntil(() => lover.Find("LoverLevelLabel").GetComponent<UILabel>().text == "Lv.2", "the lover's level");
-        Assert.Equal("150/300", lover.Find("LoverExpbar/Label").GetComponent<UILabel>().text);
-        TestGame.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<Effect>(), e => e.name.StartsWith("lovers")), "the lovers' effect");
+        TestGame.RunUntil(() => profile.nickLabel.text == name, "the other player's profile");
+        return profile;
+    }
+
+    static void CloseOthersProfile()
+    {
         Economy.Click(TestGame.Panel<BasePanel>(UIPath.RoleInfoPanel), "CloseBtn");
         Economy.Closed(UIPath.RoleInfoPanel);
         TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
@@ -218,21 +229,6 @@ public class ProfileJobTests
         TestGame.LogIn();
         const long other = 20041, hal = 20042;
         var sent = new List<string>();
-        TestGame.Server.AddToAnswers<RASGetRankResp>(resp => resp.rankInfoList.Add(new RankInfoUnit
-        {
-            currRank = 1, showRankValue = 10, roleInfo = new RankRoleUnit { entityID = other, name = "Gwen" },
-        }));
-        TestGame.Server.AddToAnswers<PDBGetRoleInfoReq, PDBGetRoleInfoResp>((req, resp) =>
-        {
-            if (!req.arrRoleID.Contains(other)) return;
-            resp.arrRolePublicInfo.Add(new RolePublicInfo { nRoleID = other, szRoleName = "Gwen", nLevel = 4 });
-            resp.arrRolePrivateInfo.Add(new RolePrivateInfo());
-            resp.arrAvatarInfo.Add(new AvatarInfo());
-        });
-        TestGame.Server.AddToAnswers<RLSGetLoverInfoReq, RLSGetLoverInfoResp>((req, resp) => resp.loverInfo = req.roleID != other ? null : new LoverInfo
-        {
-            loverID = hal, loverFrindship = new FriendInfo { friendID = hal, friendName = "Hal", gender = Gender.GENDER_MALE },
-        });
         TestGame.Server.AddToAnswers<RLSAddFriendReq, RLSAddFriendResp>((req, resp) => sent.Add("friend " + req.addeeID));
         TestGame.Server.AddToAnswers<RLSAddBlackListReq, RLSAddBlackListResp>((req, resp) => sent.Add("block"));
         TestGame.Server.Push(new RLSAddFriendFinishNoti
@@ -241,16 +237,10 @@ public class ProfileJobTests
         });
         TestGame.RunUntil(() => FriendManager.instance.isFriend(hal), "Hal a friend");
         LoveJobTests.PutInBag(401, 900111);
-        TestGame.RunUntil(() => SingletonMonoBehaviour<RalsavoSceneManager>.instance.GetGameSceneComponet<WorldMapView>() != null, "the world map");
-        TestGame.TapBuilding(WorldMapView.BuildingType.Rank);
-        Transform row = Economy.Opened<RankPanel>(UIPath.RankPanel).m_RoleList.transform.Find("0");
-        TestGame.RunUntil(() => row.gameObject.activeSelf, "the rank row");
-        TestGame.Click(row.Find("photoBg/Texture").gameObject);
-        Transform card = Economy.Opened<BasePanel>(UIPath.SimpleRoleInfoPanel).transform;
-        TestGame.RunUntil(() => card.Find("table/ItemRender0").gameObject.activeSelf, "the card's buttons");
-        TestGame.Click(card.Find("table/ItemRender0").gameObject);
-        BaseRoleInfoPanel profile = Economy.Opened<BasePanel>(UIPath.RoleInfoPanel).GetComponentInChildren<BaseRoleInfoPanel>();
-        TestGame.RunUntil(() => profile.nickLabel.text == "Gwen", "the other player's profile");
+        BaseRoleInfoPanel profile = OthersProfile(other, "Gwen", new LoverInfo
+        {
+            loverID = hal, loverFrindship = new FriendInfo { friendID = hal, friendName = "Hal", gender = Gender.GENDER_MALE },
+        });
 
         const string info = "InfoPanel/root/BaseOtherRoleInfoPanel/";
         Click(UIPath.RoleInfoPanel, info + "AddFriendBtn");
@@ -267,9 +257,6 @@ public class ProfileJobTests
         TestGame.Click(Economy.Opened<SelectItemsPanel>(UIPath.SelectItemsPanel).OKBtn.gameObject);
         SocialJobTests.Toast(Singleton<StringTableReader>.instance.GetItem("send_ok"));
         Economy.Closed(UIPath.SelectItemsPanel);
-        Click(UIPath.RoleInfoPanel, "CloseBtn");
-        Economy.Closed(UIPath.RoleInfoPanel);
-        TestGame.Click(TestGame.Panel<RankPanel>(UIPath.RankPanel).m_Close);
-        Economy.Closed(UIPath.RankPanel);
+        CloseOthersProfile();
     }
 }
