@@ -12,7 +12,7 @@ public class UIEventTrigger : MonoBehaviour
 	{
 		if (current != null) return;
 		current = this;
-		EventDelegate.Execute(onClick);
-		current = null;
+		try { EventDelegate.Execute(onClick); }
+		finally { current = null; }
 	}
 }
