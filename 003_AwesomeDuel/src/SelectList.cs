@@ -69,8 +69,10 @@ public class SelectList : MonoBehaviour
         if (grid != null) grid.Reposition();
     }
 
+    /// <summary>A row for data, made at the end of the list; data already listed keeps its row, drawn again.</summary>
     public GameObject AddItem(object data)
     {
+        if (UpdateItem(data)) return m_Items[datas.IndexOf(data)];
         datas.Add(data);
         GameObject go = MakeItem();
         m_Items.Add(go);

@@ -270,6 +270,9 @@ public class SocialJobTests
         TestGame.Click(row.Find("AcceptBtn").gameObject);
         TestGame.RunUntil(() => answer != null && requests.stackView.transform.Find("Empty").gameObject.activeSelf, "Fay answered");
         Assert.Equal((20361, AnswerResultType.ART_ACCEPT), (answer.adderID, answer.answerAddFriend));
+        // The relations' reload that the panel's opening asked for (answered before Fay's) keeps KIKI's one row.
+        Assert.Single(friends.playmateList.grid.transform.Cast<Transform>(), t => t.gameObject.activeSelf
+            && UserData.Get(t.gameObject).obj is SystemNPC { npcType: SystemNPC.NPCType.KIKI });
         TestGame.Click(requests.transform.Find("CloseBtn").gameObject);
         Closed(UIPath.AddFriendRecordPanel);
         TestGame.Click(friends.transform.Find("CloseBtn").gameObject);
