@@ -7,7 +7,11 @@
 // filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
 // activities' answer lists the pay activities of the game's ActConfig.xml (the first pay, closed; the cards and recharges); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
-// states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the guild task answers deal the first
+// states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the
+// realms' answer (COSGetRealmInfoReq) two channels of each realm asked for, named from the realm
+// and numbered as the client reads a channel's realm, each counting the rooms kept of that realm
+// (a room's realm is its channel's), and entering a channel (COSEnterChannelReq) lists those
+// rooms, a row each from the room's general info; the guild task answers deal the first
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
 // answer gives each theme task the first ring song of the music table; leaving a
 // room (COSExitRoomReq) is followed by the push that tells the leaver so (COSExitRoomNoti, filled
@@ -291,6 +295,27 @@ public class GameServer
         COSGetRoleStateResp states = resp as COSGetRoleStateResp;
         if (states != null)
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
+        // The channels of each realm asked for: two a realm, named from it and numbered as the
+        // client reads a channel's realm (the song realm's first is 101), each counting the rooms
+        // kept of its realm, of room for 100. Entering a channel lists the rooms kept of its realm,
+        // a row each from the room's general info.
+        COSGetRealmInfoResp realms = resp as COSGetRealmInfoResp;
+        if (realms != null)
+            foreach (RealmType realm in ((COSGetRealmInfoReq)req).arrRealmType)
+            {
+                RealmInfo info = new RealmInfo();
+                for (int n = 1; n <= 2; n++)
+                    info.arrChannelStatus.Add(new ChannelStatus { realmType = realm, nChannelID = (int)realm * 100 + n, szChannelName = realm + " " + n, nCurRoomCount = (uint)RoomsOf(realm).Count, nMaxRoomCount = 100, nMaxPlayerCount = 100 });
+                realms.arrRealmInfo.Add(info);
+            }
+        COSEnterChannelResp entered = resp as COSEnterChannelResp;
+        if (entered != null)
+            foreach (RoomGeneralInfo general in RoomsOf(((COSEnterChannelReq)req).realm))
+            {
+                RoomListInfo row = new RoomListInfo();
+                WaitingRoomManager.SetRoomListInfoByGeneralInfo(row, general);
+                entered.stChannelDetailInfo.arrRoomList.Add(row);
+            }
         // The roles asked for: each one as the server knows it (one it does not know by its id alone),
         // with a power each (none kept: 0), and their public info when it knows each one; the
         // arena's opponents: the other roles it knows, ranked in the order they were made, each one
@@ -570,6 +595,13 @@ public class GameServer
         List<object> sources = role != null ? new List<object> { role, role.create } : new List<object>();
         Fill(info, sources, sources, 0);
         return info;
+    }
+
+    // The general info of the rooms kept whose channel is of the realm.
+    List<RoomGeneralInfo> RoomsOf(RealmType realm)
+    {
+        lock (rooms)
+            return rooms.Values.Select(r => r.stRoomGeneralInfo).Where(g => WaitingRoomManager.GetChannelRealmType(g.nChannelID) == realm).ToList();
     }
 
     // The rows named row of the game's table file (Assets/ResXML/CHT/<file>).

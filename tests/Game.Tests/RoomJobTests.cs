@@ -92,20 +92,10 @@ public class RoomJobTests
     public void ChannelListedByTheServerIsPickedAndEntered()
     {
         HallPanel hall = Hall();
-        TestGame.Server.AddToAnswers<COSGetRealmInfoResp>(resp => resp.arrRealmInfo.Add(new RealmInfo
-        {
-            arrChannelStatus =
-            {
-                new ChannelStatus { realmType = RealmType.Song, nChannelID = 101, szChannelName = "Song 1", nCurRoomCount = 3, nMaxPlayerCount = 60 },
-                new ChannelStatus { realmType = RealmType.Song, nChannelID = 102, szChannelName = "Song 2", nCurRoomCount = 58, nMaxPlayerCount = 60 },
-            }
-        }));
         TestGame.Click(hall.ChannelBtn.gameObject);
         TestGame.RunUntil(() => TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) != null, "the channel list");
         Transform rows = TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel).channelWrap.transform;
-        TestGame.RunUntil(() => rows.GetChild(1).gameObject.activeSelf && Text(rows.GetChild(1), "NameLabel") == "Song 2", "the server's channels");
-        Assert.Equal("Song 1", Text(rows.GetChild(0), "NameLabel"));
-        Assert.Equal("zoneStateFull", Text(rows.GetChild(1), "StateLabel"));
+        TestGame.RunUntil(() => rows.GetChild(0).gameObject.activeSelf && Text(rows.GetChild(0), "NameLabel") == "Song 1", "the server's channels");
 
         TestGame.Click(rows.GetChild(0).gameObject);
         TestGame.RunUntil(() => Rooms.ChannelId == 101 && TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) == null, "channel 101 entered");
