@@ -20,9 +20,15 @@
 // to join it are listed until answered, those agreed to being its members. A test may add to a reply type's answers what the
 // server's own data would hold (the mail in an inbox), or what it tells others of the request; the server keeps none. Push hands a caller's message (a test's) to the connected clients. Pushes carry
 // sequence -1. A created room (COSCreateRoomReq) is answered with its creator as its host and one
-// player, at the next room index, with the ring play type when the request names none (the first
-// the room's settings offer); its details asked by that index (GASGetRoomDetailReq) are that
-// room. A connection is in the room it created or joined (COSJoinRoomReq) until it leaves; the
+// player, at the next room index, with six places and the ring play type when the request names
+// none (the first the room's settings offer); its details asked by that index (GASGetRoomDetailReq)
+// are that room. A join (COSJoinRoomReq) is answered with the kept room asked for (a quick join:
+// the first of its type with a free place; none: a room of the joiner's own as a create makes, in
+// the scene table's first waiting room), the joiner its new player, and the room's other
+// connections are told (COSJoinRoomNoti); a leaver is dropped from its room, whose others are told
+// (COSExitRoomNoti), and a room its last player left is kept no more. A track (COSTrackReq) is
+// answered with the kept room the tracked role is in. A connection is in the room it created or
+// joined until it leaves; the
 // host's change of the room's settings (GASSetRoomParamReq), name and password
 // (GASSetRoomBaseInfoReq) and a player's part (GASUpdateGameMeansReq) are pushed to the room's
 // connections (GASSetRoomParamNoti, GASSetRoomBaseInfoNoti, GASUpdateGameMeansNoti), as is a
@@ -64,7 +70,8 @@ public class GameServer
     Dictionary<Type, Action<object, object>> additions = new Dictionary<Type, Action<object, object>>();
     List<Stream> clients = new List<Stream>();
     TcpListener listener;
-    // The rooms created, by room index, as their creation answered them.
+    // The rooms made, by room index, as their creation answered them, with the players who have
+    // joined and not left since.
     Dictionary<int, RoomDetailInfo> rooms = new Dictionary<int, RoomDetailInfo>();
     // The room each connection is in (the one it created or joined), and each room's settings as
     // its host set them (GASSetRoomParamReq), by room index.
@@ -352,22 +359,46 @@ public class GameServer
                 }
                 ((RLSGetFriendInfoResp)resp).friendInfo.Add(info);
             }
-        // A created room: its creator is its host and its one player, at the server's next room.
+        // A join: the kept room asked for (a quick join: the first kept room of its type with a free
+        // place), the joiner its new player.
+        COSJoinRoomReq joining = req as COSJoinRoomReq;
+        COSJoinRoomResp joined = resp as COSJoinRoomResp;
+        COSJoinRoomNoti seated = null;
+        lock (rooms)
+        {
+            RoomDetailInfo entered = joining == null ? null : joining.joinMeans != JoinMeans.QuickJoin ? rooms.GetValueOrDefault(joining.nRoomIndex)
+                : rooms.Values.OrderBy(r => r.stRoomGeneralInfo.nRoomIndex).FirstOrDefault(r => r.stRoomGeneralInfo.roomType == joining.roomType && r.stRoomGeneralInfo.nCurPlayerCount < r.stRoomGeneralInfo.nValidPlaceCount);
+            if (entered != null)
+                seated = Seat(joined.stRoomDetailInfo = entered, joining.nRoleID, false);
+        }
+        // A created room (and a quick join's when none has a free place): its creator is its host
+        // and its one player, at the server's next room.
         COSCreateRoomResp created = resp as COSCreateRoomResp;
-        if (created != null)
-            Host(created.stRoomDetailInfo, ((COSCreateRoomReq)req).nRoleID);
-        // A room created without a play type has the server's default, the first its settings offer.
-        if (created != null && !((COSCreateRoomReq)req).gamePlaySpecified)
-            created.stRoomDetailInfo.stRoomGeneralInfo.gamePlay = GamePlay.OSUpiapia;
+        RoomDetailInfo hosted = created != null ? created.stRoomDetailInfo : joining != null && seated == null && joining.joinMeans == JoinMeans.QuickJoin ? joined.stRoomDetailInfo : null;
+        if (hosted != null)
+            Host(hosted, created != null ? ((COSCreateRoomReq)req).nRoleID : joining.nRoleID);
+        // A room made without a play type has the server's default, the first its settings offer;
+        // one without a background (a quick join's) the first waiting-room scene of the scene table.
+        if (hosted != null && !(created != null ? ((COSCreateRoomReq)req).gamePlaySpecified : joining.gamePlaySpecified))
+            hosted.stRoomGeneralInfo.gamePlay = GamePlay.OSUpiapia;
+        if (hosted != null && hosted.stRoomGeneralInfo.nBackgroundID == 0)
+            hosted.stRoomGeneralInfo.nBackgroundID = int.Parse(Table("scene.xml", "RECORD").Find(r => r.GetAttribute("Type") == "2").GetAttribute("SceneID"));
+        int left = 0;
         lock (roomOf)
         {
-            if (created != null)
-                roomOf[stream] = created.stRoomDetailInfo.stRoomGeneralInfo.nRoomIndex;
-            if (req is COSJoinRoomReq)
-                roomOf[stream] = ((COSJoinRoomReq)req).nRoomIndex;
-            if (req is COSExitRoomReq)
+            if (created != null || joined != null)
+                roomOf[stream] = (created != null ? created.stRoomDetailInfo : joined.stRoomDetailInfo).stRoomGeneralInfo.nRoomIndex;
+            if (req is COSExitRoomReq && roomOf.TryGetValue(stream, out left))
                 roomOf.Remove(stream);
         }
+        if (left != 0)
+            Unseat(left, ((COSExitRoomReq)req).nRoleID);
+        // Tracking a role: the room it is in.
+        COSTrackResp tracked = resp as COSTrackResp;
+        lock (rooms)
+            foreach (RoomDetailInfo kept in rooms.Values)
+                if (tracked != null && kept.arrPlayerRoomDetailInfo.Exists(p => p.stRoleRoomGeneralInfo.nRoleID == ((COSTrackReq)req).nTargetID))
+                    tracked.stRoomGeneralInfo = kept.stRoomGeneralInfo;
         GASGetRoomDetailResp detail = resp as GASGetRoomDetailResp;
         lock (rooms)
             if (detail != null && rooms.ContainsKey(((GASGetRoomDetailReq)req).nRoomIndex))
@@ -379,17 +410,23 @@ public class GameServer
             add(req, resp);
         Console.WriteLine("<- " + reqType.Name + " seq " + head.nSequence + "  -> " + respType.Name);
         Send(stream, respId, head.nSequence, role != null ? role.nRoleID : head.roleID, (IExtensible)resp);
-        // Leaving a room: the leaver is then told it has left; choosing the keepsake's effect: the
-        // chooser is told the couple's effect.
+        // Leaving a room: the leaver and the room's others are then told it has left; choosing the
+        // keepsake's effect: the chooser is told the couple's effect.
         IExtensible told = req is COSExitRoomReq ? new COSExitRoomNoti() : req is RLSChooseKeepsakeSEReq ? new RLSChooseKeepsakeSENoti() : null;
         if (told != null)
         {
             Fill(told, sources, madeUp, 0);
-            Send(stream, respIds[told.GetType()], -1, head.roleID, told);
+            PushToRoom(left, stream, true, head.roleID, told);
         }
         int room;
         lock (roomOf)
             roomOf.TryGetValue(stream, out room);
+        // A join: the room's others are told who joined.
+        if (seated != null)
+        {
+            seated.joinMeans = joining.joinMeans;
+            PushToRoom(room, stream, false, head.roleID, seated);
+        }
         Dictionary<ParamType, int> set;
         lock (roomParams)
         {
@@ -410,10 +447,7 @@ public class GameServer
             // A sit on the seat asked for takes its first place.
             if (changed is GASDoActionNoti sit && sit.actionID == ActionID.OnDoSit)
                 sit.arr32Params.Add(0);
-            lock (clients)
-                lock (roomOf)
-                    foreach (Stream player in clients.FindAll(c => c.CanWrite && (c == stream || room != 0 && roomOf.ContainsKey(c) && roomOf[c] == room)))
-                        Send(player, respIds[changed.GetType()], -1, head.roleID, changed);
+            PushToRoom(room, stream, true, head.roleID, changed);
         }
         // The game flow of a room: its start is followed by the loading of the song, scene and mode
         // its host set; a room left at Random gets the first song of its play type in the song
@@ -541,25 +575,64 @@ public class GameServer
         return music != null ? int.Parse(music.GetAttribute("id")) : 0;
     }
 
+    // A new room kept at the next index, with six places (the room panel's player rows), its
+    // creator its host and first player.
     void Host(RoomDetailInfo room, long roleId)
     {
-        Role role = Roles().Find(r => r.nRoleID == roleId);
         RoomGeneralInfo general = room.stRoomGeneralInfo;
         general.nRoomIndex = general.nRoomID = Interlocked.Increment(ref lastRoomIndex);
         general.nHostID = general.nOwnerID = roleId;
-        general.nCurPlayerCount = 1;
-        RolePublicInfo player = new RolePublicInfo();
-        List<object> sources = new List<object> { role, role.create };
-        Fill(player, sources, sources, 0);
-        room.arrPlayerPublicInfo.Add(player);
-        room.arrPlayerRoomDetailInfo.Add(new RoleRoomDetailInfo
-        {
-            stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = roleId, nRoomIndex = general.nRoomIndex, roomType = general.roomType, bIsHost = true }
-        });
-        room.arrRoleLoverInfo.Add(new RoleLoverInfo());
-        room.arrRoleGuildInfo.Add(new RoleGuildInfo());
+        general.nValidPlaceCount = 6;
         lock (rooms)
+        {
+            Seat(room, roleId, true);
             rooms[general.nRoomIndex] = room;
+        }
+    }
+
+    // The role made a player of the room (its host, or not): what the room's others are told of it.
+    COSJoinRoomNoti Seat(RoomDetailInfo room, long roleId, bool host)
+    {
+        RoomGeneralInfo general = room.stRoomGeneralInfo;
+        COSJoinRoomNoti seated = new COSJoinRoomNoti
+        {
+            nRoleID = roleId, stRolePublicInfo = PublicInfo(roleId), stAvatarInfo = new AvatarInfo(), stRoleLoverInfo = new RoleLoverInfo(), stRoleGuildInfo = new RoleGuildInfo(),
+            stRoleRoomDetailInfo = new RoleRoomDetailInfo { stRoleRoomGeneralInfo = new RoleRoomGeneralInfo { nRoleID = roleId, nRoomIndex = general.nRoomIndex, roomType = general.roomType, bIsHost = host } },
+        };
+        room.arrPlayerPublicInfo.Add(seated.stRolePublicInfo);
+        room.arrPlayerRoomDetailInfo.Add(seated.stRoleRoomDetailInfo);
+        room.arrRoleLoverInfo.Add(seated.stRoleLoverInfo);
+        room.arrRoleGuildInfo.Add(seated.stRoleGuildInfo);
+        general.nCurPlayerCount = (uint)room.arrPlayerPublicInfo.Count;
+        return seated;
+    }
+
+    // The leaver's place in the kept room; a room its last player left is kept no more.
+    void Unseat(int index, long roleId)
+    {
+        lock (rooms)
+        {
+            RoomDetailInfo room = rooms.GetValueOrDefault(index);
+            int i = room != null ? room.arrPlayerRoomDetailInfo.FindIndex(p => p.stRoleRoomGeneralInfo.nRoleID == roleId) : -1;
+            if (i < 0)
+                return;
+            room.arrPlayerPublicInfo.RemoveAt(i);
+            room.arrPlayerRoomDetailInfo.RemoveAt(i);
+            room.arrRoleLoverInfo.RemoveAt(i);
+            room.arrRoleGuildInfo.RemoveAt(i);
+            room.stRoomGeneralInfo.nCurPlayerCount = (uint)room.arrPlayerPublicInfo.Count;
+            if (room.arrPlayerPublicInfo.Count == 0)
+                rooms.Remove(index);
+        }
+    }
+
+    // A push to the connections in the room (index 0: none), and to the one given or not.
+    void PushToRoom(int room, Stream stream, bool toStream, long roleId, IExtensible push)
+    {
+        lock (clients)
+            lock (roomOf)
+                foreach (Stream player in clients.FindAll(c => c.CanWrite && (c == stream ? toStream : room != 0 && roomOf.ContainsKey(c) && roomOf[c] == room)))
+                    Send(player, respIds[push.GetType()], -1, roleId, push);
     }
 
     // A role's public info as the server knows it (its id alone for a role it does not know).

@@ -117,7 +117,8 @@ public class RoomJobTests
     }
 
     // Job 12/14: a room another player made, pushed to the hall, is listed with its number; a click
-    // joins it; the player readies up and cancels; the close button leaves it.
+    // joins it; the player readies up and cancels; the maker leaves (gone from the list); the close
+    // button leaves it.
     [Fact]
     public void RoomPushedToTheHallIsJoinedReadiedAndLeft()
     {
@@ -144,6 +145,8 @@ public class RoomJobTests
         TestGame.RunUntil(() => ready.text == "cancel_ready", "ready");
         TestGame.Click(panel.ReadyBtn.gameObject);
         TestGame.RunUntil(() => ready.text == "ready", "ready cancelled");
+        TestGame.Server.Push(new COSExitRoomNoti { nRoleID = Bob });
+        TestGame.RunUntil(() => panel.playerWrap.itemCount == 1 && Text(panel.playerWrap.transform.GetChild(0), "NameLabel") == "Ada", "Bob gone from the list");
 
         TestGame.Server.AddToAnswers<COSJoinRoomResp>(resp => { });
         Leave(panel);
