@@ -391,10 +391,10 @@ public class GameServer
         COSJoinRoomNoti seated = null;
         lock (rooms)
         {
-            RoomDetailInfo entered = joining == null ? null : joining.joinMeans != JoinMeans.QuickJoin ? rooms.GetValueOrDefault(joining.nRoomIndex)
+            RoomDetailInfo sought = joining == null ? null : joining.joinMeans != JoinMeans.QuickJoin ? rooms.GetValueOrDefault(joining.nRoomIndex)
                 : rooms.Values.OrderBy(r => r.stRoomGeneralInfo.nRoomIndex).FirstOrDefault(r => r.stRoomGeneralInfo.roomType == joining.roomType && r.stRoomGeneralInfo.nCurPlayerCount < r.stRoomGeneralInfo.nValidPlaceCount);
-            if (entered != null)
-                seated = Seat(joined.stRoomDetailInfo = entered, joining.nRoleID, false);
+            if (sought != null)
+                seated = Seat(joined.stRoomDetailInfo = sought, joining.nRoleID, false);
         }
         // A created room (and a quick join's when none has a free place): its creator is its host
         // and its one player, at the server's next room.
