@@ -10,7 +10,7 @@
 // states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the
 // realms' answer (COSGetRealmInfoReq) two channels of each realm asked for, named from the realm
 // and numbered as the client reads a channel's realm, each counting the rooms kept of that realm
-// (a room's realm is its channel's), and entering a channel (COSEnterChannelReq) lists those
+// (a room's realm is its channel's), and entering a channel (COSEnterChannelReq) names it so and lists those
 // rooms, a row each from the room's general info; the guild task answers deal the first
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
 // answer gives each theme task the first ring song of the music table; leaving a
@@ -304,8 +304,8 @@ public class GameServer
             states.arrRoleID.ForEach(id => states.arrState.Add(OnlineState.OS_OUTLINE));
         // The channels of each realm asked for: two a realm, named from it and numbered as the
         // client reads a channel's realm (the song realm's first is 101), each counting the rooms
-        // kept of its realm, of room for 100. Entering a channel lists the rooms kept of its realm,
-        // a row each from the room's general info.
+        // kept of its realm, of room for 100. Entering a channel (of a realm) names it so and lists
+        // the rooms kept of its realm, a row each from the room's general info.
         COSGetRealmInfoResp realms = resp as COSGetRealmInfoResp;
         if (realms != null)
             foreach (RealmType realm in ((COSGetRealmInfoReq)req).arrRealmType)
@@ -316,8 +316,11 @@ public class GameServer
                 realms.arrRealmInfo.Add(info);
             }
         COSEnterChannelResp entered = resp as COSEnterChannelResp;
+        COSEnterChannelReq entering = req as COSEnterChannelReq;
+        if (entered != null && entering.realm != RealmType.none)
+            entered.stChannelDetailInfo.stChannelStatus = new ChannelStatus { realmType = entering.realm, nChannelID = entering.nChannelID, szChannelName = entering.realm + " " + entering.nChannelID % 100 };
         if (entered != null)
-            foreach (RoomGeneralInfo general in RoomsOf(((COSEnterChannelReq)req).realm))
+            foreach (RoomGeneralInfo general in RoomsOf(entering.realm))
             {
                 RoomListInfo row = new RoomListInfo();
                 WaitingRoomManager.SetRoomListInfoByGeneralInfo(row, general);
