@@ -235,7 +235,7 @@ public static partial class Scenes
         });
         // The other activity pages: their rows (ActRow) and widgets found by path.
         PanelClass<LevelGift>(UIPath.LevelGift_prefabNameActive);
-        LayOut<LevelGift>(go => ActRows(go, "panel/Scroll View/Grid", 4));
+        LayOut<LevelGift>(go => ActRows(Place(go, "m_activesList", "panel/Scroll View/Grid"), "", 4));
         LayOut<InvGiftPanel>(go => ActRows(Place(go, "m_activesList", "panel/Scroll View/Grid"), "", 4));
         LayOut<ShareGift>(go => ActRows(Place(go, "m_activesList", "Scroll View/Grid"), "", 4));
         LayOut<GuildDonatActPanel>(go =>

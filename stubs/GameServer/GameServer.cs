@@ -4,8 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, closed; the
-// activities' answer lists the pay activities of the game's ActConfig.xml (the first pay, closed; the cards and recharges); the sign-in
+// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, open; the
+// activities' answer lists every activity of the game's ActConfig.xml with its target, a frame for each big type and type (the first pay closed); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
 // states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the guild task answers deal the first
 // three tasks of the game's guildTask.xml (none taken; the day's count: three), the theme songs'
@@ -261,22 +261,22 @@ public class GameServer
         RLSGetLoverInfoResp lover = resp as RLSGetLoverInfoResp;
         if (lover != null)
             lover.loverInfo = null;
-        // The special activities: each one the client knows, none of them open.
+        // The special activities: each one the client knows, each open.
         ACSGetSpecialActInfoResp special = resp as ACSGetSpecialActInfoResp;
         if (special != null)
             foreach (int type in new SortedSet<int>((int[])Enum.GetValues(typeof(SpecialActType))))
                 if (type != 0)
-                    special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type });
-        // The pay activities, which a server always lists, each of the client's activity table
-        // (ActConfig.xml) by its big type and type: the first pay (5, 1), closed, and the pay list:
-        // the cards (3, 1) and the recharges (5, 3), each open.
+                    special.arrSpecialActInfo.Add(new SpecialActInfo { actType = (SpecialActType)type, ifOpen = 1 });
+        // The activities, each of the client's activity table (ActConfig.xml) with its target, in a
+        // frame for its big type and type, each frame open: the first pay (5, 1) closed, the others open.
         ACSGetActivityInfoResp acts = resp as ACSGetActivityInfoResp;
         if (acts != null)
-            foreach (int[] frame in new[] { new[] { 5, 1 }, new[] { 5, 3 }, new[] { 3, 1 } })
+            foreach (XmlElement act in Table("ActConfig.xml", "RECORD"))
             {
-                acts.arrFrameInfo.Add(new ActivityFrameInfo { BigType = frame[0], Type = frame[1], Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
-                foreach (XmlElement act in Table("ActConfig.xml", "RECORD").FindAll(r => int.Parse(r.GetAttribute("BigType")) == frame[0] && int.Parse(r.GetAttribute("Type")) == frame[1]))
-                    acts.arrActivityInfo.Add(new ActivityInfo { ID = int.Parse(act.GetAttribute("ID")), BigType = frame[0], Type = frame[1], State = frame[0] == 5 && frame[1] == 1 ? ActivityState.AS_State_Close : ActivityState.created });
+                int bigType = int.Parse(act.GetAttribute("BigType")), type = int.Parse(act.GetAttribute("Type"));
+                if (!acts.arrFrameInfo.Exists(f => f.BigType == bigType && f.Type == type))
+                    acts.arrFrameInfo.Add(new ActivityFrameInfo { BigType = bigType, Type = type, Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
+                acts.arrActivityInfo.Add(new ActivityInfo { ID = int.Parse(act.GetAttribute("ID")), BigType = bigType, Type = type, StdValue_1 = int.Parse(act.GetAttribute("StdValue_1")), State = bigType == 5 && type == 1 ? ActivityState.AS_State_Close : ActivityState.created });
             }
         // The sign-in calendar: this month's days, none signed, no prizes.
         ACSGetSignInfoResp sign = resp as ACSGetSignInfoResp;

@@ -177,7 +177,7 @@ public class ItemJobTests
     [Fact]
     public void GiftCodeShowsItsRewardsAndClearsTheInput()
     {
-        Economy.Activities((1001, ActivityState.created));
+        TestGame.LogIn();
         TestGame.Server.AddToAnswers<ACSCDKeyResp>(resp => resp.arrItem.Add(new ItemBase { nItemID = 30001, nQuantity = 1 }));
         ActivityPanel panel = OpenActivities("Gift code");
         CdkGift page = Economy.Opened<CdkGift>(UIPath.CdkGift_prefabName);
@@ -255,24 +255,17 @@ public class ItemJobTests
         Economy.Closed(UIPath.DailyActivePanel);
     }
 
-    // Job 41: with the lucky draw open among the server's special activities (one free coin draw),
-    // the world map's lucky-draw building opens the draw; its coin draw button draws, and the
-    // prize the server answers shows in the reward view once the chest has opened.
+    // Job 41: with the lucky draw open among the server's special activities, the world map's
+    // lucky-draw building opens the draw; its coin draw button draws, and the prize the server
+    // answers shows in the reward view once the chest has opened.
     [Fact]
     public void LuckyDrawDrawsAPrize()
     {
         TestGame.LogIn();
-        TestGame.Server.AddToAnswers<ACSGetSpecialActInfoResp>(resp =>
-        {
-            foreach (SpecialActInfo info in resp.arrSpecialActInfo)
-                info.ifOpen = 1;
-            resp.arrSpecialActInfo.Find(info => info.actType == SpecialActType.Action_Pray_CoinRaffle_1_Free).freeTimes = 1;
-        });
         TestGame.Server.AddToAnswers<ACSSpecialActionResp>(resp => resp.stSpecialActInfo = new SpecialActInfo
         {
             actType = SpecialActType.Action_Pray_CoinRaffle_1_Free, ifOpen = 1, itemsToGet = { new ItemBase { nItemID = 30001, nQuantity = 1 } },
         });
-        TestGame.Server.Push(new ACSReGetActNoti());
         TestGame.RunUntil(() => Singleton<ActProxy>.instance.GetSpecialActInfo(SpecialActType.Action_Pray_CoinRaffle_1_Free)?.ifOpen == 1, "the lucky draw open");
 
         Economy.Map();

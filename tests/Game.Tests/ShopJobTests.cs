@@ -105,22 +105,15 @@ public static class Economy
         Closed(UIPath.RightMenuPanel);
     }
 
-    // The server's activities from now on, (ID, state) each (in place of the stand-in's own entry
-    // of that ID), in their table's groups with their target, open with no end: the server tells
-    // the client to fetch the list again, which it does.
+    // The server's activities from now on, (ID, state) each (the state of the stand-in's own entry
+    // of that ID): the server tells the client to fetch the list again, which it does.
     public static void Activities(params (int id, ActivityState state)[] activities)
     {
         TestGame.LogIn();
         TestGame.Server.AddToAnswers<ACSGetActivityInfoResp>(resp =>
         {
             foreach (var (id, state) in activities)
-            {
-                ActVo act = Singleton<ActConfigTable>.instance.GetItem((uint)id);
-                if (!resp.arrFrameInfo.Exists(f => f.BigType == act.BigType && f.Type == act.Type))
-                    resp.arrFrameInfo.Add(new ActivityFrameInfo { BigType = (int)act.BigType, Type = (int)act.Type, Open = 1, EndTime = int.MaxValue, PrizeTime = int.MaxValue });
-                resp.arrActivityInfo.RemoveAll(a => a.ID == id);
-                resp.arrActivityInfo.Add(new ActivityInfo { ID = id, BigType = (int)act.BigType, Type = (int)act.Type, State = state, StdValue_1 = (int)act.StdValue_1 });
-            }
+                resp.arrActivityInfo.Find(a => a.ID == id).State = state;
         });
         int fetched = activities[0].id;
         ActivityInfo before = Singleton<ActProxy>.instance.GetActivityInfo(fetched);
@@ -162,7 +155,7 @@ public class ShopJobTests
     static void Buy(StorePanel store, string name)
     {
         TestGame.Click(Row(store, name).buy.gameObject);
-        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_3_3");
     }
 
     // Job 34: the item tab's gift box (30 money) is refused with 10 money (the recharge prompt,
@@ -183,7 +176,7 @@ public class ShopJobTests
         Assert.Equal(0, buys());
 
         Economy.SetAsset(AssetType.ASSET_MONEY, 100);
-        Economy.Click(TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
+        Economy.Click(TestGame.Panel<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_3_3");
         Economy.AnswerBox("OKBtn");
         TestGame.RunUntil(() => buys() == 1, "the buy answered");
         Economy.Closed(UIPath.ItemTipsPanel);
@@ -411,7 +404,7 @@ public class ShopJobTests
         StorePanel store = Economy.OpenStore(StoreGroupType.Item);
         Func<int> buys = Economy.Buys();
         TestGame.Click(store.m_GoodsList.GetComponentsInChildren<GoodsItem>().First(row => row.moneyValue1.text == "100").buy.gameObject);
-        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_1_1");
+        Economy.Click(Economy.Opened<ItemTipsPanel>(UIPath.ItemTipsPanel), "root/itemarea/button/button_3_3");
         TestGame.RunUntil(() => buys() == 1, "the buy answered");
         Economy.Closed(UIPath.ItemTipsPanel);
         Economy.CloseStore(store);
