@@ -86,16 +86,19 @@ public class RoomJobTests
         return parent.Find(path).GetComponent<UILabel>().text;
     }
 
-    // Job 11: the hall's channel button lists the server's channels; a click on one enters it, the
-    // player is told and the list closes.
+    // Job 11: the hall's channel button lists the server's channels (one full); a click on one
+    // enters it, the player is told and the list closes.
     [Fact]
     public void ChannelListedByTheServerIsPickedAndEntered()
     {
         HallPanel hall = Hall();
+        TestGame.Server.AddToAnswers<COSGetRealmInfoResp>(resp => resp.arrRealmInfo[0].arrChannelStatus[1].nCurRoomCount = 100);
         TestGame.Click(hall.ChannelBtn.gameObject);
         TestGame.RunUntil(() => TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) != null, "the channel list");
         Transform rows = TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel).channelWrap.transform;
-        TestGame.RunUntil(() => rows.GetChild(0).gameObject.activeSelf && Text(rows.GetChild(0), "NameLabel") == "Song 1", "the server's channels");
+        TestGame.RunUntil(() => rows.GetChild(1).gameObject.activeSelf && Text(rows.GetChild(1), "NameLabel") == "Song 2", "the server's channels");
+        Assert.Equal("Song 1", Text(rows.GetChild(0), "NameLabel"));
+        Assert.Equal("zoneStateFull", Text(rows.GetChild(1), "StateLabel"));
 
         TestGame.Click(rows.GetChild(0).gameObject);
         TestGame.RunUntil(() => Rooms.ChannelId == 101 && TestGame.Panel<ChangeChannelPanel>(UIPath.ChangeChannelPanel) == null, "channel 101 entered");
