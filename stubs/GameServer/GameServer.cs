@@ -423,10 +423,11 @@ public class GameServer
             Unseat(left, ((COSExitRoomReq)req).nRoleID);
         // Tracking a role: the room it is in.
         COSTrackResp tracked = resp as COSTrackResp;
-        lock (rooms)
-            foreach (RoomDetailInfo kept in rooms.Values)
-                if (tracked != null && kept.arrPlayerRoomDetailInfo.Exists(p => p.stRoleRoomGeneralInfo.nRoleID == ((COSTrackReq)req).nTargetID))
-                    tracked.stRoomGeneralInfo = kept.stRoomGeneralInfo;
+        if (tracked != null)
+            lock (rooms)
+                foreach (RoomDetailInfo kept in rooms.Values)
+                    if (kept.arrPlayerRoomDetailInfo.Exists(p => p.stRoleRoomGeneralInfo.nRoleID == ((COSTrackReq)req).nTargetID))
+                        tracked.stRoomGeneralInfo = kept.stRoomGeneralInfo;
         GASGetRoomDetailResp detail = resp as GASGetRoomDetailResp;
         lock (rooms)
             if (detail != null && rooms.ContainsKey(((GASGetRoomDetailReq)req).nRoomIndex))
