@@ -10,17 +10,18 @@ public static partial class Scenes
         // name), installed with the package (no bundle is built).
         foreach (string cloth in new[] { "icon_10101", "icon_10102", "icon_10201", "icon_10301", "icon_10401" })
             s_packageFiles.Add(new VersionFileData { file = PathSetting.ConvertToAssetBundleName(PathSetting.AvatarPath + cloth), fileLocalType = FileLocationType.StreamingAssets });
-        // The store lobby: a button a store under its root, named 1.. in StoreType's order.
+        // The store lobby: a button a store under its root, named 1.. in StoreType's order, and the
+        // top bar, whose quick button opens the bag.
         LayOut<StoreLobbyPanel>(go =>
         {
             GameObject root = go.GetComponent<StoreLobbyPanel>().m_StoreRoot;
             for (int i = 1; i <= (int)StoreType.Total; i++)
                 Add<UIButton>(root, i.ToString());
-            TopMenu(go, "TopMenu");
+            TopMenu(go, "TopMenu").quickBtnType = TopMenuTigger.QuickBtnType.Bag;
         });
         // The store: its group tabs, goods and filter rows, the cart and pay buttons (the pay
         // button its m_PayRoot) with their counts, the scroll bar (its bar sprite; a change of its
-        // value runs BarValueChanged), the function buttons and the top bar.
+        // value runs BarValueChanged), the function buttons and the top bar (its quick button the bag).
         LayOut<StorePanel>(go =>
         {
             StorePanel panel = go.GetComponent<StorePanel>();
@@ -40,6 +41,7 @@ public static partial class Scenes
             TopMenuTigger bar = TopMenu(go, "TopMenu");
             bar.asset1 = RALSAVO.AssetType.AT_GCoin;
             bar.asset3 = RALSAVO.AssetType.AT_STAMINA;
+            bar.quickBtnType = TopMenuTigger.QuickBtnType.Bag;
         });
         // The special stores: the goods row, the sort, store-type, reset and search buttons (each
         // with its sprite and label), the settle button and count, and the top bar.

@@ -4,7 +4,8 @@
 // their path under the panel (a shown widget before a hidden one of that path).
 //   look                      the open panels
 //   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, sliders, inputs
-//   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
+//   click <panel> <widget>    a click on the widget, selected first as a touch selects it (NGUI's OnSelect,
+//                             OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input (none after =: emptied)
 //   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
 //   tap <building>            a tap on a building of the world map's 3D scene (WorldMapView.BuildingType)
@@ -60,7 +61,10 @@ public class ScreenConsole : MonoBehaviour
             case "look":
                 return words.Length == 1 ? OpenPanels() : Widgets(Panel(words[1]));
             case "click":
-                Widget(words).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                // A touch selects what it presses (OnSelect), then clicks it.
+                GameObject clicked = Widget(words);
+                UICamera.selectedObject = clicked;
+                clicked.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                 return "clicked " + words[2];
             case "type":
                 // The line is trimmed: "= " at its end is an empty text.

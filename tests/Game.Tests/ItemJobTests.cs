@@ -211,22 +211,26 @@ public class ItemJobTests
         CloseActivities(panel);
     }
 
-    // Job 40: the sign-in button of the world map's welfare box opens the sign-in panel on the
-    // server's month; clicking today's day signs in, and the answer counts the day on the panel.
+    // Job 40: the sign-in button of the world map's welfare box (kept open while the welfare button
+    // or a button of its box is selected) opens the sign-in panel on the server's month; clicking
+    // today's day signs in, and the answer counts the day on the panel. Its close closes the box.
     [Fact]
     public void SigningInTodayCountsTheDayOnThePanel()
     {
         WorldMapPanel map = Economy.Map();
         Economy.CloseHints();
         TestGame.Click(map.welfareToggle.gameObject);
+        PlayerLoop.RunFrame();
         TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "SignBtn"));
         SignInPanel panel = Economy.Opened<SignInPanel>(UIPath.SignInPanel);
+        Assert.True(map.welfareToggle.value);
         Assert.StartsWith("Signed in 0 days", panel.m_SignCount.text);
         Transform today = panel.m_SignsList.transform.Find((DateTime.Now.Day - 1).ToString());
         TestGame.Click(today.Find("icon").gameObject);
         TestGame.RunUntil(() => panel.m_SignCount.text.StartsWith("Signed in 1 days"), "today counted as signed");
         TestGame.Click(panel.close);
         Economy.Closed(UIPath.SignInPanel);
+        TestGame.RunUntil(() => !map.welfareToggle.value, "the welfare box closed");
     }
 
     // Job 40: with the daily points among the server's activities (30 points reached), the world

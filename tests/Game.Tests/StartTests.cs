@@ -46,9 +46,10 @@ public static class TestGame
         return SingletonBehaviour<UIManager>.instance.GetPanelComp<T>(path, false);
     }
 
-    // A click as NGUI hands it to the widget.
+    // A click as NGUI hands it to the widget: selected, as a touch selects it, then clicked.
     public static void Click(GameObject widget)
     {
+        UICamera.selectedObject = widget;
         widget.SendMessage("OnClick");
     }
 
