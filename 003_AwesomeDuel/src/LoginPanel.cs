@@ -6,7 +6,8 @@ using UnityEngine;
 /// shows the chosen game zone; a click on the zone button raises Action_Zone2 (LoginProxy opens the
 /// zone list), a click on the enter button enters the chosen zone, and the panel going away raises
 /// Action_HideZone2. An SDK sign-out or account switch on this screen signs in again; a sign-in shows
-/// the chosen zone.
+/// the chosen zone. With none chosen yet, the zone list's last zone (where the account last logged
+/// in) is chosen once the list comes.
 /// </summary>
 public class LoginPanel : BasePanel
 {
@@ -26,6 +27,7 @@ public class LoginPanel : BasePanel
             UIEventListener.Get(m_EnterBtn).onClick = OnEnterClick;
         RoleManager role = SingletonMonoBehaviour<RoleManager>.instance;
         role.OnSDKLogin += ShowSelectedZone;
+        role.ZoneStateChanged += ChooseLastZone;
         role.OnSDKLogout += SignIn;
         role.OnSDKSwitchAccount += SignIn;
     }
@@ -41,6 +43,7 @@ public class LoginPanel : BasePanel
     {
         RoleManager role = SingletonMonoBehaviour<RoleManager>.instance;
         role.OnSDKLogin -= ShowSelectedZone;
+        role.ZoneStateChanged -= ChooseLastZone;
         role.OnSDKLogout -= SignIn;
         role.OnSDKSwitchAccount -= SignIn;
     }
@@ -53,6 +56,14 @@ public class LoginPanel : BasePanel
     void ShowSelectedZone()
     {
         SetCurrentZone(Singleton<ZoneManager>.instance.GetZone(Singleton<LoginProxy>.instance.selectZoneId));
+    }
+
+    void ChooseLastZone()
+    {
+        Zone last = Singleton<ZoneManager>.instance.GetLastZone(0);
+        if (last != null && Singleton<ZoneManager>.instance.GetZone(Singleton<LoginProxy>.instance.selectZoneId) == null)
+            Singleton<LoginProxy>.instance.selectZoneId = last.id;
+        ShowSelectedZone();
     }
 
     void OnEnterClick(GameObject go)

@@ -4,7 +4,8 @@
 // request's sequence, with the response's fields filled from the request where the names match
 // (nested messages too), the server time in nServerTime, and for the log-in pair the account's
 // role: COSLoginResp.bHasRole says whether COSCreateRoleReq made one, and the role blocks are
-// filled from that request and the guide stage the role last reached; the special activities' answer lists each one, open; the
+// filled from that request, the guide stage the role last reached and its data flags (each
+// PDBDataFlagReq adds its flag; its answer gives them all); the special activities' answer lists each one, open; the
 // activities' answer lists every activity of the game's ActConfig.xml with its target, a frame for each big type and type (the first pay closed); the sign-in
 // answer lists the days of the server's month, none signed and with no prize, and today; the role
 // states' answer gives each role asked for as offline, the friends' info answer each role asked for as a friend, the role-info answer (a profile) each role asked for when it knows them all; the
@@ -65,6 +66,8 @@ public class GameServer
         public int nLevel = 1;
         // The guide stage the role last reached (PDBGuideStageReq), given back at the next log-in.
         public int nGuideStage;
+        // The role's data flags, each PDBDataFlagReq's added, given back in its answer and at the next log-in.
+        public int nDataFlag;
         public COSCreateRoleReq create;
     }
 
@@ -240,8 +243,14 @@ public class GameServer
         Role guided = guide != null ? Roles().Find(r => r.nRoleID == guide.nRoleID) : null;
         if (guided != null)
             guided.nGuideStage = (int)guide.guideStage;
+        PDBDataFlagReq flag = req as PDBDataFlagReq;
+        Role flagged = flag != null ? Roles().Find(r => r.nRoleID == flag.nRoleID) : null;
+        if (flagged != null)
+            flagged.nDataFlag |= (int)flag.dataFlag;
 
         List<object> sources = new List<object> { req };
+        if (flagged != null)
+            sources.Add(flagged);
         Role role = RoleOf(req);
         if (role != null)
         {

@@ -1,6 +1,7 @@
 // Stand-in for the publisher's HTTP service that SDKManager asks (host = AndroidAgent.GetSDKURL):
 //   GET /zoneinfo/<publisher>?pfid=&openid=&token=&uid=&vc=  the zone list: one zone, state normal,
 //       at the game server's 127.0.0.1:<port>, and the account's roles the game server holds
+//       (the zone is its last zone when it has one there)
 //   GET /news/<publisher>?pfid=&vc=                         no news
 //   GET /share/<publisher>?pfid=                            the share platforms: wechat, moments, weibo
 //   GET /cdn/<publisher>?pfid=&vc=                          the CDN address (this service's /cdn-files)
@@ -81,7 +82,7 @@ public class Publisher
                             { "level", role.nLevel }, { "viplevel", 0 }, { "sex", (int)role.create.gender },
                             { "head", "" } });
                 return new Dictionary<string, object> { { "ret", 0 }, { "accountid", uid }, { "openid", openid }, { "channelid", "0" },
-                    { "zonecnt", 1 }, { "lastlogzone", new object[0] }, { "adzone", new object[0] }, { "zone", new[] { zone } },
+                    { "zonecnt", 1 }, { "lastlogzone", roles.Count > 0 ? new[] { zone } : new object[0] }, { "adzone", new object[0] }, { "zone", new[] { zone } },
                     { "roleinfo", roles } };
             case "news":
                 return new Dictionary<string, object> { { "news", new object[0] } };

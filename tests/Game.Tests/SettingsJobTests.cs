@@ -23,6 +23,34 @@ public class SettingsJobTests
         PlayerLoop.RunFrame();
     }
 
+    // Issue 44: the settings guide, forced at the first visit after a log-in, played to the end of
+    // its dialog sets the role's data flag, so the next visit is not guided: its close button works
+    // at once.
+    [Fact]
+    public void SettingsGuidePlayedToItsEndIsNotForcedAgain()
+    {
+        StartTests.SignOutToTheLogInScreen();
+        StartTests.EnterAsAda();
+        Economy.CloseHints();
+        Economy.RightMenu("Item2/Setting");
+        GameObject close = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel).transform.Find("bg/btnclose").gameObject;
+        DialogPanel dialog = Economy.Opened<DialogPanel>(UIPath.DialogPanelName);
+        for (int line = 0; line <= 3; line++)
+            TestGame.Click(dialog.goButtonNext);
+        Economy.Closed(UIPath.DialogPanelName);
+        TestGame.RunUntil(() => UIEventListener.Get(close).onClick != null, "the close button");
+        TestGame.Click(close);
+        Economy.Closed(UIPath.GameSetNewPanel);
+        PlayerLoop.RunFrame();
+        Economy.Click(TestGame.Panel<LeftMenuPanel>(UIPath.RightMenuPanel), "root/box1/List/Item2/Setting");
+        close = Economy.Opened<GameSetNewPanel>(UIPath.GameSetNewPanel).transform.Find("bg/btnclose").gameObject;
+        Assert.NotNull(UIEventListener.Get(close).onClick);
+        Assert.Null(TestGame.Panel<DialogPanel>(UIPath.DialogPanelName));
+        TestGame.Click(close);
+        Economy.Closed(UIPath.GameSetNewPanel);
+        Economy.CloseRightMenu();
+    }
+
     // Job 49: the right menu's photo entry takes a screenshot and opens the share view with a
     // button for each platform of the publisher's share config; the first one shares the shot
     // through the platform SDK, whose refusal is toasted.

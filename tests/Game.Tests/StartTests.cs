@@ -123,7 +123,7 @@ public class StartTests
 
     // The platform SDK's own sign-out (its floating menu) takes the game back to the log-in screen,
     // signed out.
-    static void SignOutToTheLogInScreen()
+    public static void SignOutToTheLogInScreen()
     {
         TestGame.LogIn();
         PlatformSdk.Call("logout");

@@ -12,8 +12,7 @@ namespace RALSAVO
         EGDF_GUIDE_TOUCH_FATE = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"EGDF_GUIDE_TOUCH_SETTING", Value=4)]
         EGDF_GUIDE_TOUCH_SETTING = 4,
-        [global::ProtoBuf.ProtoEnum(Name=@"FirstTimeUI_GameSet", Value=8)]
-        FirstTimeUI_GameSet = 8,
+        FirstTimeUI_GameSet = EGDF_GUIDE_TOUCH_SETTING,
         [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_3", Value=16)]
         GDF_StageOpen0_3 = 16,
         [global::ProtoBuf.ProtoEnum(Name=@"GDF_StageOpen0_4", Value=32)]
