@@ -17,8 +17,7 @@ namespace RALSAVO
         PRS_READYING = 3,
         [global::ProtoBuf.ProtoEnum(Name=@"PRS_NOTREADY", Value=4)]
         PRS_NOTREADY = 4,
-        [global::ProtoBuf.ProtoEnum(Name=@"READY", Value=5)]
-        READY = 5,
+        READY = Complete,
         PRS_READY = READY,
         [global::ProtoBuf.ProtoEnum(Name=@"PLAY", Value=6)]
         PLAY = 6,
