@@ -36,9 +36,10 @@
 // host's change of the room's settings (GASSetRoomParamReq), name and password
 // (GASSetRoomBaseInfoReq) and a player's part (GASUpdateGameMeansReq) are pushed to the room's
 // connections (GASSetRoomParamNoti, GASSetRoomBaseInfoNoti, GASUpdateGameMeansNoti), as is a
-// player's action (GASDoActionReq: GASDoActionNoti; a sit on a seat takes its first place). A room's
-// start (GASStartReq) is followed by the loading push of the song, scene and mode its host set in
-// that room (for a song left at Random, the first song of the room's play type in the song
+// player's action (GASDoActionReq: GASDoActionNoti; a sit on a seat takes its first place) and its
+// ready and its cancel (GASReadyNoti, GASCancelReadyNoti; the state kept with the room's player). A
+// room's start (GASStartReq) is followed by the loading push, to each of its players, of the song,
+// scene and mode its host set in that room (for a song left at Random, the first song of the room's play type in the song
 // table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals). Field
 // names match whatever their case. Where the game's rules would decide, it decides plainly: the
 // arena's opponents are ranked in the order the roles were made, a PK's challenger is red and the
@@ -478,9 +479,22 @@ public class GameServer
                 sit.arr32Params.Add(0);
             PushToRoom(room, stream, true, head.roleID, changed);
         }
-        // The game flow of a room: its start is followed by the loading of the song, scene and mode
-        // its host set; a room left at Random gets the first song of its play type in the song
-        // table; the client's load at 100% by the start of play.
+        // A ready and its cancel: the room's players, the sender too, are told the role's new
+        // state, which its player in the kept room keeps for those who join later.
+        GASReadyReq ready = req as GASReadyReq;
+        GASCancelReadyReq unready = req as GASCancelReadyReq;
+        if (ready != null || unready != null)
+        {
+            long id = ready != null ? ready.nRoleID : unready.nRoleID;
+            PlayerRoomState state = ready != null ? PlayerRoomState.READY : PlayerRoomState.PRS_NOTREADY;
+            lock (rooms)
+                if (rooms.TryGetValue(room, out RoomDetailInfo readied))
+                    readied.arrPlayerRoomDetailInfo.FindAll(p => p.stRoleRoomGeneralInfo.nRoleID == id).ForEach(p => p.stRoleRoomGeneralInfo.playerRoomState = state);
+            PushToRoom(room, stream, true, head.roleID, ready != null ? new GASReadyNoti { nRoleID = id, playerRoomState = state } : new GASCancelReadyNoti { nRoleID = id, playerRoomState = state });
+        }
+        // The game flow of a room: its start is followed by the loading, to each of the room's
+        // players, of the song, scene and mode its host set; a room left at Random gets the first
+        // song of its play type in the song table; each client's load at 100% by its start of play.
         if (req is GASStartReq)
         {
             GASStartLoadingNoti loading = new GASStartLoadingNoti { stMatchStartInfo = new MatchStartInfo() };
@@ -495,7 +509,7 @@ public class GameServer
                 value = (int)made.stRoomGeneralInfo.gamePlay;
             if (loading.nMusicID <= 0)
                 loading.nMusicID = FirstSong(value);
-            PushMade(stream, head.roleID, req, loading);
+            PushMade(stream, head.roleID, req, loading, room);
         }
         GASLoadPercentReq load = req as GASLoadPercentReq;
         if (load != null && load.nPercent == 100)
@@ -586,15 +600,16 @@ public class GameServer
         return match;
     }
 
-    // A push the server makes of a request, with what a test adds to pushes of its type.
-    void PushMade(Stream stream, long roleId, object req, IExtensible push)
+    // A push the server makes of a request, with what a test adds to pushes of its type, to the
+    // requester and the room's others (room 0: the requester alone).
+    void PushMade(Stream stream, long roleId, object req, IExtensible push, int room = 0)
     {
         Action<object, object> add;
         lock (additions)
             additions.TryGetValue(push.GetType(), out add);
         if (add != null)
             add(req, push);
-        Send(stream, respIds[push.GetType()], -1, roleId, push);
+        PushToRoom(room, stream, true, roleId, push);
     }
 
     // The first song of the play type in the song table (the game's default language's), else 0.

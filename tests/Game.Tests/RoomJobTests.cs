@@ -110,7 +110,7 @@ public class RoomJobTests
     }
 
     // Job 12/14: a room another player made, pushed to the hall, is listed with its number; a click
-    // joins it; the player readies up and cancels; the maker leaves (gone from the list); the close
+    // joins it; the player readies up and cancels (its row showing it); the maker leaves (gone from the list); the close
     // button leaves it.
     [Fact]
     public void RoomPushedToTheHallIsJoinedReadiedAndLeft()
@@ -135,9 +135,9 @@ public class RoomJobTests
 
         UILabel ready = panel.ReadyBtn.transform.Find("Label").GetComponent<UILabel>();
         TestGame.Click(panel.ReadyBtn.gameObject);
-        TestGame.RunUntil(() => ready.text == "cancel_ready", "ready");
+        TestGame.RunUntil(() => ready.text == "cancel_ready" && Text(panel.playerWrap.transform.GetChild(1), "StateLabel") == "ready", "ready");
         TestGame.Click(panel.ReadyBtn.gameObject);
-        TestGame.RunUntil(() => ready.text == "ready", "ready cancelled");
+        TestGame.RunUntil(() => ready.text == "ready" && Text(panel.playerWrap.transform.GetChild(1), "StateLabel") == "busy", "ready cancelled");
         TestGame.Server.Push(new COSExitRoomNoti { nRoleID = Bob });
         TestGame.RunUntil(() => panel.playerWrap.itemCount == 1 && Text(panel.playerWrap.transform.GetChild(0), "NameLabel") == "Ada", "Bob gone from the list");
 
