@@ -96,13 +96,19 @@ public static partial class Scenes
             Child(go, "ChangeChanel/btnonline");
             Add<UILabel>(go, "ChangeChanel/longin/Label");
         });
-        // The normal room: its player and observer rows, the ready button's label, the close button.
+        // The normal room: its player and observer rows, the ready button's label, the chat box
+        // (ChatBoxControl, as the wedding room's: the lines' rich text and its background, the chat
+        // button; the room's chat goes by the chat panel it opens), the close button.
         LayOut<WaitingRoomPanel>(go =>
         {
             WaitingRoomPanel room = go.GetComponent<WaitingRoomPanel>();
             RoomRows(room.playerWrap.gameObject, 6);
             RoomRows(room.obersverWrap.gameObject, 4);
             Add<UILabel>(go, "ReadyBtn/Label");
+            ChatBoxControl chat = Add<ChatBoxControl>(go, "ChatBox");
+            Bind(chat);
+            chat.chatText.bg = Add<UISprite>(chat.chatText.gameObject, "bg");
+            Add<UIButton>(chat.gameObject, "ChatBtn");
             OnClick(go, "CloseBtn", room, "Close");
         });
         // The room's game settings: a tab for each kind, a list of each with its row template, the

@@ -3,7 +3,7 @@
 // prints what a panel shows. Panels are named by their UIPath (e.g. UI/WorldMapPanel), widgets by
 // their path under the panel (a shown widget before a hidden one of that path).
 //   look                      the open panels
-//   look <panel>              the panel's active widgets: labels with their text, buttons, toggles, sliders, inputs
+//   look <panel>              the panel's active widgets: labels with their text (a rich text's a line each), buttons, toggles, sliders, inputs
 //   click <panel> <widget>    a click on the widget (NGUI's OnClick); the widget is the rest of the line
 //   type <panel> <widget> = <text>   the text typed into the widget's input (none after =: emptied)
 //   drag <panel> <widget> <dx> <dy>  a drag by dx, dy pixels on the widget (OnPress, OnDragStart, OnDrag, OnDragEnd)
@@ -176,12 +176,28 @@ public class ScreenConsole : MonoBehaviour
             if (!child.gameObject.activeSelf) continue;
             string childPath = path + child.name;
             UILabel label = child.GetComponent<UILabel>();
+            UIRichTextAdvanced rich = child.GetComponent<UIRichTextAdvanced>();
             if (label != null) text.Append("\n  ").Append(childPath).Append(": \"").Append(label.text).Append('"');
+            else if (rich != null)
+                foreach (RichTextFormat.TextLineInfo line in rich.content.lines)
+                    text.Append("\n  ").Append(childPath).Append(": \"").Append(Words(line).Trim()).Append('"');
             else if (child.GetComponent<UIInput>() != null) text.Append("\n  ").Append(childPath).Append(" [input]");
             else if (child.GetComponent<UIToggle>() != null) text.Append("\n  ").Append(childPath).Append(child.GetComponent<UIToggle>().value ? " [on]" : " [off]");
             else if (child.GetComponent<UISlider>() != null) text.Append("\n  ").Append(childPath).Append(" [").Append(child.GetComponent<UISlider>().value.ToString("0.00")).Append(']');
             else if (child.GetComponent<UIButton>() != null || child.GetComponent<UIEventListener>() != null) text.Append("\n  ").Append(childPath).Append(" [button]");
             Widgets(child, childPath + "/", text);
         }
+    }
+
+    // The words a rich text's line shows (its boxes' too), in their order.
+    static string Words(RichTextFormat.TextLineInfo line)
+    {
+        StringBuilder words = new StringBuilder();
+        foreach (RichTextFormat.TextSymbolInfo symbol in line.symbols)
+            if (symbol is RichTextFormat.LabelSymbolInfo) words.Append(symbol.info).Append(' ');
+            else if (symbol is RichTextFormat.TextContentInfo)
+                foreach (RichTextFormat.TextLineInfo inner in ((RichTextFormat.TextContentInfo)symbol).lines)
+                    words.Append(Words(inner));
+        return words.ToString();
     }
 }

@@ -52,6 +52,8 @@ public class UIRichTextAdvanced : UIWidget
             go.SetActive(false);
         }
         content.MaxWidth = width;
+        // The widget takes its content's height (Draw), so the content has no height to keep within.
+        content.MaxHeight = int.MaxValue;
         content.overFlow = overflowMethod;
         RichTextFormat.labelTemp = labelTemp;
         RichTextFormat.atlas = atlas;

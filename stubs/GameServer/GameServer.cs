@@ -39,7 +39,10 @@
 // player's action (GASDoActionReq: GASDoActionNoti; a sit on a seat takes its first place). A room's
 // start (GASStartReq) is followed by the loading push of the song, scene and mode its host set in
 // that room (for a song left at Random, the first song of the room's play type in the song
-// table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals). Field
+// table), the client's load at 100% (GASLoadPercentReq) by the push that starts play; a test may add to these pushes as to answers (the round goals).
+// A chat message (CHSMultiCastChatReq, CHSCenterMultiCastChatReq) is followed by its push (CHSChatNoti)
+// to its sender and readers: a private one's destination roles, the room's connections for the
+// current channel, every connection for any other. Field
 // names match whatever their case. Where the game's rules would decide, it decides plainly: the
 // arena's opponents are ranked in the order the roles were made, a PK's challenger is red and the
 // challenged blue, a sit takes the seat's first place and a Random song is its play type's first.
@@ -81,6 +84,8 @@ public class GameServer
     // its host set them (GASSetRoomParamReq), by room index.
     Dictionary<Stream, int> roomOf = new Dictionary<Stream, int>();
     Dictionary<int, Dictionary<ParamType, int>> roomParams = new Dictionary<int, Dictionary<ParamType, int>>();
+    // The role each connection asks as (its requests' head), to whom a private chat goes.
+    Dictionary<Stream, long> roleAt = new Dictionary<Stream, long>();
     // The guild's applications to join (each applicant's time of asking) until they are answered,
     // and the applicants agreed to: its members besides its founder, each with its post.
     Dictionary<long, uint> applications = new Dictionary<long, uint>();
@@ -226,6 +231,8 @@ public class GameServer
             return;
         }
         object req = Serializer.NonGeneric.Deserialize(reqType, body);
+        lock (roleAt)
+            roleAt[stream] = head.roleID;
         earlier.RemoveAll(r => r.GetType() == reqType);
         earlier.Insert(0, req);
         Type respType = PairOf(reqType);
@@ -509,6 +516,35 @@ public class GameServer
         COSFixupApplyReq apply = req as COSFixupApplyReq;
         if (apply != null && apply.stFixupApply != null)
             PushMade(stream, head.roleID, req, Matched((GameMode)apply.stFixupApply.nGameModeFixup, apply.stFixupApply.nMusicID, apply.nRoleID));
+        // A chat message (on a channel, or private) is told to its sender and its readers: the
+        // destination roles of a private one, the room's connections for one of the room (the
+        // current channel), every connection for any other.
+        CHSMultiCastChatReq cast = req as CHSMultiCastChatReq;
+        CHSCenterMultiCastChatReq center = req as CHSCenterMultiCastChatReq;
+        if (cast != null || center != null)
+        {
+            List<long> to = cast != null ? cast.destRoleIDList : center.destRoleIDList;
+            CHSChatNoti chat = new CHSChatNoti();
+            Fill(chat, sources, madeUp, 0);
+            chat.chatType = cast != null ? cast.multiType : center.multiType;
+            chat.timestamp = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            chat.srcRoleInfo = ChatRole(cast != null ? cast.roleID : center.roleID);
+            bool toRoles = chat.chatType == RALSAVO.ChatType.ChatType_RoleChat;
+            chat.dstRoleInfo = toRoles && to.Count > 0 ? ChatRole(to[0]) : null;
+            if (chat.chatType == RALSAVO.ChatType.CTPlayerScreen)
+                PushToRoom(room, stream, true, head.roleID, chat);
+            else
+                lock (clients)
+                    lock (roleAt)
+                        foreach (Stream reader in clients.FindAll(c => c.CanWrite && (c == stream || !toRoles || to.Contains(roleAt.GetValueOrDefault(c)))))
+                            Send(reader, respIds[chat.GetType()], -1, head.roleID, chat);
+        }
+    }
+
+    // A role in a chat message: its id and its name as the server knows it.
+    ChatRoleInfo ChatRole(long roleId)
+    {
+        return new ChatRoleInfo { roleID = roleId, rolename = PublicInfo(roleId).szRoleName };
     }
 
     // An application (JT_IDSPEC) is kept until answered; an answer's agreement makes the applicant a

@@ -1,3 +1,4 @@
+using System.Linq;
 using RALSAVO;
 using UnityEngine;
 using Xunit;
@@ -147,7 +148,8 @@ public class RoomJobTests
 
     // Job 14: a room made from the hall's create button has its creator as host; the host changes
     // its play type and its name (the server tells the room), watches and plays again, kicks a
-    // player who joined (gone from the list) and leaves.
+    // player who joined (gone from the list), says hello on the room's channel from the room's chat
+    // box (the chat list shows it) and leaves.
     [Fact]
     public void RoomMadeFromTheHallIsChangedAPlayerKickedAndLeft()
     {
@@ -193,7 +195,20 @@ public class RoomJobTests
         TestGame.Click(TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("OKBtn").gameObject);
         TestGame.RunUntil(() => Rooms.roomInfo.nRoomPlayers.Count == 1 && panel.playerWrap.itemCount == 1 && !bobRow.gameObject.activeSelf, "Bob gone from the list");
 
+        TestGame.Click(panel.transform.Find("ChatBox/ChatBtn").gameObject);
+        FullScreenChatPanel chat = SocialJobTests.Opened<FullScreenChatPanel>(UIPath.ChatPanel);
+        Assert.Equal("Current", chat.dropDownList.TextLabel.text);
+        chat.chatInput.textInput.value = "hello";
+        TestGame.Click(chat.chatInput.sendMessageBtn.gameObject);
+        TestGame.RunUntil(() => Shown(chat.richText.content).Contains("hello"), "the room's hello in the chat list");
+        SocialJobTests.CloseChat();
         Leave(panel);
+    }
+
+    // The words a rich text lays out, run together.
+    static string Shown(RichTextFormat.TextContentInfo box)
+    {
+        return string.Concat(box.lines.SelectMany(l => l.symbols).Select(s => s is RichTextFormat.TextContentInfo c ? Shown(c) : s is RichTextFormat.LabelSymbolInfo ? s.info : ""));
     }
 
     // A room made from the hall's create button, named name: its panel once entered.
