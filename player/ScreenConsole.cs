@@ -194,7 +194,7 @@ public class ScreenConsole : MonoBehaviour
     }
 
     // The words a rich text's line shows (its boxes' too), in their order.
-    static string Words(RichTextFormat.TextLineInfo line)
+    public static string Words(RichTextFormat.TextLineInfo line)
     {
         StringBuilder words = new StringBuilder();
         foreach (RichTextFormat.TextSymbolInfo symbol in line.symbols)

@@ -200,15 +200,9 @@ public class RoomJobTests
         Assert.Equal("Current", chat.dropDownList.TextLabel.text);
         chat.chatInput.textInput.value = "hello";
         TestGame.Click(chat.chatInput.sendMessageBtn.gameObject);
-        TestGame.RunUntil(() => Shown(chat.richText.content).Contains("hello"), "the room's hello in the chat list");
+        TestGame.RunUntil(() => chat.richText.content.lines.Any(line => ScreenConsole.Words(line).Replace(" ", "").Contains("hello")), "the room's hello in the chat list");
         SocialJobTests.CloseChat();
         Leave(panel);
-    }
-
-    // The words a rich text lays out, run together.
-    static string Shown(RichTextFormat.TextContentInfo box)
-    {
-        return string.Concat(box.lines.SelectMany(l => l.symbols).Select(s => s is RichTextFormat.TextContentInfo c ? Shown(c) : s is RichTextFormat.LabelSymbolInfo ? s.info : ""));
     }
 
     // A room made from the hall's create button, named name: its panel once entered.
