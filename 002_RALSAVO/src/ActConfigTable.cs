@@ -97,6 +97,7 @@ public class ActConfigTable : Singleton<ActConfigTable>, TableInterface
     public void ReadBinary()
     {
         this.m_Datas.Clear();
+        m_DataLists.Clear();
         XmlDataUtility cache = new XmlDataUtility();
         BinaryReader br = cache.BeginReaderBinary(GetBinPath());
         // The file opens with the row count written by WriteBinary, followed by exactly that many
@@ -127,6 +128,11 @@ public class ActConfigTable : Singleton<ActConfigTable>, TableInterface
                 {
                     string s = arrayStr[i];
                     string[] prizes = s.Split('-');
+                    if (prizes.Length < 2)
+                    {
+                        Debug.LogError(val);
+                        break;
+                    }
                     RALSAVO.ItemBase item = new RALSAVO.ItemBase();
                     item.nItemID = System.Convert.ToInt32(prizes[0]);
                     item.nQuantity = System.Convert.ToUInt32(prizes[1]);
