@@ -14,6 +14,7 @@ public class BoneOffset : MonoBehaviour {
 	static Dictionary<string, Vector3> _Bone_Offset;
 	Transform[] trams;
 	Vector3[] offsets;
+	Vector3?[] written;
 	// Use this for initialization
 	void Start () {
 		if(_Bone_Offset == null) {
@@ -92,6 +93,7 @@ public class BoneOffset : MonoBehaviour {
 		// never adjusted.
 		trams = GetComponentsInChildren<Transform>();
 		offsets = new Vector3[trams.Length];
+		written = new Vector3?[trams.Length];
 		for(int i = 0; i < trams.Length; i++) { 
 			Transform t = trams[i];
 			// Unlisted names get zero, so adding their offset changes nothing.
@@ -114,10 +116,11 @@ public class BoneOffset : MonoBehaviour {
 		// Each add changes only that bone's own local position, so loop order does not alter the
 		// result. Destroyed bones turn null and are skipped.
 		for(int i = trams.Length - 1; i >= 0 ; i--) {
-			if(trams[i] != null) {
+			if(trams[i] != null && !(written[i].HasValue && trams[i].localPosition == written[i].Value)) {
 				// The offset is in the parent's space and is added on top of what the clip wrote
-				// this frame. A bone the clip does not drive gains it again every frame.
+				// this frame. A bone the clip does not drive keeps the position set last time.
 				trams[i].localPosition += offsets[i];
+				written[i] = trams[i].localPosition;
 			}
 		}
 		
