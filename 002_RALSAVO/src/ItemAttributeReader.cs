@@ -128,9 +128,8 @@ public class ItemAttributeReader : Singleton<ItemAttributeReader>, TableInterfac
                     list.Add(string.Empty);
                 }
 
-                // More than six parts would write extra ints and misalign the file, since the loop
-                // runs to list.Count.
-                for (int j = 0; j < list.Count; ++j)
+                // Only the first six parts are written, so each row stays aligned with the reader.
+                for (int j = 0; j < s_attrCol; ++j)
                 {
                     // Empty fields, including a missing attribute, are stored as 0.
                     if (list[j] == string.Empty)
