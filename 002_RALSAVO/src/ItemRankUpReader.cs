@@ -111,8 +111,8 @@ public class ItemRankUpReader : Singleton<ItemRankUpReader>, TableInterface
         for (int i = rank; i < curRank; ++i)
         {
             // materials[i-1] holds the list for leaving rank i. Out-of-range ranks are skipped,
-            // but a null entry (a zero count in the file) would throw on Length here.
-            if (i - 1 < 0 || i - 1 >= item.materials.Count)
+            // as are null entries (a zero count in the file).
+            if (i - 1 < 0 || i - 1 >= item.materials.Count || item.materials[i - 1] == null)
             {
                 continue;
             }
@@ -138,8 +138,16 @@ public class ItemRankUpReader : Singleton<ItemRankUpReader>, TableInterface
         }
 
         uint chipId = Singleton<ItemReader>.instance.GetItemChip(itemId);
-        // Add rather than the indexer: a material whose id equals the chip id would throw here.
-        retList.Add(chipId, chipcount);
+        // Merge with any material that shares the chip id; an item without a chip (id 0) gets no entry.
+        if (chipId != 0)
+        {
+            if (!retList.ContainsKey(chipId))
+            {
+                retList.Add(chipId, 0);
+            }
+
+            retList[chipId] += chipcount;
+        }
 
         return retList;
     }
