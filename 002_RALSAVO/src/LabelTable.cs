@@ -85,6 +85,8 @@ public class LabelTable : Singleton<LabelTable>, TableInterface
     public void ReadBinary()
     {
         m_Datas.Clear();
+        type_Datas.Clear();
+        infoDic.Clear();
         XmlDataUtility utility = new XmlDataUtility();
         BinaryReader br = utility.BeginReaderBinary(GetBinPath());
         int count = br.ReadInt32();
