@@ -65,16 +65,17 @@ public class LocalizationImpl {
     /// </summary>
     private static XmlElement GetIndexElement(XmlNodeList dataCells, int index) {
         XmlElement dataCell = null;
+        int column = -1;
         for (int i = 0; i < dataCells.Count; ++i) {
             dataCell = (XmlElement)dataCells.Item(i);
-            if (i == index) {
-                return dataCell;
-            }
             string iString = dataCell.GetAttribute("ss:Index");
             if (!string.IsNullOrEmpty(iString)) {
-                if (index + 1 == int.Parse(iString)) {
-                    return dataCell;
-                }
+                column = int.Parse(iString) - 1;
+            } else {
+                column++;
+            }
+            if (column == index) {
+                return dataCell;
             }
         }
         return dataCell;
