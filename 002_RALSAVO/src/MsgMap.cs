@@ -92,12 +92,11 @@ public class CodeEngine
         }
         else
         {
-            // Length counts characters plus the terminator, not encoded bytes, so it matches the
-            // bytes written only when Encoding.Default gives one byte per character; above 32766
-            // characters Convert.ToInt16 throws OverflowException.
-            data_len = Convert.ToInt16(data.Length + 1);
-            Encode(ref buf, ref offset, data_len);
+            // Length counts encoded bytes plus the terminator; above 32766 bytes Convert.ToInt16
+            // throws OverflowException.
             byte[] data_buf = System.Text.Encoding.Default.GetBytes(data);
+            data_len = Convert.ToInt16(data_buf.Length + 1);
+            Encode(ref buf, ref offset, data_len);
             int i;
             for (i = 0; i < data_buf.Length; ++i)
                 buf[offset++] = data_buf[i];
@@ -165,7 +164,8 @@ public class CodeEngine
     }
 
     /// <summary>
-    /// Reads an Int16 length, then that many bytes, with no terminator skipped; a length that is
+    /// Reads an Int16 length, then that many bytes, leaving a trailing terminator out of the
+    /// string; a length that is
     /// negative or runs past the buffer throws before anything is copied.
     /// </summary>
     public static void Decode(byte[] buf, ref int offset, ref string data)
@@ -179,7 +179,8 @@ public class CodeEngine
         for (i = 0; i < data_len; ++i)
             data_buf[i] = buf[offset++];
 
-        data = System.Text.Encoding.Default.GetString(data_buf, 0, data_len);
+        int str_len = (data_len > 0 && data_buf[data_len - 1] == 0) ? data_len - 1 : data_len;
+        data = System.Text.Encoding.Default.GetString(data_buf, 0, str_len);
     }
 
     /// <summary>
