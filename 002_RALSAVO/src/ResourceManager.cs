@@ -220,7 +220,7 @@ InitDataLoaderInterface
             var preName = PathSetting.ConvertToAssetBundleName(curPath);
             allDependencies.Add(preName);
 
-            var alldeps = mainfest.GetAllDependencies(preName);
+            var alldeps = mainfest != null ? mainfest.GetAllDependencies(preName) : new string[0];
             if (alldeps != null || alldeps.Length > 0)
             {
                 for (int i = 0; i < alldeps.Length; i++)
@@ -231,7 +231,7 @@ InitDataLoaderInterface
                     }
                 }
             }
-            alldeps = customMainfest.GetAllDependencies(preName);
+            alldeps = customMainfest != null ? customMainfest.GetAllDependencies(preName) : new string[0];
 
             if (alldeps != null || alldeps.Length > 0)
             {
@@ -506,7 +506,7 @@ InitDataLoaderInterface
     IEnumerator OnLoadAssetData(AssetsData data)
     {
         string name = PathSetting.ConvertToAssetBundleName(data.name);
-        string[] alldps = mainfest.GetAllDependencies(name);
+        string[] alldps = mainfest != null ? mainfest.GetAllDependencies(name) : new string[0];
 
         Dictionary<string, AssetBundle> assetBundles = null;
         if (alldps.Length > 0)
@@ -660,6 +660,8 @@ InitDataLoaderInterface
                 if (loadingQueue.Contains(data))
                     loadingQueue.Remove(data);
 
+                if (IsLoaded(data.name) || loadedDatas.Exists(x => x.name == data.name))
+                    continue;
                 loadedDatas.Add(data);
                 LoadAssetData(data);
             }
@@ -795,8 +797,8 @@ InitDataLoaderInterface
     public IEnumerator LoadAssetMainfest()
     {
         string mainfestUrl = PathSetting.ConvertToFtpPath(getMastfestName());
-        // Version 0 is passed to the cache-or-download call.
-        var www = WWW.LoadFromCacheOrDownload(mainfestUrl, 0);
+        // The manifest is downloaded from the server each time.
+        var www = new WWW(mainfestUrl);
         yield return www;
         if (!string.IsNullOrEmpty(www.error))
         {
