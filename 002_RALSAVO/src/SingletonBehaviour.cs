@@ -11,18 +11,20 @@ public class SingletonBehaviour<T>  : MonoBehaviour where T : SingletonBehaviour
 	
 	protected virtual void Awake()
 	{
-		if ( _instance != this)
+		if (_awake != null && _awake != this)
 		{
+			_instance = _awake;
 			GameObject.DestroyImmediate(gameObject);
 		}
         else
         {
-            _instance = this as T;
+            _instance = _awake = this as T;
             DontDestroyOnLoad(gameObject);
         }
 	}
 	
 	static T _instance;
+	static T _awake;
 	public static T instance
 	{
 		get
