@@ -138,7 +138,10 @@ public class ZipCompress : ICompress
                 int compressedLength = br.ReadInt32();
                 byte[] bytes = br.ReadBytes(compressedLength);
                 byte[] unZipByte = UnCompressFileZip(bytes);
-                File.WriteAllBytes(GetEntryPath(outFile, name), unZipByte);
+                var newPath = GetEntryPath(outFile, name);
+                if (!Directory.Exists(Path.GetDirectoryName(newPath)))
+                    Directory.CreateDirectory(Path.GetDirectoryName(newPath));
+                File.WriteAllBytes(newPath, unZipByte);
             }
             br.Close();
         }
@@ -351,9 +354,9 @@ public class ZipCompressThread : IEnumerator
     {
         if (thread == null)
         {
+            _loop = true;
             thread = new Thread(Run);
             thread.Start();
-            _loop = true;
         }
     }
 
@@ -366,10 +369,17 @@ public class ZipCompressThread : IEnumerator
         while (_loop)
         {
             idle = true;
-            if (allCompress.Count > 0)
+            ZipCompressThread item = null;
+            lock (allCompress)
             {
-                var item = allCompress[0];
-                allCompress.Remove(item);
+                if (allCompress.Count > 0)
+                {
+                    item = allCompress[0];
+                    allCompress.Remove(item);
+                }
+            }
+            if (item != null)
+            {
                 try
                 {
                     if (item.compress)
@@ -411,6 +421,7 @@ public class ZipCompressThread : IEnumerator
         if (thread != null)
         {
             _loop = false;
+            thread = null;
         }
     }
 
@@ -422,8 +433,11 @@ public class ZipCompressThread : IEnumerator
         compress = false;
         mInFile = inFile;
         mOutFile = outFile;
-        if (!allCompress.Contains(this))
-            allCompress.Add(this);
+        lock (allCompress)
+        {
+            if (!allCompress.Contains(this))
+                allCompress.Add(this);
+        }
     }
 
     public void UnCompressFileZip(byte[] bytes, string outFile)
@@ -431,8 +445,11 @@ public class ZipCompressThread : IEnumerator
         compress = false;
         mOutFile = outFile;
         mBytes = bytes;
-        if (!allCompress.Contains(this))
-            allCompress.Add(this);
+        lock (allCompress)
+        {
+            if (!allCompress.Contains(this))
+                allCompress.Add(this);
+        }
     }
 
     /// <summary>
