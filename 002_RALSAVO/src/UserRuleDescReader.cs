@@ -187,9 +187,10 @@ public class UserRuleDescReader : Singleton<UserRuleDescReader>, TableInterface
                 }
                 else
                 {
-                    // An unknown align value writes no int. Every later field in the file then
-                    // shifts by four bytes and will read wrongly.
+                    // An unknown align value is logged and written as left so later fields stay
+                    // in place.
                     Debug.LogError("align error");
+                    table.bw.Write((int)0);
                 }
                 table.bw.Write(int.Parse(valueInfo.iSpaceY));
             }
