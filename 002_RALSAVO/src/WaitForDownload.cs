@@ -281,6 +281,11 @@ public class WaitForDownload : IEnumerator, IProgressInterface
                     Compelet("Error:" + webRes.StatusCode, NetError);
                     return;
                 }
+                if (webRes.StatusCode == HttpStatusCode.OK && MBytesDownloaded > 0)
+                {
+                    MBytesDownloaded = 0;
+                    state.fs.SetLength(0);
+                }
                 Stream os = webRes.GetResponseStream();
                 state.OrginalStream = os;
 
@@ -325,8 +330,10 @@ public class WaitForDownload : IEnumerator, IProgressInterface
     {
         HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(_fileUrl);
         req.Method = "HEAD";
-        HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-        return rsp.ContentLength;
+        using (HttpWebResponse rsp = (HttpWebResponse)req.GetResponse())
+        {
+            return rsp.ContentLength;
+        }
     }
     #endregion
     void Compelet(string error, string userError)
