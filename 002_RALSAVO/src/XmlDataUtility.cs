@@ -146,11 +146,19 @@ public class XmlDataUtility
                         entity[keys[cellIndex]] = string.Empty;
                         cellIndex++;
                     }
+                    if (cellIndex >= keys.Count)
+                    {
+                        break;
+                    }
                     entity[keys[cellIndex]] = cell.InnerText;
                     cellIndex++;
                 }
                 else
                 {
+                    if (cellIndex >= keys.Count)
+                    {
+                        break;
+                    }
                     entity[keys[cellIndex]] = cell.InnerText;
                     cellIndex++;
                 }
