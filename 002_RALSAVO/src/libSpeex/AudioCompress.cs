@@ -59,10 +59,10 @@ namespace libSpeex
             }
 
             byte[] pcm = Codec.Decode(bytes);
-            float[] pcmArr = new float[bytes.Length];
+            float[] pcmArr = new float[pcm.Length / 2];
             for (int i = 0; i < pcmArr.Length; i++)
             {
-                int sample = tmp[i];
+                int sample = (short)(pcm[i * 2] + pcm[i * 2 + 1] * 256);
                 pcmArr[i] = sample / (float)3267;
             }
             return pcmArr;
