@@ -210,9 +210,9 @@ public class ActGiftProxy : Singleton<ActGiftProxy> {
         if (activepanel != null)
         {
             activepanel.initview(listItems, framIfo, items,false);
-            // The title comes from the live activity data, not from the config row as in
-            // ShowPanel.
-            activepanel.SetActInfo(framIfo.EndTime, framIfo.StartTime, items[0].Mainttl, items[0].Subttl, info[0].act.Title);
+            // The title comes from the live activity data when available, otherwise from the
+            // config row as in ShowPanel.
+            activepanel.SetActInfo(framIfo.EndTime, framIfo.StartTime, items[0].Mainttl, items[0].Subttl, null != info ? info[0].act.Title : items[0].Title);
             activepanel.SetRechange(key.bigtype == ActBigtype.EActivityRechangeAct);
         }
     }
