@@ -83,8 +83,8 @@ public class ActOpenProxy : Singleton<ActOpenProxy>
         key.bigtype = ActBigtype.EActivityRechangeAct;
         string desc = GetBigName(key);
         bool select = subType == m_iSelectBigType;
-        // The icon name is "activity" followed by the bigtype and then the subtype.
-        string iconName = "activity" + key.bigtype + subType;
+        // The icon name is "activity" followed by 6 and then the subtype, as on selection.
+        string iconName = "activity" + 6 + subType;
         panel.SetActivityItem(index,
                                     iconName,
                                     desc,
