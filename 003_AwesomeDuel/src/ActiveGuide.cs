@@ -147,9 +147,9 @@ public class ActiveGuide : IGuideImpl
 		{
 			yield break;
 		}
-		// This removes nextStep, not nextStep3, so the welfare button keeps its nextStep3 handler
+		// This removes nextStep3, so the welfare button no longer advances the guide
 		// after the guide moves on.
-		UIEventListener.Get(go).onClick -= nextStep;
+		UIEventListener.Get(go).onClick -= nextStep3;
 		Singleton<GuideProxy>.instance.step++;
 		Singleton<GuideProxy>.instance.Next(true);
 	}
