@@ -153,6 +153,10 @@ public class ActivityCumulativeLoginPanel : BaseDialogPanel
 
     void onClickBtnHandler(GameObject btn)
     {
+        if (actInfo == null || actInfo.arrtotalLogin.Count <= System.Convert.ToInt32(btn.name))
+        {
+            return;
+        }
         firstBtn = btn;
         for (int i = 0; i < BTNNUM; ++i)
         {
@@ -164,9 +168,8 @@ public class ActivityCumulativeLoginPanel : BaseDialogPanel
             }
         }
 
-        // The button name is the index into arrtotalLogin. If that index is out of range,
-        // curSubInfo keeps its previous value, or stays null on the first use, and the State read
-        // below throws.
+        // The button name is the index into arrtotalLogin. A click on a button with no entry
+        // is ignored above, so the current selection is kept.
         int selectIndex = System.Convert.ToInt32(btn.name);
         // Style 0 is applied first. Only the not-finished branch then overrides it with style 1.
         UILabelStyles.CopyStyleToLabel(getLabel, getLabel.transform.GetComponent<UILabelStyles>().styles[0]);
