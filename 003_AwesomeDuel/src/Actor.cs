@@ -103,9 +103,14 @@ public class Actor : Entity
 			// because PutonAvatar and PutonDecoration record the item's data before deferring, so
 			// the item already counts as worn. PutonEnd then fills any part left empty with a
 			// default.
-			this.Puton(this.PendingWears[name]);
-			this.PutonEnd();
+			ItemData itemData = this.PendingWears[name];
 			this.PendingWears.Remove(name);
+			// An item taken off or displaced while loading is no longer recorded, so it is skipped.
+			if (this.IsOn(itemData.Id))
+			{
+				this.Puton(itemData);
+				this.PutonEnd();
+			}
 		}
 	}
 
