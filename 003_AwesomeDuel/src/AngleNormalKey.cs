@@ -45,6 +45,7 @@ public class AngleNormalKey : RingNormalKey
             te.type = WeldeNix.EditorEventType.ON_KEY_DONE;
             te.data = this;
             dispatch(te);
+            isOver = true;
         }
     }
 
