@@ -65,6 +65,7 @@ public class ArenaPanel : BaseDialogPanel {
         // Clearing the list first makes the row handler draw empty rows until the new response
         // lands.
         list = null;
+        powers = null;
         RALSAVO.SGSGetOpponentsReq req = new RALSAVO.SGSGetOpponentsReq();
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         WaitForResp<RALSAVO.SGSGetOpponentsReq, RALSAVO.SGSGetOpponentsResp> net = new WaitForResp<RALSAVO.SGSGetOpponentsReq, RALSAVO.SGSGetOpponentsResp>(req);
@@ -84,9 +85,11 @@ public class ArenaPanel : BaseDialogPanel {
             }
             // attackTime may still be 0 here if LoadOpponents has not returned yet.
             ResidualLabel.text = Singleton<StringTableReader>.instance.GetItem("ResidualNumberOfTimesToday", new object[] { attackTime });
-            // Passes null when the player is not among the opponents, which shows the no-rank
-            // text.
-            UpdateMyPKInfo(myRankInfo);
+            // Only updates the rank when the player is among the opponents; otherwise the own
+            // record supplies it.
+            if (myRankInfo != null) {
+                UpdateMyPKInfo(myRankInfo);
+            }
             getPowerReq.avatarType = RALSAVO.AvatarType._ROLE;
             WaitForResp<RALSAVO.PDBGetRolePowerReq, RALSAVO.PDBGetRolePowerResp> getPowerNet = new WaitForResp<RALSAVO.PDBGetRolePowerReq, RALSAVO.PDBGetRolePowerResp>(getPowerReq);
             yield return base.StartCoroutine(getPowerNet);
@@ -108,6 +111,7 @@ public class ArenaPanel : BaseDialogPanel {
         UnityEngine.GameObject b = GameUtils.FindGameObjectInChildrenByName(base.gameObject, "CanAttack");
         Utility.Hide(a);
         Utility.Hide(b);
+        ResidualLabel.text = Singleton<StringTableReader>.instance.GetItem("ResidualNumberOfTimesToday", new object[] { attackTime });
         if (attackTime > 0) {
             Utility.Show(b, true);
         }
