@@ -160,8 +160,16 @@ public class AvatarFilterPanel : BaseDialogPanel
         {
             InitLabelItem(go);
         }
-        // A recycled row can stay in this map under its old index as well. The later lookups go
-        // through m_LabelItems, so a stale entry still resolves to the row's current object.
+        else
+        {
+            int oldIndex = m_LabelItems[go].index;
+            if (oldIndex != realIndex && m_LabelsIndexs.ContainsKey(oldIndex) && m_LabelsIndexs[oldIndex] == go)
+            {
+                m_LabelsIndexs.Remove(oldIndex);
+            }
+        }
+        // A recycled row drops its old index from this map, so calls for that index no longer
+        // reach the row.
         m_LabelsIndexs[realIndex] = go;
         m_LabelItems[go].index = realIndex;
         if (null != Action_ShowLabelItem)
