@@ -434,6 +434,10 @@ public class AvatarStylePanel : ItemListPanel
         else
         {
             preIndex = m_Items[go].index;
+            if (preIndex != realIndex && m_ItemsIndexs.ContainsKey(preIndex) && m_ItemsIndexs[preIndex] == go)
+            {
+                m_ItemsIndexs.Remove(preIndex);
+            }
         }
         m_ItemsIndexs[realIndex] = go;
         m_Items[go].index = realIndex;
@@ -505,6 +509,10 @@ public class AvatarStylePanel : ItemListPanel
         else
         {
             preIndex = m_Goods[go].index;
+            if (preIndex != realIndex && m_GoodsIndexs.ContainsKey(preIndex) && m_GoodsIndexs[preIndex] == go)
+            {
+                m_GoodsIndexs.Remove(preIndex);
+            }
         }
         m_GoodsIndexs[realIndex] = go;
         m_Goods[go].index = realIndex;
