@@ -675,6 +675,7 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 		if (Singleton<StoreProxy>.instance.tryGoods.ContainsKey(num2))
 		{
 			Singleton<StoreProxy>.instance.tryGoods.Remove(num2);
+			m_TryOnItems.Remove(num2);
 			if (m_CurPlayer != null)
 			{
 				StoreProxy.TakeOff(m_CurPlayer, num2);
