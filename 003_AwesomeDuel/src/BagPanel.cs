@@ -362,6 +362,10 @@ public class BagPanel : ItemListPanel
         }
 
         ItemItem item = m_Items[m_ItemsIndexs[index]];
+        if (item.index != index)
+        {
+            return;
+        }
         item.infoValue.text = ownInfo;
     }
 
@@ -378,6 +382,10 @@ public class BagPanel : ItemListPanel
         }
 
         ItemItem item = m_Items[m_ItemsIndexs[vo.index]];
+        if (item.index != vo.index)
+        {
+            return;
+        }
         item.SetItem(vo);
     }
     
