@@ -22,10 +22,10 @@ public class BarragePanel : BasePanel{
   private List<BarrageData> currentShowDatas = new List<BarrageData>();
   public int maxBarrage = 10;
   /// <summary>
-  /// Evaluated once at construction, so later screen resizes don't change the vertical range. The
+  /// Evaluated once in Awake, so later screen resizes don't change the vertical range. The
   /// 30 keeps rows off the screen edges.
   /// </summary>
-  private int halfSceneHeight = (Screen.height - 30) / 2;
+  private int halfSceneHeight;
 
   int currentIndex;
   int i;
@@ -34,6 +34,7 @@ public class BarragePanel : BasePanel{
 
   protected override void Awake(){
     base.Awake();
+    halfSceneHeight = (Screen.height - 30) / 2;
     textPool = new GameObjectPool(textTemp);
     textPool.storeType = GameObjectPool.StoreType.Scale;
     rigidBodyPool = new GameObjectPool(rigidBody.gameObject);
