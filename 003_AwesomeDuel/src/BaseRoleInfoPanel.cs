@@ -607,6 +607,7 @@ public class BaseRoleInfoPanel : MonoBehaviour
             WeakAction.Add(SingletonMonoBehaviour<FateManager>.instance.OnMyLabelsUpdateAction, MyLabelsUpdateHandler);
         }
 
+        picList.Clear();
         // Builds one slot for every gallery slot the highest VIP level grants, then records per
         // slot the lowest VIP level that unlocks it; slots with no unlocking row keep vipLevel 0
         // and read as always open.
