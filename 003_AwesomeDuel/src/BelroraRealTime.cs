@@ -43,7 +43,7 @@ public class BelroraRealTime  {
 	}
 	
 	public void StartUp(){
-		_initialTime = Time.realtimeSinceStartup;
+		_initialTime = Time.time;
 	}
 	
 	public void pause(){
