@@ -51,7 +51,7 @@ public class CartPanel : BaseDialogPanel
 	List<PriceInfo> m_prices = new List<PriceInfo>();
 	/// <summary>
 	/// m_Goods maps a pooled row object to its view; m_GoodsIndexs maps a cart position to the row
-	/// last assigned to it, so positions that scrolled away can still point at a reused row.
+	/// currently showing it.
 	/// </summary>
 	Dictionary<GameObject, GoodsItem> m_Goods = new Dictionary<GameObject, GoodsItem>();
 	Dictionary<int, GameObject> m_GoodsIndexs = new Dictionary<int, GameObject>();
@@ -222,6 +222,8 @@ public class CartPanel : BaseDialogPanel
 		else
 			preindex = m_Goods[go].index;
 
+		if (preindex != realIndex && m_GoodsIndexs.ContainsKey(preindex) && m_GoodsIndexs[preindex] == go)
+			m_GoodsIndexs.Remove(preindex);
 		m_GoodsIndexs[realIndex] = go;
 		m_Goods[go].index = realIndex;
 		if(Action_ShowCartGoods !=null)
