@@ -87,11 +87,11 @@ public class ChangeChannelPanel : BaseDialogPanel
         RealmInfo targetRealm = null;
         foreach (ChannelStatus info in allChannelStates)
         {
-            // Both tabs keep only song realm channels, so the tab choice does not change the
-            // result.
+            // The Fresh tab keeps normal realm channels and the Free tab keeps song realm
+            // channels.
             if (toggleGroup.SelecedIndex == 0)//Fresh区域
             {
-                if (info.realmType == RealmType.Song)
+                if (info.realmType == RealmType.Normal)
                 {
                     listChannelStatus.Add(info);
                 }
