@@ -82,6 +82,10 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy {
 			yield return StartCoroutine(InitDataAfterFrame((uint)data.selectItemId));
 		}
 		yield return StartCoroutine(InitDataAfterFrame(data.message));
+		if(skinRoutine != null)
+		{
+			yield return skinRoutine;
+		}
 		if(string.IsNullOrEmpty(data.title))
 		{
 			SetDefaultInputStyle();
@@ -269,6 +273,8 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy {
 
 	private ChatHornProxy.ChatItemVO currentSelectedChatItem;
 
+	private Coroutine skinRoutine;
+
 	private bool RecordState;
 	private bool CancleRecordSend;
 
@@ -276,7 +282,7 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy {
 	{
 		currentSelectedChatItem = item;
 		hornList.ResetContent(allChatItems.Count);
-		StartCoroutine(SetHornChatSkin(currentSelectedChatItem));
+		skinRoutine = StartCoroutine(SetHornChatSkin(currentSelectedChatItem));
 
 	}
 	
@@ -313,6 +319,11 @@ public class ChatHornPanel : BasePanel, IChatHornProxy, IMicroPhoneProxy {
 		}
 		
 		
+		if(itemvo != currentSelectedChatItem)
+		{
+			yield break;
+		}
+
 		#region 情侣小喇叭
 		ItemData itemdata = Singleton<ItemReader>.instance.GetItem(itemvo.itemId);
 		if(itemdata.isLSSpeaker || itemdata.isLBSpeaker) {//情侣小喇叭
