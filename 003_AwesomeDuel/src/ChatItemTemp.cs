@@ -55,8 +55,8 @@ public class ChatItemTemp : MonoBehaviour
 		
 		if(  chat is QuestionChatVO )
 		{
-			// Question chats reuse the plain other-player row.
-			item =  OtherTempPool.New( );
+			// Question chats use the dedicated question row.
+			item =  QuestionTempPool.New( );
 		}
 		else if(chat.type == ChatType.System)
 		{
