@@ -374,7 +374,7 @@ public class CreateWeddingRoomPanel : BaseDialogPanel, ICreateRoomProxy
 
     /// <summary>
     /// Unlike the shown total, every selected item is sent and checked here, whatever step has been
-    /// reached and whether or not it is owned.
+    /// reached; owned items are sent but not priced in the check.
     /// </summary>
     public void CreateRoomBtnHandler()
     {
@@ -396,6 +396,11 @@ public class CreateWeddingRoomPanel : BaseDialogPanel, ICreateRoomProxy
         var info = new Dictionary<uint, uint>();
         foreach (var it in goodsIDs)
         {
+            if (Singleton<ItemProxy>.instance.GetItemCountBySuit((uint)it) > 0 ||
+                Singleton<ItemProxy>.instance.HaveItemsInParams((uint)it))
+            {
+                continue;
+            }
             info.Add((uint)it, 1);
         }
         var goodsPrices = StoreProxy.GetGoodsPriceEx(info);
