@@ -73,6 +73,7 @@ public class DailyActiveItem : CustomBaseItem
         _data = d;
         if (data.subinfo != null)
         {
+            showDaily();
         }
         else if (data.taskinfo != null)
         {
