@@ -270,11 +270,10 @@ public  class DailyActivePanel : BaseDialogPanel
             }
             // Places each chest along the bar by its threshold share, clamped to 0 to 1; e.g.
             // threshold 60 of total 120 gives x = 716 * 0.5 = 358.
-            if (allScore != 0)
+            if (allScore != 0 && i < curActiveValueInfo.actSubInfoList.Count)
             {
                 Vector3 position = treasureObj.transform.localPosition;
-                // This indexes actSubInfoList[i] even for chests past the list end, so fewer than
-                // three sub-activities throws here.
+                // Chests past the list end keep their current position.
                 float per = (float)curActiveValueInfo.actSubInfoList[i].option1 / (float)allScore;
                 per = per > 1f ? 1f : per;
                 per = per < 0f ? 0f : per;
@@ -498,9 +497,13 @@ public  class DailyActivePanel : BaseDialogPanel
     {
         DailyActiveData data1 = _data1 as DailyActiveData;
         DailyActiveData data2 = _data2 as DailyActiveData;
-        if (data1.taskinfo.state == 1)
+        if (data1.taskinfo.state == 1 && data2.taskinfo.state != 1)
         {
             return -1;
+        }
+        else if (data2.taskinfo.state == 1 && data1.taskinfo.state != 1)
+        {
+            return 1;
         }
         else
         {
