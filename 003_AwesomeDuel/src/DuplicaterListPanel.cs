@@ -107,9 +107,9 @@ public class DuplicaterListPanel : BaseDialogPanel
         {
             if (isAdd)
             {
-                // The step is rounded to a whole number. At a low Speed and a high frame rate it
-                // can round to 0, and the count stalls until Speed * deltaTime reaches 0.5.
-                StartValue += Convert.ToUInt32(Speed * Time.deltaTime);
+                // The step is rounded to a whole number and is at least 1, so the count always
+                // advances.
+                StartValue += Math.Max(1u, Convert.ToUInt32(Speed * Time.deltaTime));
                 if (StartValue >= EndValue)
                 {
                     isStart = false;
