@@ -92,6 +92,10 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager>{
                 pendingPlayList.Remove(name);
             }
         }
+        else
+        {
+            AssetDownloadFailed(name);
+        }
 
 		// The path leaves the pending list even when the asset came back null, so a later play
 		// triggers a fresh load.
@@ -220,7 +224,7 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager>{
     /// <param name="refdata">用来返回index</param>
     public IEnumerator WaitForPlayEffect(int nID, GameObject user, GameObject target, string script, RefData<int> refdata = null, int layer = 0, GameObject[] targets = null)
     {
-        int index = PlayEffect(nID, user, target, layer, script, null);
+        int index = PlayEffect(nID, user, target, layer, script, targets);
         if (refdata != null) refdata.data = index;
         while (effectList.ContainsKey(index)) yield return null;
     }
