@@ -309,7 +309,15 @@ public class FriendPanel : BaseDialogPanel , IFriendProxy
 		TimeLabel.text = mail.sendTime;
 		UISprite MailIcon = GameUtils.GetComponentInChildrenByName<UISprite>(go, "MailIcon");
         UILabelTicker deletetime = GameUtils.GetComponentInChildrenByName<UILabelTicker>(go, "DeleteTime");
-        deletetime.EndTime = mail.mailDetail.nDeleteTime;
+        if (mail.mailDetail != null)
+        {
+            Utility.Show(deletetime.gameObject);
+            deletetime.EndTime = mail.mailDetail.nDeleteTime;
+        }
+        else
+        {
+            Utility.Hide(deletetime.gameObject);
+        }
 
 		if (mail.readed)
 		{
