@@ -17,7 +17,7 @@ public class GameGUI : MonoBehaviour
         yield return www;
 
         // assetBundle is now downloaded, do something with it
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error) && www.assetBundle != null)
         {
             SingletonBehaviour<AudioManager>.instance.PlayBG(www.assetBundle.mainAsset as AudioClip, false);
         }
