@@ -98,6 +98,10 @@ public class GameManager : SingletonBehaviour<GameManager>
         if (_statePending == true && peddingState != null)
         {
             peddingState.Cancle();
+            if (peddingState == preEnterState)
+            {
+                preEnterState = null;
+            }
             peddingState = null;
         }
 
@@ -146,10 +150,10 @@ public class GameManager : SingletonBehaviour<GameManager>
         // 等待预加载完才产生时间帧
         peddingState.Enter();
         yield return StartCoroutine(newState.EnterComplete());
-        currentState = newState;
         // 判断加载界面是否释放
-        if (currentState.IsCancle == false)
+        if (newState.IsCancle == false)
         {
+            currentState = newState;
             // 判断index是否是关卡状态，如果是，就不插入之前的状态队列
             if (System.Array.IndexOf(LastGameStates, state) == -1)
             {
