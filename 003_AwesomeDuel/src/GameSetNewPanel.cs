@@ -461,21 +461,21 @@ public class GameSetNewPanel : BaseDialogPanel
     {
         //画质
         int level = GameSetting.GetGraphicsLevel();
-        // This is an else-if chain, so only the first assigned quality toggle is set; the
-        // remaining ones keep whatever value they already had.
+        // Each assigned quality toggle is set from the stored level; unassigned ones are
+        // skipped.
         if (smoothly)
         {
             smoothly.Set(level == 0);
         }
-        else if (best)
+        if (best)
         {
             best.Set(level == 1);
         }
-        else if (high)
+        if (high)
         {
             high.Set(level == 2);
         }
-        else if (recommended)
+        if (recommended)
         {
             recommended.Set(level == 3);
         }
