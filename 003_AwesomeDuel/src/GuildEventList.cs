@@ -75,8 +75,11 @@ public class GuildEventList : MonoBehaviour
             lastOpRealIndex = m_EventItems[go].index;
         }
 
-        // The former index of a reused row keeps its stale entry, so SetEventItem on it writes to
+        // The former index of a reused row is unbound, so SetEventItem on it does not write to
         // a row now showing other data.
+        GameObject lastGo;
+        if (lastOpRealIndex != -1 && m_EventItemIndexs.TryGetValue(lastOpRealIndex, out lastGo) && lastGo == go)
+            m_EventItemIndexs.Remove(lastOpRealIndex);
         m_EventItemIndexs[realIndex] = go;
         m_EventItems[go].index = realIndex;
 
