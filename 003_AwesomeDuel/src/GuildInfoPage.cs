@@ -167,8 +167,10 @@ public class GuildInfoPage : MonoBehaviour
             iPreIndex = m_MemberItems[go].index;
         }
 
-        // The old index entry for this row is not removed, so m_MemberItemIndexs can still map a
-        // stale index to a row that now shows another one.
+        // The old index entry for this row is removed, so m_MemberItemIndexs only maps an index to
+        // the row that shows it.
+        if (iPreIndex != -1 && m_MemberItemIndexs.ContainsKey(iPreIndex) && m_MemberItemIndexs[iPreIndex] == go)
+            m_MemberItemIndexs.Remove(iPreIndex);
         m_MemberItemIndexs[realIndex] = go;
         m_MemberItems[go].index = realIndex;
 
