@@ -111,8 +111,8 @@ public class GuildLobbyPanel : BaseDialogPanel
 	}
 
     /// <summary>
-    /// Binds a pooled row to a data index. The old mapping is kept, and -1 means a row shown for
-    /// the first time.
+    /// Binds a pooled row to a data index. The old mapping is dropped but its index is reported,
+    /// and -1 means a row shown for the first time.
     /// </summary>
     private void OnGuildItem(GameObject go, int realIndex, int rowIndex)
     {
@@ -123,6 +123,9 @@ public class GuildLobbyPanel : BaseDialogPanel
 			InitGuildItem(go);
 		} else {
 			iPreIndex = m_GuildItems[go].index;
+			GameObject preGo;
+			if (m_GuildItemIndexs.TryGetValue (iPreIndex, out preGo) && preGo == go)
+				m_GuildItemIndexs.Remove (iPreIndex);
         }
 
 		m_GuildItemIndexs [realIndex] = go;
