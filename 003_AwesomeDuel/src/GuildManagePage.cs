@@ -154,14 +154,12 @@ public class GuildManagePage : MonoBehaviour
     void OnClickSave(GameObject go)
     {
         string tempName = string.Empty;
-        input_name = null;
         if (null != input_name)
         {
             tempName = input_name.value;
         }
 
         string tempContend = string.Empty;
-        input_content = null;
         if (null != input_content)
         {
             tempContend = input_content.value;
