@@ -288,8 +288,8 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
 
 	public IEnumerator Guildcomplete(int id)
 	{
-		// Unlike the other requests, the error code is not checked here: any reply without a
-		// network error marks the task state as 2.
+		// Like the other requests, a reply without a network error and with error code 0 marks
+		// the task state as 2.
 		WaitForResp<RALSAVO.RLSForceCompleteGuildTaskReq, RALSAVO.RLSForceCompleteGuildTaskResp> net = new WaitForResp<RALSAVO.RLSForceCompleteGuildTaskReq, RALSAVO.RLSForceCompleteGuildTaskResp>(new RALSAVO.RLSForceCompleteGuildTaskReq {
 				nTaskID = id
 			});
@@ -298,7 +298,10 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
 		var _e = (net).error;
 		if (!_e.HasValue)
 		{
-			UpdateData (id, 2);
+			if (net.resp.nErrorCode == 0)
+			{
+				UpdateData (id, 2);
+			}
 		}
 	}
 
