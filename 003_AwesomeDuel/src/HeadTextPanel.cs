@@ -104,6 +104,8 @@ public class HeadTextPanel : BasePanel
             // UserData holds the PlayerPublicInfo set in SetHeatTextData; before SetRoleInfo
             // completes it may still be empty.
             PlayerPublicInfo role = UserData.Get(go).obj as PlayerPublicInfo;
+            if (role == null)
+                continue;
             SetHeatTextData(go, role);
         }
     }
