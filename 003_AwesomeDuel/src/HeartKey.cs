@@ -24,11 +24,11 @@ public class HeartKey : BaseKey
     }
 
     /// <summary>
-    /// NGUI onPress fires on both press and release, so a single tap can count twice and dispatch
-    /// twice.
+    /// NGUI onPress fires on both press and release; only the press counts a hit and dispatches.
     /// </summary>
     void onHoverHandler(GameObject go,bool state)
     {
+		if(!state) return;
 		UIPlayTween playTween=key1.GetComponent<UIPlayTween>();
 		playTween.resetOnPlay=true;
 		playTween.Play(true);
