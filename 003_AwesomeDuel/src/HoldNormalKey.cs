@@ -98,6 +98,7 @@ public class HoldNormalKey : RingNormalKey {
 			}
 			// A touch that hits this key breaks out of the loop, so other fingers that miss cannot
 			// clear the hold in the same frame.
+			bool wasUnTouch=this.isUnTouch;
 			foreach(Touch finger in Input.touches)
 			{
 				Ray ray=theCamera.ScreenPointToRay(finger.position);
@@ -115,6 +116,8 @@ public class HoldNormalKey : RingNormalKey {
 							
 							this.isUnTouch=true;
 						}
+						else
+							this.isUnTouch=wasUnTouch;
 						// A finger that lifted on the key earns nothing this frame, even if it is
 						// still reported.
 						if(this.isUnTouch)
