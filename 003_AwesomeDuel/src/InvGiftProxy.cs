@@ -122,7 +122,7 @@ public class InvGiftProxy : Singleton<InvGiftProxy>
 
         List<ActVo> TempData = Singleton<ActConfigTable>.instance.GetItemList((uint)key.bigtype, (uint)key.type);
         RALSAVO.ActivityFrameInfo frameinfo = Singleton<ActProxy>.instance.GetActivityFrameInfo(key);
-        if (frameinfo == null)
+        if (info == null || frameinfo == null)
         {
             return;
         }
