@@ -32,9 +32,7 @@ public class InviteForAsk : BaseDialogPanel
         UIEventListener.Get(btnCanel).onClick = OnClick;
          UIEventListener.Get(btnStart).onClick = OnClick;
          UIEventListener.Get(transform.Find("panel/bg/btnclose").gameObject).onClick = Close;
-         // The countdown starts once, in Awake. Enabling the dialog again clears the list but does
-         // not restart the timer.
-         StartCoroutine(SetStart());
+         // The countdown starts in OnEnable, each time the dialog is shown.
      }
     /// <summary>
     /// For 5 seconds both buttons are disabled while the countdown runs. After that it counts 5
@@ -99,6 +97,12 @@ public class InviteForAsk : BaseDialogPanel
     {
         base.OnEnable();
         CurPlayerListInfo.Clear();
+        if (m_length > 0)
+        {
+            m_length = 0;
+            m_activesList.ResetContent(m_length, true);
+        }
+        StartCoroutine(SetStart());
     }
     private void Close(GameObject go)
     {
