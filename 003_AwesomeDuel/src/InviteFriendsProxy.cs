@@ -292,6 +292,7 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
     {
         InviteFriends.Action_Select = this.CbListFriendTask;
         InviteFriends.Action_Rand = Action_RandTask;
+        m_randTaskChannel = SourceChannel.SOURCE_CHANNEL_GUILD_TASK;
         // 打开UI界面
         UIManager.instance.AddPanelAsync(UIPath.InviteFriends_prefabName, (GameObject go) =>
         {
@@ -310,6 +311,7 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
     {
         InviteFriends.Action_Select = this.CbListFriendTaskForLover;
         InviteFriends.Action_Rand = Action_RandTask;
+        m_randTaskChannel = SourceChannel.SOURCE_CHANNEL_LOVE_TASK;
         // 打开UI界面
         UIManager.instance.AddPanelAsync(UIPath.InviteFriends_prefabName, (GameObject go) =>
         {
@@ -327,6 +329,7 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
         // button still goes through the match path.
         InviteFriends.Action_Select = this.CbListFriendTaskForlovertwo;
         InviteFriends.Action_Rand = Action_RandTask;
+        m_randTaskChannel = SourceChannel.SOURCE_CHANNEL_LOVE_TASK;
         // 打开UI界面
         UIManager.instance.AddPanelAsync(UIPath.InviteFriends_prefabName, (GameObject go) =>
         {
@@ -351,6 +354,8 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
     {
         CoroutineProvider.instance.StartCoroutine(FixupRoomReq(List));
     }
+    // Channel used by the random button of the most recently opened task invite window.
+    private SourceChannel m_randTaskChannel = SourceChannel.SOURCE_CHANNEL_GUILD_TASK;
     /// <summary>
     /// Builds a room request for the couple's task with every selected id as a target. The response
     /// is awaited but nothing is done with it.
@@ -421,10 +426,9 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
     {
         var net = new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req);
         yield return CoroutineProvider.instance.StartCoroutine(net);
-        if (net.error == null)
+        if (net.error == null && net.resp.nErrorCode == 0)
         {
-            // Only a transport result is passed on, 1 on success and 0 on error. nErrorCode is not
-            // checked here.
+            // 1 is passed on success, and 0 on a transport error or a nonzero nErrorCode.
             resultAction(1);
         }
         else
@@ -662,7 +666,7 @@ public class InviteFriendsProxy :Singleton<InviteFriendsProxy>
             DebugerLog.Log("Action_Rand" + Array[ra1].RoleID);
             Array.Remove(Array[ra1]);
         }
-        // The result always goes to the guild-task channel, whichever task flow opened the window.
-        InviteRoleTask(idInfo, SourceChannel.SOURCE_CHANNEL_GUILD_TASK);
+        // The result goes to the channel of the task flow that opened the window.
+        InviteRoleTask(idInfo, m_randTaskChannel);
     }
 }
