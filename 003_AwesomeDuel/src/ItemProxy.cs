@@ -312,7 +312,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 				continue;
 			}
 			
-			if (kvp.Value.nItemInsID == item.SuitID) {
+			if (item.SuitID == suitId) {
 				quantity += (int)kvp.Value.nQuantity;
 			}
 		}
@@ -1378,6 +1378,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 				ItemBase ib = new ItemBase();
 				ib.nItemID = item.nItemID;
 				ib.nQuantity = item.nQuantity;
+				rewardItems.Add(ib);
 			}
 			// An added id that already exists keeps its old unit; the server copy is ignored and
 			// only an error is logged.
