@@ -126,8 +126,12 @@ public class ItemQuickAttr : MonoBehaviour {
     int preIndex = -1;
     if (!m_SkillItems.ContainsKey(go)) {
     }
-    else
+    else {
       preIndex = m_SkillItems[go].index;
+      GameObject preGo;
+      if (m_SkillItemIndexs.TryGetValue(preIndex, out preGo) && preGo == go)
+        m_SkillItemIndexs.Remove(preIndex);
+    }
 
     m_SkillItemIndexs[realIndex] = go;
     m_SkillItems[go].index = realIndex;
