@@ -78,6 +78,7 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
         }
 
         m_TargetId = targetId;
+        m_ActionBagItemUse = ActionUse;
         m_iItemTipsItemId = (uint)item.nItemID;
         m_iItemTipsQuantity = (int)item.nQuantity;
 
@@ -250,9 +251,8 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
                     }
                     else
                     {
-                        // kGoods is not null-checked on this path. A Time item with no goods entry
-                        // reaches this call.
-                        PriceVO priceVO = kGoods.getPriceByQuantity((uint)q);
+                        // A Time item with no goods entry has no price, so its slot is hidden.
+                        PriceVO priceVO = null == kGoods ? null : kGoods.getPriceByQuantity((uint)q);
                         if (null == priceVO)
                         {
                             bHide = true;
