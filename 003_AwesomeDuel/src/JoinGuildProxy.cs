@@ -88,6 +88,7 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
 			// A fresh panel resets selection, cache and count. The handlers are then rebound to
 			// the lobby, so page and count replies reach only whichever panel opened last.
 			m_nSelectedGuildIndex = -1;
+			m_SearchGuild = null;
 			m_GuildInfos.Clear();
 			m_ShowingGuilds.Clear();			
 			m_GuildCount = 0;
@@ -345,6 +346,8 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
 	{
 		UIManager.instance.AddPanelAsync(UIPath.JoinGuildPanel, delegate(GameObject go) {
 
+			m_SearchGuild = null;
+
 			m_nSelectedGuildIndex = -1;
 			
 			m_GuildInfos.Clear();
@@ -529,8 +532,13 @@ public class JoinGuildProxy : Singleton<JoinGuildProxy>
 	
 	private void ConnectLeader()
 	{
-		// This uses only the cached list. A selected search result that is not in the cache takes
-		// the no-selection prompt path.
+		// A held search result is used first. Otherwise only the cached list is used, and an
+		// uncached selection takes the no-selection prompt path.
+		if(m_SearchGuild != null)
+		{
+			FriendManager.instance.OpenPrivateChat(m_SearchGuild.creatorID);
+			return;
+		}
 		if(!m_GuildInfos.ContainsKey(m_nSelectedGuildIndex))
 		{
 			Singleton<MessageBoxManager>.instance.ShowMessageBox(Singleton<StringTableReader>.instance.GetItem("JoinGuildProxy_4"));
