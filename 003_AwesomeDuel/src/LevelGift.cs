@@ -109,8 +109,8 @@ public class LevelGift : BaseDialogPanel
         {
             return;
         }
-        // The upper check tests rowIndex against Count, while SetGoodsInfo indexes by realIndex.
-        if (realIndex < 0 || rowIndex > actsubinfo.Count)
+        // The upper check tests realIndex against Count, since SetGoodsInfo indexes by realIndex.
+        if (realIndex < 0 || realIndex >= actsubinfo.Count)
         {
             return;
         }
