@@ -164,6 +164,11 @@ public class LevelGiftProxy : Singleton<LevelGiftProxy>
 
         List<ActVo> actvos = Singleton<ActConfigTable>.instance.GetItemList((uint)key.bigtype, (uint)key.type);
         List<ActivityInfo> infos = Singleton<ActProxy>.instance.GetItemList(key.bigtype, key.type, true);
+        if (infos == null)
+        {
+            return;
+        }
+
         foreach (ActivityInfo item in infos)
         {
             SetShareGift(item);
@@ -171,7 +176,10 @@ public class LevelGiftProxy : Singleton<LevelGiftProxy>
 
         // Sorts the cached list used for the red dot, while the panel below receives the unsorted
         // infos.
-        info.Sort(Singleton<ActProxy>.instance.Compare_Member);
+        if (info != null)
+        {
+            info.Sort(Singleton<ActProxy>.instance.Compare_Member);
+        }
         ActivityFrameInfo frameinfo = Singleton<ActProxy>.instance.GetActivityFrameInfo(key);
         if (frameinfo == null)
         {
