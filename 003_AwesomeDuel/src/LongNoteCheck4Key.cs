@@ -152,7 +152,7 @@ public class LongNoteCheck4Key : MonoBehaviourBase
                         DebugerLog.Log("Mouse Button Down");
                         var r = notesCamera.ScreenPointToRay(Input.mousePosition);
                         RaycastHit hitInfo;
-                        bool b = Physics.Raycast(r, out hitInfo, mask);
+                        bool b = Physics.Raycast(r, out hitInfo, Mathf.Infinity, mask);
                         Debug.DrawLine(r.origin, hitInfo.point, Color.red, 2f);
                         if (b && target == hitInfo.transform)
                         {
@@ -181,7 +181,7 @@ public class LongNoteCheck4Key : MonoBehaviourBase
                         {
                             Ray r = notesCamera.ScreenPointToRay(touch.position);
                             RaycastHit hitInfo;
-                            bool b = Physics.Raycast(r, out hitInfo, mask);
+                            bool b = Physics.Raycast(r, out hitInfo, Mathf.Infinity, mask);
                             if (b && target == hitInfo.transform)
                             {
                                 Done(t);

@@ -8,7 +8,7 @@ namespace UnityEngine
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
         public const float Rad2Deg = 180f / PI;
-        internal const float Infinity = float.PositiveInfinity;
+        public const float Infinity = float.PositiveInfinity;
         internal static readonly float Epsilon = float.Epsilon;
 
         public static float Abs(float f) { return Math.Abs(f); }
