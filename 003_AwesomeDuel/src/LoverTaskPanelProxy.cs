@@ -275,7 +275,10 @@ public class LoverTaskPanelProxy : Singleton<LoverTaskPanelProxy>
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
         if(!net.error.HasValue)
         {
-            SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardView(GetGiftItemList((uint)m_LoveTaskVo.nTaskID),0.5f,null,null,string.Empty));
+            if (net.resp.nErrorCode == 0)
+            {
+                SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(LuckyDrawMngProxy.instance.ShowRewardView(GetGiftItemList((uint)m_LoveTaskVo.nTaskID),0.5f,null,null,string.Empty));
+            }
             // After a claim the task is re-fetched without reopening the panel, so the open panel
             // shows the next state.
             SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(GetLoverTaskReq(0,false));
