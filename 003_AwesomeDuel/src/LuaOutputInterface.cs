@@ -133,8 +133,8 @@ public class LuaOutputInterface
             return null;
         }
         GameObject player = CreatePlayer(root, info.Gender, layer, hasSpecialIdle);
-        // When lastGradeAvatars is null, the created player is not returned and null comes back
-        // instead, although the player object already exists.
+        // When lastGradeAvatars is null, the created player is still returned, without the stage
+        // avatars worn.
         if (player != null && Singleton<AvatarStyleProxy>.instance.lastGradeAvatars != null)
         {
             List<uint> avatars = new List<uint>();
@@ -145,7 +145,7 @@ public class LuaOutputInterface
             Wear(player, avatars);
             return player;
         }
-        return null;
+        return player;
     }
 
     public static GameObject CreatePlayer(GameObject root, uint gender, int layer, bool hasSpecialIdle)
