@@ -205,10 +205,11 @@ public class LuckyDrawGiftProxy : SingletonMonoBehaviour<LuckyDrawGiftProxy>
 		{
 			this.panel.InitView(CoinRaffle_1, CoinRaffle_10, AdvancedRaffle_1, AdvancedRaffle_10);
 		}
-		this.panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<LuckyDrawMng>( UIPath.LuckyDrawHighMng, false );
-		if (this.panel != null)
+		LuckyDrawMng highPanel = SingletonBehaviour<UIManager>.instance.GetPanelComp<LuckyDrawMng>( UIPath.LuckyDrawHighMng, false );
+		if (highPanel != null)
 		{
-			this.panel.InitView(CoinRaffle_1, CoinRaffle_10, AdvancedRaffle_1, AdvancedRaffle_10);
+			highPanel.InitView(CoinRaffle_1, CoinRaffle_10, AdvancedRaffle_1, AdvancedRaffle_10);
+			this.panel = highPanel;
 		}
 	}
 
