@@ -313,7 +313,20 @@ public class LuckyDrawMng : BaseDialogPanel
         else
         {
             uptick.text = Singleton<StringTableReader>.instance.GetItem("mianfei");
-            uplabel.text = Singleton<StringTableReader>.instance.GetItem("mianfei");
+            if (m_list[2] > 0)
+            {
+                uplabel.text = Singleton<StringTableReader>.instance.GetItem("mianfei");
+            }
+            else if (Singleton<ItemProxy>.instance.GetItemCountByItemID(204) > 0)
+            {
+                SetGoodsInfo(upIcon.gameObject, 204);
+                uplabel.text = "x" + 1;
+            }
+            else
+            {
+                SetGoodsInfo(upIcon.gameObject, 189);
+                uplabel.text = "x" + m_AdvancedRaffle_1;
+            }
         }
 
         if (m_list[3] - Singleton<TimeManager>.instance.GetServerSeconds() > 0)
