@@ -464,8 +464,8 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
 
     /// <summary>
     /// currentData is cleared before the callback runs, so a callback that opens a new dialog
-    /// becomes current without pushing the closed one. The stacked dialog is then popped and shown
-    /// on top of it, and that new dialog gets pushed.
+    /// becomes current without pushing the closed one. The stacked dialogs then stay hidden until
+    /// that new dialog is closed.
     /// </summary>
     public void CloseMessageBox(Result result)
     {
@@ -480,7 +480,7 @@ public class MessageBoxManager : Singleton<MessageBoxManager>
                 data.callBack(result);
             }
         }
-        if (stack.Count > 0)
+        if (null == currentData && stack.Count > 0)
         {
             var data = stack.Pop();
             ShowMessageBox(data);
