@@ -161,6 +161,8 @@ public class MessageBoxPanel : BaseDialogPanel
         base.Awake();
         GameObject OKBtn = GameUtils.FindGameObjectInChildrenByName("OKBtn", gameObject);
         m_OkOrignalPos = OKBtn.transform.localPosition;
+        GameObject CancleBtn = GameUtils.FindGameObjectInChildrenByName("CancleBtn", gameObject);
+        m_CancleOrignalPos = CancleBtn.transform.localPosition;
     }
 
     void Update()
@@ -251,9 +253,12 @@ public class MessageBoxPanel : BaseDialogPanel
                 if (CancleBtn != null)
                 {
                     Utility.Show(CancleBtn);
+                    CSTransform.SetLocalX(CancleBtn.transform, m_CancleOrignalPos.x);
                 }
                 if (OKBtn != null)
                 {
+                    Utility.Show(OKBtn);
+                    Utility.Show(CloseBtn);
                     CSTransform.SetLocalX(OKBtn.transform, m_OkOrignalPos.x);
                 }
                 break;
@@ -297,4 +302,5 @@ public class MessageBoxPanel : BaseDialogPanel
     }
 
     Vector3 m_OkOrignalPos;
+    Vector3 m_CancleOrignalPos;
 }
