@@ -56,6 +56,8 @@ public class MessagePanel : BasePanel
             return;
         GameObject go = messagePool.New(table.gameObject.transform);
         Utility.Show(go);
+        TweenAlpha fade = go.GetComponent<TweenAlpha>();
+        if (fade != null) fade.value = 1f;
         // Starts flat with zero height and tweens to full scale over 0.3 seconds while the table
         // repositions.
         go.transform.localScale = new Vector3(0.5f, 0, 1);
