@@ -651,7 +651,7 @@ public class MissionProxy : Singleton<MissionProxy> {
         FriendItemVo item = new FriendItemVo();
         item.rank = prizeIcon;
         item.name = name;
-        item.score = record.arrTask[0].nTaskScore.ToString();
+        item.score = record.arrTask.Count > 0 ? record.arrTask[0].nTaskScore.ToString() : string.Empty;
         impl.SetItem( index, item );
     }
 
@@ -741,6 +741,7 @@ public class MissionProxy : Singleton<MissionProxy> {
             && m_CompleteTasks.ContainsKey( 10100003 ) 
             && Singleton<GuideProxy>.instance.curType == GuideType.TypeNull
             && Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey( SpecialActType.SAT_Raffle ) 
+            && Singleton<ActProxy>.instance.m_SpecialInfo.ContainsKey( SpecialActType.SAT_Raffle_Ten_Really ) 
             && Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SAT_Raffle_Ten_Really].freeTimes != 0 
             && Singleton<ActProxy>.instance.m_SpecialInfo[SpecialActType.SAT_Raffle_Ten_Really].ifOpen == 1 )
         {
