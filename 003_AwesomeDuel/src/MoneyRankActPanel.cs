@@ -226,8 +226,8 @@ public class MoneyRankActPanel : BaseDialogPanel
                     m_Items[j].RankIcon.gameObject.SetActive(false);
                     m_Items[j].RankNum.text = index.ToString();
                 }
-                // ResetContent calls OnGoodsItem, which reads the fields index and vo, so those
-                // must already hold this row's values here.
+                // ResetContent calls OnGoodsItem, which sets the fields index and vo from the row
+                // that owns the cell before drawing it.
                 m_Items[j].root.transform.Find("Scroll View/Grid").GetComponent<UIWrapContentEx>().ResetContent(Singleton<ActProxy>.instance.GetPrizeCount(vo.PrizeList).Count, true);
                 // Turning the row off and on again makes NGUI rebuild its layout after the content
                 // changes.
@@ -242,12 +242,21 @@ public class MoneyRankActPanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// Runs with whatever vo is set at that moment, so it draws the prizes of the row most recently
-    /// handled by SetItemInfo.
+    /// Sets index and vo from the row whose grid holds the cell, so it draws that row's prizes
+    /// into the cell it is given.
     /// </summary>
     void OnGoodsItem(GameObject go, int realIndex, int rowIndex)
     {
        
+        for (int i = 0; i < m_Items.Count; i++)
+        {
+            if (go.transform.IsChildOf(m_Items[i].root.transform))
+            {
+                index = (Singleton<MoneyRankActProxy>.instance.m_pageIndex - 1) * 4 + 1 + i;
+                vo = GetVo(index);
+                break;
+            }
+        }
         if(vo==null)
             return;
         List<RALSAVO.ItemBase> LIST = Singleton<ActProxy>.instance.GetPrizeCount(vo.PrizeList);
@@ -260,8 +269,6 @@ public class MoneyRankActPanel : BaseDialogPanel
 
     void SetChildItemInfo(GameObject go, List<RALSAVO.ItemBase> LIST, int realIndex)
     {
-        // Works the row slot back out from the field index: rank 11 on page 3 gives 11 - 9 = 2.
-        int posIndex = index - ((Singleton<MoneyRankActProxy>.instance.m_pageIndex - 1) * 4 + 1);
         int x = realIndex;
         List<RALSAVO.ItemBase> list = LIST;;
         ItemData iteminfo = null;
@@ -275,11 +282,11 @@ public class MoneyRankActPanel : BaseDialogPanel
             iteminfo.useMeans == GoodsUseMeans.EnmUseMeans_DayTimeProps ||
             iteminfo.useMeans == GoodsUseMeans.EnmUseMeans_WeekTimeProps ||
             iteminfo.useMeans == GoodsUseMeans.EnmUseMeans_MouthTimeProps )
-            m_Items[posIndex].ChildItem[realIndex].num.text = "x" + ItemProxy.GetItemQuantityDesc(Convert.ToUInt32(list[x].nItemID), (int)list[x].nQuantity);
+            go.transform.Find("num").GetComponent<UILabel>().text = "x" + ItemProxy.GetItemQuantityDesc(Convert.ToUInt32(list[x].nItemID), (int)list[x].nQuantity);
         else
-            m_Items[posIndex].ChildItem[realIndex].num.text = ItemProxy.GetItemQuantityDesc(Convert.ToUInt32(list[x].nItemID), (int)list[x].nQuantity);
+            go.transform.Find("num").GetComponent<UILabel>().text = ItemProxy.GetItemQuantityDesc(Convert.ToUInt32(list[x].nItemID), (int)list[x].nQuantity);
         string lPath = StoreProxy.GetItemIconPath(iteminfo);
-        UITexture Icon = m_Items[posIndex].ChildItem[realIndex].Icom;
+        UITexture Icon = go.transform.Find("iconsmall").GetComponent<UITexture>();
         // The collider, tip bridge and drag forwarding are added only once per icon, so reused
         // cells don't pile up components.
         if (Icon.gameObject.GetComponent<ItemTipsBridge>() == null)

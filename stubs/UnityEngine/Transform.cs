@@ -102,6 +102,13 @@ namespace UnityEngine
 
         public Transform FindChild(string name) { return Find(name); }
 
+        // True for this transform itself and for any transform below it.
+        public bool IsChildOf(Transform parent)
+        {
+            for (Transform t = this; t != null; t = t.m_parent) if (t == parent) return true;
+            return false;
+        }
+
         public void DetachChildren()
         {
             foreach (Transform c in m_children.ToArray()) c.SetParent(null, true);
