@@ -147,10 +147,12 @@ public class MoneyRankActProxy : Singleton<MoneyRankActProxy>
 		// Convert.ToInt32 throws on text that is not a number; the keypad only produces digits but
 		// an empty string would also throw.
 		int re = System.Convert.ToInt32(id);
-		// Clamps to the last page; the lower bound is not checked, so 0 gives a start position of
-		// -3.
+		// Clamps to the last page and to page 1 at the lower end.
 		if (re > m_MaxIndex) {
 			re = m_MaxIndex;
+		}
+		if (re < 1) {
+			re = 1;
 		}
 		m_pageIndex = re;
 		m_SearchInput = re.ToString();
