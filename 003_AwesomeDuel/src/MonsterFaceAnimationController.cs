@@ -187,6 +187,8 @@ public class MonsterFaceAnimationController : BaseAnimationController
                 AddAnimationState(name, clip);
             }
 
+            currentAnimation[layer] = name;
+
             // A new clip cancels any hold or fade left on the layer, so the old timers cannot
             // lower the new clip's weight.
             StopManualAnimation(layer);
@@ -223,6 +225,8 @@ public class MonsterFaceAnimationController : BaseAnimationController
 
                 PendingAnimations.Add(name, pai);
             }
+
+            currentAnimation[layer] = name;
 
             // The clip load is requested on every miss, even when the name is already queued.
             LoadAnimationClip(name);
