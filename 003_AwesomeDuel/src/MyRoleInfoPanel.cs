@@ -404,7 +404,7 @@ public class MyRoleInfoPanel : BaseDialogPanel, ILoverProxy, IAvatarShowProxy, I
         }
         // Guild name comes from the guild proxy, not from PlayerData; if there is no member info
         // the old text stays.
-        if(Singleton<GuildProxy>.instance.m_MemberInfo != null)
+        if(baseRoleInfoPanel != null && Singleton<GuildProxy>.instance.m_MemberInfo != null)
         {
             baseRoleInfoPanel.SetGuildName(Singleton<GuildProxy>.instance.m_MemberInfo.szGuildName);
         }
