@@ -313,6 +313,10 @@ public class NetMessageManager : MonoBehaviour {
 
         if (!login)
         {
+            reconneting = false;
+            m_OccurNotReachable = false;
+            m_OccurNotReachableTime = 0;
+            SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.NetworkErrorPanel, false);
             yield break;
         }
         yield return StartCoroutine(Connect(mZoneId));
