@@ -37,7 +37,7 @@ public static class NetUtils
                 sb.Append(property.Name).Append("=").Append("[");
                 foreach (var o in v)
                 {
-                    sb.Append(o.PropertiesToString()).Append(",");
+                    sb.Append(o is string || o is ValueType ? o.ToString() : o.PropertiesToString()).Append(",");
                 }
                 sb.Append("]:").Append(v.Count).Append("\n");
             }
