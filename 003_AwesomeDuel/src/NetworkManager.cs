@@ -56,6 +56,10 @@ public class NetworkManager : SingletonBehaviour<NetworkManager>
         if (m_CallBacks.ContainsKey(iMessageId))
         {
             m_CallBacks[iMessageId] -= calls;
+            if (m_CallBacks[iMessageId] == null)
+            {
+                m_CallBacks.Remove(iMessageId);
+            }
         }
     }
 
