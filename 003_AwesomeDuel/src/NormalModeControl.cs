@@ -589,11 +589,11 @@ public class NormalModeControl : BaseModeControl{
 			foreach(NPCAttrInfo npcAttr in list){
 				PlayerPublicInfo info = ParseNpcAttr(npcAttr);
 				AddPlayer(info);
+				npcList.Add(info);
 			}
 
-			// npcList is never filled in this loop, so npcs becomes an empty array, not null. The
-			// parsed NPCs reach the game only through AddPlayer. Because npcs is non-null, the
-			// fallback in LoadNpcAvatar is skipped.
+			// npcList holds every parsed NPC, so LoadNpcAvatar queues their avatars. Because npcs
+			// is non-null, the fallback in LoadNpcAvatar is skipped.
 			npcs = npcList.ToArray();
 		}
 	}
