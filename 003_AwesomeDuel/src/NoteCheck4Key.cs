@@ -124,7 +124,7 @@ public class NoteCheck4Key : MonoBehaviourBase {
                     {
                         var r = notesCamera.ScreenPointToRay(Input.mousePosition);
                         RaycastHit hitInfo;
-                        bool b = Physics.Raycast(r, out hitInfo, mask);
+                        bool b = Physics.Raycast(r, out hitInfo, Mathf.Infinity, mask);
                         Debug.DrawLine(r.origin, hitInfo.point, Color.red, 2f);
                         if (b && target == hitInfo.transform)
                         {
@@ -143,7 +143,7 @@ public class NoteCheck4Key : MonoBehaviourBase {
                         {
                             Ray r = notesCamera.ScreenPointToRay(touch.position);
                             RaycastHit hitInfo;
-                            bool b = Physics.Raycast(r, out hitInfo, mask);
+                            bool b = Physics.Raycast(r, out hitInfo, Mathf.Infinity, mask);
                             if (b && target == hitInfo.transform)
                             {
                                 Done(t);
