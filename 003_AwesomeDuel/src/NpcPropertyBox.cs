@@ -90,13 +90,17 @@ public class NpcPropertyBox : UIBaseTooltips
             AddSkillGo(skill);
             skill.gameObject.SetActive(false);
         }
-        // Slots beyond the current count keep their previous active state and content.
         for (int index = 0; index < skillInfo.arrSkillInfo.Count; ++index)
         {
             string iconpath = GameSkillReader.GetSkillIconPath((int) skillInfo.arrSkillInfo[index].skillID, (int) skillInfo.arrSkillInfo[index].nLevel);
             skills[index].raritybk.spriteName = GameSkillReader.GetSkillRarityIcon(skillInfo.arrSkillInfo[index].rarity);
             NGUIUtil.SetUITexturePath(skills[index].icon, iconpath);
             skills[index].root.SetActive(true);
+        }
+        // Slots beyond the current count are hidden.
+        for (int index = skillInfo.arrSkillInfo.Count; index < skills.Count; ++index)
+        {
+            skills[index].root.SetActive(false);
         }
         skillRoot.SetActive(skillInfo.arrSkillInfo.Count>0);
         gridSkill.Reposition();
