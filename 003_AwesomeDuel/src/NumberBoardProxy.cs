@@ -68,6 +68,7 @@ public class NumberBoardProxy : Singleton<NumberBoardProxy>
         // The offset argument is ignored; a fixed 30,30 offset is always used.
         panel.SetBkPosition(triggerPos, new Vector3(30f, 30f, 0), true);
 		m_MaxLen = maxLen;
+		m_Empty = false;
 		// Starting text may be null, in which case the null checks above skip the zero and length
 		// rules and backspace does nothing.
 		m_Number = defaultNumber;
