@@ -2,6 +2,7 @@ using RALSAVO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using UnityEngine;
@@ -127,7 +128,7 @@ public class OSUBelroraDataParser
             _osuKeyDatas.theEndTime = _osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].missTime + (oneBpmTime * 6);
 
             createSubmmitData(
-                _osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].frame,
+                _osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].frame + ((_osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].type == OSUKeyType.DOUBLE_LONG || _osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].type == OSUKeyType.Normal_LONG) ? _osuKeyDatas.rounds[_osuKeyDatas.rounds.Length - 1].bpm_4x4 : 0),
                 _osuKeyDatas,
                 1
             );
@@ -190,10 +191,10 @@ public class OSUBelroraDataParser
                 OSUKeyType type = (OSUKeyType)keyHashTabel[key];
 
                 var itemData = new OSUNormalKeyData();
-                itemData.x = float.Parse(node.ChildNodes[i].Attributes["x"].Value);
-                itemData.y = float.Parse(node.ChildNodes[i].Attributes["y"].Value);
-                itemData.x1 = float.Parse(node.ChildNodes[i].Attributes["x1"].Value);
-                itemData.y1 = float.Parse(node.ChildNodes[i].Attributes["y1"].Value);
+                itemData.x = float.Parse(node.ChildNodes[i].Attributes["x"].Value, CultureInfo.InvariantCulture);
+                itemData.y = float.Parse(node.ChildNodes[i].Attributes["y"].Value, CultureInfo.InvariantCulture);
+                itemData.x1 = float.Parse(node.ChildNodes[i].Attributes["x1"].Value, CultureInfo.InvariantCulture);
+                itemData.y1 = float.Parse(node.ChildNodes[i].Attributes["y1"].Value, CultureInfo.InvariantCulture);
                 itemData.frame = int.Parse(node.ChildNodes[i].Attributes["frame"].Value);
                 itemData.wayAngle = int.Parse(node.ChildNodes[i].Attributes["wayAngle"].Value);
                 itemData.bpm_4x4 = int.Parse(node.ChildNodes[i].Attributes["bpm4X4"].Value);
