@@ -95,6 +95,12 @@ public class OSUViewer : BasePanel, IOSUViewer
         logLable.gameObject.SetActive(false);
 
         keyHash = new Hashtable();
+
+        // Two sources let the looping hold sound keep playing and be stopped on its own while tap,
+        // swipe and miss sounds use the other.
+        _soundKeyeffectAc = gameObject.AddComponent<AudioSource>();
+        _soundKeyeffectAcHold = gameObject.AddComponent<AudioSource>();
+
         // Without a core the view never runs notes, because Update returns early while _core is
         // null.
         if (SingletonMonoBehaviour<OSUGamePlayManager>.instance.osuCore != null)
@@ -106,11 +112,6 @@ public class OSUViewer : BasePanel, IOSUViewer
             SingletonMonoBehaviour<OSUGamePlayManager>.instance.osuCore.StartUp();
             setCore(SingletonMonoBehaviour<OSUGamePlayManager>.instance.osuCore);
         }
-
-        // Two sources let the looping hold sound keep playing and be stopped on its own while tap,
-        // swipe and miss sounds use the other.
-        _soundKeyeffectAc = gameObject.AddComponent<AudioSource>();
-        _soundKeyeffectAcHold = gameObject.AddComponent<AudioSource>();
     }
 	protected override void Awake() {
 		base.Awake ();
@@ -206,14 +207,14 @@ public class OSUViewer : BasePanel, IOSUViewer
 
     public void removeAllKey()
     {
-        // Frames are only queued here; the hashtable is replaced afterwards without the queued
-        // keys being destroyed on this call.
+        // Frames are queued here and the queue is processed before the hashtable is replaced.
         foreach (object k in keyHash.Keys)
         {
             BaseKey key = (BaseKey)keyHash[k];
             removeKey((int)key.osuData.frame, false);
         }
 
+        startRemoveKey();
         keyHash = new Hashtable();
     }
 
@@ -624,13 +625,12 @@ public class OSUViewer : BasePanel, IOSUViewer
             for(i=0;i<ii;i++)
             {
 
-                // The same frame queued twice finds no key the second time, and the early return
-                // then leaves the rest of this batch in the list for the next frame.
+                // The same frame queued twice finds no key the second time and is skipped.
                 BaseKey key = (BaseKey)keyHash[removeKeyList[i]];
                 if (key == null)
                 {
                     DebugerLog.Log("ERROR KEY MISSING FRAME=" + removeKeyList[i]);
-                    return;
+                    continue;
                 }
                 key.isDone = true;
 
