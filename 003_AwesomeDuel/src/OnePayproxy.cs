@@ -62,7 +62,10 @@ public class OnePayproxy : Singleton<OnePayproxy>
 		{
 			// Refetches so the panel shows current state, then marks the offer as seen both in
 			// PlayerPrefs and on the red dot.
-			info = Singleton<ActProxy>.instance.GetListActivityAllInfo(key, true);
+			List<ActivityAllInfo> fresh = Singleton<ActProxy>.instance.GetListActivityAllInfo(key, true);
+			if(fresh==null)
+				return;
+			info = fresh;
 			
 			PlayerPrefs.SetInt("act_"+info[0].act.Option_7,0);
 
