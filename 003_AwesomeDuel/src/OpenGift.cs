@@ -211,6 +211,10 @@ public class OpenGift : BaseDialogPanel
             for (int i = 0; i < num; i++)
             {
                 GameObject obj = scrollview.transform.Find("Grid").GetChild(i).gameObject;
+                if (System.Convert.ToInt32(obj.name) >= _Curtinfo.Count)
+                {
+                    continue;
+                }
                 SetGoodsInfo(obj);
             }
         }
