@@ -265,7 +265,8 @@ public class OpenGiftProxy : Singleton<OpenGiftProxy>
 		uint count = 0;
 		uint count2 = 0;
 		uint count3 = 0;
-		// act1 and act2 are not null-checked; only info is.
+		// A missing act1 or act2 list counts as zero.
+		if(act2 != null)
 		foreach(ActivityAllInfo act in act2)
 		{
 			if(act.ActInfo.State == ActivityState.ACTIVITY_STATED_EXECUTING)
@@ -275,6 +276,7 @@ public class OpenGiftProxy : Singleton<OpenGiftProxy>
 			}
 		}
 
+		if(act1 != null)
 		foreach(ActivityAllInfo act in act1)
 		{
 			if(act.ActInfo.State == ActivityState.ACTIVITY_STATED_EXECUTING)
