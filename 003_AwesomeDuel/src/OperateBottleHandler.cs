@@ -96,7 +96,7 @@ public class BottleFriendSimpleInfo : FriendSimpleInfo
 public class TimeComparer : IComparer<BottleFriendSimpleInfo>
 {
     /// <summary>
-    /// Sorts newest first. It never returns 0, so equal times are not treated as equal by the sort.
+    /// Sorts newest first. Equal times compare as equal.
     /// </summary>
     public int Compare(BottleFriendSimpleInfo x, BottleFriendSimpleInfo y)
     {
@@ -104,7 +104,11 @@ public class TimeComparer : IComparer<BottleFriendSimpleInfo>
         {
             return -1;
         }
-        return 1;
+        if (x.time < y.time)
+        {
+            return 1;
+        }
+        return 0;
     }
 }
 /// <summary>
