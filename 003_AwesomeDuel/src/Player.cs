@@ -303,6 +303,7 @@ public class Player : Actor
 
     public void ShowBonusEffect(bool bVisible = true)
     {
+        Utility.Show(bonusEffect, bVisible);
         if (TrampleEffectL != null)
         {
             TrampleEffectL.enabled = false;
