@@ -104,22 +104,28 @@ public class PlayerListPanel : BaseDialogPanel
     void Start()
     {
 
-        mPass = false;
+        if (!m_HasSettedContent)
+        {
+            mPass = false;
+        }
         ContinueBtn.isEnabled = true;
 
         if (endNoti != null)
         {
             btndata.SetActive(true);
             listdata.SetActive(false);
-            // Only the first balance result is processed, because of the break. accuracy is
-            // captured only if that entry is the local player.
+            // The score and gift are processed once, because of the break. accuracy is taken
+            // from the local player's entry, wherever it is in the list.
             if (endNoti.stMatchEndInfo.arrBalanceResult != null)
             {
                 foreach (var gometry in endNoti.stMatchEndInfo.arrBalanceResult) 
                 {
-                    if (gometry.nRoleID ==  SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.RoleID)
+                    foreach (var result in endNoti.stMatchEndInfo.arrBalanceResult)
                     {
-                        accuracy = gometry.nAccuracy;
+                        if (result.nRoleID == SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.RoleID)
+                        {
+                            accuracy = result.nAccuracy;
+                        }
                     }
                     EndValue = (uint)Singleton<PlayerListProxy>.instance.score;
                     // Halving the score as the per-second speed makes the count-up last about two
@@ -143,8 +149,8 @@ public class PlayerListPanel : BaseDialogPanel
                 m_ErrorCoroutine = StartCoroutine(ShowErrorContinue(2));
             }
         }
-        // mPass is reset to false at the top of Start, so this branch runs only if SetGift set it
-        // during Start.
+        // mPass is reset to false at the top of Start unless SetGift already ran, so this branch
+        // runs only if SetGift set it.
         if (mPass)
         {
             StartCoroutine(SetTime());
@@ -188,9 +194,9 @@ public class PlayerListPanel : BaseDialogPanel
         {
             if (isAdd == true)
             {
-                // The per-frame step is truncated to whole points. At 500 per second and 60 fps,
-                // each frame adds about 8.
-                StartValue += Convert.ToUInt32(Speed * Time.deltaTime);
+                // The per-frame step is a whole number of points, at least one. At 500 per second
+                // and 60 fps, each frame adds about 8.
+                StartValue += Convert.ToUInt32(Mathf.Max(1f, Speed * Time.deltaTime));
                 if (StartValue >= EndValue)
                 {
                     isStart = false;
