@@ -68,7 +68,11 @@ public class PlayerPrivateInfo
     public RALSAVO.RolePrivateInfo privateInfo
     {
         get { return mPrivateInfo; }
-        set { mPrivateInfo = value; }
+        set
+        {
+            mPrivateInfo = value;
+            if (mPrivateInfo != null) mBirthDay = DateTimeUtils.UnixTimestampToDateTime(mPrivateInfo.nBirthday);
+        }
     }
     // 地域信息简
     public string address
