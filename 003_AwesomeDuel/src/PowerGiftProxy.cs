@@ -93,9 +93,12 @@ public class PowerGiftProxy : SingletonMonoBehaviour<PowerGiftProxy> {
 		update = false;
 		State = false;
 		
-		// Returns before restarting the coroutine, so with no segments the check never runs again.
+		// With no segments yet, the coroutine is restarted so the check runs again later.
 		if(Powertime == null)
+		{
+			StartCoroutine(BoolUpdate());
 			return;
+		}
 		
 		for(int i=0;i<Powertime.Count;i++)
 		{
