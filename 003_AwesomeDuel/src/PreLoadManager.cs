@@ -345,6 +345,7 @@ public class PreLoadManager : SingletonMonoBehaviour<PreLoadManager>
         long currentLoaded = progress.CurrentCount;
         string outPath = Util.DataPath + vfd.file;
         WaitForDownload wfd = new WaitForDownload(Util.DispersedCDN + vfd.file, outPath);
+        StartCoroutine(wfd);
         refdata.data = wfd;
         progress.totalLoader.Add(wfd);
         while (!wfd.IsDone)
