@@ -54,7 +54,9 @@ public class QuestChainProxy : Singleton<QuestChainProxy> {
         // content.
         if (!SingletonBehaviour<UIManager>.instance.IsPanelActive(UIPath.AnswerPanel)) {
             SingletonBehaviour<UIManager>.instance.AddPanelStartAsync(UIPath.AnswerPanel, delegate(GameObject go) {
+                RefreshAnswerPanel();
             });
+            return;
         }
 
         RefreshAnswerPanel();
@@ -500,6 +502,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy> {
         req.nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         req.nMusicID = chainTaskTable.options[0];
         WaitForResp<COSFixupMatchReq, COSFixupMatchResp> net = new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(req);
+        yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(net);
         if (net.error != null)
             yield break;
     }
