@@ -73,9 +73,9 @@ public class RandGift : BaseDialogPanel
 			// Step delay grows 4 ms each step, from 0.03 s to 0.186 s, so the wheel slows down.
 			yield return new WaitForSeconds(0.03f + 0.004f * i);
 			select.transform.localPosition = pos [i%10];
-			// Stops only after step 30, on the slot matching the proxy's Index, so at least three
+			// Stops from step 30 on, on the slot matching the proxy's Index, so at least three
 			// slowing laps run.
-			if(i>10*3 && (i%10 == Singleton<RandGiftProxy>.instance.Index))break;
+			if(i>=10*3 && (i%10 == Singleton<RandGiftProxy>.instance.Index))break;
 			StartCoroutine(PlaySound("effect/zhuanpan",0));
 		}
 		UpdateData = true;
