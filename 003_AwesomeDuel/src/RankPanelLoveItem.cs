@@ -139,8 +139,8 @@ public class RankPanelLoveItem : WrapItem
         {
             if (zoneLabel != null)
             {
-                // Uses roleInfo without a null check, unlike the name block above.
-                Zone zone = Singleton<ZoneManager>.instance.GetZone(data.unit.roleInfo.zoneID);
+                // Uses roleInfo's zone; an entry without roleInfo shows as unknown.
+                Zone zone = data.unit.roleInfo != null ? Singleton<ZoneManager>.instance.GetZone(data.unit.roleInfo.zoneID) : null;
                 if (zone == null)
                 {
                     zoneLabel.text = "Unknown";
