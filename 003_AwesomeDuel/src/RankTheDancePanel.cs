@@ -389,15 +389,6 @@ public class RankTheDancePanel : BaseDialogPanel
         List<long> roleIds = new List<long>();
         foreach (FetePlayerInfo fetePlayerInfo in resp.infoList)
         {
-            // When the viewer is unranked, the first-place player is shown as soon as a page
-            // contains rank 1.
-            if (fetePlayerInfo.rank == 1)
-            {
-                if (Norank.activeSelf)
-                {
-                    showFrist();
-                }
-            }
             roleIds.Add(fetePlayerInfo.roleid);
         }
         StartCoroutine(GetRoleData(roleIds.ToArray(), resp.infoList));
@@ -426,6 +417,12 @@ public class RankTheDancePanel : BaseDialogPanel
             // check.
             fetePlayerInfoList.AddRange(infoList);
             showRankView();
+            // When the viewer is unranked, the first-place player is shown as soon as a page
+            // containing rank 1 has been added.
+            if (Norank.activeSelf && infoList.Any(p => p.rank == 1))
+            {
+                showFrist();
+            }
         }
     }
 
