@@ -137,6 +137,7 @@ public class RichTextCustomData : BaseTextRichSymbolData
         // inside a longer name gets wrapped again.
         foreach (var allName in AllCustomNames)
         {
+            if (string.IsNullOrEmpty(allName)) continue;
             ret = ret.Replace(allName, string.Format("[custom={0}][/custom]", allName));
         }
         return ret;
