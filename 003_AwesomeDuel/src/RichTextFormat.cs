@@ -189,7 +189,7 @@ public static class RichTextFormat
 			case MaxLineCutType.CutTop:
 				while (content.RealLineCount > maxLine)
 				{
-					TextLineInfo info = content.lines[1];
+					TextLineInfo info = content.lines[0];
 					content.RemoveLine(info);
 				}
 				return true;
@@ -872,8 +872,11 @@ public static class RichTextFormat
     
 			float factor = (float)sourceWidth / (float)sourceHeight;
     
-			tempHeight = Mathf.RoundToInt(sourceHeight * customSizeScale);
-			tempWidth = Mathf.RoundToInt(tempHeight * factor);
+			if (width == 0 && height == 0)
+			{
+				tempHeight = Mathf.RoundToInt(sourceHeight * customSizeScale);
+				tempWidth = Mathf.RoundToInt(tempHeight * factor);
+			}
     
 			if (tempWidth >= contentInfo.MaxContentWidth)
 			{
@@ -885,7 +888,7 @@ public static class RichTextFormat
 				return;
 			}
     
-			if (split.width + tempWidth + labelTemp.spacingX >= contentInfo.MaxContentWidth)
+			if (split.width + tempWidth + labelTemp.spacingX > contentInfo.MaxContentWidth)
 			{
 				FormatCustomLine(node, contentInfo, true, back);
 			}
@@ -1160,7 +1163,7 @@ public static class RichTextFormat
 		
 		// When less than one font size of width remains, the box is retried on a new line. On a
 		// fresh line split.borderWidth is 0, so the full width is available there.
-		if (limitContentWidth <= labelTemp.fontSize)
+		if (limitContentWidth <= labelTemp.fontSize && split.borderWidth > 0)
 		{
 			return FormatBBCodeContent(node, contentInfo, back, true);
 		}
@@ -2270,7 +2273,7 @@ public static class RichTextFormat
 			if (mSymbols.IndexOf(sym) != -1)
 			{
 				mSymbols.Remove(sym);
-				width = sym.borderWidth + borderWidth + spaceX;
+				width = borderWidth - sym.borderWidth - spaceX;
 				height = Math.Max(borderHeight, sym.borderHeight + spaceY);
 				cached = false;
 			}
