@@ -147,7 +147,7 @@ public class RoleInfoPanel : BaseDialogPanel, ILoverProxy, IAvatarShowProxy, IRo
         yield return StartCoroutine(RoleManager.instance.GetRolePublicInfo(lover.loverInfo.loverID, refData));
         if(refData.data != null && loverPlayer != null)
         {
-            player.Hide();
+            HidePlayer();
             loverPlayer.Wear(refData.data.avatarList, true);
             if(firstShowLover)
             {
