@@ -144,13 +144,17 @@ public class RoleInfoProxy : BaseProxy<IRoleInfoProxy>
 
     public void SetNickName()
     {
-        // Assumes roleInfo has loaded; opening this before GetRoleInfo finishes reads Nick from
-        // null.
-        Singleton<MessageBoxManager>.instance.ShowTextInputBox(Singleton<StringTableReader>.instance.GetItem("SetNickName"), roleInfo.Nick, Const.maxRoleNameBtyes, (newNickName) =>
+        // Does nothing until GetRoleInfo has loaded roleInfo.
+        if (roleInfo == null)
+        {
+            return;
+        }
+        string currentNick = roleInfo.Nick;
+        Singleton<MessageBoxManager>.instance.ShowTextInputBox(Singleton<StringTableReader>.instance.GetItem("SetNickName"), currentNick, Const.maxRoleNameBtyes, (newNickName) =>
         
         {
             // Skips the request when the name is unchanged, yet the panel closes either way.
-            if (roleInfo.Nick != newNickName)
+            if (currentNick != newNickName)
             {
                 SingletonMonoBehaviour<FriendManager>.instance.SetFriendNickName(roleId, newNickName);
             }
