@@ -66,7 +66,7 @@ public class RoleLoverInfoPanel : MonoBehaviour
             // The declaration is editable when the viewed role is the local player or the shown
             // lover is the local player, that is on either partner's own page; everyone else gets
             // the read-only label.
-            if(showRole.RoleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId || (mLover != null && mLover.RoleId == SingletonMonoBehaviour<RoleManager>.instance.RoleId))
+            if((showRole != null && showRole.RoleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId) || (mLover != null && mLover.RoleId == SingletonMonoBehaviour<RoleManager>.instance.RoleId))
             {
                 // 如果当前查看的为自己的id，就可以修改(用户自己的信息)
                 // 如果当前mLover的id为自己的id，就可以修改(恋人的信息)
@@ -346,7 +346,7 @@ public class RoleLoverInfoPanel : MonoBehaviour
                 if (SingletonMonoBehaviour<FriendManager>.instance.isFriend(showRole.RoleID))
                 {
                     FriendVO friendVO = SingletonMonoBehaviour<FriendManager>.instance.GetFriendVO(showRole.RoleID);
-                    if (friendVO != null)
+                    if (friendVO != null && friendVO.friendShip != null)
                     {
                         //玩家与好友的亲密度小于1级
                         if (friendVO.friendShip.intimacyLevel < FriendManager.ConfessionIntimacyLevel)
@@ -380,7 +380,8 @@ public class RoleLoverInfoPanel : MonoBehaviour
     /// </summary>
     public void OpenCreateWedding() 
     {
-        if (SingletonMonoBehaviour<FriendManager>.instance.lover == null)
+        if (SingletonMonoBehaviour<FriendManager>.instance.lover == null ||
+            SingletonMonoBehaviour<FriendManager>.instance.lover.loverInfo == null)
         {
             Singleton<MessageBoxManager>.instance.ShowMessage(Singleton<StringTableReader>.instance.GetItem("not_lover"));
             return;
