@@ -196,7 +196,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
     //是否超级会员
     public bool isSVip {
         get {
-            if (myPlayerData != null && myPlayerData.publicInfo != null) {
+            if (myPlayerData != null && myPlayerData.privateInfo != null && myPlayerData.privateInfo.privateInfo != null) {
                 return myPlayerData.privateInfo.privateInfo.bSVIP;
             }
             return false;
@@ -516,6 +516,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
         else {
             StopAllCoroutines();
             heatBeatEnum = null;
+            repeatAction = null;
             StartCoroutine(LoginNetForSDK(userName, passWord, zoneId));
         }
     }
@@ -642,6 +643,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
         CachePlayerList.Clear();
         StopAllCoroutines();
         heatBeatEnum = null;
+        repeatAction = null;
         SingletonMonoBehaviour<ChatManager>.instance.Clear();
         SingletonMonoBehaviour<FriendManager>.instance.Clear();
         Singleton<MissionProxy>.instance.Clear();
@@ -930,7 +932,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
 
     /// <summary>
     /// Merges the requested slots into the current assignment, then sends the complete set. A slot
-    /// that is already in use keeps its old skill, because TryAddValue does not overwrite it.
+    /// that is already in use takes the requested skill, which leaves any slot it held before.
     /// Throws if the two arrays differ in length.
     /// </summary>
     public IEnumerator SetSkillSlot(int[] skillIds, int[] indexs) {
@@ -945,7 +947,12 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
             }
         }
         for (int i = 0; i < skillIds.Length; i++) {
-            Util.TryAddValue(skillMap, indexs[i], skillIds[i]);
+            foreach (var slot in new List<int>(skillMap.Keys)) {
+                if (skillMap[slot] == skillIds[i]) {
+                    skillMap.Remove(slot);
+                }
+            }
+            skillMap[indexs[i]] = skillIds[i];
         }
         List<int> skillidList = new List<int>();
         List<int> indexList = new List<int>();
@@ -958,7 +965,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
 
     /// <summary>
     /// After success, any skill not in the sent list loses its slot (set to -1). Slots are stored
-    /// as positions in skillIds, not as the values from indexs.
+    /// as the values from indexs.
     /// </summary>
     public IEnumerator SetAllSkillSlot(int[] skillIds, int[] indexs) {
         Dictionary<int, int> skillMap = new Dictionary<int, int>();
@@ -967,7 +974,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
         int index = 0;
         foreach (var skillId in skillIds) {
             req.arrSkillID.Add((GameSkillID)skillId);
-            Util.TryAddValue(skillMap, skillId, index);
+            Util.TryAddValue(skillMap, skillId, indexs[index]);
             index++;
         }
         req.arrSlotIdx.AddRange(indexs);
@@ -1020,13 +1027,12 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
         else {
             CachePlayerDic.Add(role.roleKey, role);
             CachePlayerList.Add(role);
-            // Once the list passes PlayerCacheNumer (100), entries are dropped from the end of the
-            // list, which is where the newest role was just added. The dictionary removal uses
-            // role.roleKey, not lastRole's key.
+            // Once the list passes PlayerCacheNumer (100), the oldest entries are dropped from the
+            // front of the list and from the dictionary.
             while (CachePlayerList.Count > PlayerCacheNumer) {
-                PlayerPublicInfo lastRole = CachePlayerList[CachePlayerList.Count - 1];
+                PlayerPublicInfo lastRole = CachePlayerList[0];
                 CachePlayerList.Remove(lastRole);
-                CachePlayerDic.Remove(role.roleKey);
+                CachePlayerDic.Remove(lastRole.roleKey);
             }
         }
         // A friend's nickname, when one is set, takes the place of the displayed Nick. Otherwise
