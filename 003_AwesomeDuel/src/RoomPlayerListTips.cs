@@ -98,16 +98,20 @@ public class RoomPlayerListTips : UIBaseTooltips
 
     System.Collections.IEnumerator GetRoomTipsNet()
     {
+        int requestedRoom = mRoomIndex;
         WaitForResp<GASGetRoomTipsReq, GASGetRoomTipsResp> net = new WaitForResp<GASGetRoomTipsReq, GASGetRoomTipsResp>(new GASGetRoomTipsReq
         {
-            nRoomIndex = mRoomIndex
+            nRoomIndex = requestedRoom
         });
             
         yield return StartCoroutine(net);
 
+        if (mRoomIndex != requestedRoom)
+            yield break;
+        allPlayers.Clear();
         if (net.error == null)
         {
-            // On error the list stays as it was, empty after Hide, and the wrap is still reset to
+            // On error the list stays empty, and the wrap is still reset to
             // that count.
             allPlayers.AddRange(net.resp.arrRoleList);
         }
@@ -121,7 +125,7 @@ public class RoomPlayerListTips : UIBaseTooltips
         if (roomChanged)
         {
             // The flag is cleared after starting the coroutine; a room change during the request
-            // starts another one that appends to the same list.
+            // starts another one, and only the reply for the current room is kept.
             StartCoroutine(GetRoomTipsNet());
             roomChanged = false;
         }
