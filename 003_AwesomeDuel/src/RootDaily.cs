@@ -32,7 +32,7 @@ public class RootDaily : BaseDialogPanel
 		infokey.bigtype = ActBigtype.EActivityActive;
 		 infokey.type = 1;
 		info = Singleton<ActProxy>.instance.GetListActivityAllInfo(infokey, true);
-		if (m_activesList != null)
+		if (m_activesList != null && info != null)
 		{
 			m_activesList.ResetContent(info.Count, false);
 		}
@@ -280,6 +280,8 @@ public class RootDaily : BaseDialogPanel
 		if (info == null || this == null)
 			return;
 		 m_activesList.ResetContent(info.Count, isreset);
+		if (info2 == null)
+			return;
 		allScore = 150;
 		for (int n = 0; n < TREASURENUM; n++)
 		{
@@ -338,9 +340,8 @@ public class RootDaily : BaseDialogPanel
 		
 		}
 		
-		// The score comes from the last type 2 entry; an empty info2 would make this index
-		// invalid.
-		int progress = info2[info2.Count - 1].ActInfo.Progress_1;
+		// The score comes from the last type 2 entry; an empty info2 gives a score of 0.
+		int progress = info2.Count > 0 ? info2[info2.Count - 1].ActInfo.Progress_1 : 0;
 		UISlider progressbar = gameObject.transform.Find("ProgressBar").gameObject.GetComponent<UISlider>();
 		progressbar.value = (float)progress / (float)allScore;
 		
