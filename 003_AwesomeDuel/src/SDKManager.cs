@@ -324,7 +324,7 @@ public class SDKManager : SingletonMonoBehaviour<SDKManager> {
         urlName = AndroidAgent.GetSDKURL();
         if (string.IsNullOrEmpty(urlName))
         {
-            urlName = "http://openapi.game-service.example";
+            urlName = "https://openapi.game-service.example";
         }
 
         return urlName;
