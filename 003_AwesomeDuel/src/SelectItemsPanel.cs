@@ -56,7 +56,7 @@ public class SelectItemsPanel : BaseDialogPanel {
 
 	/// <summary>
 	/// Rebuilds datas from itemIdList while keeping earlier choices by item id. New items start at
-	/// a count of 1, and owned totals are reread. Ids unknown to ItemReader are dropped.
+	/// a count of 1, or 0 when none are owned, and owned totals are reread. Ids unknown to ItemReader are dropped.
 	/// </summary>
 	private void UpdateItemDatas()
 	{
@@ -80,9 +80,9 @@ public class SelectItemsPanel : BaseDialogPanel {
 				else
 				{
 					selectData = new SelectItemData();
-					// The starting count of 1 is not capped by the owned total, so it can be above
+					// The starting count of 1 is capped by the owned total, so it is never above
 					// totalCount.
-					selectData.SelectCount = 1;
+					selectData.SelectCount = Math.Min(1, Singleton<ItemProxy>.instance.GetItemCountByItemID((int)itemId));
 				}
 				selectData.ItemId = itemId;
 				selectData.totalCount = Singleton<ItemProxy>.instance.GetItemCountByItemID((int)itemId);
