@@ -107,6 +107,12 @@ public class ShareGift : BaseDialogPanel
 
 		// Both maps must be updated together: index to row for SetActivityItem, row to index for
 		// BtnClick.
+		int oldIndex = m_ActivityItems[go].index;
+		GameObject oldRow;
+		if (m_ActivityItemIndexs.TryGetValue(oldIndex, out oldRow) && oldRow == go)
+		{
+			m_ActivityItemIndexs.Remove(oldIndex);
+		}
 		m_ActivityItemIndexs[realIndex] = go;	
 		m_ActivityItems[go].index = realIndex;	
 		// Invoked without a null check, so a handler must be subscribed before the list starts
