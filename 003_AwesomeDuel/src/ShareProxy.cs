@@ -85,6 +85,7 @@ public class ShareProxy
                     JsonData platfomrs = config["platform"];
                     if(platfomrs != null && platfomrs.IsArray)
                     {
+                        platforms.Clear();
                         for(int i = 0; i < platfomrs.Count; ++i)
                         {
                             platforms.Add(platfomrs[i].ToString());
