@@ -1353,7 +1353,7 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
         ItemData item_b = Singleton<ItemReader>.instance.GetItem((uint)info_b.info.nItemID);
         if (item_a == null || item_b == null)
         {
-            return -1;
+            return item_a == null && item_b == null ? 0 : (item_a == null ? 1 : -1);
         }
         if (item_a.isChip)
         {
@@ -1374,7 +1374,7 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
             {
                 // A goods whose art is on the device goes first. A null answer (unknown) sorts
                 // after a known one.
-                return hasLocalItem_a == lifo && hasLocalItem_a != null ? -1 : 1;
+                return hasLocalItem_a == lifo || hasLocalItem_b == null ? -1 : 1;
             }
         }
         // 按照条件锁定排序-----
@@ -1404,7 +1404,11 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
         if (itemAttr_a == null || itemAttr_b == null)
         {
             // Goods with no attribute row are kept in the list instead of being dropped.
-            return -1;
+            if (itemAttr_a == null && itemAttr_b == null)
+            {
+                return 0;
+            }
+            return itemAttr_a == null ? 1 : -1;
         }
         // 3.按照品阶排序
         if (itemAttr_a.rarity != itemAttr_b.rarity)
@@ -1450,6 +1454,10 @@ public class StoreLobbyProxy : Singleton<StoreLobbyProxy>
     /// </summary>
     private void ResetGoods(List<GoodsPriceInfo> goodsList)
     {
+        if (m_TryGoods.Count > 0)
+        {
+            DoRestore();
+        }
         m_Goods.Clear();
         for (int i = 0; i < goodsList.Count; i++)
         {
