@@ -50,8 +50,8 @@ public class StorePanel : ItemListPanel{
 	/// </summary>
 	private Dictionary< GameObject , GoodsItem > m_Goods = new Dictionary<GameObject, GoodsItem>();
 	/// <summary>
-	/// Maps a data index to the pooled row that currently shows it. Stale indices stay in the map
-	/// until another row takes that index over.
+	/// Maps a data index to the pooled row that currently shows it. A row's previous index is
+	/// removed when the row is recycled to another index.
 	/// </summary>
 	private Dictionary< int , GameObject > m_GoodsIndexs = new Dictionary<int, GameObject>();
 
@@ -191,7 +191,7 @@ public class StorePanel : ItemListPanel{
 	}
 	/// <summary>
 	/// Hides the share button before capturing so it is not in the image. If the capture returns
-	/// null the coroutine stops early, and both the share button and the fade stay hidden.
+	/// null the coroutine stops early after fading back in and showing the share button again.
 	/// </summary>
 	public IEnumerator ScreenShotAndShare(){
 
@@ -206,6 +206,11 @@ public class StorePanel : ItemListPanel{
 		Texture2D screen = TakeScreenShot.CaptureImage(gameObject, Screen.width, Screen.height);
 		
 		if(screen == null){
+			FadeView failView = SingletonBehaviour<UIManager>.instance.GetPanelComp<FadeView>(UIPath.FadeView, false );
+			if(failView != null)
+				failView.FadeIn(1f, 0f);
+			if ( m_btnShare != null )
+				Utility.Show( m_btnShare, true );
 			yield break;
 		}
 
@@ -492,6 +497,8 @@ public class StorePanel : ItemListPanel{
 		else
 			lastIndex = m_Goods[go].index;
 
+		if( lastIndex != realIndex && m_GoodsIndexs.ContainsKey( lastIndex ) && m_GoodsIndexs[ lastIndex ] == go )
+			m_GoodsIndexs.Remove( lastIndex );
 		m_GoodsIndexs[ realIndex ] = go ; 
 		// If the row is unknown this throws KeyNotFoundException right after the error is logged.
 		m_Goods[go].index = realIndex;
