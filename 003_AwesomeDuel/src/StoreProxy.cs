@@ -1559,14 +1559,14 @@ public class StoreProxy : Singleton<StoreProxy>
     #endregion
     #region Sort
     /// <summary>
-    /// Picking a category resets the group's list through GroupTypeChanged, which also sets the
-    /// filter back to All after the sort button has been updated.
+    /// Picking a category rebuilds the group's list through DoAvatarFilter with the chosen filter
+    /// after the sort button has been updated.
     /// </summary>
     void DoAvatarSort(int i)
     {
         m_eFilterType = (ItemFilterType)i;
         UpdateStoreAvatarSort();
-        GroupTypeChanged(m_eSelectGroup);
+        DoAvatarFilter(m_eFilterType);
         SingletonBehaviour<UIManager>.instance.DestroyPanel(UIPath.AvatarSortPanel, false);
     }
     /// <summary>
