@@ -64,6 +64,10 @@ public class SuviveGamePlayPanel : RPGGamePlayPanel
                 ++bluePlayerCount;
             }
         }
+        if (go == null)
+        {
+            return;
+        }
         go.SetActive(true);
         UserData userData = UserData.Get(go);
         userData.obj = score;
