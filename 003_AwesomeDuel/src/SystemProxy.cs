@@ -105,26 +105,25 @@ public class SystemProxy : Singleton<SystemProxy>
             return;
         }
 
-        SingletonBehaviour<UIManager>.instance.AddPanelAsync(UIPath.CommonRulePanel);
-
-        // The panel is fetched right after the async add, so this relies on it already being
-        // findable.
-        CommonRulePanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<CommonRulePanel>(UIPath.CommonRulePanel);
-        panel.ResetView();
-
-        for (int i = 0; i < pkDescs.Count; i++)
+        // The text is drawn once the panel has started, so it is findable by then.
+        SingletonBehaviour<UIManager>.instance.AddPanelStartAsync<CommonRulePanel>(UIPath.CommonRulePanel, (CommonRulePanel panel) =>
         {
-            if (i == 0)
-            {
-                panel.SetTitle(pkDescs[i].desc);
-            }
-            else
-            {
-                panel.AddLabel(pkDescs[i].desc, pkDescs[i].iSpaceY, pkDescs[i].color, pkDescs[i].iFontSize, pkDescs[i].align);
-            }
-        }
+            panel.ResetView();
 
-        panel.EndScrollView();
+            for (int i = 0; i < pkDescs.Count; i++)
+            {
+                if (i == 0)
+                {
+                    panel.SetTitle(pkDescs[i].desc);
+                }
+                else
+                {
+                    panel.AddLabel(pkDescs[i].desc, pkDescs[i].iSpaceY, pkDescs[i].color, pkDescs[i].iFontSize, pkDescs[i].align);
+                }
+            }
+
+            panel.EndScrollView();
+        });
     }
 
     // 显示pk规则
