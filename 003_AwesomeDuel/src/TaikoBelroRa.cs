@@ -949,12 +949,15 @@ public class TaikoBelroRa : BasePanel, ITaikoViewer
     // 本地打击到服务器打击的转换
     private RALSAVO.KeyInfo convertServerPerfect(SoundEffectEnum p)
     {
-        // PERFECT_2 to PERFECT_5 are not mapped, so they and None are reported as 0, not as a
-        // result.
+        // None is not mapped, so it is reported as 0, not as a result.
         RALSAVO.KeyInfo left = 0;
         switch (p)
         {
             case SoundEffectEnum.PERFECT_1:
+            case SoundEffectEnum.PERFECT_2:
+            case SoundEffectEnum.PERFECT_3:
+            case SoundEffectEnum.PERFECT_4:
+            case SoundEffectEnum.PERFECT_5:
                 left = RALSAVO.KeyInfo.RESULT_PERFECT;
                 break;
             case SoundEffectEnum.GREAT:
