@@ -51,14 +51,14 @@ public class TaikoGuideProxy : Singleton<TaikoGuideProxy>
     }
 
     /// <summary>
-    /// The caller's callback is stored and also passed on to the panel, which reports each key's
-    /// index and result through it. The panel must already be open.
+    /// The caller's callback is stored; the panel reports each key's index and result through
+    /// CompleteKey, which then calls it. The panel must already be open.
     /// </summary>
     public void startGuide(int index, int keyType, int keyLong,bool guide, System.Action<int, int> completeKeyAction)
     {
         TaikoGuidePanel panel = SingletonBehaviour<UIManager>.instance.GetPanelComp<TaikoGuidePanel>(UIPath.TaikoGuidePanel);
         m_CompleteKeyAction = completeKeyAction;
-        panel.LoadKey(index,keyType,keyLong,guide,completeKeyAction);
+        panel.LoadKey(index,keyType,keyLong,guide,CompleteKey);
     }
 
     /// <summary>
