@@ -313,7 +313,7 @@ public class TaikoPlayCore : ITaikoPlayCore {
 			// Past 200 ms late a key misses; with server cheat type a long key is pressed instead.
 			if ( _key.key != TaikoKeyType.ShowTime && _key.key != TaikoKeyType.FeverTime && _key.overTime < -200 ) {
 				if (TaikoWayManager.isLongKey(_key)) {
-					if (_key.isKeyOK == false) {
+					if (_key.isKeyOK == false && curComboPress != _key) {
 					
 						if (SingletonMonoBehaviour<TaikoWayManager>.instance.cheatType == CheatType.Server) {
 							viewer.keyOn(_key,false);
@@ -516,7 +516,7 @@ public class TaikoPlayCore : ITaikoPlayCore {
 					int combodouble = (bFeverTime ? 2 : 1) * (viewer.getIsComboCoolDowning() ? 2 : 1) ;
 					viewer.showComble(_combo, combodouble, bCheckInterval);
 				}
-				// Reaching 20 combo starts bonus; the time is taken from Time.time, while the
+				// Reaching 20 combo starts bonus; the time is taken from the music clock, as the
 				// Update check compares music time.
 				if (!isInBonus && _combo >= 20) {
 					if (viewer != null) {
@@ -524,7 +524,7 @@ public class TaikoPlayCore : ITaikoPlayCore {
 					}
 					
 					isInBonus = true;
-					bonusTime = Time.time*1000;
+					bonusTime = MusicTime.time*1000 - addTime;
 				}
 				// A reset ends bonus only once it has been renewed past the first check.
 				if (_combo == 0 && isInBonus2) {
