@@ -356,9 +356,8 @@ public class TaikoWayManager : BasePlayTypeManager<TaikoWayManager>
                             feverKey.keyShowTime = feverKey.keyPos * taikoInfo.MSpb / TaikoWayManager.BitCount;
                             feverKey.roundIndex = (uint)round;
 
-                            // FeverTime is the key type set two lines above, so this push and the
-                            // reset happen only if that type equals 0.
-                            if (feverKey.key == 0)
+                            // The closing fever marker is pushed and the fever window is reset.
+                            if (needFever)
                             {
                                 taikoInfo.pushKey(feverKey);
                                 needFever = false;
