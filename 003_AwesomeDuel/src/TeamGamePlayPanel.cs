@@ -44,7 +44,7 @@ public class TeamGamePlayPanel : RPGGamePlayPanel
     int bluePlayerCount = 0;
     /// <summary>
     /// Same row assignment as the PK panel: each team grid needs a pre-built child per player. A
-    /// null score leaves go null and SetActive throws.
+    /// null score leaves go null and the player gets no row.
     /// </summary>
     protected override void AddPlayer(PlayerPublicInfo info)
     {
@@ -62,6 +62,10 @@ public class TeamGamePlayPanel : RPGGamePlayPanel
                 go = blueScoreList.transform.GetChild(bluePlayerCount).gameObject;
                 ++bluePlayerCount;
             }
+        }
+        if (go == null)
+        {
+            return;
         }
         go.SetActive(true);
         UserData userData = UserData.Get(go);
