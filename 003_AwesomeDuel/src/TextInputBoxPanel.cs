@@ -51,10 +51,10 @@ public class TextInputBoxPanel : BaseDialogPanel
 		int stringByteCount2 = Util.GetStringByteCount(addedChar.ToString());
 		// Returning '\0' makes UIInput drop the typed character once the byte total would pass
 		// maxChar.
-		if (stringByteCount + stringByteCount2 > this.mData.maxChar)
+		if (this.mData.maxChar > 0 && stringByteCount + stringByteCount2 > this.mData.maxChar)
 		{
-			// With maxChar 0 every character is rejected, while the counter label is simply
-			// hidden.
+			// A maxChar of 0 means no limit and skips this check, matching the hidden counter
+			// label.
 			return '\0';
 		}
 		return addedChar;
