@@ -257,7 +257,7 @@ public static class TextSpitFormat
         string symbolVal = string.Empty;
         string symbolKey = string.Empty;
         int tempIndex = 0;
-        // hongIndex marks where a trailing run stops: opening a style or colour resets it to
+        // hongIndex tracks the last matched closing tag: opening a style or colour resets it to
         // lastIndex, and a matched closing tag moves it to that tag's '['.
         int hongIndex = 0;
 
@@ -438,6 +438,7 @@ public static class TextSpitFormat
                     if (info.symbolName == symbolKey && queue.Count > 0)
                     {
                         info = queue[queue.Count - 1];
+                        queue.RemoveAt(queue.Count - 1);
 
                     }
                 }
@@ -466,7 +467,7 @@ public static class TextSpitFormat
                 index -- ; // 之后字符
                 
             }
-            else if ( index >= strLen -  1 && index != lastIndex && lastIndex != strLen)
+            else if ( index >= strLen -  1 && lastIndex != strLen)
             {
                 /* 结尾还有一串字符 并且没有表情  过滤尾部是表情的空字符 */
                 if (hongIndex <= lastIndex)
@@ -479,7 +480,7 @@ public static class TextSpitFormat
                 // A string ending in a custom tag leaves lastIndex at strLen and adds no empty
                 // run.
                 data = new TextSplitInfo();
-                data.data = str.Substring(lastIndex, hongIndex - lastIndex );
+                data.data = str.Substring(lastIndex, strLen - lastIndex );
                 foreach (var s in nguiSymbol)
                 {
 
