@@ -197,8 +197,7 @@ public class ThanDancePanel : BaseDialogPanel
     }
 
     /// <summary>
-    /// Appends the fetched reports to mReports rather than replacing them, so rerunning Start adds
-    /// duplicates.
+    /// Replaces mReports with the fetched reports, so rerunning Start does not add duplicates.
     /// </summary>
     IEnumerator GetThanDanceReports()
     {
@@ -207,6 +206,7 @@ public class ThanDancePanel : BaseDialogPanel
         yield return StartCoroutine(net);
         if (net.error == null)
         {
+            mReports.Clear();
             mReports.AddRange(net.resp.reports);
         }
         // Runs even on error, so the label always shows the current list.
