@@ -235,9 +235,9 @@ public class TigerGift : BaseDialogPanel {
         else
         {
             state = true;
-            // The first reel's slowdown is gated on the third reel's duration, unlike the other
+            // The first reel's slowdown is gated on its own duration, like the other
             // two reels.
-            if (Rand2.duration <= 0.3)
+            if (Rand.duration <= 0.3)
                 Rand.duration += Time.fixedDeltaTime;
         }
         StartCoroutine(PlaySound("effect/laba2",0));
