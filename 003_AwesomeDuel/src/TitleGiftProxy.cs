@@ -128,6 +128,7 @@ public class TitleGiftProxy : Singleton<TitleGiftProxy>
     /// </summary>
     private void ShowPanel(ActivityAllInfokey key)
     {
+        curkey = key;
         info = Singleton<ActProxy>.instance.GetListActivityAllInfo(key, true);
         if (info != null && info.Count > 0)
             PlayerPrefs.SetInt("act_" + info[0].act.Option_7, 0);
