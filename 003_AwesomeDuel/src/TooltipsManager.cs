@@ -32,7 +32,10 @@ public class TooltipsManager : SingletonMonoBehaviour<TooltipsManager> {
         Hide();
         
         currentTootips = GetOrCreate(ToolTipType.Text);
-        currentTootips.Show(tips);
+        if (currentTootips != null)
+        {
+            currentTootips.Show(tips);
+        }
         
     }
 
@@ -41,10 +44,13 @@ public class TooltipsManager : SingletonMonoBehaviour<TooltipsManager> {
 		Hide();
         
         currentTootips = GetOrCreate(ToolTipType.Stamina);
-		// Direct cast throws if the Stamina tooltip is not a UIStaminaTooptips, and fails with a
-		// null reference when the panel is not loaded yet.
+		// Direct cast throws if the Stamina tooltip is not a UIStaminaTooptips; nothing is shown
+		// while the panel is not loaded yet.
 		UIStaminaTooptips tip = (UIStaminaTooptips)currentTootips;
-		tip.showTip(assetType);
+		if (tip != null)
+		{
+			tip.showTip(assetType);
+		}
 	}
 
 	/**
