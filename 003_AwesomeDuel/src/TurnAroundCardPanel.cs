@@ -237,7 +237,7 @@ public class TurnAroundCardPanel : BasePanel
         int maxLen = 3;
         if(endNoti != null)
         {
-            maxLen = endNoti.arrFlopItem.Count;
+            maxLen = Mathf.Min(endNoti.arrFlopItem.Count, cards.Length);
         }
 
         int randomIndex = UnityEngine.Random.Range(0,maxLen);        
