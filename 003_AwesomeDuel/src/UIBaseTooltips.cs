@@ -212,5 +212,8 @@ public class UIBaseTooltips : MonoBehaviour
     {
         setPos = true;
         transform.localPosition = panelPos;
+        // SetText works in screen pixels, so the panel position is stored in that form.
+        if (uiCamera != null) mPos = uiCamera.WorldToScreenPoint(transform.position);
+        else mPos = panelPos + new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0f);
     }
 }
