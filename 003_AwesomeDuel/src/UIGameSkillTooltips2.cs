@@ -35,8 +35,10 @@ public class UIGameSkillTooltips2 : UIBaseTooltips
         if (skillInfo == null)
         {
             rarity.spriteName = GameSkillReader.GetSkillRarityIcon(SkillRarity.NORMAL);
-            // For unlearned skills the activation state and style tags are left as they were, and
-            // the table is not repositioned.
+            // For unlearned skills the activation state and style tags are cleared.
+            activeState.text = string.Empty;
+            ResetLabels();
+            table.Reposition();
             return;
         }
         rarity.spriteName = GameSkillReader.GetSkillRarityIcon(skillInfo.rarity);
