@@ -801,7 +801,7 @@ public class UIManager : SingletonBehaviour<UIManager>{
                 targetPos.x = Mathf.Min(targetPos.x, 1f - pos.x);
                 targetPos.y = Mathf.Max(targetPos.y, pos.y);
             }
-            root.position = toCamera.ScreenToWorldPoint(targetPos);
+            root.position = CalculateSize ? toCamera.ViewportToWorldPoint(targetPos) : toCamera.ScreenToWorldPoint(targetPos);
             targetPos = root.localPosition;
             // Local position is rounded to whole units to keep NGUI widgets on pixel boundaries.
             targetPos.x = Mathf.Round(targetPos.x);
@@ -994,12 +994,12 @@ public class UIManager : SingletonBehaviour<UIManager>{
             {
                 CloseMaskPanel();
             }
-            else if (maskPanel == null) //显示mask主面板
-            {
-                ShowMaskPanel();
-            }
             else
             {
+                if (maskPanel == null) //显示mask主面板
+                {
+                    ShowMaskPanel();
+                }
                 if (maskPanel.m_kCamera != null) //修改depth
                 {
                     maskPanel.m_kCamera.depth = _maskDepth;
