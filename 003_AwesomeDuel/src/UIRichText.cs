@@ -1003,6 +1003,9 @@ public class UIRichText : MonoBehaviour
         else
         {
             _Sprite = NGUITools.AddChild(gameObject);
+            UISprite newSprite = _Sprite.AddComponent<UISprite>();
+            newSprite.depth = Depth_;
+            newSprite.pivot = UIWidget.Pivot.BottomLeft;
         }
 
         _Sprite.name = "Sprite";
@@ -1224,8 +1227,7 @@ public class UIRichText : MonoBehaviour
             if (mText.Equals(value))
                 return;
 
-            mText = value;
-            ShowStr(mText);
+            ShowStr(value);
         }
     }
 
