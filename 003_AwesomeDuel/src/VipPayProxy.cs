@@ -713,12 +713,12 @@ public class VipPayProxy : Singleton<VipPayProxy>
 
     void OnePay()
     {
-        // This reads the recharge-act type 4 list and stores it in info, the same field that
-        // UpdatePrivilegeInfos and ClickedBuyVipItem index by VIP level.
+        // This reads the recharge-act type 4 list into a local list, kept apart from the info
+        // field that UpdatePrivilegeInfos and ClickedBuyVipItem index by VIP level.
         ActivityAllInfokey key = new ActivityAllInfokey();
         key.bigtype = ActBigtype.EActivityRechangeAct;
         key.type = 4;
-        info = ActProxy.instance.GetListActivityAllInfo(key, false);
+        List<ActivityAllInfo> info = ActProxy.instance.GetListActivityAllInfo(key, false);
         if(info!=null)
         {
             int payType = (int)info[0].act.Option_4;
