@@ -191,12 +191,12 @@ public class WaitForResp<T1, T2> : IEnumerator, NetworkManager.INetData
 
 				try
 				{
-					var isNotPopupError = true;
+					var isNotPopupError = showError;
 
 					IResp resp = (IResp)resp1;
-                    // A negative error code marks a failure; with showError false it passes
-                    // through without setting an error.
-                    if (showError && resp.nErrorCode < 0)
+                    // A negative error code marks a failure; with showError false it is
+                    // recorded without any popup.
+                    if (resp.nErrorCode < 0)
 					{   
 						Error = RespErrorType.ErrorCode;
                         const uint VipTempErrorId = 2258632727;
@@ -204,7 +204,7 @@ public class WaitForResp<T1, T2> : IEnumerator, NetworkManager.INetData
 						// server sends.
 						const int VipTempErrorId2 = unchecked((int)VipTempErrorId);
 
-						if (error == RespErrorType.ErrorCode && resp.nErrorCode == VipTempErrorId2)
+						if (showError && error == RespErrorType.ErrorCode && resp.nErrorCode == VipTempErrorId2)
 						{
 							VipPayProxy.ShowRechangePanel();
 							isNotPopupError = false;
