@@ -1916,16 +1916,22 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
             return;
         }
 
-        // Both hosts must be in the room; a missing entry throws.
+        // The new host must be in the room; a missing entry throws.
         var oldHost = roomInfo.GetRoleRoomDetailByRoleId(roomInfo.nHostID);
-        oldHost.generalInfo.bIsHost = false;
+        if (oldHost != null)
+        {
+            oldHost.generalInfo.bIsHost = false;
+        }
 
         mRoomInfo.nHostID = noti.nNewHostID;
         var newHost = roomInfo.GetRoleRoomDetailByRoleId(roomInfo.nHostID);
         newHost.generalInfo.bIsHost = true;
         roomInfo.nHostID = noti.nNewHostID;
 
-        WeakAction.Execute<long>(ReadyChangeNoti, oldHost.player.RoleID);
+        if (oldHost != null)
+        {
+            WeakAction.Execute<long>(ReadyChangeNoti, oldHost.player.RoleID);
+        }
         WeakAction.Execute<long>(ReadyChangeNoti, newHost.player.RoleID);
         WeakAction.Execute(RoomInfoChange);
     }
