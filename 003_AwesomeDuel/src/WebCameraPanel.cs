@@ -45,6 +45,7 @@ public class WebCameraPanel : BaseDialogPanel
 		{
 			componentInChildren.text = "拍照";
 			this.tex.Stop();
+			this.isPlaying = false;
 			if (this.callBack != null)
 			{
 				// The stopped texture keeps its last frame, which becomes the photo passed on.
@@ -53,8 +54,9 @@ public class WebCameraPanel : BaseDialogPanel
 		}
 		else
 		{
-			// Nothing restarts the camera here; only the label changes.
+			// Reopens the camera for a retake and changes the label.
 			componentInChildren.text = "重拍";
+			this.StartWebCamera();
 		}
 	}
 
@@ -92,5 +94,9 @@ public class WebCameraPanel : BaseDialogPanel
 	private void OnDestroy()
 	{
 		this.callBack = null;
+		if (this.tex != null)
+		{
+			this.tex.Stop();
+		}
 	}
 }
