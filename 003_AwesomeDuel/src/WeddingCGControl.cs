@@ -146,7 +146,10 @@ public class WeddingCGControl : BaseModeControl
 		{
 			MPlayBack = true;
 			if (gameInfo.Barrages != null)
+			{
 				totalBarrages.AddRange(gameInfo.Barrages);
+				currentPlayBackBarrages.AddRange(gameInfo.Barrages);
+			}
 		}
 		
 		base.InitGameFlow();
@@ -231,9 +234,8 @@ public class WeddingCGControl : BaseModeControl
 
                 Player guest = SingletonMonoBehaviour<StageManager>.instance.CreatePlayer(info, true);
                 TakeOffNotNeedCloth(guest);
-                // Every guest is added with the groom's gender, and this reads gameInfo.groom
-                // directly without the null check used above.
-                director.AddActor(guestName, guest.gameObject, gameInfo.groom.Gender);
+                // Every guest is added with their own gender.
+                director.AddActor(guestName, guest.gameObject, info.Gender);
             }
         }
 
