@@ -59,7 +59,7 @@ public class WishingStarProxy : Singleton<WishingStarProxy>
         var receive = Singleton<StringTableReader>.instance.GetItem("WishingStarProxy2");
 
         // canGet is true only when the player already holds every required item quantity.
-        var canGet = haveGift(info[index].act.PrizeList);
+        var canGet = haveGift(list);
 
         ShowGiftInfoPanel(list, ttl, desc, id, state, receive, canGet);
     }
