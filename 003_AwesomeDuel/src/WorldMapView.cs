@@ -247,10 +247,12 @@ public class WorldMapView : MonoBehaviour
                         {
                             // 放大
                             OnClicked(currentBuildingType);
-                            // playSound is set only by a PickBuilding call that added a new
-                            // UIPlaySound, so it may be null here or belong to a different
-                            // building.
-                            NGUITools.PlaySound(playSound.audioClip);
+                            // Plays the click sound attached to the tapped building, if it has one.
+                            UIPlaySound buildingSound = currentBuilding.GetComponent<UIPlaySound>();
+                            if (buildingSound != null)
+                            {
+                                NGUITools.PlaySound(buildingSound.audioClip);
+                            }
                         }
                     }
                 }
