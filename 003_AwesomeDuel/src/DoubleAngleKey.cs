@@ -166,8 +166,7 @@ public class DoubleAngleKey : BaseKey
 					}	
 				}
 
-				// Unlike updateAuto, this path never sets isOver, so completion relies on the
-				// receiver ending the note.
+				// As in updateAuto, isOver keeps the done event from being sent again.
 				if(this._rightTouched&&this._leftIstouched&&!this.isOver)
 				{
 					WeldeNix.EditorEvent  evt =new WeldeNix.EditorEvent ();
@@ -176,6 +175,7 @@ public class DoubleAngleKey : BaseKey
 					evt.data=this;
 
 					dispatch (evt);
+					isOver=true;
 
 
 				}
