@@ -157,6 +157,7 @@ public class WeddingItemReader : Singleton<WeddingItemReader>, TableInterface
     public void ReadBinary()
     {
         m_Datas.Clear();
+        m_WeddingAvatars.Clear();
         XmlDataUtility table = new XmlDataUtility();
         BinaryReader br = table.BeginReaderBinary(GetBinPath());
 
@@ -165,8 +166,7 @@ public class WeddingItemReader : Singleton<WeddingItemReader>, TableInterface
         {
             TInfo column = new TInfo();
             ReadItem(br, ref column);
-            // Step 2 items are also collected into weddingAvatars. That list is not cleared here,
-            // so a second ReadBinary appends duplicates.
+            // Step 2 items are also collected into weddingAvatars.
             if (column.key.step == 2)
             {
                 m_WeddingAvatars.Add(column.itemId);
