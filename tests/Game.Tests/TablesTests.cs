@@ -67,6 +67,17 @@ public class TablesTests
     }
 
     [Fact]
+    public void ReloadedTablesHoldEachRowOnce()
+    {
+        Assert.Single(Singleton<ActConfigTable>.instance.GetItemList(3, 5));
+        Assert.Equal(2, Singleton<LabelTable>.instance.getInfoByMinType(1).Count);
+        Singleton<ReaderManger>.instance.BinFileChanged("Table/ActConfig.bin");
+        Singleton<ReaderManger>.instance.BinFileChanged("Table/labelTable.bin");
+        Assert.Single(Singleton<ActConfigTable>.instance.GetItemList(3, 5));
+        Assert.Equal(2, Singleton<LabelTable>.instance.getInfoByMinType(1).Count);
+    }
+
+    [Fact]
     public void ExcelSheetRowsAreReadBackByPlatformAndFeature()
     {
         // The Android row switches Facebook off although the IOS row has it on; a feature with no
