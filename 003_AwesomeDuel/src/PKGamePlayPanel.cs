@@ -77,8 +77,8 @@ public class PKGamePlayPanel : RPGGamePlayPanel, IPKGamePlayProxy
     int bluePlayerCount = 0;
     /// <summary>
     /// Takes the next unused pre-built row of the player's team grid. A grid needs at least as many
-    /// children as that team has players, or GetChild throws. A null score leaves go null and
-    /// SetActive throws.
+    /// children as that team has players, or GetChild throws. A null score leaves go null and the
+    /// player gets no row.
     /// </summary>
     protected override void AddPlayer(PlayerPublicInfo info)
     {
@@ -96,6 +96,10 @@ public class PKGamePlayPanel : RPGGamePlayPanel, IPKGamePlayProxy
                 go = blueScoreList.transform.GetChild(bluePlayerCount).gameObject;
                 ++bluePlayerCount;
             }
+        }
+        if (go == null)
+        {
+            return;
         }
         go.SetActive(true);
         UserData userData = UserData.Get(go);
