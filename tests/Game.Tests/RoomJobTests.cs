@@ -111,8 +111,8 @@ public class RoomJobTests
     }
 
     // Job 12/14: a room another player made, pushed to the hall, is listed with its number; a click
-    // joins it; the player readies up and cancels (its row showing it); the maker leaves (gone from the list); the close
-    // button leaves it.
+    // joins it; the player readies up and cancels (its row showing it); the maker leaves (gone from the list) and the
+    // server then makes the player host (its start button shown); the close button leaves it.
     [Fact]
     public void RoomPushedToTheHallIsJoinedReadiedAndLeft()
     {
@@ -141,6 +141,8 @@ public class RoomJobTests
         TestGame.RunUntil(() => ready.text == "ready" && Text(panel.playerWrap.transform.GetChild(1), "StateLabel") == "busy", "ready cancelled");
         TestGame.Server.Push(new COSExitRoomNoti { nRoleID = Bob });
         TestGame.RunUntil(() => panel.playerWrap.itemCount == 1 && Text(panel.playerWrap.transform.GetChild(0), "NameLabel") == "Ada", "Bob gone from the list");
+        TestGame.Server.Push(new GASChangeHostNoti { nNewHostID = Me });
+        TestGame.RunUntil(() => panel.StartBtn.gameObject.activeSelf, "the new host's start button");
 
         TestGame.Server.AddToAnswers<COSJoinRoomResp>(resp => { });
         Leave(panel);
