@@ -265,6 +265,20 @@ public class GamePlayTests : System.IDisposable
         Leave(settlement);
     }
 
+    // A drum song whose round goals open a fever window (its first end beat) and close it (the
+    // second): the drums show fever within it and not after it.
+    [Fact]
+    public void DrumSongsFeverWindowEndsAtItsSecondEndBeat()
+    {
+        Start(TaikoSong, GamePlayMode.Normal, Round(Goal(0, 8, BeatType.eEnd), Goal(1, 16), Goal(0, 24, BeatType.eEnd)));
+        TaikoBelroRa drums = Panel<TaikoBelroRa>(UIPath.TaikoBelroraPanel);
+        RunToMusic(1062.5f);
+        Assert.Equal("bg_fever", drums.bigBG_Left.spriteName);
+        RunToMusic(1800f);
+        Assert.Equal("bg", drums.bigBG_Left.spriteName);
+        Leave(EndMatch(new BalanceResult { nRoleID = Me, nRank = 1 }));
+    }
+
     // The server's round end: each player's total score and Bob's combo (and in the versus modes
     // its state).
     static void EndRound(int mine, int bobs, int bobsCombo = 0)
