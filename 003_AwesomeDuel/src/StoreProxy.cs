@@ -1361,11 +1361,11 @@ public class StoreProxy : Singleton<StoreProxy>
 
         if (data1 == null || data2 == null )
         {
-            return -1;
+            return data1 == null && data2 == null ? 0 : (data1 == null ? 1 : -1);
         }
         if (data1.item == null || data2.item == null)
         {
-            return -1;
+            return data1.item == null && data2.item == null ? 0 : (data1.item == null ? 1 : -1);
         }
         // Once the full package is installed, every item is local, so this key is skipped.
         if (!SingletonMonoBehaviour<PreLoadManager>.instance.HasPackage(MultiExternalPackage.Total))
@@ -1375,8 +1375,8 @@ public class StoreProxy : Singleton<StoreProxy>
             {
                 if (local1 != local2)
                 {
-                    // local1 and local2 are bool?, so a null value sorts like false here.
-                    if (local1 == true) return -1;
+                    // local1 and local2 are bool?; a null value (unknown) sorts after a known one.
+                    if (local1 == true || local2 == null) return -1;
                     else return 1;
                 }
             }
