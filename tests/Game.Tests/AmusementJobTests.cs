@@ -163,4 +163,37 @@ public class AmusementJobTests
         Close(UIPath.ThanDancePanel);
         Close(UIPath.AmusementCenterPanel);
     }
+
+    // The league's rank board for a player without a rank: the first page holds the first place,
+    // who is shown beside the board with the first place's badge.
+    [Fact]
+    public void LeagueRankBoardShowsTheFirstPlaceToAnUnrankedPlayer()
+    {
+        OpenAmusementCentre();
+        TestGame.Server.AddToAnswers<SGSGetMyFeteRankResp>(resp => resp.info.rank = -1);
+        TestGame.Server.AddToAnswers<SGSGetRankListResp>(resp => resp.infoList.Add(new FetePlayerInfo
+        {
+            roleid = 30008, rank = 1, score = 870, grade = 5,
+            genInfo = new RoleGeneralInfo { stRolePublicInfo = new RolePublicInfo { nRoleID = 30008 } },
+        }));
+        TestGame.Server.AddToAnswers<PDBGetRoleListInfoResp>(resp => resp.arrRoleGeneralInfo.Add(new RoleGeneralInfo
+        {
+            stRolePublicInfo = new RolePublicInfo { nRoleID = 30008, szRoleName = "Eve" },
+        }));
+        TestGame.Click(TestGame.Panel<BasePanel>(UIPath.AmusementCenterPanel).transform.Find("ThanDanceBtn").gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<ThanDancePanel>(UIPath.ThanDancePanel) != null, "the league");
+        TestGame.Click(TestGame.Panel<ThanDancePanel>(UIPath.ThanDancePanel).RankBtn.gameObject);
+        TestGame.RunUntil(() => TestGame.Panel<RankTheDancePanel>(UIPath.RankTheDancePanel) != null, "the league's rank board");
+        RankTheDancePanel board = TestGame.Panel<RankTheDancePanel>(UIPath.RankTheDancePanel);
+        Transform grid = board.transform.Find("RankView/ScrollView/UIGrid");
+        TestGame.RunUntil(() => grid.childCount > 1 && grid.GetChild(1).gameObject.activeSelf, "the board's first row");
+        UISprite badge = board.transform.Find("FineSp").GetComponent<UISprite>();
+        Assert.True(board.transform.Find("Norank").gameObject.activeSelf);
+        Assert.True(badge.gameObject.activeSelf);
+        Assert.Equal("no.1", badge.spriteName);
+        TestGame.Click(board.transform.Find("Exit").gameObject);
+        PlayerLoop.RunFrame();
+        Close(UIPath.ThanDancePanel);
+        Close(UIPath.AmusementCenterPanel);
+    }
 }
