@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using UnityEngine;
@@ -128,10 +129,10 @@ public class OSUMusicReader : Singleton<OSUMusicReader>, TableInterface
             bxml.bw.Write(int.Parse(xe.GetAttribute("id")));
             bxml.bw.Write(int.Parse(xe.GetAttribute("wayAngle")));
             bxml.bw.Write(int.Parse(xe.GetAttribute("bpm4X4")));
-            bxml.bw.Write(float.Parse(xe.GetAttribute("x")));
-            bxml.bw.Write(float.Parse(xe.GetAttribute("y")));
-            bxml.bw.Write(float.Parse(xe.GetAttribute("x1")));
-            bxml.bw.Write(float.Parse(xe.GetAttribute("y1")));
+            bxml.bw.Write(float.Parse(xe.GetAttribute("x"), CultureInfo.InvariantCulture));
+            bxml.bw.Write(float.Parse(xe.GetAttribute("y"), CultureInfo.InvariantCulture));
+            bxml.bw.Write(float.Parse(xe.GetAttribute("x1"), CultureInfo.InvariantCulture));
+            bxml.bw.Write(float.Parse(xe.GetAttribute("y1"), CultureInfo.InvariantCulture));
         }
         bxml.End();
     }
