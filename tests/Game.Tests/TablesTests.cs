@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -99,6 +100,31 @@ public class TablesTests
             object reader = typeof(Singleton<>).MakeGenericType(type)
                 .GetProperty("instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             Assert.NotNull(reader);
+        }
+    }
+
+    // A ring chart whose points have decimals, made on a device whose locale writes a decimal
+    // comma: its points are read back as the chart has them.
+    [Fact]
+    public void RingChartWithDecimalPointsIsMadeUnderACommaLocale()
+    {
+        string assets = Path.Combine(Path.GetTempPath(), "game-tests-chart-" + Environment.ProcessId);
+        Directory.CreateDirectory(Path.Combine(assets, "ResXML", "CHT", "Musics", "xml"));
+        File.WriteAllText(Path.Combine(assets, "ResXML", "CHT", "Musics", "xml", "DJ99001.xml"),
+            "<keys><key showFrame=\"24\" offsetFrame=\"0\" frame=\"32\" type=\"1\" id=\"1\" wayAngle=\"0\" bpm4X4=\"0\" x=\"300.5\" y=\"220\" x1=\"0\" y1=\"0\"/></keys>");
+        string shipped = Environment.GetEnvironmentVariable("UNITY_DATA_PATH");
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            Environment.SetEnvironmentVariable("UNITY_DATA_PATH", assets);
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            OSUMusicReader.WriteBinary(Util.DataPath, "/ResXML/CHT/Musics/xml/DJ99001");
+            Assert.Equal(300.5f, Singleton<OSUMusicReader>.instance.GetItem(99001)[0].x);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+            Environment.SetEnvironmentVariable("UNITY_DATA_PATH", shipped);
         }
     }
 }
