@@ -186,6 +186,8 @@ public class DestroyItemExPanel : BaseDialogPanel
             return;
 
         MaterialItem materialItem = m_MaterialItems[m_MaterialItemIndexs[iIndex]];
+        if (materialItem.index != iIndex)
+            return;
 
         NGUIUtil.SetUITexturePath(materialItem.icon, icon);
         materialItem.count.text = count;
