@@ -244,6 +244,10 @@ public class DonatePanel : BaseDialogPanel
 		}
 
 		DonateItem item = m_DonateItems[m_DonateItemIndexs[iIndex]];
+		if (item.index != iIndex)
+		{
+			return;
+		}
 		item.name.text = name;
 		NGUIUtil.SetUITexturePath(item.icon, icon);
 		item.totalCount.text = totalCount;
