@@ -152,8 +152,8 @@ public class GuildApplyList : MonoBehaviour
             lastOpRealIndex = m_ApplyItems[go].index;
         }
 
-        // The previous index the row showed keeps its stale entry here; SetApplyItem writes to
-        // whichever row is mapped now.
+        // The previous index the row showed keeps its stale entry here; SetApplyItem skips a
+        // row that now shows another index.
         m_ApplyItemIndexs[realIndex] = go;
         m_ApplyItems[go].index = realIndex;
 
@@ -174,6 +174,10 @@ public class GuildApplyList : MonoBehaviour
         }
 
         ApplyItem item = m_ApplyItems[m_ApplyItemIndexs[iIndex]];
+        if (item.index != iIndex)
+        {
+            return;
+        }
         NGUIUtil.SetRoleName(item.name, name);
         item.level.text = level;
         item.time.text = intime;
