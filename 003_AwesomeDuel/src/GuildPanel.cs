@@ -420,6 +420,10 @@ public class GuildPostList : MonoBehaviour
         }
 
         PostItem item = m_PostItems[m_PostItemIndexs[iIndex]];
+        if (item.index != iIndex)
+        {
+            return;
+        }
 
         item.level.text = level;
         item.count.text = count;
@@ -529,6 +533,10 @@ public class GuildPostList : MonoBehaviour
             return;
         }
         PowerItem item = m_PowerItems[m_PowerItemIndexs[iIndex]];
+        if (item.index != iIndex)
+        {
+            return;
+        }
         item.title.text = title;
         item.desc.text = desc;
         item.arrow.gameObject.SetActive(bChecked);
