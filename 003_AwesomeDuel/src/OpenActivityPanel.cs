@@ -175,6 +175,8 @@ public class OpenActivityPanel : BaseDialogPanel
             return;
 
         ActivityItem item = m_ActivityItems[m_ActivityItemIndexs[iIndex]];
+        if (item.index != iIndex)
+            return;
         item.value.text = value;
         UISetUITexturePath.Get(item.icon.gameObject).notFoundPath = "Icon/acticon/activity32";
         UISetUITexturePath.Get(item.icon.gameObject).SetPath("Icon/acticon/" + icon, true);
