@@ -180,6 +180,10 @@ public class SignInPanel : BaseDialogPanel
 		{
 			return null;
 		}
+		if (m_Signs[m_SignsIndexs[index]].index != index)
+		{
+			return null;
+		}
 		
 		return m_Signs[m_SignsIndexs[index]];
 	}
