@@ -259,6 +259,21 @@ public class ItemJobTests
         Economy.Closed(UIPath.DailyActivePanel);
     }
 
+    // Job 40: the points tab's rows show their daily activity: its title and progress.
+    [Fact]
+    public void DailyPointsRowShowsItsActivity()
+    {
+        WorldMapPanel map = Economy.Map();
+        Economy.CloseHints();
+        TestGame.Click(GameUtils.FindGameObjectInChildrenByName(map.menuObj, "DailyActiveBtn"));
+        DailyActivePanel daily = Economy.Opened<DailyActivePanel>(UIPath.DailyActivePanel);
+        TestGame.RunUntil(() => daily.transform.Find("rootdaily/m_activesList/0") != null, "the daily rows");
+        Assert.Equal("Play one song", daily.transform.Find("rootdaily/m_activesList/0/titleTxt").GetComponent<UILabel>().text);
+        Assert.Equal("0/1", daily.transform.Find("rootdaily/m_activesList/0/progressTxt").GetComponent<UILabel>().text);
+        Economy.Click(daily, "closebtn");
+        Economy.Closed(UIPath.DailyActivePanel);
+    }
+
     // Job 41: with the lucky draw open among the server's special activities, the world map's
     // lucky-draw building opens the draw; its coin draw button draws, and the prize the server
     // answers shows in the reward view once the chest has opened.
