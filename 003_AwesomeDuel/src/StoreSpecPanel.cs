@@ -205,6 +205,8 @@ public class StoreSpecPanel : ItemListPanel{
 		else
 			lastIndex = m_Goods[go].index;
 		
+		if( m_GoodsIndexs.ContainsKey( lastIndex ) && m_GoodsIndexs[ lastIndex ] == go )
+			m_GoodsIndexs.Remove( lastIndex );
 		m_GoodsIndexs[ realIndex ] = go ; 
 		m_Goods[go].index = realIndex;
 		Action_ShowGoodsItem( realIndex , lastIndex );
