@@ -189,6 +189,8 @@ public class GuildMemberList : BaseDialogPanel
 			iPreIndex = m_MemberItems[go].index;
         }
 
+		if (m_MemberItemIndexs.ContainsKey (iPreIndex) && m_MemberItemIndexs [iPreIndex] == go)
+			m_MemberItemIndexs.Remove (iPreIndex);
 		m_MemberItemIndexs [realIndex] = go;
 		m_MemberItems [go].index = realIndex;
         
