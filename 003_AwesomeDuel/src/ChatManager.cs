@@ -1288,7 +1288,7 @@ public partial class ChatManager : NetSingletonMonoBehaviour<ChatManager>
             nMailID = mailvo.mailDetail.nMailID,
         }, true);
         yield return StartCoroutine(net);
-        if (net.error == null && mailvo.mailDetail != null)
+        if (net.error == null && net.resp.nErrorCode == 0 && mailvo.mailDetail != null)
         {
             List<ItemBase> list = new List<ItemBase>();
             list.AddRange(mailvo.mailDetail.arrItemBase);
