@@ -356,6 +356,32 @@ public class SocialJobTests
         LeaveTheGuild(guild);
     }
 
+    // A guild searched on the join panel of two guilds, the panel left and opened again: both
+    // guilds are listed again, not the search's one row.
+    [Fact]
+    public void PlayerReopensTheJoinPanelAfterASearchAndSeesAllGuilds()
+    {
+        TestGame.LogIn();
+        GuildOnTheServer();
+        TestGame.Server.AddToAnswers<RLSGetGuildCountResp>(resp => resp.guildCount = 2);
+        TestGame.Server.AddToAnswers<RLSGetGuildInfoListResp>(resp => resp.guildInfoList.AddRange(new[] { new GuildInfo { guildID = 301, guildName = "Stars" }, new GuildInfo { guildID = 302, guildName = "Moon" } }));
+        JoinGuildPanel join = JoinPanel();
+        TestGame.Click(join.m_Input.gameObject);
+        NumberBoardPanel board = Opened<NumberBoardPanel>(UIPath.NumberBoardPanel);
+        foreach (string key in new[] { "3", "0", "1", "ok" })
+            Economy.Click(board, "bk/grid/" + key);
+        TestGame.Click(join.m_Search);
+        TestGame.RunUntil(() => !join.m_GuildList.transform.Find("1").gameObject.activeSelf, "the guild found");
+        TestGame.Click(join.m_Exit);
+        Closed(UIPath.JoinGuildPanel);
+
+        join = JoinPanel();
+        Transform list = join.m_GuildList.transform;
+        TestGame.RunUntil(() => list.Find("1").gameObject.activeSelf && list.Find("1/name").GetComponent<UILabel>().text == "Moon", "both guilds");
+        TestGame.Click(join.m_Exit);
+        GuildOnTheServer();
+    }
+
     // Created from the guild building's join panel, a name and a motto, OK: its panel.
     public static GuildPanel CreateAGuild()
     {
