@@ -183,6 +183,18 @@ public class ShopJobTests
         Economy.CloseStore(store);
     }
 
+    // A gift box the store sold arrives with the store's item notice: the rewards view shows it.
+    [Fact]
+    public void ItemBoughtInTheStoreShowsInTheRewardsView()
+    {
+        TestGame.LogIn();
+        TestGame.Server.Push(new PDBItemUpdateNoti { source = SourceChannel.ChannelShop, arrAddedItemUnit = { new ItemUnit { nItemInsID = 900403, nItemID = 30001, nQuantity = 1 } } });
+        RewardGiftView reward = Economy.Opened<RewardGiftView>(UIPath.RewardGiftView);
+        TestGame.RunUntil(() => reward.GetComponentsInChildren<UILabel>().Any(l => l.name == "name" && l.text == "Gift box"), "the gift box shown");
+        Economy.Click(reward, "root/bg/Sprite");
+        Economy.Closed(UIPath.RewardGiftView);
+    }
+
     // A special store (the lobby's welfare store): its back button leaves it and the lobby.
     [Fact]
     public void ASpecialStoreIsLeftWithItsLobby()
