@@ -222,9 +222,8 @@ public class OpenGift : BaseDialogPanel
     void OnGoodsItem(GameObject go, int realIndex, int rowIndex)
     {
         DebugerLog.Log(realIndex + "---" + rowIndex);
-        // Skips negative indices. realIndex equal to Count passes this check, so callers are
-        // expected not to produce it.
-        if (realIndex < 0 || realIndex > this._Curtinfo.Count)
+        // Skips indices outside the list.
+        if (realIndex < 0 || realIndex >= this._Curtinfo.Count)
         {
             return;
         }
