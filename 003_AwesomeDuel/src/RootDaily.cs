@@ -87,7 +87,7 @@ public class RootDaily : BaseDialogPanel
 	{
 		if (info == null)
 			return;
-		if (realIndex < 0 || rowIndex > info.Count)
+		if (realIndex < 0 || realIndex >= info.Count)
 			return;
 		// Stores the data index in the cell's name; SetGoodsInfo and the button handlers read it
 		// back from the name.
