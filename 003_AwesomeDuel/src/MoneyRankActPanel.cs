@@ -261,7 +261,7 @@ public class MoneyRankActPanel : BaseDialogPanel
             return;
         List<RALSAVO.ItemBase> LIST = Singleton<ActProxy>.instance.GetPrizeCount(vo.PrizeList);
    
-        if (realIndex < 0 || rowIndex > LIST.Count)
+        if (realIndex < 0 || realIndex >= LIST.Count)
             return;
         SetChildItemInfo(go, LIST, realIndex);
       }
