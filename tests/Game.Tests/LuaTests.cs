@@ -57,7 +57,7 @@ end
 function script:GASBarrageNoti(msg) self.pushed = msg end
 return script";
 
-    // Issue 24: the player's own start script, run by the Lua managers' object, sends a request
+    // The player's own start script, run by the Lua managers' object, sends a request
     // through WaitForLuaResp and reads the answer, and reads a pushed message's fields.
     [Fact]
     public void OwnStartScriptSendsARequestAndReadsTheAnswerAndAPush()

@@ -91,7 +91,7 @@ public class ProfileJobTests
         StartTests.EnterAsAda();
     }
 
-    // Issue 30: the own profile's first label row (an empty one, to add to) opens the label
+    // The own profile's first label row (an empty one, to add to) opens the label
     // picker on the own labels' tab with labelTable.xml's labels; one chosen and OK sets the
     // role's labels on the server, and the row shows it.
     [Fact]

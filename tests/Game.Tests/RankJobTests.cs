@@ -67,7 +67,7 @@ public class RankJobTests
         TestGame.Click(panel.m_Close);
     }
 
-    // Issue 24: a server answer with a negative code (-2) shows the text of its error.xml row.
+    // A server answer with a negative code (-2) shows the text of its error.xml row.
     [Fact]
     public void RankPageAnsweredWithANegativeCodeShowsItsErrorText()
     {

@@ -23,7 +23,7 @@ public class SettingsJobTests
         PlayerLoop.RunFrame();
     }
 
-    // Issue 44: the settings guide, forced at the first visit after a log-in, played to the end of
+    // The settings guide, forced at the first visit after a log-in, played to the end of
     // its dialog sets the role's data flag, so the next visit is not guided: its close button works
     // at once.
     [Fact]

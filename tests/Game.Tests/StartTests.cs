@@ -205,7 +205,7 @@ public class StartTests
         EnterAsAda();
     }
 
-    // Issue 24: at start every song of the music table has its own music id (the one it is found by).
+    // At start every song of the music table has its own music id (the one it is found by).
     [Fact]
     public void EverySongHasItsOwnMusicId()
     {

@@ -18,7 +18,7 @@ public class UITests
         { UIPath.ThanDanceMatchingPanel, "a than-dance match sought (it marks the centre to come back to)" },
     };
 
-    // Point 5 of the prefabs' issue: after the log-in, each panel path the code opens opens through
+    // After the log-in, each panel path the code opens opens through
     // UIManager without an exception in its Awake, OnEnable or Start (a missing child, component or
     // binding).
     [Fact]

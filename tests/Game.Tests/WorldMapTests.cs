@@ -110,7 +110,7 @@ public class WorldMapTests
         }
     }
 
-    // Issue 31: a main task's guide centres the map on its building. The server's word that a
+    // A main task's guide centres the map on its building. The server's word that a
     // task is done lists the next main task, to find a guild (taskInfos.xml, its guide); the task
     // panel's main tab lists it and its row's button starts the guide: the map's guild building
     // slides to the screen's centre and the guide points at it; the building's tap opens the guild
