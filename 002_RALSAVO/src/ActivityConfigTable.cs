@@ -149,7 +149,7 @@ public class ActivityConfigTable : Singleton<ActivityConfigTable>,TableInterface
 		XmlNode root = doc.SelectSingleNode("config");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			string curdata = element.GetAttribute("ItemID_G");
@@ -217,7 +217,7 @@ public class ActivityConfigTable : Singleton<ActivityConfigTable>,TableInterface
 			// Every element must contain a Cond child, even an empty one, or this throws.
 			XmlNode cond = element.SelectSingleNode("Cond");
 			XmlNodeList condList = cond.ChildNodes;
-			u.bw.Write((Int32)condList.Count);
+			u.bw.Write(condList.Count);
 			foreach (XmlElement childData in condList)
 			{
 				curdata = childData.GetAttribute("subType");

@@ -113,7 +113,7 @@ public class ActorAnimMaleReader : Singleton<ActorAnimMaleReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// The id is written as UInt32 but read as Int32; both are four bytes, so ids above

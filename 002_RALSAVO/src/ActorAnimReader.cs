@@ -118,7 +118,7 @@ public class ActorAnimReader : Singleton<ActorAnimReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// Written as UInt32 and read as Int32; the sizes agree, so the byte stream stays

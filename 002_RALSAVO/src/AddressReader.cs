@@ -169,7 +169,7 @@ public class AddressReader : Singleton<AddressReader>,TableInterface
 		// Only ProvinceID children of the table root are written; other elements are skipped.
 		XmlNodeList province_list = doc.SelectNodes("table/ProvinceID");
 
-		u.bw.Write((Int32)province_list.Count);
+		u.bw.Write(province_list.Count);
 
 		foreach (XmlElement element in province_list)
 		{
@@ -177,7 +177,7 @@ public class AddressReader : Singleton<AddressReader>,TableInterface
 			u.bw.Write(element.GetAttribute("name"));
 
 			XmlNodeList Region_list = element.SelectNodes("Region");
-			u.bw.Write((Int32)Region_list.Count);
+			u.bw.Write(Region_list.Count);
 			foreach (XmlElement region in Region_list)
 			{
 				u.bw.Write(Int32.Parse(region.GetAttribute("id")));

@@ -157,7 +157,7 @@ public class AssetReader : Singleton<AssetReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("root/RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			u.bw.Write(Int32.Parse(element.GetAttribute("AssetType")));

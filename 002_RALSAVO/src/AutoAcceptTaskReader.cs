@@ -97,7 +97,7 @@ public class AutoAcceptTaskReader : Singleton<AutoAcceptTaskReader>,TableInterfa
 		XmlNode root = doc.SelectSingleNode("RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// Both attributes are required; Int32.Parse throws on a missing or empty value.

@@ -113,7 +113,7 @@ public class AvatarSaleReader : Singleton<AvatarSaleReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// Write order Rarity, Rank, GCoin must match ReadItem.

@@ -112,7 +112,7 @@ public class CameraAnimReader : Singleton<CameraAnimReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("cameras");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			u.bw.Write(element.GetAttribute("name"));

@@ -116,7 +116,7 @@ public class ChainTaskReader : Singleton<ChainTaskReader>,TableInterface
 		XmlNode root = doc.SelectSingleNode("root/chainTask");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// Each number written here must line up in order with ReadItem.

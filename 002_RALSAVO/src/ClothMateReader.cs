@@ -97,7 +97,7 @@ public class ClothMateReader : Singleton<ClothMateReader> , TableInterface
 		XmlNode root = doc.SelectSingleNode("root/RECORDS");
 		XmlNodeList nodeList = root.ChildNodes;
 
-		u.bw.Write((Int32)nodeList.Count);
+		u.bw.Write(nodeList.Count);
 		foreach (XmlElement element in nodeList)
 		{
 			// ItemID comes first and the three Int32 fields follow in the order ReadItem expects.

@@ -194,11 +194,11 @@ public class OnePayproxy : Singleton<OnePayproxy>
             {
                 if (info[0].ActInfo.State != ActivityState.ACTIVITY_STATED_FINISH)
                 {
-                    Singleton<RedpointProxy>.instance.SetPointInfo((int)4 + 400, 1);
+                    Singleton<RedpointProxy>.instance.SetPointInfo(4 + 400, 1);
                 }
                 else
                 {
-                    Singleton<RedpointProxy>.instance.SetPointInfo((int)4 + 400, 0);
+                    Singleton<RedpointProxy>.instance.SetPointInfo(4 + 400, 0);
                 }
             }
 

@@ -179,7 +179,7 @@ public class OpenGift : BaseDialogPanel
         int num = scrollview.transform.Find("Grid").childCount;
         // Pool size is three rows, or fewer when the list is shorter; UIWrapContentEx recycles
         // them across info.Count entries.
-        int listCount = (int)3;
+        int listCount = 3;
         if (listCount > info.Count)
         {
             listCount = info.Count;

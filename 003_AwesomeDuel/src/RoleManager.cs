@@ -409,7 +409,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
             case LoadDataType.ResetTask:
                 return Singleton<MissionProxy>.instance.Req_GetResetTaskUse();
             case LoadDataType.FullStarPrize:
-                return Singleton<MissionProxy>.instance.Req_FullStarPrize((int)0, (int)0, (int)0);
+                return Singleton<MissionProxy>.instance.Req_FullStarPrize(0, 0, 0);
             case LoadDataType.Friend:
                 return SingletonMonoBehaviour<FriendManager>.instance.LoadFriends(FriendType.friendTypeAll);
             case LoadDataType.Lover:

@@ -734,7 +734,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         yield return null;
 
         StartCoroutine(
-            new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(new COSFixupMatchReq() { nID = (int)10100002, nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId }, true)
+            new WaitForResp<COSFixupMatchReq, COSFixupMatchResp>(new COSFixupMatchReq() { nID = 10100002, nRoleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId }, true)
             );
     }
 

@@ -16,7 +16,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSGetGuildThemeMusicReq() { }
 
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         public long nRoleID {
             // An unset field reads as 0, the same as an explicit 0. Use nRoleIDSpecified to tell
             // "not sent" apart from "sent as 0".
@@ -75,7 +75,7 @@ namespace RALSAVO {
         /// ZigZag encoding keeps negative error codes short on the wire. For example, -1 encodes as
         /// 1 and 1 as 2, so the peer must also decode this field as sint32.
         /// </summary>
-        [ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+        [ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
@@ -94,7 +94,7 @@ namespace RALSAVO {
 		/// A repeated field with no Specified flag. An empty list writes nothing, so a receiver
 		/// cannot tell an empty list from a missing one.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember((int)2, Name=@"stThemeMusic", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(2, Name=@"stThemeMusic", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<GuildThemeMusic> stThemeMusic {
             get { return _stThemeMusic; }
         }
@@ -115,7 +115,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSGetTodayGuildTaskCountReq() { }
 
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         public long nRoleID {
             get { return this._nRoleID.GetValueOrDefault(); }
             set { this._nRoleID = value; }
@@ -148,7 +148,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSGetTodayGuildTaskCountResp() {}
 
-        [ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+        [ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
@@ -169,7 +169,7 @@ namespace RALSAVO {
 		/// nCurCount and nTotalCount both use ZigZag, like nErrorCode. Changing the DataFormat
 		/// would break decoding against the existing peer.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember((int)2, IsRequired=false, Name=@"nCurCount", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"nCurCount", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nCurCount {
             get { return this._nCurCount.GetValueOrDefault(); }
             set { this._nCurCount = value; }
@@ -184,7 +184,7 @@ namespace RALSAVO {
 		private bool ShouldSerializenCurCount() { return nCurCountSpecified; }
 		private void ResetnCurCount() { nCurCountSpecified = false; }
 		
-		[global::ProtoBuf.ProtoMember((int)3, IsRequired=false, Name=@"nTotalCount", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"nTotalCount", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nTotalCount {
             get { return this._nTotalCount.GetValueOrDefault(); }
             set { this._nTotalCount = value; }
@@ -218,7 +218,7 @@ namespace RALSAVO {
         /// Repeated int32 sent as plain varints without packing, so each ID carries its own tag. A
         /// negative ID takes ten bytes on the wire.
         /// </summary>
-        [ProtoBuf.ProtoMember((int)1, Name=@"arrGuildID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [ProtoBuf.ProtoMember(1, Name=@"arrGuildID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<int> arrGuildID {
             get { return _arrGuildID; }
         }
@@ -240,7 +240,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSGetGuildInfoListByIDResp() {}
 
-        [ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+        [ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
@@ -255,7 +255,7 @@ namespace RALSAVO {
 		private bool ShouldSerializenErrorCode() { return nErrorCodeSpecified; }
 		private void ResetnErrorCode() { nErrorCodeSpecified = false; }
 		
-		[global::ProtoBuf.ProtoMember((int)2, Name=@"arrGuildInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(2, Name=@"arrGuildInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<GuildInfo> arrGuildInfo {
             get { return _arrGuildInfo; }
         }
@@ -280,7 +280,7 @@ namespace RALSAVO {
         private readonly List<long> _arrRoleID = new List<long>();
         private ProtoBuf.IExtension extensionObject;
 
-        [ProtoBuf.ProtoMember((int)1, Name=@"arrRoleID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [ProtoBuf.ProtoMember(1, Name=@"arrRoleID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> arrRoleID {
             get { return _arrRoleID; }
         }
@@ -289,7 +289,7 @@ namespace RALSAVO {
         /// Enums go on the wire as their integer value. Renumbering RankType members would change
         /// what the peer receives.
         /// </summary>
-        [global::ProtoBuf.ProtoMember((int)2, IsRequired=false , Name=@"rankType", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired=false , Name=@"rankType", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
         public RankType rankType
         {
         	// An unset rank type reads as enmRankType_None, not as the enum's zero value.
@@ -331,7 +331,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSGetGuildRankInfoResp() {}
         
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
@@ -350,7 +350,7 @@ namespace RALSAVO {
 		/// In this message rankType is field 2, after nErrorCode, so the number differs from the
 		/// request's field 2 only by coincidence.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember((int)2, IsRequired=false , Name=@"rankType", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired=false , Name=@"rankType", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
         public RankType rankType
         {
         	get { return this._rankType ?? RankType.enmRankType_None; }
@@ -366,12 +366,12 @@ namespace RALSAVO {
 		private bool ShouldSerializerankType() { return rankTypeSpecified; }
 		private void ResetrankType() { rankTypeSpecified = false; }
 		
-		[global::ProtoBuf.ProtoMember((int)3, Name=@"arrGuildInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::ProtoBuf.ProtoMember(3, Name=@"arrGuildInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<GuildInfo> arrGuildInfo {
             get { return _arrGuildInfo; }
         }
         
-        [global::ProtoBuf.ProtoMember((int)4, Name=@"arrValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(4, Name=@"arrValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<int> arrValue {
             get { return _arrValue; }
         }
@@ -396,7 +396,7 @@ namespace RALSAVO {
         /// Unlike the error codes, this field uses TwosComplement, so a negative value takes ten
         /// bytes.
         /// </summary>
-        [ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nOperate", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+        [ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nOperate", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
         public int nOperate {
             get { return this._nOperate.GetValueOrDefault(); }
             set { this._nOperate = value; }
@@ -428,7 +428,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSDisbandGuildResp() {}
         
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
@@ -446,7 +446,7 @@ namespace RALSAVO {
 		/// <summary>
 		/// nDisbandTime is a signed 32-bit varint, and an unset value reads as 0.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember((int)2, IsRequired=false, Name=@"nDisbandTime", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"nDisbandTime", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
         public int nDisbandTime {
             get { return this._nDisbandTime.GetValueOrDefault(); }
             set { this._nDisbandTime = value; }
@@ -465,7 +465,7 @@ namespace RALSAVO {
 		/// nOperate is field 3 here but field 1 in the request, so code copying between the two
 		/// must go by name, not by field number.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember((int)3, IsRequired=false, Name=@"nOperate", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"nOperate", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
         public int nOperate {
             get { return this._nOperate.GetValueOrDefault(); }
             set { this._nOperate = value; }
@@ -515,7 +515,7 @@ namespace RALSAVO {
         /// The Specified properties for this class are declared after both data properties.
         /// protobuf-net pairs them by name, not by position.
         /// </summary>
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nRoleID", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         public long nRoleID {
             get { return this._nRoleID.GetValueOrDefault(); }
             set { this._nRoleID = value; }
@@ -525,7 +525,7 @@ namespace RALSAVO {
         /// nValue is field 2 and is sent as a signed 32-bit varint, so negative values are allowed
         /// on the wire.
         /// </summary>
-        [global::ProtoBuf.ProtoMember((int)2, IsRequired=false, Name=@"nValue", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"nValue", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         public int nValue {
             get { return this._nValue.GetValueOrDefault(); }
             set { this._nValue = value; }
@@ -565,7 +565,7 @@ namespace RALSAVO {
         private ProtoBuf.IExtension extensionObject;
         public RLSUpdateGuildDonateByForceResp() {}
         
-        [global::ProtoBuf.ProtoMember((int)1, IsRequired=false, Name=@"nErrorCode", DataFormat=global::ProtoBuf.DataFormat.ZigZag)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired=false, Name=@"nErrorCode", DataFormat=global::ProtoBuf.DataFormat.ZigZag)]
         public int nErrorCode {
             get { return this._nErrorCode.GetValueOrDefault(); }
             set { this._nErrorCode = value; }
