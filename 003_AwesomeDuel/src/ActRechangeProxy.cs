@@ -110,7 +110,7 @@ public class ActRechangeProxy : Singleton<ActRechangeProxy>
         // table has no row.
         ActVo vo = Singleton<ActConfigTable>.instance.GetItem((uint)Singleton<ActProxy>.instance.GetActivityAllInfo()[key][0].ActInfo.ID);
         if (null != vo)
-            return (uint)vo.Option_8;
+            return vo.Option_8;
         else
         {
             return (uint)0;

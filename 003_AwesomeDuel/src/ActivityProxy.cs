@@ -86,7 +86,7 @@ public class ActivityProxy : Singleton<ActivityProxy>
     public void RegisterPage(PageInfo info)
     {
         uint iBigType = ActivityTypeToBigType(info.eType);
-        if (!m_RegisteredPages.ContainsKey((UInt32)iBigType))
+        if (!m_RegisteredPages.ContainsKey(iBigType))
         {
             m_RegisteredPages[iBigType] = new List<PageInfo>();
         }

@@ -1013,7 +1013,7 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 		m_TryOnItems.Remove(itemId);
 		if (m_CurPlayer != null)
 		{
-			m_CurPlayer.Takeoff((uint)itemId);
+			m_CurPlayer.Takeoff(itemId);
 		}
 	}
 
@@ -1054,7 +1054,7 @@ public class AvatarStyleProxy : Singleton<AvatarStyleProxy>
 		m_TryOnItems.Remove(itemId);
 		if (m_CurPlayer != null)
 		{
-			m_CurPlayer.Takeoff((uint)itemId);
+			m_CurPlayer.Takeoff(itemId);
 		}
 	}
 

@@ -92,7 +92,7 @@ public class ChangeRoomInfoProxy : BaseProxy<IChangeRoomInfoProxy>
         {
             curScene = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.nSceneID;
             curPlayType = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.playType;
-            curDif = (SongDifficulty)SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.nDifficulty;
+            curDif = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.nDifficulty;
             currentMusicId = SingletonMonoBehaviour<WaitingRoomManager>.instance.roomInfo.nMusicId;
         }
         view.SetScenes(SingletonMonoBehaviour<WaitingRoomManager>.instance.sceneShowList);

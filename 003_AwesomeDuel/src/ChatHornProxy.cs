@@ -91,7 +91,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
             // 商品为空， 且库存为 0 时不显示该项
             if (null == Singleton<GoodsReader>.instance.GetItem(vo.Id) && (Singleton<ItemProxy>.instance.GetItemCountByItemID((int)vo.Id) <= 0))
                 continue;
-            switch ((ChatType)type)
+            switch (type)
             {
                 // Ls cards list with Normal ones, and Lb cards with Legend ones.
                 case ChatType.Ls:
@@ -149,7 +149,7 @@ public class ChatHornProxy : BaseProxy<IChatHornProxy>
             Buy(chatItem.itemId);
             return false;
         }
-        SendHornMessage(SingletonBehaviour<MicroPhoneRecordManager>.instance.GetClipData(),chatItem,(int)SingletonBehaviour<MicroPhoneRecordManager>.instance.GetRecordTime());
+        SendHornMessage(SingletonBehaviour<MicroPhoneRecordManager>.instance.GetClipData(),chatItem,SingletonBehaviour<MicroPhoneRecordManager>.instance.GetRecordTime());
         return true;
     }
 

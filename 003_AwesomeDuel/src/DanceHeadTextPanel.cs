@@ -110,10 +110,10 @@ public class DanceHeadTextPanel : HeadTextPanel
         {
             return;
         }
-        int currentRank = (int)roundResult.nRank;
+        int currentRank = roundResult.nRank;
         // With no earlier result, the last rank counts as 1. For example, a first round at rank 3
         // gives 1-3=-2, a drop, which shows "13".
-        int lastRank = lastResults.ContainsKey(roundResult.nRoleID) ? (int)lastResults[roundResult.nRoleID].nRank : 1;
+        int lastRank = lastResults.ContainsKey(roundResult.nRoleID) ? lastResults[roundResult.nRoleID].nRank : 1;
         int result = lastRank - currentRank;
         lastResults[roundResult.nRoleID] = roundResult;
         string resultName = null;
@@ -140,7 +140,7 @@ public class DanceHeadTextPanel : HeadTextPanel
             if (modeControl != null && modeControl.isTeam)
             {
                 // Assumes GetRPGScore returns a score for every role in the round.
-                IRPGScore score = modeControl.GetRPGScore((long)roundResult.nRoleID);
+                IRPGScore score = modeControl.GetRPGScore(roundResult.nRoleID);
                 if (score.team == Team.Team_A)
                 {
                     dir = -1;

@@ -123,7 +123,7 @@ public class FirstPayPanel : BaseDialogPanel
 	{
 		PlayerData playerData = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData;
 		uint gender = playerData.publicInfo.Gender;
-		Player player = EntityManager.instance.CreatePlayer((uint)gender, show3d.layer, show3d.target);
+		Player player = EntityManager.instance.CreatePlayer(gender, show3d.layer, show3d.target);
 		if (player != null)
 		{
 			// Note the null check covers only the effect; Wear on the next line runs even when

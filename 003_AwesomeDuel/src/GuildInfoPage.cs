@@ -119,7 +119,7 @@ public class GuildInfoPage : MonoBehaviour
     /// </summary>
     public void SetSortTagSnap(MemberSortType eType, int index, bool bAscending)
     {
-        int idx = (int)index;
+        int idx = index;
         // An out-of-range column leaves the sort tag where it is.
         if (idx < 0 || idx >= m_Titles.Length)
             return;

@@ -99,11 +99,11 @@ public class GuildManagePage : MonoBehaviour
         // Only the page for the chosen tab stays active.
         foreach (KeyValuePair<ManagePage, GameObject> pair in m_PageMember)
         {
-            pair.Value.SetActive(pair.Key == (ManagePage)tab);
+            pair.Value.SetActive(pair.Key == tab);
         }
         if (Action_ManageTab != null)
         {
-            Action_ManageTab((ManagePage)tab);
+            Action_ManageTab(tab);
         }
     }
 

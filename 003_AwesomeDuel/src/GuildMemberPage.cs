@@ -57,11 +57,11 @@ public class GuildMemberPage : MonoBehaviour
         m_MemberToggle.ToggleButton((int)tab);
         foreach (KeyValuePair<MemberPage, GameObject> pair in m_PageMember)
         {
-            pair.Value.SetActive(pair.Key == (MemberPage)tab);
+            pair.Value.SetActive(pair.Key == tab);
         }
         if (Action_MemberTab != null)
         {
-            Action_MemberTab((MemberPage)tab);
+            Action_MemberTab(tab);
         }
     }
 

@@ -123,7 +123,7 @@ public class InvBindPanel : BaseDialogPanel
         // currently shows.
         UIEventListener.Get(item.btn).onClick = delegate(GameObject go)
         {
-            SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo((long)roleid, SourceChannel.SplitChatHistory);
+            SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(roleid, SourceChannel.SplitChatHistory);
         };
         
     }

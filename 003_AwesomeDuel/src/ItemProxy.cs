@@ -582,7 +582,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 				desc = quantity.ToString();
 			}
 		} else if (item.useMeans == GoodsUseMeans.EnmUseMeans_Time) {
-			desc = DateTimeUtils.TimeFormat3((int)quantity);
+			desc = DateTimeUtils.TimeFormat3(quantity);
 		}
 		
 		return desc;
@@ -806,7 +806,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 			if (quantity == System.Int32.MaxValue) {
 				desc = Singleton<StringTableReader>.instance.GetItem("card_y_1");
 			} else {
-				desc = DateTimeUtils.TimeFormat3((int)quantity);
+				desc = DateTimeUtils.TimeFormat3(quantity);
 			}
 		} else {
 			Debug.LogError("useMeans error!!");
@@ -2434,7 +2434,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 			return;
 		}
 		
-		ItemAttributeReader.TInfo attrInfo = Singleton<ItemAttributeReader>.instance.GetItem (new ItemAttributeReader.TKey((int)item.nItemID));
+		ItemAttributeReader.TInfo attrInfo = Singleton<ItemAttributeReader>.instance.GetItem (new ItemAttributeReader.TKey(item.nItemID));
 		// Items with no attribute row skip the decompose screen and go to the plain single-unit
 		// sell dialog.
 		if (attrInfo == null) {
@@ -2493,7 +2493,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 
 			m_DecomGains.Clear();
 
-			int nItemMaxRank = (int)item.nRank;
+			int nItemMaxRank = item.nRank;
 			// A permanent item (quantity Int32.MaxValue) is treated as rank 10 here, but
 			// nItemMaxRank is not read again below.
 			if (item.nQuantity == int.MaxValue) {
@@ -2538,7 +2538,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 
 
 			string icon = StoreProxy.GetItemIconPath(itemTable);
-			string rarity = StoreProxy.GetItemRaritySprite((uint)m_DestroyInfo.iItemId);
+			string rarity = StoreProxy.GetItemRaritySprite(m_DestroyInfo.iItemId);
 			string rankDesc = Singleton<StringTableReader>.instance.GetItem("rank_1") + ":" + item.nRank.ToString();
 			string levelDesc = item.nLevel == 0 ? string.Empty : item.nLevel.ToString();
 			string name = StoreProxy.GetItemName(itemTable);

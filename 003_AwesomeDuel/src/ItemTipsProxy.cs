@@ -417,14 +417,14 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
             Price = new Dictionary<AssetType, int>();
             // Total sell value is the unit price times the chosen count. For example, 30 coins × 4
             // = 120.
-            int totalsell = ItemProxy.GetItemSellPriceGCoin(m_OpItemInsId) * (int)m_iItemTipsQuantity;
+            int totalsell = ItemProxy.GetItemSellPriceGCoin(m_OpItemInsId) * m_iItemTipsQuantity;
             Price.Add(AssetType.COIN, totalsell);
         }
 
         if (m_DeCompose)
         {
             Price = new Dictionary<AssetType, int>();
-            int value = ItemProxy.GetClipDeComposeSoul(m_iItemTipsItemId, (int)m_iItemTipsQuantity);
+            int value = ItemProxy.GetClipDeComposeSoul(m_iItemTipsItemId, m_iItemTipsQuantity);
             Price.Add(AssetType.BOUND_COIN, value);
         }
 
@@ -685,7 +685,7 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
     /// </summary>
     void TipsPanelSend()
     {
-        FriendManager.instance.GiveGiftToFriend(m_iItemTipsItemId, (int)m_iItemTipsQuantity);
+        FriendManager.instance.GiveGiftToFriend(m_iItemTipsItemId, m_iItemTipsQuantity);
     }
 
     void TipsPanelUse_Wedding()
@@ -1838,7 +1838,7 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
                                 // chips owned. For example, need 10, own 4, shared 3 gives
                                 // "4+3/10" in red.
                                 int iAdd = (iNeedChip - iChipOwn <= iItemOwn) ? (iNeedChip - iChipOwn) : iItemOwn;
-                                iChipDesc = string.Format("[{0}]{1}+{2}[-][6A6661FF]/{3}[-]", (iChipOwn + iItemOwn >= (int)iNeedChip) ? "38BE18FF" : "C72112FF", iChipOwn, iAdd, (int)iNeedChip);
+                                iChipDesc = string.Format("[{0}]{1}+{2}[-][6A6661FF]/{3}[-]", (iChipOwn + iItemOwn >= iNeedChip) ? "38BE18FF" : "C72112FF", iChipOwn, iAdd, iNeedChip);
 
                                 var kItemQualityInfo = ItemReader.instance.GetItem(3513);
                                 if (null != kItemQualityInfo)
@@ -1848,7 +1848,7 @@ public class ItemTipsProxy : Singleton<ItemTipsProxy>
                             }
                             else
                             {
-                                iChipDesc = string.Format("[{0}]{1}[-][6A6661FF]/{2}[-]", iChipOwn >= (int)iNeedChip ? "38BE18FF" : "C72112FF", iChipOwn, (int)iNeedChip);
+                                iChipDesc = string.Format("[{0}]{1}[-][6A6661FF]/{2}[-]", iChipOwn >= iNeedChip ? "38BE18FF" : "C72112FF", iChipOwn, iNeedChip);
                                 iChipIcon = StoreProxy.GetItemIconPath(kChipData);
                             }
 

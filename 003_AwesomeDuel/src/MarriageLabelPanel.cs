@@ -81,7 +81,7 @@ public class MarriageLabelPanel : BaseDialogPanel
     {
 
         int money = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.Money;
-        int gcoin = (int)SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GCoin;
+        int gcoin = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GCoin;
         int score = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.Score;
         showIcon();
         // Level 1 is free. Level 2 shows featherConsume and level 3 shows ivoryConsume.

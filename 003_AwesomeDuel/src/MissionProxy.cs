@@ -1559,7 +1559,7 @@ public class MissionProxy : Singleton<MissionProxy> {
        
         // The pending auto level is cleared before CheckAutoAccept below, so that call can choose
         // the next level in the chain.
-        if( m_iAutoPendingLevel == (int)noti.nTaskID ) {
+        if( m_iAutoPendingLevel == noti.nTaskID ) {
             m_iPendingStage = -1;
             m_iAutoPendingLevel = -1;
         }

@@ -46,7 +46,7 @@ public class NumberBoardPanel : BaseDialogPanel
             {
                 int useId = (int)UserData.Get(go).obj;
                 if (Action_Number != null)
-                    Action_Number((int)useId);
+                    Action_Number(useId);
             };
         }
 

@@ -211,7 +211,7 @@ public class OSUViewer : BasePanel, IOSUViewer
         foreach (object k in keyHash.Keys)
         {
             BaseKey key = (BaseKey)keyHash[k];
-            removeKey((int)key.osuData.frame, false);
+            removeKey(key.osuData.frame, false);
         }
 
         startRemoveKey();

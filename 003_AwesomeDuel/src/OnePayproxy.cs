@@ -42,7 +42,7 @@ public class OnePayproxy : Singleton<OnePayproxy>
 				int value = PlayerPrefs.GetInt("act_"+info[0].act.Option_7,1);
 				// Red-dot ids are the activity type plus 400; with type 4 the id is 404, the same
 				// id UpdatePanel writes.
-				Singleton<RedpointProxy>.instance.SetPointInfo((int)key.type+400,value); 
+				Singleton<RedpointProxy>.instance.SetPointInfo(key.type+400,value); 
 			}
 		}
 		else
@@ -69,7 +69,7 @@ public class OnePayproxy : Singleton<OnePayproxy>
 			
 			PlayerPrefs.SetInt("act_"+info[0].act.Option_7,0);
 
-			Singleton<RedpointProxy>.instance.SetPointInfo((int)key.type+400,0); 
+			Singleton<RedpointProxy>.instance.SetPointInfo(key.type+400,0); 
 
 			// If the panel is not loaded yet, the seen flag is still written and only the drawing
 			// is skipped.

@@ -203,7 +203,7 @@ public class ShowBottleQueue
             FriendPanel newFriend = SingletonBehaviour<UIManager>.instance.GetPanelComp<FriendPanel>(UIPath.FriendPanel, false);
             if (newFriend != null)
             {
-                newFriend.ShowBottleFriend((long)_bottleFriendId);
+                newFriend.ShowBottleFriend(_bottleFriendId);
             }
         }
 

@@ -798,7 +798,7 @@ public class NPCPlayerPlayerPublicInfo:PlayerPublicInfo
     {
         mAvatar.Clear();
         mAvatar.AddRange(info.avatars);
-        Gender = (uint)info.gender;
+        Gender = info.gender;
         Nick = info.name;
         publicInfo.nLevel = info.level;
         RoleID = info.key.id;

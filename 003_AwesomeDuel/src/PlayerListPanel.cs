@@ -356,7 +356,7 @@ public class PlayerListPanel : BaseDialogPanel
                 }
                 UserData.Get(btnlist.transform.Find("listdata/icon1").GetComponent<ItemTipsBridge>().gameObject).obj = Convert.ToUInt32(item.nItemID);
                 btnlist.transform.Find("listdata/num1").GetComponent<UILabel>().text = item.nQuantity.ToString();
-                NGUIUtil.SetUITexturePath(iconOb1.GetComponent<UITexture>(), (string)icon1);
+                NGUIUtil.SetUITexturePath(iconOb1.GetComponent<UITexture>(), icon1);
 
                 GameObject iconOb2 = btnlist.transform.Find("btndata/icon1").gameObject;
                 string icon2 = StoreProxy.GetItemIconPath(itemData);
@@ -369,7 +369,7 @@ public class PlayerListPanel : BaseDialogPanel
                 }
                 UserData.Get(btnlist.transform.Find("btndata/icon1").GetComponent<ItemTipsBridge>().gameObject).obj = Convert.ToUInt32(item.nItemID);
                 btnlist.transform.Find("btndata/num1").GetComponent<UILabel>().text = item.nQuantity.ToString();
-                NGUIUtil.SetUITexturePath(iconOb2.GetComponent<UITexture>(), (string)icon2);
+                NGUIUtil.SetUITexturePath(iconOb2.GetComponent<UITexture>(), icon2);
             }
 
             if (item.nItemID == 183)
@@ -392,7 +392,7 @@ public class PlayerListPanel : BaseDialogPanel
                 }
                 UserData.Get(btnlist.transform.Find("listdata/icon2").GetComponent<ItemTipsBridge>().gameObject).obj = Convert.ToUInt32(item.nItemID);
                 btnlist.transform.Find("listdata/num2").GetComponent<UILabel>().text = item.nQuantity.ToString();
-                NGUIUtil.SetUITexturePath(iconOb1.GetComponent<UITexture>(), (string)icon1);
+                NGUIUtil.SetUITexturePath(iconOb1.GetComponent<UITexture>(), icon1);
 
                 GameObject iconOb2 = btnlist.transform.Find("btndata/icon2").gameObject;
                 string icon2 = StoreProxy.GetItemIconPath(itemData);
@@ -405,7 +405,7 @@ public class PlayerListPanel : BaseDialogPanel
                 }
                 UserData.Get(btnlist.transform.Find("btndata/icon2").GetComponent<ItemTipsBridge>().gameObject).obj = Convert.ToUInt32(item.nItemID);
                 btnlist.transform.Find("btndata/num2").GetComponent<UILabel>().text = item.nQuantity.ToString();
-                NGUIUtil.SetUITexturePath(iconOb2.GetComponent<UITexture>(), (string)icon2);
+                NGUIUtil.SetUITexturePath(iconOb2.GetComponent<UITexture>(), icon2);
             }
         }
         SetReward(num, exp);
@@ -511,7 +511,7 @@ public class PlayerListPanel : BaseDialogPanel
                 }
                 UserData.Get(goods.Icon.GetComponent<ItemTipsBridge>().gameObject).obj = Convert.ToUInt32(item.nItemID);
                 goods.num.text = ("x" + ItemProxy.GetItemQuantityDesc((uint)item.nItemID, (int)item.nQuantity));
-                NGUIUtil.SetUITexturePath(goods.Icon.GetComponent<UITexture>(), (string)icon1);
+                NGUIUtil.SetUITexturePath(goods.Icon.GetComponent<UITexture>(), icon1);
             }
         }
         SetViewShow();
@@ -580,11 +580,11 @@ public class PlayerListPanel : BaseDialogPanel
         ShareProxy.ShowScreenshotView(SingletonMonoBehaviour<RoleManager>.instance.RoleGender, SingletonMonoBehaviour<RoleManager>.instance.RoleAvatars,
             message);
         // Sharing from these two specific levels marks the guide points linked to them.
-        if ((int)levelId == 10100001)
+        if (levelId == 10100001)
         {
             SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint(RALSAVO.GuideStage._11502, true);
         }
-        else if ((int)levelId == 10100002)
+        else if (levelId == 10100002)
         {
             SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint(RALSAVO.GuideStage._12702, true);
         }
@@ -609,11 +609,11 @@ public class PlayerListPanel : BaseDialogPanel
                     string message = Singleton<StringTableReader>.instance.GetItem("sharecontent_mission_win",num,name);
                     ShareProxy.ShowScreenshotView(SingletonMonoBehaviour<RoleManager>.instance.RoleGender,
                         SingletonMonoBehaviour<RoleManager>.instance.RoleAvatars, message);
-            if ((int)levelId == 10100001)
+            if (levelId == 10100001)
             {
                 SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint(RALSAVO.GuideStage._11502, true);
             }
-            else if ((int)levelId == 10100002)
+            else if (levelId == 10100002)
             {
                 SingletonMonoBehaviour<RoleManager>.instance.SetGuidePoint(RALSAVO.GuideStage._12702, true);
             }

@@ -715,7 +715,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy> {
         yield return SingletonMonoBehaviour<CoroutineProvider>.instance.StartCoroutine(coroyRun);
 
         if (coroyRun.error == null) {
-            QuestionInfo result = coroyRun.resp.stQuestion as QuestionInfo;
+            QuestionInfo result = coroyRun.resp.stQuestion;
             this.ShowAnswerPanel(result);
         }
         else {

@@ -317,7 +317,7 @@ public class RankTheDancePanel : BaseDialogPanel
         }
 
         myFetePlayerInfo = fetePlayerInfo;
-        int grad = AmusementCenterManager.GetGradeStar((int)(fetePlayerInfo.grade));
+        int grad = AmusementCenterManager.GetGradeStar(fetePlayerInfo.grade);
 
     }
 

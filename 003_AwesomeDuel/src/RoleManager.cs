@@ -1049,7 +1049,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
         // cacheTime is set only the first time a role is cached, so moving an entry to the end of
         // the list does not reset how old it is.
         if (role.cacheTime == 0) {
-            role.cacheTime = (int)Singleton<TimeManager>.instance.GetServerSeconds();
+            role.cacheTime = Singleton<TimeManager>.instance.GetServerSeconds();
         }
     }
 
@@ -1623,7 +1623,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
     /// rechecks so the timer stops at the cap.
     /// </summary>
     void addStamina() {
-        LevelReader.TKey key = new LevelReader.TKey((int)SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.publicInfo.nLevel);
+        LevelReader.TKey key = new LevelReader.TKey(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.publicInfo.nLevel);
         LevelReader.TInfo levelInfo = Singleton<LevelReader>.instance.GetItem(key);
         int maxSta = levelInfo.MaxSta;
         PlayerPrivateInfo myRoleInfo = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo;
@@ -1644,7 +1644,7 @@ public class RoleManager : NetSingletonMonoBehaviour<RoleManager> {
     /// every 300 seconds.
     /// </summary>
     void checkInvokeStamina() {
-        LevelReader.TKey key = new LevelReader.TKey((int)SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.publicInfo.nLevel);
+        LevelReader.TKey key = new LevelReader.TKey(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.publicInfo.nLevel);
         // MaxSta comes from the level table entry for the current level.
         LevelReader.TInfo levelInfo = Singleton<LevelReader>.instance.GetItem(key);
         int maxSta = levelInfo.MaxSta;

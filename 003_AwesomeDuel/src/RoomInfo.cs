@@ -75,7 +75,7 @@ public class RoomInfo
                 {
                     return true;
                 }
-                return nHostID == (long)SingletonMonoBehaviour<RoleManager>.instance.RoleId;
+                return nHostID == SingletonMonoBehaviour<RoleManager>.instance.RoleId;
             }
         }
 		

@@ -286,7 +286,7 @@ public class TaikoWayManager : BasePlayTypeManager<TaikoWayManager>
                 if (keyinfo != 0)
                 {
                     TaikoKeyData mdata = new TaikoKeyData();
-                    mdata.key = (int)getKeyType(keyinfo);
+                    mdata.key = getKeyType(keyinfo);
                     mdata.serverKey = keyinfo;
                     mdata.keyPos = round * TaikoWayManager.BitCount * TaikoWayManager.RoundCount + keyMeasures;
                     mdata.keyShowTime = mdata.keyPos * taikoInfo.MSpb / TaikoWayManager.BitCount;

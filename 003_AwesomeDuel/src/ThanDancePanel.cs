@@ -278,7 +278,7 @@ public class ThanDancePanel : BaseDialogPanel
             else
                 LastResultLabel.text = Singleton<StringTableReader>.instance.GetItem("Draw");
 
-            StartCoroutine(SetRecordRoleInfo((long)record.enemyid));
+            StartCoroutine(SetRecordRoleInfo(record.enemyid));
         }
     }
 

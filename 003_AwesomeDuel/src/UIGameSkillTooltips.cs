@@ -62,7 +62,7 @@ public class UIGameSkillTooltips : UIBaseTooltips
         {
             // A skill at its top level has no next-level entry, so the requirement label stays
             // hidden.
-            GameSkillReader.TInfo nextLevel = Singleton<GameSkillReader>.instance.GetItem(skill.key.id, (int)skill.level + 1);
+            GameSkillReader.TInfo nextLevel = Singleton<GameSkillReader>.instance.GetItem(skill.key.id, skill.level + 1);
             rarity.spriteName = GameSkillReader.GetSkillRarityIcon(skillInfo.rarity);
             if (nextLevel != null)
             {

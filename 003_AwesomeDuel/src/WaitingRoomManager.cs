@@ -62,7 +62,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         {
             // Channel ids encode the realm in the hundreds: channel 301 belongs to realm 3, and
             // any negative id maps to RealmType.none.
-            return (RealmType)((int)channelId / 100);
+            return (RealmType)(channelId / 100);
         }
     }
 
@@ -175,7 +175,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         }
         // Nothing is sent when the target realm equals the current one; for none this compares -1
         // / 100 = 0 with the current realm's value.
-        if ((int)(channelId) / 100 == (int)currentRealm)
+        if (channelId / 100 == (int)currentRealm)
         {
             yield break;
         }
@@ -1781,7 +1781,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
             tgameInfo.startInfo = noti.stMatchStartInfo;
             tgameInfo.playType = SongInfo.GetPlayTypeBySongId(noti.nMusicID);
             tgameInfo.round = noti.arrRoundGoal;
-            tgameInfo.nSceneID = (int)noti.nSceneID;
+            tgameInfo.nSceneID = noti.nSceneID;
             tgameInfo.nSongID = noti.nMusicID;
             tgameInfo.gameMode = (GamePlayMode)noti.gameMode;
             StartGame(gameInfo);
@@ -1813,7 +1813,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
         gameInfo.startInfo = noti.stMatchStartInfo;
         gameInfo.playType = SongInfo.GetPlayTypeBySongId(noti.nMusicID);
         gameInfo.round = noti.arrRoundGoal;
-        gameInfo.nSceneID = (int)noti.nSceneID;
+        gameInfo.nSceneID = noti.nSceneID;
         gameInfo.nSongID = noti.nMusicID;
         gameInfo.stageId = noti.stRoomDetailInfo.stRoomGeneralInfo.nStageID;
         gameInfo.gameMode = (GamePlayMode)noti.stRoomDetailInfo.stRoomGeneralInfo.gameMode;
@@ -2033,7 +2033,7 @@ public class WaitingRoomManager : NetSingletonMonoBehaviour<WaitingRoomManager>
                 {
                     foreach (uint index in info.player.avatarList)
                     {
-                        SingletonMonoBehaviour<AvatarLoader>.instance.AddPendingLoad((uint)index);
+                        SingletonMonoBehaviour<AvatarLoader>.instance.AddPendingLoad(index);
                     }
                 }
                 //load scene

@@ -74,7 +74,7 @@ public class WishLabelPanel : BaseDialogPanel
     {
 
         int money = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.Money;
-        int gcoin = (int)SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GCoin;
+        int gcoin = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.GCoin;
         int score = SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.privateInfo.Score;
         showIcon();
         if (level == 1 || b)

@@ -112,7 +112,7 @@ namespace AwesomeDuel
             int j = 0;
             for (j = 0; j < n; j++)
             {
-                RALSAVO.RoundGoal ralsavo_round = (RALSAVO.RoundGoal)roundDatas[j];
+                RALSAVO.RoundGoal ralsavo_round = roundDatas[j];
                 int keyNumber = ralsavo_round.arrKeyList.Count;
                 AuRound round = new AuRound();
                 round.type = AURoundTypeEnum.NORMAL_ROUND;
@@ -121,7 +121,7 @@ namespace AwesomeDuel
                 {
                     AUKeyTypeEnum keytype = AUKeyTypeEnum.UP;
 
-                    RALSAVO.KeyGoal skey = (RALSAVO.KeyGoal)ralsavo_round.arrKeyList[i];
+                    RALSAVO.KeyGoal skey = ralsavo_round.arrKeyList[i];
 
                     // A scene beat marks the whole round as show time and adds no key.
                     if (skey.beatType == RALSAVO.BeatType.secen)
@@ -201,7 +201,7 @@ namespace AwesomeDuel
                 {
                     // Patterns cycle: round i uses pattern (i-1) modulo the pattern count, so 2
                     // patterns over 5 rounds give 0,1,0,1.
-                    bmp_level = (ArrayList)_dataBuilder[i_index];
+                    bmp_level = _dataBuilder[i_index];
 
                     i_index++;
                     if (i_index >= _loopLevel)
