@@ -69,8 +69,7 @@ public class DanceEditorReader : Singleton<DanceEditorReader>, TableInterface
 	public DanceEditorReader.TInfo GetItem(int itemid)
 	{
 		DanceEditorReader.TKey key = new DanceEditorReader.TKey(itemid);
-		DanceEditorReader.TInfo item = this.GetItem(key);
-		return item;
+		return this.GetItem(key);
 	}
 
 	/// <summary>

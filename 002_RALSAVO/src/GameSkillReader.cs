@@ -152,8 +152,7 @@ public class GameSkillReader : Singleton<GameSkillReader>,TableInterface
     {
         // The icon name is the id in eight lowercase hex digits, e.g. 255 gives
         // "Icon/skill/0x000000ff"; the level is ignored.
-        string strpath = string.Format("Icon/skill/0x{0}", skillid.ToString("x8"));
-        return strpath;
+        return string.Format("Icon/skill/0x{0}", skillid.ToString("x8"));
     }
 
     #region accessors

@@ -41,8 +41,7 @@ public class MessageMap
     {
         if (dictCallBackMap.ContainsKey(id))
         {
-            IExtensible message = dictCallBackMap[id].OnDecode(buf);
-            return message;
+            return dictCallBackMap[id].OnDecode(buf);
         }
         return null;
     }

@@ -197,16 +197,14 @@ InitDataLoaderInterface
         // With a null name, the first asset of the bundle is returned.
         if (name != null)
         {
-            T go = bundle.LoadAsset<T>(name);
-            return go;
+            return bundle.LoadAsset<T>(name);
         }
         else
         {
             string[] allAssets = bundle.GetAllAssetNames();
             if (allAssets.Length > 0)
             {
-                T go = bundle.LoadAsset<T>(allAssets[0]);
-                return go;
+                return bundle.LoadAsset<T>(allAssets[0]);
             }
         }
         return null;

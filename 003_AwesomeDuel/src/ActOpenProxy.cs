@@ -306,8 +306,7 @@ public class ActOpenProxy : Singleton<ActOpenProxy>
     /// <returns></returns>
     public List<RALSAVO.ActivityInfo> GetItemList(int bigtype, int type)
     {
-        List<RALSAVO.ActivityInfo> ActInfo = new List<RALSAVO.ActivityInfo>();
-        return ActInfo;
+        return new List<RALSAVO.ActivityInfo>();
     }
     /// <summary>
     /// </summary>

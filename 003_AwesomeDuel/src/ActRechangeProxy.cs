@@ -119,8 +119,7 @@ public class ActRechangeProxy : Singleton<ActRechangeProxy>
     public List<RALSAVO.ActivityInfo> GetItemList(int bigtype, int type)
     {
        
-        List<RALSAVO.ActivityInfo> list=new List<RALSAVO.ActivityInfo>();
-        return list;
+        return new List<RALSAVO.ActivityInfo>();
     }
     /// <summary>
     /// Despite its name, this returns the prizes to remove: items whose gender does not match the

@@ -1662,8 +1662,7 @@ public partial class ChatManager : NetSingletonMonoBehaviour<ChatManager>
         WWWForm form = new WWWForm();
         form.AddField("RoleId", RoleManager.instance.RoleId.ToString());
         form.AddBinaryData("file", datas, "xxx.voice", "voice");
-        WWW www = new WWW(Const.ChatRecordUploadUrl, form);
-        return www;
+        return new WWW(Const.ChatRecordUploadUrl, form);
     }
 
     IEnumerator UploadRecord(byte[] datas, int time, RefData<String> msg)

@@ -476,8 +476,7 @@ public class GuildTaskPanelProxy : Singleton<GuildTaskPanelProxy>
 
 	public string[] GetMusicDesc(int MusicId)
 	{
-		string[] ret = new string[10];
-		return ret;
+		return new string[10];
 	}
 
 	//一个协议，任务通知

@@ -257,8 +257,7 @@ public class ItemProxy : Singleton<ItemProxy> {
 		if (item == null) {
 			return null;
 		}
-		string icon = StoreProxy.GetItemIconPath(item);
-		return icon;
+		return StoreProxy.GetItemIconPath(item);
 	}
 	
 	public int GetItemCountByInsID(ulong insId) {

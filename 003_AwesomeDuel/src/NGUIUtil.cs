@@ -531,7 +531,6 @@ public static class NGUIUtil
         // scene depth.
         screenPos.z = 0;
 
-        Vector3 uiPos = uiCamera.ScreenToWorldPoint(screenPos);
-        return uiPos;
+        return uiCamera.ScreenToWorldPoint(screenPos);
     }
 }

@@ -201,8 +201,7 @@ public class QuestChainProxy : Singleton<QuestChainProxy> {
         if (chatVO2 == null)
             return null;
 
-        AnswerVo vo = chatVO2.data as AnswerVo;
-        return vo;
+        return chatVO2.data as AnswerVo;
     }
 
     /// <summary>

@@ -50,7 +50,6 @@ public class TimeManager : Singleton<TimeManager> {
 
     public TimeSpan GetServerTime2() {
 
-        TimeSpan span = GetServerTime().TimeOfDay;
-        return span;
+        return GetServerTime().TimeOfDay;
     }
 }

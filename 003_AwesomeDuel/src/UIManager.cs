@@ -1403,8 +1403,7 @@ public class UIManager : SingletonBehaviour<UIManager>{
 
         // The component is looked up by the type's full name string, so T must be findable by that
         // name.
-        T comp = obj.GetComponent(typeof(T).ToString()) as T;
-        return comp;
+        return obj.GetComponent(typeof(T).ToString()) as T;
     }
 
     /// <summary>
@@ -1430,8 +1429,7 @@ public class UIManager : SingletonBehaviour<UIManager>{
         {
             return null;
         }
-        T comp = obj.GetComponent(typeof(T).ToString()) as T;
-        return comp;
+        return obj.GetComponent(typeof(T).ToString()) as T;
     }
     
     void Update()

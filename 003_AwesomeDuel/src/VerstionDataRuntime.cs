@@ -82,8 +82,7 @@ public class VerstionDataRuntime
     {
         if (allFiles.ContainsKey(file))
         {
-            VersionFileData vfd = allFiles[file];
-            return vfd;
+            return allFiles[file];
         }
         return null;
     }

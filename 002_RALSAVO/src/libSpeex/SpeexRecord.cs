@@ -93,8 +93,7 @@ namespace libSpeex
             {
                 // Quality is a static codec setting, so it is set before every encode and decode.
                 SpeexCodec.Quality = Quality;
-                var bytes = AudioCompress.CompressAudioClip(GetComponent<AudioSource>().clip, _mRecordTime);
-                return bytes;
+                return AudioCompress.CompressAudioClip(GetComponent<AudioSource>().clip, _mRecordTime);
             }
             return null;
 
