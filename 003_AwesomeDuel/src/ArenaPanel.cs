@@ -25,7 +25,7 @@ public class ArenaPanel : BaseDialogPanel {
         VipPlayerBridge.Get(((UnityEngine.Component)b).gameObject);
         a.target = ((UnityEngine.Component)b).gameObject;
         a.DelayShow(0.3f);
-        // Start with zero rows; the real count arrives once LoadMyInfo gets the opponent list.
+        // Start with zero rows; the real count arrives once LoadOpponents gets the opponent list.
         wrap.ResetContent(0, true);
         UIButton c = GameUtils.GetComponentInChildrenByName<UIButton>(base.gameObject, "FittingRoomBtn");
         EventDelegate.Add(c.onClick, new EventDelegate.Callback(FittingRoomBtnClickHandler));
@@ -37,14 +37,13 @@ public class ArenaPanel : BaseDialogPanel {
         base.OnEnable();
         // Both loads run at the same time each time the panel is enabled, so their order of
         // completion is not fixed.
-        base.StartCoroutine(LoadMyInfo());
         base.StartCoroutine(LoadOpponents());
+        base.StartCoroutine(LoadMyInfo());
     }
     /// <summary>
-    /// Despite its name, this fetches the player's own PK record. It sets attackTime and the
-    /// own-rank label.
+    /// Fetches the player's own PK record. It sets attackTime and the own-rank label.
     /// </summary>
-    private System.Collections.IEnumerator LoadOpponents() {
+    private System.Collections.IEnumerator LoadMyInfo() {
         RALSAVO.SGSGetPKPlayerInfoReq req = new RALSAVO.SGSGetPKPlayerInfoReq();
         req.roleID = SingletonMonoBehaviour<RoleManager>.instance.RoleId;
         WaitForResp<RALSAVO.SGSGetPKPlayerInfoReq, RALSAVO.SGSGetPKPlayerInfoResp> net = new WaitForResp<RALSAVO.SGSGetPKPlayerInfoReq, RALSAVO.SGSGetPKPlayerInfoResp>(req);
@@ -52,7 +51,7 @@ public class ArenaPanel : BaseDialogPanel {
         if (!net.error.HasValue) {
             attackTime = net.resp.pkPlayerInfo.availablePKTimes;
             CheckBuyBtn();
-            // This rank and the one LoadMyInfo finds in the opponent list both write MyRankLabel,
+            // This rank and the one LoadOpponents finds in the opponent list both write MyRankLabel,
             // so whichever response lands last wins.
             UpdateMyPKInfo(net.resp.pkPlayerInfo.rank);
         }
@@ -61,7 +60,7 @@ public class ArenaPanel : BaseDialogPanel {
     /// Fetches the opponent rows, then asks for their powers in a second request. Rows are shown
     /// before powers arrive.
     /// </summary>
-    private System.Collections.IEnumerator LoadMyInfo() {
+    private System.Collections.IEnumerator LoadOpponents() {
         // Clearing the list first makes the row handler draw empty rows until the new response
         // lands.
         list = null;
@@ -83,7 +82,7 @@ public class ArenaPanel : BaseDialogPanel {
                     myRankInfo = info;
                 }
             }
-            // attackTime may still be 0 here if LoadOpponents has not returned yet.
+            // attackTime may still be 0 here if LoadMyInfo has not returned yet.
             ResidualLabel.text = Singleton<StringTableReader>.instance.GetItem("ResidualNumberOfTimesToday", new object[] { attackTime });
             // Only updates the rank when the player is among the opponents; otherwise the own
             // record supplies it.
