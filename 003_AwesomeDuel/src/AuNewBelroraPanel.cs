@@ -420,9 +420,9 @@ public class AuNewBelroraPanel : BasePanel, IAUNewViewer, IAUViewer
     }
 
     /// <summary>
-    /// Despite the name, true shows these objects and false hides them.
+    /// True shows these objects and false hides them.
     /// </summary>
-    public void hide(bool value)
+    public void show(bool value)
     {
         this.runningBall.SetActive(value);
         this.keyContainer.SetActive(value);
