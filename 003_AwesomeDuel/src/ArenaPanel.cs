@@ -19,18 +19,18 @@ public class ArenaPanel : BaseDialogPanel {
         wrap.onInitializeItem += new UIWrapContentEx.OnInitializeItem(WrapItemRenderHandler);
     }
     private void Start() {
-        UIShow3D a = ((UnityEngine.Component)base.transform).GetComponentInChildren<UIShow3D>();
-        Player b = SingletonBehaviour<EntityManager>.instance.CreatePlayer(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Gender, a.layer, a.target);
-        b.Wear(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.avatarList, true);
-        VipPlayerBridge.Get(((UnityEngine.Component)b).gameObject);
-        a.target = ((UnityEngine.Component)b).gameObject;
-        a.DelayShow(0.3f);
+        UIShow3D show3D = ((UnityEngine.Component)base.transform).GetComponentInChildren<UIShow3D>();
+        Player player = SingletonBehaviour<EntityManager>.instance.CreatePlayer(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.Gender, show3D.layer, show3D.target);
+        player.Wear(SingletonMonoBehaviour<RoleManager>.instance.myPlayerData.publicInfo.avatarList, true);
+        VipPlayerBridge.Get(((UnityEngine.Component)player).gameObject);
+        show3D.target = ((UnityEngine.Component)player).gameObject;
+        show3D.DelayShow(0.3f);
         // Start with zero rows; the real count arrives once LoadOpponents gets the opponent list.
         wrap.ResetContent(0, true);
-        UIButton c = GameUtils.GetComponentInChildrenByName<UIButton>(base.gameObject, "FittingRoomBtn");
-        EventDelegate.Add(c.onClick, new EventDelegate.Callback(FittingRoomBtnClickHandler));
-        UIButton d = GameUtils.GetComponentInChildrenByName<UIButton>(base.gameObject, "BuyBtn");
-        EventDelegate.Add(d.onClick, new EventDelegate.Callback(BuyBtnClickHandler));
+        UIButton fittingRoomBtn = GameUtils.GetComponentInChildrenByName<UIButton>(base.gameObject, "FittingRoomBtn");
+        EventDelegate.Add(fittingRoomBtn.onClick, new EventDelegate.Callback(FittingRoomBtnClickHandler));
+        UIButton buyBtn = GameUtils.GetComponentInChildrenByName<UIButton>(base.gameObject, "BuyBtn");
+        EventDelegate.Add(buyBtn.onClick, new EventDelegate.Callback(BuyBtnClickHandler));
         CheckBuyBtn();
     }
     protected override void OnEnable() {
@@ -106,16 +106,16 @@ public class ArenaPanel : BaseDialogPanel {
     /// always hidden here.
     /// </summary>
     public void CheckBuyBtn() {
-        UnityEngine.GameObject a = GameUtils.FindGameObjectInChildrenByName(base.gameObject, "Buy");
-        UnityEngine.GameObject b = GameUtils.FindGameObjectInChildrenByName(base.gameObject, "CanAttack");
-        Utility.Hide(a);
-        Utility.Hide(b);
+        UnityEngine.GameObject buy = GameUtils.FindGameObjectInChildrenByName(base.gameObject, "Buy");
+        UnityEngine.GameObject canAttack = GameUtils.FindGameObjectInChildrenByName(base.gameObject, "CanAttack");
+        Utility.Hide(buy);
+        Utility.Hide(canAttack);
         ResidualLabel.text = Singleton<StringTableReader>.instance.GetItem("ResidualNumberOfTimesToday", new object[] { attackTime });
         if (attackTime > 0) {
-            Utility.Show(b, true);
+            Utility.Show(canAttack, true);
         }
         else {
-            Utility.Hide(b);
+            Utility.Hide(canAttack);
         }
     }
     /// <summary>
@@ -123,69 +123,69 @@ public class ArenaPanel : BaseDialogPanel {
     /// recycled row objects keep the state of their last use.
     /// </summary>
     private void WrapItemRenderHandler(UnityEngine.GameObject go, int realIndex, int rowIndex) {
-        UISprite a = GameUtils.GetComponentInChildrenByName<UISprite>(go, "RankSprite");
-        UILabel b = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RankLabel");
-        Utility.Hide(a.gameObject);
-        Utility.Hide(b.gameObject);
-        UITexture c = GameUtils.GetComponentInChildrenByName<UITexture>(go, "IconTexture");
+        UISprite rankSprite = GameUtils.GetComponentInChildrenByName<UISprite>(go, "RankSprite");
+        UILabel rankLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RankLabel");
+        Utility.Hide(rankSprite.gameObject);
+        Utility.Hide(rankLabel.gameObject);
+        UITexture icon = GameUtils.GetComponentInChildrenByName<UITexture>(go, "IconTexture");
         if (list != null) {
-            RALSAVO.PKPlayerInfo d = list[realIndex];
-            UnityEngine.GameObject e = GameUtils.FindGameObjectInChildrenByName(go, "photoBg");
-            UserData.Get(e).obj = d;
-            UIEventListener.Get(e).onClick = new UIEventListener.VoidDelegate(PhotoClickHandler);
-            NGUIUtil.SetRolePhotoIcon(c, d.roleID);
-            UILabel f = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ComprehensiveLabel");
-            UILabel g = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleLevelLabel");
-            UILabel h = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleNameLabel");
+            RALSAVO.PKPlayerInfo info = list[realIndex];
+            UnityEngine.GameObject photoBg = GameUtils.FindGameObjectInChildrenByName(go, "photoBg");
+            UserData.Get(photoBg).obj = info;
+            UIEventListener.Get(photoBg).onClick = new UIEventListener.VoidDelegate(PhotoClickHandler);
+            NGUIUtil.SetRolePhotoIcon(icon, info.roleID);
+            UILabel powerLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ComprehensiveLabel");
+            UILabel levelLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleLevelLabel");
+            UILabel nameLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleNameLabel");
             // Ranks 1 to 3 use sprites "rank1" to "rank3"; every other rank is shown as plain
             // number text.
-            switch (d.rank) {
+            switch (info.rank) {
                 case 1:
-                Utility.Show(a.gameObject, true);
-                a.spriteName = "rank1";
+                Utility.Show(rankSprite.gameObject, true);
+                rankSprite.spriteName = "rank1";
                 break;
                 case 2:
-                Utility.Show(a.gameObject, true);
-                a.spriteName = "rank2";
+                Utility.Show(rankSprite.gameObject, true);
+                rankSprite.spriteName = "rank2";
                 break;
                 case 3:
-                Utility.Show(a.gameObject, true);
-                a.spriteName = "rank3";
+                Utility.Show(rankSprite.gameObject, true);
+                rankSprite.spriteName = "rank3";
                 break;
                 default:
-                Utility.Show(b.gameObject, true);
-                b.text = d.rank.ToString();
+                Utility.Show(rankLabel.gameObject, true);
+                rankLabel.text = info.rank.ToString();
                 break;
             }
-            if (d.genInfo.stRolePublicInfo != null) {
-                g.text = "LV." + d.genInfo.stRolePublicInfo.nLevel.ToString();
-                h.text = d.genInfo.stRolePublicInfo.szRoleName;
+            if (info.genInfo.stRolePublicInfo != null) {
+                levelLabel.text = "LV." + info.genInfo.stRolePublicInfo.nLevel.ToString();
+                nameLabel.text = info.genInfo.stRolePublicInfo.szRoleName;
             }
             else {
-                g.text = string.Empty;
-                h.text = string.Empty;
+                levelLabel.text = string.Empty;
+                nameLabel.text = string.Empty;
             }
-            UIButton i = GameUtils.GetComponentInChildrenByName<UIButton>(go, "StartBtn");
+            UIButton startBtn = GameUtils.GetComponentInChildrenByName<UIButton>(go, "StartBtn");
             // The challenge button is hidden on the player's own row.
-            if (d.roleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId) {
-                Utility.Hide(i.gameObject);
+            if (info.roleID == SingletonMonoBehaviour<RoleManager>.instance.RoleId) {
+                Utility.Hide(startBtn.gameObject);
             }
             else {
-                Utility.Show(i.gameObject, true);
+                Utility.Show(startBtn.gameObject, true);
             }
-            UserData.Get(i.gameObject).obj = d;
-            UIEventListener.Get(i.gameObject).onClick = new UIEventListener.VoidDelegate(StartBtnHandler);
+            UserData.Get(startBtn.gameObject).obj = info;
+            UIEventListener.Get(startBtn.gameObject).onClick = new UIEventListener.VoidDelegate(StartBtnHandler);
             // powers is indexed with the same realIndex, so its length must match list.
             if (powers != null) {
-                f.text = powers[realIndex].ToString();
+                powerLabel.text = powers[realIndex].ToString();
             }
         }
     }
     private void PhotoClickHandler(UnityEngine.GameObject go) {
-        RALSAVO.PKPlayerInfo a = (RALSAVO.PKPlayerInfo)UserData.Get(go).obj;
-        SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(a.roleID, RALSAVO.SourceChannel._790531);
-        UnityEngine.Transform b = GameUtils.GetComponentInChildrenByName<UnityEngine.Transform>(base.gameObject, "tipsPos");
-        SingletonBehaviour<UIManager>.instance.SetPanelPosition(UIPath.SimpleRoleInfoPanel, b, false);
+        RALSAVO.PKPlayerInfo info = (RALSAVO.PKPlayerInfo)UserData.Get(go).obj;
+        SingletonMonoBehaviour<RoleManager>.instance.ShowSimplePlayerInfo(info.roleID, RALSAVO.SourceChannel._790531);
+        UnityEngine.Transform tipsPos = GameUtils.GetComponentInChildrenByName<UnityEngine.Transform>(base.gameObject, "tipsPos");
+        SingletonBehaviour<UIManager>.instance.SetPanelPosition(UIPath.SimpleRoleInfoPanel, tipsPos, false);
     }
     private void FittingRoomBtnClickHandler() {
         Singleton<AvatarStyleProxy>.instance.ShowAvatarStylePanel(0, RALSAVO.SourceChannel._0);
@@ -224,19 +224,19 @@ public class ArenaPanel : BaseDialogPanel {
         }
     }
     private void UpdateMyPKInfo(int rank) {
-        UILabel a = GameUtils.GetComponentInChildrenByName<UILabel>(base.gameObject, "MyRankLabel");
+        UILabel myRankLabel = GameUtils.GetComponentInChildrenByName<UILabel>(base.gameObject, "MyRankLabel");
         if (rank == int.MaxValue) {
-            a.text = "无";
+            myRankLabel.text = "无";
         }
         else {
-            a.text = rank.ToString();
+            myRankLabel.text = rank.ToString();
         }
     }
     private void StartBtnHandler(UnityEngine.GameObject go) {
-        RALSAVO.PKPlayerInfo a = (RALSAVO.PKPlayerInfo)UserData.Get(go).obj;
+        RALSAVO.PKPlayerInfo info = (RALSAVO.PKPlayerInfo)UserData.Get(go).obj;
         // canpk comes from the server; the request is only sent when it allows the challenge.
-        if (a.canpk) {
-            base.StartCoroutine(WaitForReq(a));
+        if (info.canpk) {
+            base.StartCoroutine(WaitForReq(info));
         }
         else {
             Singleton<MessageBoxManager>.instance.ShowMessage("不能和此人pk");

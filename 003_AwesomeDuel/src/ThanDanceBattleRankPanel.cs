@@ -46,24 +46,24 @@ public class ThanDanceBattleRankPanel : BaseDialogPanel {
             Utility.Hide(go);
             return;
         }
-        RALSAVO.FeteHistoryInfo a = seasons[realIndex];
-        UILabel b = GameUtils.GetComponentInChildrenByName<UILabel>(go, "IndexLabel");
-        b.text = Singleton<StringTableReader>.instance.GetItem("CompetitionSeason", new object[] { a.season });
-        UILabel c = GameUtils.GetComponentInChildrenByName<UILabel>(go, "WinLabel");
-        c.text = Singleton<StringTableReader>.instance.GetItem("WinCount", new object[] { a.winCount });
-        UILabel d = GameUtils.GetComponentInChildrenByName<UILabel>(go, "LostLabel");
-        d.text = Singleton<StringTableReader>.instance.GetItem("LostCount", new object[] { a.lostCount });
-        UILabel e = GameUtils.GetComponentInChildrenByName<UILabel>(go, "DrawLabel");
-        e.text = Singleton<StringTableReader>.instance.GetItem("DrawCount", new object[] { a.gameCount - a.winCount - a.lostCount });
-        UILabel f = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ScoreLabel");
-        f.text = string.Format("{0}", a.score);
-        UILabel g = GameUtils.GetComponentInChildrenByName<UILabel>(go, "GradeLabel");
-        g.text = AmusementCenterManager.GetGradeStr2((int)a.grade);
-        UILabel h = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RankLabel");
-        SetLabelRank(h, a.rank);
-        UITexture i = GameUtils.GetComponentInChildrenByName<UITexture>(go, "PhotoIcon");
+        RALSAVO.FeteHistoryInfo season = seasons[realIndex];
+        UILabel indexLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "IndexLabel");
+        indexLabel.text = Singleton<StringTableReader>.instance.GetItem("CompetitionSeason", new object[] { season.season });
+        UILabel winLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "WinLabel");
+        winLabel.text = Singleton<StringTableReader>.instance.GetItem("WinCount", new object[] { season.winCount });
+        UILabel lostLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "LostLabel");
+        lostLabel.text = Singleton<StringTableReader>.instance.GetItem("LostCount", new object[] { season.lostCount });
+        UILabel drawLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "DrawLabel");
+        drawLabel.text = Singleton<StringTableReader>.instance.GetItem("DrawCount", new object[] { season.gameCount - season.winCount - season.lostCount });
+        UILabel scoreLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ScoreLabel");
+        scoreLabel.text = string.Format("{0}", season.score);
+        UILabel gradeLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "GradeLabel");
+        gradeLabel.text = AmusementCenterManager.GetGradeStr2((int)season.grade);
+        UILabel rankLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RankLabel");
+        SetLabelRank(rankLabel, season.rank);
+        UITexture photoIcon = GameUtils.GetComponentInChildrenByName<UITexture>(go, "PhotoIcon");
         // Every season row shows the current player's own photo.
-        NGUIUtil.SetRolePhotoIcon(i, SingletonMonoBehaviour<RoleManager>.instance.RoleId);
+        NGUIUtil.SetRolePhotoIcon(photoIcon, SingletonMonoBehaviour<RoleManager>.instance.RoleId);
     }
     /// <summary>
     /// Rank 1 shows the Champion text with colors[0]; any other rank shows a count with colors[1].

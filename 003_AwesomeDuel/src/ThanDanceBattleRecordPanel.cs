@@ -21,102 +21,102 @@ public class ThanDanceBattleRecordPanel : BaseDialogPanel {
             Utility.Hide(go);
             return;
         }
-        RALSAVO.FeteRecordInfo a = records[realIndex];
-        UnityEngine.GameObject b = GameUtils.FindGameObjectInChildrenByName(go, "ScoreCon");
-        UISprite c = GameUtils.GetComponentInChildrenByName<UISprite>(go, "StateIcon");
-        UILabel d = GameUtils.GetComponentInChildrenByName<UILabel>(go, "TitleLabel");
-        d.text = AmusementCenterManager.GetGradeStr2((int)a.enemystage);
+        RALSAVO.FeteRecordInfo record = records[realIndex];
+        UnityEngine.GameObject scoreCon = GameUtils.FindGameObjectInChildrenByName(go, "ScoreCon");
+        UISprite stateIcon = GameUtils.GetComponentInChildrenByName<UISprite>(go, "StateIcon");
+        UILabel titleLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "TitleLabel");
+        titleLabel.text = AmusementCenterManager.GetGradeStr2((int)record.enemystage);
         // gameRet 1 means win and -1 means loss; any other value is shown as a draw.
-        if (a.gameRet == 1) {
-            c.spriteName = "win";
+        if (record.gameRet == 1) {
+            stateIcon.spriteName = "win";
         }
         else {
-            if (a.gameRet == -1) {
-                c.spriteName = "lose";
+            if (record.gameRet == -1) {
+                stateIcon.spriteName = "lose";
             }
             else {
-                c.spriteName = "draw";
+                stateIcon.spriteName = "draw";
             }
         }
-        UILabel e = GameUtils.GetComponentInChildrenByName<UILabel>(go, "BattleTimeLabel");
-        e.text = DateTimeUtils.TimeFormat5((int)a.recordTime);
-        UILabel f = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleNameLabel");
-        UITexture g = GameUtils.GetComponentInChildrenByName<UITexture>(go, "PhotoIcon");
+        UILabel timeLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "BattleTimeLabel");
+        timeLabel.text = DateTimeUtils.TimeFormat5((int)record.recordTime);
+        UILabel nameLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "RoleNameLabel");
+        UITexture photoIcon = GameUtils.GetComponentInChildrenByName<UITexture>(go, "PhotoIcon");
         // An opponent whose info has not loaded yet gets an empty name and photo, and is filled in
         // on the later redraw.
-        if (roleGeneralInfoMap.ContainsKey(a.enemyid)) {
-            RALSAVO.RoleGeneralInfo h = roleGeneralInfoMap[a.enemyid];
-            f.text = h.stRolePublicInfo.szRoleName;
-            NGUIUtil.SetRolePhotoIcon(g, h.stRolePublicInfo);
+        if (roleGeneralInfoMap.ContainsKey(record.enemyid)) {
+            RALSAVO.RoleGeneralInfo info = roleGeneralInfoMap[record.enemyid];
+            nameLabel.text = info.stRolePublicInfo.szRoleName;
+            NGUIUtil.SetRolePhotoIcon(photoIcon, info.stRolePublicInfo);
         }
         else {
-            f.text = string.Empty;
-            NGUIUtil.SetUITexturePath(g, null);
+            nameLabel.text = string.Empty;
+            NGUIUtil.SetUITexturePath(photoIcon, null);
         }
-        UISprite i = GameUtils.GetComponentInChildrenByName<UISprite>(go, "ChangeScoreState");
-        UILabel j = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ChangeScoreLabel");
-        ColorStorage k = j.GetComponent<ColorStorage>();
-        UIButton l = GameUtils.GetComponentInChildrenByName<UIButton>(go, "ShareBtn");
-        if (l != null) {
+        UISprite scoreState = GameUtils.GetComponentInChildrenByName<UISprite>(go, "ChangeScoreState");
+        UILabel scoreLabel = GameUtils.GetComponentInChildrenByName<UILabel>(go, "ChangeScoreLabel");
+        ColorStorage scoreColors = scoreLabel.GetComponent<ColorStorage>();
+        UIButton shareBtn = GameUtils.GetComponentInChildrenByName<UIButton>(go, "ShareBtn");
+        if (shareBtn != null) {
             if (ShareProxy.IsOpen()) {
-                Utility.Show(l.gameObject, true);
-                UIEventListener m = UIEventListener.Get(l.gameObject);
-                if (m != null) {
-                    m.onClick = new UIEventListener.VoidDelegate(OnBtnShareClicked);
+                Utility.Show(shareBtn.gameObject, true);
+                UIEventListener listener = UIEventListener.Get(shareBtn.gameObject);
+                if (listener != null) {
+                    listener.onClick = new UIEventListener.VoidDelegate(OnBtnShareClicked);
                     // The record is stored on the listener so the share handler can tell which row
                     // was clicked.
-                    m.parameter = a;
+                    listener.parameter = record;
                 }
             }
             else {
-                Utility.Hide(l.gameObject);
+                Utility.Hide(shareBtn.gameObject);
             }
         }
-        Utility.Show(i.gameObject, true);
-        Utility.Show(j.gameObject, true);
+        Utility.Show(scoreState.gameObject, true);
+        Utility.Show(scoreLabel.gameObject, true);
         // A zero score change hides the score container, arrow and label. Both are shown first
         // because recycled rows may have hidden them.
-        if (a.changeScore == 0) {
-            Utility.Hide(b);
-            Utility.Hide(i.gameObject);
-            Utility.Hide(j.gameObject);
+        if (record.changeScore == 0) {
+            Utility.Hide(scoreCon);
+            Utility.Hide(scoreState.gameObject);
+            Utility.Hide(scoreLabel.gameObject);
         }
         else {
-            if (a.changeScore > 0) {
-                Utility.Show(b, true);
-                j.text = "+" + a.changeScore;
+            if (record.changeScore > 0) {
+                Utility.Show(scoreCon, true);
+                scoreLabel.text = "+" + record.changeScore;
                 // ColorStorage on the label needs two colors: index 0 for gains and 1 for losses.
-                j.color = k.colors[0];
-                i.spriteName = "s";
+                scoreLabel.color = scoreColors.colors[0];
+                scoreState.spriteName = "s";
             }
             else {
-                Utility.Show(b, true);
-                j.text = a.changeScore.ToString();
-                j.color = k.colors[1];
-                i.spriteName = "x";
+                Utility.Show(scoreCon, true);
+                scoreLabel.text = record.changeScore.ToString();
+                scoreLabel.color = scoreColors.colors[1];
+                scoreState.spriteName = "x";
             }
         }
     }
     private void OnBtnShareClicked(UnityEngine.GameObject go) {
-        RALSAVO.FeteRecordInfo a = UIEventListener.Get(go).parameter as RALSAVO.FeteRecordInfo;
-        if (a == null) {
+        RALSAVO.FeteRecordInfo record = UIEventListener.Get(go).parameter as RALSAVO.FeteRecordInfo;
+        if (record == null) {
             return;
         }
-        string b = string.Empty;
+        string content = string.Empty;
         // Only a win names the opponent in the share text, and the name is empty if not loaded
         // yet. All other results use the loss text.
-        if (a.gameRet == 1) {
-            string c = string.Empty;
-            if (roleGeneralInfoMap.ContainsKey(a.enemyid)) {
-                RALSAVO.RoleGeneralInfo d = roleGeneralInfoMap[a.enemyid];
-                c = d.stRolePublicInfo.szRoleName;
+        if (record.gameRet == 1) {
+            string enemyName = string.Empty;
+            if (roleGeneralInfoMap.ContainsKey(record.enemyid)) {
+                RALSAVO.RoleGeneralInfo info = roleGeneralInfoMap[record.enemyid];
+                enemyName = info.stRolePublicInfo.szRoleName;
             }
-            b = Singleton<StringTableReader>.instance.GetItem("sharecontent_battle_win", new object[] { c });
+            content = Singleton<StringTableReader>.instance.GetItem("sharecontent_battle_win", new object[] { enemyName });
         }
         else {
-            b = Singleton<StringTableReader>.instance.GetItem("sharecontent_battle_lose");
+            content = Singleton<StringTableReader>.instance.GetItem("sharecontent_battle_lose");
         }
-        ShareProxy.ShowScreenshotView(SingletonMonoBehaviour<RoleManager>.instance.RoleGender, SingletonMonoBehaviour<RoleManager>.instance.RoleAvatars, b, 1f, null);
+        ShareProxy.ShowScreenshotView(SingletonMonoBehaviour<RoleManager>.instance.RoleGender, SingletonMonoBehaviour<RoleManager>.instance.RoleAvatars, content, 1f, null);
     }
     private System.Collections.IEnumerator GetRoleData(long[] roleId) {
         RefData<System.Collections.Generic.List<RALSAVO.RoleGeneralInfo>> refData = new RefData<System.Collections.Generic.List<RALSAVO.RoleGeneralInfo>>();
