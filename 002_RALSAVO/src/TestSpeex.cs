@@ -62,17 +62,17 @@ public class TestSpeex : MonoBehaviour
 
             }
 
-            var temp1 = speex.Encode(outData);   //压缩
-            var temp2 = speex.Decode(temp1);//解压音频数据
+            var encoded = speex.Encode(outData);   //压缩
+            var decoded = speex.Decode(encoded);//解压音频数据
             //make byte into a float array that can be use to create a AudioClip.
-            newSamples = new float[temp2.Length / 2];
+            newSamples = new float[decoded.Length / 2];
             for (int i = 0; i < newSamples.Length; i++)
             {
-                short tempShort = (short)(temp2[i * 2] + temp2[i * 2 + 1] * 256);
+                short tempShort = (short)(decoded[i * 2] + decoded[i * 2 + 1] * 256);
                 float tempSample = tempShort / (float)32767;
                 newSamples[i] = tempSample;
             }
-            Debug.Log(temp1.Length);
+            Debug.Log(encoded.Length);
 
             // Mono, so newSamples.Length is also the frame count. The frequency is taken from the
             // source clip.
