@@ -98,7 +98,7 @@ public class AskForPanel : BaseDialogPanel
         // created in Awake.
         m_Goods.Init(ms_PoolsCount, m_GoodsPrefab, m_GoodsList, delegate(PayGoodsItem item)
         {
-            item.Initxxx(Action_QuantityChange, Action_PrevQuantityChange, Action_NumberChanged, Action_Delete);
+            item.Init(Action_QuantityChange, Action_PrevQuantityChange, Action_NumberChanged, Action_Delete);
             UIEventListener.Get(item.inputbk.gameObject).onClick = delegate(GameObject go1)
             {
                 // The click position is passed in this panel's local space so that input can be

@@ -7,7 +7,7 @@ using UnityEngine;
 /// <summary>
 /// One row of the goods to pay for (PayGoodsPanel, AskForPanel): name, icon, rarity, up to two
 /// prices, and either the time options of a time item or the count box with add and minus. The
-/// row's clicks go to the handlers given to Initxxx with the row's current index.
+/// row's clicks go to the handlers given to Init with the row's current index.
 /// </summary>
 public class PayGoodsItem : WrapItem
 {
@@ -34,7 +34,7 @@ public class PayGoodsItem : WrapItem
     }
 
     /// <summary>Binds the row's widgets by their names and its clicks to the handlers.</summary>
-    public void Initxxx(Action<int, uint, int> quantityChange, Func<int, uint, int, bool> prevQuantityChange,
+    public void Init(Action<int, uint, int> quantityChange, Func<int, uint, int, bool> prevQuantityChange,
         Action<int, int> numberChanged, Action<Hashtable> deleteGoods)
     {
         Transform t = root.transform;

@@ -212,7 +212,7 @@ public class PayGoodsPanel : BaseDialogPanel
     {
         m_Goods.Init(ms_PoolsCount, m_GoodsPrefab, m_GoodsList, (PayGoodsItem item) =>
         {
-            item.Initxxx(
+            item.Init(
                 Action_QuantityChange,
                 Action_PrevQuantityChange,
                 Action_NumberChanged,
