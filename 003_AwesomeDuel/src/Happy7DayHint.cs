@@ -3,7 +3,7 @@ using System;
 
 public class Happy7DayHint : HintBase
 {
-    public Action<string, int> m_ShowCallbackxxx = null;
+    public Action<string, int> m_ShowCallback = null;
     public Happy7DayHint()
     {
     }

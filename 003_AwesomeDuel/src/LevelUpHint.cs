@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class LevelUpHint : HintBase
 {
-    public Action<string, int> m_ShowCallbackxxx = null;
+    public Action<string, int> m_ShowCallback = null;
 
     public LevelUpHint()
     {

@@ -3,7 +3,7 @@ using RALSAVO;
 
 public class SignHint : HintBase
 {
-    public System.Action<string, int> m_ShowCallbackxxx = null;
+    public System.Action<string, int> m_ShowCallback = null;
     public SignHint()
     {
     }
