@@ -67,17 +67,17 @@ public class WorldMapPanel : BasePanel, IMenuBtnProxy
                         label.text = btnMsg.tips;
                     }
                 }
-                EffectTrigger tpff = btnGO.GetComponent<EffectTrigger>();
-                if (tpff != null)
+                EffectTrigger effectTrigger = btnGO.GetComponent<EffectTrigger>();
+                if (effectTrigger != null)
                 {
                     // Any non-zero effectIndex plays the button effect; zero stops it.
                     if (btnMsg.effectIndex != 0)
                     {
-                        tpff.Play();
+                        effectTrigger.Play();
                     }
                     else
                     {
-                        tpff.Stop();
+                        effectTrigger.Stop();
                     }
                 }
             }
