@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class UILockMngView : SingletonBehaviour<UILockMngView>
 {
-    public void HasLock(GameObject Btn, int taskID)
+    public void ShowLock(GameObject Btn, int taskID)
     {
         // Loads the common atlas each call so the lock sprite can be taken from it.
         UIAtlas kFunctionAtlas = Singleton<ResourceManager>.instance.LoadForFile<UIAtlas>("customassets/prefabs/atlas","commonatlas");
