@@ -156,7 +156,7 @@ public class MoveCManager : SingletonBehaviour<MoveCManager>, IGameEvent
         roundV.Clear();
 
         XmlDocument xmlDoc = new XmlDocument();
-        TextAsset testText = Resources.Load("Musics/xml/DJ51007") as TextAsset;
+        TextAsset testText = Resources.Load("Musics/xml/DJ" + SongID) as TextAsset;
         xmlDoc.LoadXml(testText.text.ToString().Trim());
         XmlNode selNode = xmlDoc.SelectSingleNode("musics/music");
         XmlElement musicix = selNode as XmlElement;
