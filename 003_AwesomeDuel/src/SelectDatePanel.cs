@@ -104,11 +104,11 @@ public class SelectDatePanel : BaseDialogPanel
 		int num = (this.yearWrap.CenterIndex != -1) ? this.yearWrap.CenterIndex : 0;
 		int num2 = this.years[num];
 		List<int> list = new List<int>();
-		// The max year is checked first, so when min and max share a year the month list runs from
-		// January to the max month and the min month is not applied.
+		// The max year is checked first; when min and max share a year the month list runs from the
+		// min month to the max month.
 		if (num2 == this.mData.maxDate.Year)
 		{
-			for (int i = 0; i < this.mData.maxDate.Month; i++)
+			for (int i = (num2 == this.mData.minDate.Year) ? (this.mData.minDate.Month - 1) : 0; i < this.mData.maxDate.Month; i++)
 			{
 				list.Add(i + 1);
 			}
