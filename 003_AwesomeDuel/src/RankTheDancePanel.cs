@@ -211,6 +211,9 @@ public class RankTheDancePanel : BaseDialogPanel
         {
             rankScrollGrid.removeAll();
         }
+        fetePlayerInfoList.Clear();
+        curPage = 0;
+        startNum = endNum = 0;
         changeType = true;
         titleInfo.transform.Find("1").gameObject.SetActive(true);
         InitData();
@@ -367,8 +370,8 @@ public class RankTheDancePanel : BaseDialogPanel
         int startNum = curPage * dataNum + 1;
         int endNum = (curPage + 1) * dataNum;
         // Asking for the same range again is ignored, which stops repeated scroll-bottom events
-        // from sending duplicate requests. The fields are only cleared by destroying the panel, so
-        // a range sent once is never sent again.
+        // from sending duplicate requests. The fields are cleared when the menu type changes, so the
+        // list is asked for again from its first page.
         if (this.startNum == startNum && this.endNum == endNum)
         {
             return;
