@@ -19,8 +19,7 @@ public class ChatProxy : BaseProxy<IChatProxy>
     private bool _chatTabChanged;
 
     /// <summary>
-    /// ChatFilterChange runs even when ChatManager is missing, and it reads ChatManager.instance
-    /// without a null check.
+    /// ChatFilterChange runs only when ChatManager is present, as it reads ChatManager.instance.
     /// </summary>
     private void Start()
     {
@@ -32,8 +31,8 @@ public class ChatProxy : BaseProxy<IChatProxy>
             {
                 WeakAction.Add(SingletonMonoBehaviour<ChatManager>.instance.OnChatFilterChangeAction, ChatFilterChange);
             }
+            ChatFilterChange();
         }
-        ChatFilterChange();
 
         // Both flags are set so the first Update fills the view and applies the current tab.
         _newChatChanged = true;
