@@ -6,7 +6,8 @@ public class SeedPanel : BaseDialogPanel {
     public static Action Action_Close;
 
 	// Use this for initialization
-	void Awake () {
+	protected override void Awake () {
+        base.Awake();
         // += adds a new handler on each Awake, which normally runs once per instance.
         UIEventListener.Get(gameObject).onClick += delegate(GameObject go)
         {
