@@ -149,10 +149,10 @@ public class SelectDatePanel : BaseDialogPanel
 		int month = this.months[num2];
 		// Leap years are handled by the framework: February 2024 gives 29.
 		int num3 = DateTime.DaysInMonth(year, month);
-		// Same precedence as months: in a single-month range the min day is not applied.
+		// Same precedence as months: in a single-month range the days run from the min day to the max day.
 		if (year == this.mData.maxDate.Year && month == this.mData.maxDate.Month)
 		{
-			for (int i = 0; i < this.mData.maxDate.Day; i++)
+			for (int i = (year == this.mData.minDate.Year && month == this.mData.minDate.Month) ? (this.mData.minDate.Day - 1) : 0; i < this.mData.maxDate.Day; i++)
 			{
 				list.Add(i + 1);
 			}
