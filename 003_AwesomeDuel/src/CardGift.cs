@@ -52,16 +52,16 @@ public class CardGift : BaseDialogPanel
 	void btnClisc(GameObject go)
 	{
 		if (go.name == "leftbtn") {
-			// A card in the submit state raises the recharge event instead of the receive event;
+			// A card not bought yet (Not_Buy) raises the recharge event instead of the receive event;
 			// both events are invoked without a null check, so a click with no subscriber throws.
-			if (info[0].ActInfo.State == ActivityState.submit )
+			if (info[0].ActInfo.State == ActivityState.Not_Buy )
 			{
 				Action_cCardRechange (info [0].ActInfo.ID);
 			} else {
 				Action_cCardReceive (info [0].ActInfo.ID);
 			}
 		} else {
-			if (info[1].ActInfo.State == ActivityState.submit )
+			if (info[1].ActInfo.State == ActivityState.Not_Buy )
 			{
 				Action_cCardRechange (info [1].ActInfo.ID);
 			} else {

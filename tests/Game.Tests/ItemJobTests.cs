@@ -211,6 +211,21 @@ public class ItemJobTests
         CloseActivities(panel);
     }
 
+    // Job 39: a month card not bought yet shows its price on the cards page; its button opens the
+    // pay list (the first pay closed), not a prize claim.
+    [Fact]
+    public void UnboughtCardsButtonOpensThePayList()
+    {
+        Economy.Activities((3101, ActivityState.Not_Buy), (5101, ActivityState.AS_State_Close));
+        ActivityPanel panel = OpenActivities("Cards");
+        CardGift page = Economy.Opened<CardGift>(UIPath.CardGift_prefabName);
+        Assert.Equal(StringTableReader.instance.GetItem("CardMonthBuy"), page.transform.Find("panel/leftbtn/receive").GetComponent<UILabel>().text);
+        Economy.Click(page, "panel/leftbtn");
+        Economy.Click(Economy.Opened<PayPanel>(UIPath.PayPanel), "CloseBtn");
+        Economy.Closed(UIPath.PayPanel);
+        CloseActivities(panel);
+    }
+
     // Job 40: the sign-in button of the world map's welfare box (kept open while the welfare button
     // or a button of its box is selected) opens the sign-in panel on the server's month; clicking
     // today's day signs in, and the answer counts the day on the panel. Its close closes the box.
