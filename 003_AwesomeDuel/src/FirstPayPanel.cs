@@ -126,11 +126,9 @@ public class FirstPayPanel : BaseDialogPanel
 		Player player = EntityManager.instance.CreatePlayer(gender, show3d.layer, show3d.target);
 		if (player != null)
 		{
-			// Note the null check covers only the effect; Wear on the next line runs even when
-			// player is null.
 			EffectManager.instance.PlayEffect(110, player.gameObject);
+			player.Wear(Singleton<VipPayProxy>.instance.GetPrizeCount(gender), true);
 		}
-		player.Wear(Singleton<VipPayProxy>.instance.GetPrizeCount(gender), true);
 		show3d.DelayShow(0.3f);
 	}
 
