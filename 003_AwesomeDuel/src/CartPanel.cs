@@ -123,17 +123,13 @@ public class CartPanel : BaseDialogPanel
 		};
 		m_Inited = true;
 	}
-	/// <summary>
-	/// SetSendActive toggles the ask button and SetAskActive toggles the send button, crossed
-	/// relative to their names.
-	/// </summary>
 	public void SetSendActive(bool active)
 	{
-		m_ShowAsk.SetActive(active);
+		m_ShowSend.SetActive(active);
 	}
 	public void SetAskActive(bool active)
 	{
-		m_ShowSend.SetActive(active);
+		m_ShowAsk.SetActive(active);
 	}
 	/// <summary>
 	/// Action_Exit fires after the base close, on every close path including the exit button.

@@ -185,17 +185,13 @@ public class PayGoodsPanel : BaseDialogPanel
 		UIGrayWidget.Get(m_ShowAsk).Gray = !able;
     }
 
-    /// <summary>
-    /// SetSendActive toggles m_ShowAsk and SetAskActive toggles m_ShowSend; callers get the
-    /// opposite button from the name.
-    /// </summary>
     public void SetSendActive(bool active)
     {
-         m_ShowAsk.SetActive( active);
+         m_ShowSend.SetActive( active);
     }
     public void SetAskActive(bool active)
     {
-        m_ShowSend.SetActive( active);
+        m_ShowAsk.SetActive( active);
     }
 
     public void SetBuyable(bool able)
