@@ -184,20 +184,22 @@ public class SelectDatePanel : BaseDialogPanel
 	}
 
 	/// <summary>
-	/// Days and months are centred before years, so each index is looked up in lists built for the
-	/// current centred year and month rather than the selected one.
+	/// Years are centred first, then the months and days are listed for the centred year and month
+	/// before the selected month and day are looked up in them.
 	/// </summary>
 	private void dataChange()
 	{
-		int num = Array.IndexOf<int>(this.days, this.mData.selected.Day);
-		if (num != -1)
+		int num3 = Array.IndexOf<int>(this.years, this.mData.selected.Year);
+		if (num3 != -1)
 		{
-			this.dayWrap.CenterIndex = num;
+			this.yearWrap.CenterIndex = num3;
 		}
 		else
 		{
-			this.dayWrap.CenterIndex = 0;
+			this.yearWrap.CenterIndex = 0;
 		}
+		this.ParseMonths();
+		this.monthWrap.ResetContent(this.months.Length, true);
 		int num2 = Array.IndexOf<int>(this.months, this.mData.selected.Month);
 		if (num2 != -1)
 		{
@@ -207,14 +209,16 @@ public class SelectDatePanel : BaseDialogPanel
 		{
 			this.monthWrap.CenterIndex = 0;
 		}
-		int num3 = Array.IndexOf<int>(this.years, this.mData.selected.Year);
-		if (num3 != -1)
+		this.ParseDays();
+		this.dayWrap.ResetContent(this.days.Length, true);
+		int num = Array.IndexOf<int>(this.days, this.mData.selected.Day);
+		if (num != -1)
 		{
-			this.yearWrap.CenterIndex = num3;
+			this.dayWrap.CenterIndex = num;
 		}
 		else
 		{
-			this.yearWrap.CenterIndex = 0;
+			this.dayWrap.CenterIndex = 0;
 		}
 	}
 

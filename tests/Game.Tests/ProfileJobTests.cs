@@ -70,6 +70,25 @@ public class ProfileJobTests
         PlayerLoop.RunFrame();
     }
 
+    // The birthday picker opens on the role's birthday: its month and day wheels show the
+    // birthday's month and day before any wheel is dragged.
+    [Fact]
+    public void BirthdayPickerOpensOnTheBirthday()
+    {
+        TestGame.LogIn();
+        Economy.CloseHints();
+        Economy.RightMenu("Item/MyInfoBtn");
+        System.DateTime birthday = RoleManager.instance.myPlayerData.privateInfo.BirthDay;
+        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/BaseRoleInfoPanel/ChangeBirthdayBtn");
+        Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
+        Assert.Equal(birthday.Month + "月", date.Find("monthScroll/monthWrap/" + (birthday.Month - 1) % 5 + "/label").GetComponent<UILabel>().text);
+        Assert.Equal(birthday.Day + "日", date.Find("dayScroll/dayWrap/" + (birthday.Day - 1) % 5 + "/label").GetComponent<UILabel>().text);
+        Click(UIPath.SelectDatePanel, "CloseBtn");
+        Click(UIPath.MyRoleInfoPanel, "CloseBtn");
+        Click(UIPath.RightMenuPanel, "root/CloseBtn");
+        PlayerLoop.RunFrame();
+    }
+
     // Job 7: the own profile's sign-out label: the guest, a visitor, binds the account through the
     // SDK, and the label turns to sign-out; then a confirm box, and the SDK's account switch takes
     // the game back to the log-in screen.
