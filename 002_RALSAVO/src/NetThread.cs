@@ -186,12 +186,14 @@ public class NetThread
 
     bool ReceiveMessage()
     {
+        // A local copy: the main thread's Connect or Close may clear clientSocket meanwhile.
+        Socket socket = clientSocket;
         try
         {
-            if (Connected && clientSocket.Poll(1, SelectMode.SelectRead))
+            if (socket != null && socket.Connected && socket.Poll(1, SelectMode.SelectRead))
             {
                 // Reads up to 65536 bytes, so receive_buffer_size must be at least that.
-                int nLen = clientSocket.Receive(receivebuffer, 65536, 0);
+                int nLen = socket.Receive(receivebuffer, 65536, 0);
 
                 if (nLen > 0)
                 {
@@ -223,15 +225,20 @@ public class NetThread
                 Close();
             }
         }
+        catch (ObjectDisposedException)
+        {
+            // Closed by the main thread between the check and the use.
+        }
 
         return false;
     }
 
     bool SendMessage()
     {
+        Socket socket = clientSocket;
         try
         {
-            if (Connected && clientSocket.Poll(1, SelectMode.SelectWrite))
+            if (socket != null && socket.Connected && socket.Poll(1, SelectMode.SelectWrite))
             {
                 int bufferlen = GameDefine.net_send_buffer_size;
                 if (sendhead == sendtail)
@@ -244,7 +251,7 @@ public class NetThread
                 if (sendtail < sendhead)
                 {
                     len1 = bufferlen - sendhead;
-                    bytessent = clientSocket.Send(sendbuffer, sendhead, len1, SocketFlags.None);
+                    bytessent = socket.Send(sendbuffer, sendhead, len1, SocketFlags.None);
 
                     if (bytessent > 0)
                         sendhead = (sendhead + bytessent) % bufferlen;
@@ -255,7 +262,7 @@ public class NetThread
 
                     if (len2 > 0)
                     {
-                        bytessent = clientSocket.Send(sendbuffer, sendhead, len2, SocketFlags.None);
+                        bytessent = socket.Send(sendbuffer, sendhead, len2, SocketFlags.None);
                         if (bytessent > 0)
                             sendhead += bytessent;
                     }
@@ -292,6 +299,9 @@ public class NetThread
                 Close();
             }
         }
+        catch (ObjectDisposedException)
+        {
+        }
 
         return false;
     }
@@ -326,13 +336,15 @@ public class NetThread
 
     public void Close()
     {
-        if (clientSocket != null)
+        // Both threads close, so each works on its own copy of the field.
+        Socket socket = clientSocket;
+        if (socket != null)
         {
-            if (clientSocket.Connected)
+            if (socket.Connected)
             {
                 try
                 {
-                    clientSocket.Shutdown(SocketShutdown.Both); //关闭通讯
+                    socket.Shutdown(SocketShutdown.Both); //关闭通讯
                 }
                 catch (Exception err)
                 {
@@ -341,7 +353,7 @@ public class NetThread
 
                 try
                 {
-                    clientSocket.Close();
+                    socket.Close();
                 }
                 catch (Exception err)
                 {
@@ -433,7 +445,8 @@ public class NetThread
     {
         get
         {
-            return (clientSocket != null && clientSocket.Connected);
+            Socket socket = clientSocket;
+            return (socket != null && socket.Connected);
         }
     }
     bool IsSocketConnected()
