@@ -129,8 +129,8 @@ public class NetThread
     }
 
     /// <summary>
-    /// A refused connect is logged as a failed connect is in Connect; the socket stays unconnected
-    /// and the game's reconnect check goes on from there.
+    /// A refused connect is logged as a failed connect is in Connect; the socket is closed, stays
+    /// unconnected, and the game's reconnect check goes on from there.
     /// </summary>
     private void ConnectCallBack(IAsyncResult asyncConnect)
     {
@@ -142,6 +142,7 @@ public class NetThread
         catch (SocketException SE)
         {
             NetDebugger.Log(SE.Message + "[ErrorCode : " + SE.ErrorCode + "]");
+            socket.Close();
         }
     }
 

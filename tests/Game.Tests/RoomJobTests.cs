@@ -28,8 +28,8 @@ public class RoomJobTests
     }
 
     // Job 6: the server is down when the dropped connection is made again: after its tries the game
-    // shows its NetworkFailure box and signs out to the log-in screen. The server back, the player
-    // signs in and enters again.
+    // shows its NetworkFailure box and signs out to the log-in screen, its refused tries' sockets
+    // closed. The server back, the player signs in and enters again.
     [Fact]
     public void ServerDownDuringAReconnectEndsInTheNetworkFailureBox()
     {
@@ -38,12 +38,15 @@ public class RoomJobTests
         NetMessageManager.ConnetTimeOut = 0.2f;
         int port = TestGame.Server.Port;
         TestGame.Server.Stop();
+        int sockets;
         try
         {
             NetMessageManager.Instance.TestCloseNet();
+            sockets = OpenSockets();
             string failure = Singleton<StringTableReader>.instance.GetItem("NetworkFailure");
             TestGame.RunUntil(() => TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox) != null
                 && TestGame.Panel<MessageBoxPanel>(UIPath.MessageBox).transform.Find("Content").GetComponent<UILabel>().text == failure, "the NetworkFailure box");
+            sockets -= OpenSockets();
             TestGame.RunUntil(() => SingletonBehaviour<GameManager>.instance.state == GameState.Login, "the log-in screen");
         }
         finally
@@ -52,6 +55,13 @@ public class RoomJobTests
             TestGame.Server.Start(port);
         }
         StartTests.EnterAsAda();
+        Assert.True(sockets >= 0, "sockets left open by the refused tries");
+    }
+
+    // The process's open sockets (Linux).
+    static int OpenSockets()
+    {
+        return System.IO.Directory.GetFiles("/proc/self/fd").Count(f => (new System.IO.FileInfo(f).LinkTarget ?? "").StartsWith("socket:"));
     }
 
     static GameObject ErrorCover()
