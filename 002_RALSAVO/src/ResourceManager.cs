@@ -360,13 +360,18 @@ InitDataLoaderInterface
 
     public IEnumerator WaitForLoadAsync(string name, bool autoStart = true, bool highPriority = false)
     {
+        // A failed download is not cached, so IsLoaded stays false: its failure ends the wait too.
+        bool failed = false;
+        System.Action<string> onFailed = (failedName) => { if (failedName == name) failed = true; };
+        AssetDownloadFailed += onFailed;
         LoadAsync(name, autoStart);
         if (highPriority)
         {
             SetHighPriority(name);
         }
-        while (!this.IsLoaded(name))
+        while (!this.IsLoaded(name) && !failed)
             yield return null;
+        AssetDownloadFailed -= onFailed;
     }
 
     public void LoadAsync(string name, bool autoStart = true)
