@@ -14,7 +14,7 @@ public class ProfileJobTests
     }
 
     // Job 42: after a visit to the mission lobby, the right menu's my-info entry opens the own profile. A sign typed into its sign
-    // box, the birthday picker's date (its year, month and day wheels dragged from 1970-01-01) and
+    // box, the birthday picker's date (opened on 1970-01-01, its year, month and day wheels dragged) and
     // the city picker's city (address.xml, its city wheel dragged a row) are each confirmed and reach the server; the skill
     // list's learn button (gameSkill.xml's skill), confirmed with the box's OK, learns the skill.
     [Fact]
@@ -43,6 +43,8 @@ public class ProfileJobTests
         TestGame.RunUntil(() => sent.Contains("Steps by moonlight0"), "the sign sent");
         Click(UIPath.MyRoleInfoPanel, info + "ChangeBirthdayBtn");
         Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
+        Assert.Equal("1月", date.Find("monthScroll/monthWrap/0/label").GetComponent<UILabel>().text);
+        Assert.Equal("1日", date.Find("dayScroll/dayWrap/0/label").GetComponent<UILabel>().text);
         ScreenConsole.Drag(date.Find("yearScroll/yearWrap/0").gameObject, new Vector2(0f, 300f));
         PlayerLoop.RunFrame();
         ScreenConsole.Drag(date.Find("monthScroll/monthWrap/0").gameObject, new Vector2(0f, 200f));
@@ -65,25 +67,6 @@ public class ProfileJobTests
         Economy.AnswerBox("OKBtn");
         TestGame.RunUntil(() => RoleManager.instance.myPlayerData.publicInfo.GetSkill(0x01000001) != null, "the skill learnt");
         Assert.Contains("learn 01000001", sent);
-        Click(UIPath.MyRoleInfoPanel, "CloseBtn");
-        Click(UIPath.RightMenuPanel, "root/CloseBtn");
-        PlayerLoop.RunFrame();
-    }
-
-    // The birthday picker opens on the role's birthday: its month and day wheels show the
-    // birthday's month and day before any wheel is dragged.
-    [Fact]
-    public void BirthdayPickerOpensOnTheBirthday()
-    {
-        TestGame.LogIn();
-        Economy.CloseHints();
-        Economy.RightMenu("Item/MyInfoBtn");
-        System.DateTime birthday = RoleManager.instance.myPlayerData.privateInfo.BirthDay;
-        Click(UIPath.MyRoleInfoPanel, "InfoPanel/root/BaseRoleInfoPanel/ChangeBirthdayBtn");
-        Transform date = Economy.Opened<SelectDatePanel>(UIPath.SelectDatePanel).transform;
-        Assert.Equal(birthday.Month + "月", date.Find("monthScroll/monthWrap/" + (birthday.Month - 1) % 5 + "/label").GetComponent<UILabel>().text);
-        Assert.Equal(birthday.Day + "日", date.Find("dayScroll/dayWrap/" + (birthday.Day - 1) % 5 + "/label").GetComponent<UILabel>().text);
-        Click(UIPath.SelectDatePanel, "CloseBtn");
         Click(UIPath.MyRoleInfoPanel, "CloseBtn");
         Click(UIPath.RightMenuPanel, "root/CloseBtn");
         PlayerLoop.RunFrame();
